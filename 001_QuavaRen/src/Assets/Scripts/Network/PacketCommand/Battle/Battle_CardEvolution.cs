@@ -1,0 +1,13 @@
+using Nettention.Proud;
+using QuavaRen;
+using BattleNet;
+
+namespace Assets.Scripts.Network.PacketCommand.Battle
+{
+    /// <summary>
+    /// Has no members and does not derive from Battle_Base.
+    /// </summary>
+    class Battle_CardEvolution
+    {
+    }
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+
+using Nettention.Proud;
+using QuavaRen;
+
+
+public class Battle_GuildChangeAutoJoin : Battle_Base
+{
+
+	// 해당 RMI 메서드는 서버 내부 로직에 의해 또는 Response RMI Methods 에 의해 호출되며
+	// 수정되더라도 인자와 implementation만 수정되어야 하며 method signature는 유지되어야 한다. 
+	// RMI CALLED FUNCTION (SERVER -> CLIENT)
+
+	[PacketCommand]
+	private bool RES_GuildChangeAutoJoin(Nettention.Proud.HostID remote , Nettention.Proud.RmiContext rmiContext , GuildChangeAutoJoinResult result)
+	{	
+		switch(result)
+		{
+		// OK makes no local change, and the setting is not written into the cached guild. Only
+		// errors are reported.
+		case GuildChangeAutoJoinResult.OK:
+			
+			break;
+			
+		default:
+			
+			MonoSingletonWithCreateDontDestory<NetworkExceptionHandler>.Instance.OnErrorExceptionResult(result);
+			break;
+			
+		}
+		
+		
+		return true;
+	}
+}

@@ -1,0 +1,6 @@
+public class BulletDamageInfo
+{
+	public int CharBaseIndex;
+	
+	public float Time;
+}

@@ -1,0 +1,25 @@
+using Nettention.Proud;
+using QuavaRen;
+
+public class Collect_CommonError : Collect_Base
+{
+    #region Constructor
+
+    public Collect_CommonError() { }
+    
+    #endregion
+
+    #region Packet Command
+
+    /// <summary>
+    /// Every common error goes to one handler; rmiID is not passed on.
+    /// </summary>
+    [PacketCommand]
+    bool RES_CommonError( HostID remote, RmiContext rmiContext, CommonREQErrorResult result, int rmiID )
+    {
+        NetworkExceptionHandler.Instance.OnCommonErrorExceptionResult(result);
+        return true;
+    }
+    
+    #endregion
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no members, so instances carry no settings.
+/// </summary>
+class EditAnimationClipSettings {
+}

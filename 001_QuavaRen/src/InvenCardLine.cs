@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class InvenCardLine : MonoBehaviour {
+
+	private CardSlot[] Slots;
+
+	// GetComponent를 매순간 실행할 수 없으므로 Init(생성) 시점에 검색해서 Editor 단계에서 조집
+	public CardSlot[] GetSlots
+	{
+		get
+		{
+			if (Slots == null)
+				Slots = transform.GetComponentsInChildren<CardSlot>(true);
+
+			return Slots;
+		}
+	}
+
+	public void Init(int idx, ItemCard item, CardSlot.StateMode slotMode)
+	{
+		// Slots is only filled by GetSlots, so GetSlots must be read before Init.
+		if (Slots.Length == 0)		// Init 상에서 빈 카드 리스트로 만들 경우, 인력/조립 상태가 되어 null 배열을 처리하는 곳에서 전부 reference error를 낸다.
+			Slots = transform.GetComponentsInChildren<CardSlot>(true);
+
+		// An out-of-range idx or a missing slot is ignored.
+		if (idx < Slots.Length && Slots[idx] != null)
+			Slots[idx].Init(item, slotMode, false);
+	}
+}

@@ -1,0 +1,48 @@
+/// <summary>
+/// 튜토리얼 진행 합니다
+/// </summary>
+public class TowerOfChallengeTutorialStatePage12 : TowerOfChallengeTutorialBaseStates
+{
+    /// <summary>
+    /// 생성자
+    /// </summary>
+    public TowerOfChallengeTutorialStatePage12() : base()
+    {
+
+    }
+    /// <summary>
+    /// 상태 파라미터를 설정합니다.
+    /// </summary>
+    /// <param name="stateParams">파라미터 목록</param>
+    public override void SetParams(params object[] stateParams)
+    {
+        base.SetParams(stateParams);
+    }
+
+    /// <summary>
+    /// 상태를 실행합니다
+    /// </summary>
+    public override void Play()
+    {
+        base.Play();
+
+        //대답하는 말 이미지..
+        MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.TutorialTalk.PlayNow();
+    }
+
+    /// <summary>
+    /// 이벤트 메세지 전달
+    /// </summary>
+    public override void OnEvent(EventMessage msg)
+    {
+        base.OnEvent(msg);
+        // 대답말
+        if (msg.Msg == "NextTutorialTalk")
+        {
+            // The talk is hidden, not removed, before moving on, because Page13 puts a focus on
+            // the enter button and Page14 plays the talk again.
+            MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.TutorialTalk.Hide();
+            OwnerTutorialPlayer.SetNextTutorialState(typeof(TowerOfChallengeTutorialStatePage13));
+        }
+    }
+}
