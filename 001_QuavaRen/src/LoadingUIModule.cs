@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Screens;
-using Method;
+using static Method;
 
 /// <summary>
 /// Loading screen driven by a progress ratio from 0 to 1. An optional callback runs once when the

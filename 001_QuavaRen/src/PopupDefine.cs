@@ -1,6 +1,6 @@
 using UnityEngine;
 using ArabicSupport;
-using Method;
+using static Method;
 
 public enum PopupButtonMode : int
 {

@@ -1,0 +1,6 @@
+// Engine stand-in: namespaces that the game's files import and use no type of.
+namespace UnityEngine.UI { internal class NamespacePlaceholder { } }
+namespace UnityEngine.AI { internal class NamespacePlaceholder { } }
+namespace UnityEngine.Networking { internal class NamespacePlaceholder { } }
+namespace UnityEngine { internal class NamespacePlaceholder { } }
+namespace UnityEngine.SceneManagement { internal class NamespacePlaceholder { } }
