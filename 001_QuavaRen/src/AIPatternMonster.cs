@@ -1,11 +1,8 @@
 using Pathfinding;
-using CodeStage.AntiCheat.ObscuredTypes;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using P31RestKit;
-using SBSBalance;
 
 /// <summary>
 /// Monster AI state machine: Wait until the target is in sight, pick a skill in Battle, chase in

@@ -1,5 +1,4 @@
 using UnityEngine;
-using JALVIRIO_PROTOCOL;
 
 public struct AbilityCode
 {

@@ -1,9 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Protocol;
 using QuavaRen;
-using Peldevio.IGCore;
 using Debug = UnityDebug;
 
 

@@ -1,5 +1,4 @@
 using Nettention.Proud;
-using BattleNet;
 using QuavaRen;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Nettention.Proud;
-using BattleNet;
 using QuavaRen;
 
 /// <summary>

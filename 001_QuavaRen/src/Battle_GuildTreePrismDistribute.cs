@@ -1,4 +1,3 @@
-using DBVX;
 using QuavaRen;
 using Nettention.Proud;
 using UnityEngine;

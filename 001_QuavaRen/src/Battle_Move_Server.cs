@@ -1,6 +1,5 @@
 using Nettention.Proud;
 using QuavaRen;
-using BattleNet;
 using UnityEngine;
 
 /// <summary>

@@ -3,7 +3,6 @@ using UnityEngine;
 
 using System;
 using QuavaRen;
-using BattleNet;
 /// <summary>
 /// 서버 타임
 /// </summary>

@@ -1,6 +1,5 @@
 using Nettention.Proud;
 using QuavaRen;
-using BattleNet;
 
 /// <summary>
 ///  공지사항 시스템

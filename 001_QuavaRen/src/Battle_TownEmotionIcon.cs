@@ -1,6 +1,4 @@
 using Nettention.Proud;
-using DB;
-using BattleNet;
 using QuavaRen;
 
 

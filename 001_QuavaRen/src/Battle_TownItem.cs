@@ -1,6 +1,5 @@
 using Nettention.Proud;
 using QuavaRen;
-using BattleNet;
 
 /// <summary>
 /// 골드 추가 응답

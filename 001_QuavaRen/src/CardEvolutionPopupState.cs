@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Protocols;
 using QuavaRen;
 using DG.Tweening;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Text;
 using System.Linq;
 
 public class CardOpenEffect : MonoBehaviour

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ClassLibrary;
 
 /// <summary>
 /// Sub-state that shows the stage list of one tower level. Param 0 is the level's table index.

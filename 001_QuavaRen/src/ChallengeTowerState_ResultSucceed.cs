@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using neo;
 
 /// <summary>
 /// Result state entered after the server answers a stage clear. When continuous play is on, it

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections;
-using neo;
 
 /// <summary>
 /// First entry into the tower: loads the map and shared resources, then starts the saved stage.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using neo;
 using QuavaRen;
 using Nettention.Proud;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using neo;
 using QuavaRen;
 
 using Nettention.Proud;

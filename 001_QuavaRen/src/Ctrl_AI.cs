@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.AI;
-using CodeStage.AntiCheat.ObscuredTypes;
 
 /// <summary>
 /// Mob controller that only forwards Update and animation requests to its AI pattern; movement and

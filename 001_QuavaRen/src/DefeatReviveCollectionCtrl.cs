@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using mytroop = Protocol.MyTroop;
-using user = Protocol.User;
 /// <summary>
 /// 패배 후 부활
 /// </summary>

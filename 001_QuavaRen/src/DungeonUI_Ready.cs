@@ -1,5 +1,4 @@
 using UnityEngine;
-using Text = GameString.Text;
 
 /// <summary>
 /// DungeonUI중에서 던전 진입하기 전 컨트롤 상태파일

@@ -3,7 +3,6 @@
 /// </summary>
 using UnityEngine;
 
-using JALVIRIO_PROTOCOL;
 
 /// <summary>
 /// Tuning constants. Consts are compiled into every caller, so a change needs a rebuild of the code

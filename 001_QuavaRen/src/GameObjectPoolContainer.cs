@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using DG.Tweening;
-using Manager;
 
 /// <summary>
 /// Singleton base that owns one GameObjectPool on its own GameObject; subclasses register prefabs

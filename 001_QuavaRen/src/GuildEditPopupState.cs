@@ -1,4 +1,3 @@
-using T;
 using Nettention.Proud;
 
 /// <summary>

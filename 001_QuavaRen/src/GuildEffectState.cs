@@ -1,4 +1,3 @@
-using T;
 
 /// <summary>
 /// Plays an acquire effect. It expects an AcquireEffectInfo at param 0 and a string at param 1.

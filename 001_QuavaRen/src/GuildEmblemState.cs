@@ -1,4 +1,3 @@
-using T;
 using QuavaRen;
 using Nettention.Proud;
 

@@ -1,4 +1,3 @@
-using T;
 
 /// <summary>
 /// Info tab for a player without a guild. It shows a board message and a create button.

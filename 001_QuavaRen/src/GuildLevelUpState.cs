@@ -1,4 +1,3 @@
-using T;
 
 /// <summary>
 /// Popup shown after a level-up, comparing the previous level's row with the new one.

@@ -1,8 +1,5 @@
 using UnityEngine;
 
-using Network;
-using Protocol;
-using PD;
 using Nettention.Proud;
 
 public class GuildMainState : UISubState_Base

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Network;
-using Protocol;
 
 public class GuildInfoFrame : MonoBehaviour
 {

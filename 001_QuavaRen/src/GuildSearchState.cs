@@ -1,6 +1,5 @@
 using UnityEngine;
 using QuavaRen;
-using GameListTable;
 
 //--------------------------------------------------------------------------------
 // GuildSearchState

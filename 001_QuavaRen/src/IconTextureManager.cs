@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
-using P31RestKit.Table;
-using JALVIRIO_PROTOCOL;
 
 /// <summary>
 /// Icon texture cache keyed by "&lt;category number&gt;/&lt;filename&gt;". It also holds a queue of

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JALVIRIO_PROTOCOL;
 
 /// <summary>
 /// Slot container whose filled entries are kept packed at the front, in [0, _lastPoz). _index is a

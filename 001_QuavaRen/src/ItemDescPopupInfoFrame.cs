@@ -1,5 +1,3 @@
-using Constants;
-using CustomDataStruct;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -1,9 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using Shared;
 using QuavaRen;
-using NeoDataStructure;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using Nettention.Proud;
 using QuavaRen;
-using Fenlaria.Common.DungeonTable;
 
 public class Lobby_HeroCreate : Lobby_Base
 {

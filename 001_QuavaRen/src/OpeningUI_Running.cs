@@ -1,5 +1,4 @@
 using System.Collections;
-using FrontWebServer.Table;
 using QuavaRen;
 using UnityEngine;
 

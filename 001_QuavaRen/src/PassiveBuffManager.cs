@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ProtocolBuffer;
-using BasicCLS;
 
 /// <summary>
 /// Tracks timed buffs and permanent passives for one character, keeps running per-stat totals, and

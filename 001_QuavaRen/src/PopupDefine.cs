@@ -1,5 +1,4 @@
 using UnityEngine;
-using ArabicSupport;
 using static Method;
 
 public enum PopupButtonMode : int

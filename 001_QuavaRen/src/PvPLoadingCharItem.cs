@@ -1,5 +1,3 @@
-using DataStructure;
-using NeoHeroBaller;
 using QuavaRen;
 using UnityEngine;
 

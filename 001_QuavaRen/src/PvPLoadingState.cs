@@ -1,5 +1,3 @@
-using NeoHeroBaller;
-using NeoHeroBaller.Platform;
 using UnityEngine;
 
 public class PvPLoadingState : LoadingState

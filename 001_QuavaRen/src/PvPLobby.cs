@@ -1,6 +1,5 @@
 using Nettention.Proud;
 using QuavaRen;
-using Fenlaria.Common.DungeonTable;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Nettention.Proud;
 using UnityEngine;
 using QuavaRen;
-using Fenlaria.Common.DungeonTable;
 
 public class PvP_NOTI_StunOff : PvP_Base
 {

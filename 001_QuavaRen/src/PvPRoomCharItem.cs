@@ -1,6 +1,3 @@
-using DataStructure;
-using NeoHeroBaller;
-using NeoHeroBaller.Platform;
 using QuavaRen;
 using UnityEngine;
 

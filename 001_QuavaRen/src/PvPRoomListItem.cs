@@ -1,4 +1,3 @@
-using DataStructure;
 using QuavaRen;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using QuavaRen;
-using TownHeroes;
 
 /// <summary>
 /// Ready stage of a PvP match. The entrance type in param 0 picks the loading screen and how the

@@ -1,4 +1,3 @@
-using NeoHeroBaller;
 using QuavaRen;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using QuavaRen;
-using Protocol;
 using UnityEngine;
 
 /// <summary>

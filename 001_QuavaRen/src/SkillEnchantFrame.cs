@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ClientCommon;
 using QuavaRen;
 using Nettention.Proud;
 

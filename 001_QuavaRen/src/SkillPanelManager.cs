@@ -1,6 +1,5 @@
 using UnityEngine;
 using QuavaRen;
-using SimpleJSON;
 using Nettention.Proud;
 
 public class SkillPanelManager : MonoBehaviour 

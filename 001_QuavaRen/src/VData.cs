@@ -1,8 +1,6 @@
 using UnityEngine;
-using P31RestKit.Table;
 
 
-using JALVIRIO_PROTOCOL;
 
 /// <summary>
 /// Game-wide data holder. Every property is null until Init runs, and ServerData is null until

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Nettention.Proud;
-using VM;
 
 /// <summary>
 /// Skill info frame.
