@@ -2,5 +2,3 @@
 namespace UnityEngine.UI { internal class NamespacePlaceholder { } }
 namespace UnityEngine.AI { internal class NamespacePlaceholder { } }
 namespace UnityEngine.Networking { internal class NamespacePlaceholder { } }
-namespace UnityEngine { internal class NamespacePlaceholder { } }
-namespace UnityEngine.SceneManagement { internal class NamespacePlaceholder { } }
