@@ -1,5 +1,6 @@
 using System;
 using DevConsole;
+using Console = DevConsole.Console;
 
 public class CheatBase : UnityEngine.MonoBehaviour
 {
