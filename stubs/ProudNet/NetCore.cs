@@ -71,10 +71,10 @@ namespace Nettention.Proud
 				return;
 			if (msg.ReadFailed)
 				RaiseError(ErrorType.ErrorType_InvalidPacketFormat, m_dispatchingRemote,
-					string.Format("RMI {0} ({1}): the message ended before every argument was read", rmiName, m_dispatchingRmiID));
+					string.Format("RMI {0}: the message ended before every argument was read", Describe(rmiName)));
 			else if (msg.UnreadLength > 0)
 				RaiseWarning(ErrorType.ErrorType_InvalidPacketFormat, m_dispatchingRemote,
-					string.Format("RMI {0} ({1}): {2} bytes were left unread", rmiName, m_dispatchingRmiID, msg.UnreadLength));
+					string.Format("RMI {0}: {1} bytes were left unread", Describe(rmiName), msg.UnreadLength));
 		}
 
 		/// <summary>
@@ -83,7 +83,13 @@ namespace Nettention.Proud
 		public void ShowNotImplementedRmiWarning(string rmiName)
 		{
 			RaiseWarning(ErrorType.ErrorType_NotImplementedRmi, m_dispatchingRemote,
-				string.Format("RMI {0} ({1}) is not implemented by its handler", rmiName, m_dispatchingRmiID));
+				string.Format("RMI {0} is not implemented by its handler", Describe(rmiName)));
+		}
+
+		private string Describe(string rmiName)
+		{
+			int number = (int)m_dispatchingRmiID;
+			return string.IsNullOrEmpty(rmiName) ? number.ToString() : string.Format("{0} ({1})", rmiName, number);
 		}
 
 		/// <summary>
