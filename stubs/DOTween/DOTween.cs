@@ -54,6 +54,15 @@ namespace DG.Tweening
 				delegate(float t) { setter(from + (endValue - from) * t); }));
 		}
 
+		// whole numbers: each step is rounded
+		public static Tween To(DOGetter<int> getter, DOSetter<int> setter, int endValue, float duration)
+		{
+			int from = 0;
+			return Add(new Tween(null, duration,
+				delegate { from = getter(); },
+				delegate(float t) { setter((int)Math.Round(from + (endValue - from) * (double)t)); }));
+		}
+
 		public static Tween To(DOGetter<Vector3> getter, DOSetter<Vector3> setter, Vector3 endValue, float duration)
 		{
 			Vector3 from = Vector3.zero;
