@@ -1,4 +1,5 @@
 using UnityEngine;
+using Nettention.Proud;
 
 public class NetLobbyProxy : LOBBY_C2S.Proxy
 {

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Nettention.Proud;
 
 public class NetPvPProxy : PvP_C2S.Proxy
 {

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Nettention.Proud;
 
 public class NetPvPStub : PvP_S2C.Stub
 {

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Nettention.Proud;
 
 public class NetRaidProxy : RAID_C2S.Proxy
 {

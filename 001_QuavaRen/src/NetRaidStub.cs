@@ -1,4 +1,5 @@
 using UnityEngine;
+using Nettention.Proud;
 
 public class NetRaidStub : RAID_S2C.Stub
 {

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Nettention.Proud;
 
 /// <summary>
 /// Entry세션의 Packet전송을 위한 Proxy

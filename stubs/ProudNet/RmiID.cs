@@ -24,25 +24,3 @@ namespace Nettention.Proud
 		NOTI_RaidHealthPoint = 60006,
 	}
 }
-
-namespace Nettention.Proud
-{
-	/// <summary>
-	/// The game's Net*Proxy/Net*Stub wrappers name these numbers as RmiID.X in files that do not
-	/// import Nettention.Proud; RmiProxy and RmiStub hold one of these in a member called RmiID so
-	/// that those names reach the RmiID enum's values from inside every proxy and stub.
-	/// </summary>
-	public sealed class RmiIDNames
-	{
-		public RmiID None { get { return Nettention.Proud.RmiID.None; } }
-		public RmiID RmiID_None { get { return Nettention.Proud.RmiID.RmiID_None; } }
-		public RmiID REQ_Ping { get { return Nettention.Proud.RmiID.REQ_Ping; } }
-		public RmiID RES_Ping { get { return Nettention.Proud.RmiID.RES_Ping; } }
-		public RmiID REQ_Stand { get { return Nettention.Proud.RmiID.REQ_Stand; } }
-		public RmiID REQ_PvP_Stand { get { return Nettention.Proud.RmiID.REQ_PvP_Stand; } }
-		public RmiID REQ_PvP_OtherStand { get { return Nettention.Proud.RmiID.REQ_PvP_OtherStand; } }
-		public RmiID PMT_PetMove { get { return Nettention.Proud.RmiID.PMT_PetMove; } }
-		public RmiID PMT_PetTeleport { get { return Nettention.Proud.RmiID.PMT_PetTeleport; } }
-		public RmiID NOTI_RaidHealthPoint { get { return Nettention.Proud.RmiID.NOTI_RaidHealthPoint; } }
-	}
-}

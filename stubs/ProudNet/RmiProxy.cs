@@ -9,12 +9,6 @@ namespace Nettention.Proud
 		public NetCore core;
 
 		/// <summary>
-		/// Lets the game's wrappers write RmiID.REQ_Ping and the like without importing this
-		/// namespace (see RmiIDNames); as a type, RmiID is still the enum.
-		/// </summary>
-		protected static readonly RmiIDNames RmiID = new RmiIDNames();
-
-		/// <summary>
 		/// When set, NotifySendByProxy is called for each message just before it is sent (so
 		/// also for one whose send then fails).
 		/// </summary>

@@ -12,12 +12,6 @@ namespace Nettention.Proud
 		public NetCore core;
 
 		/// <summary>
-		/// Lets the game's wrappers write RmiID.REQ_Ping and the like without importing this
-		/// namespace (see RmiIDNames); as a type, RmiID is still the enum.
-		/// </summary>
-		protected static readonly RmiIDNames RmiID = new RmiIDNames();
-
-		/// <summary>
 		/// When set, the generated stubs call NotifyCallFromStub with each decoded call.
 		/// </summary>
 		public bool enableNotifyCallFromStub;
