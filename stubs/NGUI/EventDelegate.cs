@@ -1,0 +1,95 @@
+// NGUI stand-in: EventDelegate, the callback lists that buttons, inputs, bars and tweens fire.
+using System.Collections.Generic;
+
+public class EventDelegate
+{
+	public delegate void Callback();
+
+	Callback mCallback;
+
+	public EventDelegate() { }
+
+	public EventDelegate(Callback call)
+	{
+		mCallback = call;
+	}
+
+	/// <summary>
+	/// False when there is no callback, or when the callback's object has been destroyed.
+	/// </summary>
+	internal bool isValid
+	{
+		get
+		{
+			if (mCallback == null)
+				return false;
+			UnityEngine.Object target = mCallback.Target as UnityEngine.Object;
+			return !(mCallback.Target is UnityEngine.Object) || target != null;
+		}
+	}
+
+	public bool Execute()
+	{
+		if (!isValid)
+			return false;
+		mCallback();
+		return true;
+	}
+
+	public static void Execute(List<EventDelegate> list)
+	{
+		if (list == null)
+			return;
+		// A copy, so that a callback may change the list it is called from.
+		EventDelegate[] calls = list.ToArray();
+		for (int i = 0; i < calls.Length; ++i)
+		{
+			if (calls[i] != null)
+				calls[i].Execute();
+		}
+	}
+
+	public static EventDelegate Add(List<EventDelegate> list, Callback callback)
+	{
+		if (list == null || callback == null)
+			return null;
+		for (int i = 0; i < list.Count; ++i)
+		{
+			if (list[i] != null && list[i].mCallback == callback)
+				return list[i];
+		}
+		EventDelegate del = new EventDelegate(callback);
+		list.Add(del);
+		return del;
+	}
+
+	public static void Add(List<EventDelegate> list, EventDelegate del)
+	{
+		if (list == null || del == null || list.Contains(del))
+			return;
+		list.Add(del);
+	}
+
+	internal static void Set(List<EventDelegate> list, Callback callback)
+	{
+		if (list == null)
+			return;
+		list.Clear();
+		if (callback != null)
+			list.Add(new EventDelegate(callback));
+	}
+
+	internal static void Set(List<EventDelegate> list, EventDelegate del)
+	{
+		if (list == null)
+			return;
+		list.Clear();
+		if (del != null)
+			list.Add(del);
+	}
+
+	internal static bool Remove(List<EventDelegate> list, EventDelegate del)
+	{
+		return list != null && del != null && list.Remove(del);
+	}
+}
