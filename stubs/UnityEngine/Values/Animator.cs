@@ -16,7 +16,6 @@ namespace UnityEngine
 		RuntimeAnimatorController m_Controller;
 		AnimationClip m_Clip;
 		int m_FullPathHash;
-		int m_ShortNameHash;
 		// seconds into the clip since its state started
 		float m_Time;
 		// the next advance also fires events lying exactly at the start time
@@ -39,7 +38,7 @@ namespace UnityEngine
 		public bool linearVelocityBlending { get; set; }
 		public float speed { get; set; } = 1f;
 
-		public static int StringToHash(string name)
+		internal static int StringToHash(string name)
 		{
 			return (int)Crc32(name ?? "");
 		}
@@ -74,7 +73,6 @@ namespace UnityEngine
 		{
 			m_Clip = null;
 			m_FullPathHash = 0;
-			m_ShortNameHash = 0;
 			m_Time = 0f;
 			m_FromStart = false;
 			m_Generation++;
@@ -149,7 +147,6 @@ namespace UnityEngine
 			}
 			m_Generation++;
 			m_Clip = clip;
-			m_ShortNameHash = StringToHash(clip.name);
 			m_FullPathHash = StringToHash(LayerPrefix + clip.name);
 			m_Time = Mathf.Max(0f, startSeconds);
 			m_FromStart = true;
@@ -212,12 +209,10 @@ namespace UnityEngine
 					return info;
 				}
 				info.m_FullPath = StringToHash(LayerPrefix + clip.name);
-				info.m_Name = StringToHash(clip.name);
 				info.m_Length = clip.length;
 				return info;
 			}
 			info.m_FullPath = m_FullPathHash;
-			info.m_Name = m_ShortNameHash;
 			info.m_Length = clip.length;
 			info.m_NormalizedTime = clip.length > 0f ? m_Time / clip.length : (m_FromStart ? 0f : 1f);
 			return info;
@@ -396,9 +391,7 @@ namespace UnityEngine
 		void Dispatch(AnimationEvent source, AnimationClip clip)
 		{
 			AnimationEvent e = source.Copy();
-			e.m_ClipInfo = new AnimatorClipInfo(clip, 1f);
-			e.m_StateInfo = GetCurrentAnimatorStateInfo(0);
-			e.m_FiredByAnimator = true;
+			e.m_ClipInfo = new AnimatorClipInfo(clip);
 			bool received = false;
 			foreach (Component c in gameObject.m_Components.ToArray())
 			{
@@ -425,12 +418,10 @@ namespace UnityEngine
 	public struct AnimatorStateInfo
 	{
 		internal int m_FullPath;
-		internal int m_Name;
 		internal float m_Length;
 		internal float m_NormalizedTime;
 
 		public int fullPathHash { get { return m_FullPath; } }
-		public int shortNameHash { get { return m_Name; } }
 		// the clock over the clip's length: its whole part counts the loops done
 		public float normalizedTime { get { return m_NormalizedTime; } }
 		public float length { get { return m_Length; } }
@@ -439,16 +430,13 @@ namespace UnityEngine
 	public struct AnimatorClipInfo
 	{
 		AnimationClip m_Clip;
-		float m_Weight;
 
-		internal AnimatorClipInfo(AnimationClip clip, float weight)
+		internal AnimatorClipInfo(AnimationClip clip)
 		{
 			m_Clip = clip;
-			m_Weight = weight;
 		}
 
 		public AnimationClip clip { get { return m_Clip; } }
-		public float weight { get { return m_Weight; } }
 	}
 
 	public class RuntimeAnimatorController : Object
@@ -521,8 +509,6 @@ namespace UnityEngine
 	public sealed class AnimationEvent
 	{
 		internal AnimatorClipInfo m_ClipInfo;
-		internal AnimatorStateInfo m_StateInfo;
-		internal bool m_FiredByAnimator;
 
 		public AnimationEvent()
 		{
@@ -539,10 +525,8 @@ namespace UnityEngine
 		public Object objectReferenceParameter { get; set; }
 		public SendMessageOptions messageOptions { get; set; }
 
-		// the clip and state that fired the event (set when an Animator fires it)
+		// the clip that fired the event (set when an Animator fires it)
 		public AnimatorClipInfo animatorClipInfo { get { return m_ClipInfo; } }
-		public AnimatorStateInfo animatorStateInfo { get { return m_StateInfo; } }
-		public bool isFiredByAnimator { get { return m_FiredByAnimator; } }
 
 		internal AnimationEvent Copy()
 		{

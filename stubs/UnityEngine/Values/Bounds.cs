@@ -18,7 +18,7 @@ namespace UnityEngine
 		public Vector3 min { get { return m_Center - m_Extents; } set { SetMinMax(value, max); } }
 		public Vector3 max { get { return m_Center + m_Extents; } set { SetMinMax(min, value); } }
 
-		public void SetMinMax(Vector3 min, Vector3 max)
+		internal void SetMinMax(Vector3 min, Vector3 max)
 		{
 			m_Extents = (max - min) * 0.5f;
 			m_Center = min + m_Extents;
@@ -38,16 +38,10 @@ namespace UnityEngine
 			Encapsulate(bounds.max);
 		}
 
-		public bool Intersects(Bounds bounds)
+		internal bool Intersects(Bounds bounds)
 		{
 			Vector3 aMin = min, aMax = max, bMin = bounds.min, bMax = bounds.max;
 			return aMin.x <= bMax.x && aMax.x >= bMin.x && aMin.y <= bMax.y && aMax.y >= bMin.y && aMin.z <= bMax.z && aMax.z >= bMin.z;
-		}
-
-		public bool Contains(Vector3 point)
-		{
-			Vector3 lo = min, hi = max;
-			return point.x >= lo.x && point.x <= hi.x && point.y >= lo.y && point.y <= hi.y && point.z >= lo.z && point.z <= hi.z;
 		}
 
 		public override string ToString()

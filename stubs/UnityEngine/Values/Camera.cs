@@ -20,7 +20,7 @@ namespace UnityEngine
 		public float fieldOfView { get; set; } = 60f;
 		public bool orthographic { get; set; }
 		public float orthographicSize { get; set; } = 5f;
-		public float nearClipPlane { get; set; } = 0.3f;
+		internal float nearClipPlane { get; set; } = 0.3f;
 		public float farClipPlane { get; set; } = 1000f;
 		public int cullingMask { get; set; } = -1;
 		public float depth { get; set; }
@@ -84,10 +84,7 @@ namespace UnityEngine
 			}
 		}
 
-		public int pixelWidth { get { return (int)pixelRect.width; } }
-		public int pixelHeight { get { return (int)pixelRect.height; } }
-
-		public float aspect
+		internal float aspect
 		{
 			get
 			{
@@ -108,7 +105,7 @@ namespace UnityEngine
 			}
 			else
 			{
-				halfHeight = depth * Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+				halfHeight = depth * (float)System.Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
 			}
 			halfWidth = halfHeight * aspect;
 		}
@@ -125,20 +122,13 @@ namespace UnityEngine
 			return new Vector3(p.x + (nx + 1f) * 0.5f * p.width, p.y + (ny + 1f) * 0.5f * p.height, v.z);
 		}
 
-		public Vector3 WorldToViewportPoint(Vector3 position)
-		{
-			Vector3 s = WorldToScreenPoint(position);
-			Rect p = pixelRect;
-			return new Vector3(p.width != 0f ? (s.x - p.x) / p.width : 0f, p.height != 0f ? (s.y - p.y) / p.height : 0f, s.z);
-		}
-
 		public Vector3 ScreenToWorldPoint(Vector3 position)
 		{
 			Rect p = pixelRect;
 			return ViewportToWorldPoint(new Vector3(p.width != 0f ? (position.x - p.x) / p.width : 0f, p.height != 0f ? (position.y - p.y) / p.height : 0f, position.z));
 		}
 
-		public Vector3 ViewportToWorldPoint(Vector3 position)
+		internal Vector3 ViewportToWorldPoint(Vector3 position)
 		{
 			float hw, hh;
 			HalfExtents(position.z, out hw, out hh);

@@ -32,7 +32,6 @@ namespace UnityEngine
 	public class GUIStyleState
 	{
 		public Color textColor { get; set; } = Color.black;
-		public Texture2D background { get; set; }
 	}
 
 	public class GUIStyle

@@ -10,14 +10,14 @@ namespace UnityEngine
 		public float m02, m12, m22, m32;
 		public float m03, m13, m23, m33;
 
-		public float this[int row, int column]
+		internal float this[int row, int column]
 		{
 			get { return this[row + column * 4]; }
 			set { this[row + column * 4] = value; }
 		}
 
 		// column-major index, as the engine
-		public float this[int index]
+		internal float this[int index]
 		{
 			get
 			{
@@ -67,7 +67,7 @@ namespace UnityEngine
 			}
 		}
 
-		public static Matrix4x4 zero { get { return new Matrix4x4(); } }
+		internal static Matrix4x4 zero { get { return new Matrix4x4(); } }
 
 		public static Matrix4x4 identity
 		{
@@ -80,21 +80,6 @@ namespace UnityEngine
 				m.m33 = 1f;
 				return m;
 			}
-		}
-
-		// translation, rotation and scale: T * R * S
-		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
-		{
-			Vector3 ax = q * new Vector3(s.x, 0f, 0f);
-			Vector3 ay = q * new Vector3(0f, s.y, 0f);
-			Vector3 az = q * new Vector3(0f, 0f, s.z);
-			Matrix4x4 m = new Matrix4x4();
-			m.m00 = ax.x; m.m10 = ax.y; m.m20 = ax.z;
-			m.m01 = ay.x; m.m11 = ay.y; m.m21 = ay.z;
-			m.m02 = az.x; m.m12 = az.y; m.m22 = az.z;
-			m.m03 = pos.x; m.m13 = pos.y; m.m23 = pos.z;
-			m.m33 = 1f;
-			return m;
 		}
 
 		public Matrix4x4 inverse
@@ -186,44 +171,6 @@ namespace UnityEngine
 				return new Vector3(x * w, y * w, z * w);
 			}
 			return new Vector3(x, y, z);
-		}
-
-		public Vector3 MultiplyPoint3x4(Vector3 point)
-		{
-			return new Vector3(
-				m00 * point.x + m01 * point.y + m02 * point.z + m03,
-				m10 * point.x + m11 * point.y + m12 * point.z + m13,
-				m20 * point.x + m21 * point.y + m22 * point.z + m23);
-		}
-
-		public Vector3 MultiplyVector(Vector3 vector)
-		{
-			return new Vector3(
-				m00 * vector.x + m01 * vector.y + m02 * vector.z,
-				m10 * vector.x + m11 * vector.y + m12 * vector.z,
-				m20 * vector.x + m21 * vector.y + m22 * vector.z);
-		}
-
-		public static Matrix4x4 operator *(Matrix4x4 lhs, Matrix4x4 rhs)
-		{
-			Matrix4x4 m = new Matrix4x4();
-			for (int r = 0; r < 4; r++)
-			{
-				for (int c = 0; c < 4; c++)
-				{
-					m[r, c] = lhs[r, 0] * rhs[0, c] + lhs[r, 1] * rhs[1, c] + lhs[r, 2] * rhs[2, c] + lhs[r, 3] * rhs[3, c];
-				}
-			}
-			return m;
-		}
-
-		public static Vector4 operator *(Matrix4x4 lhs, Vector4 v)
-		{
-			return new Vector4(
-				lhs.m00 * v.x + lhs.m01 * v.y + lhs.m02 * v.z + lhs.m03 * v.w,
-				lhs.m10 * v.x + lhs.m11 * v.y + lhs.m12 * v.z + lhs.m13 * v.w,
-				lhs.m20 * v.x + lhs.m21 * v.y + lhs.m22 * v.z + lhs.m23 * v.w,
-				lhs.m30 * v.x + lhs.m31 * v.y + lhs.m32 * v.z + lhs.m33 * v.w);
 		}
 	}
 }

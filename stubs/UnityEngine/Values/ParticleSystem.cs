@@ -35,7 +35,6 @@ namespace UnityEngine
 		}
 
 		public bool isPlaying { get { return m_State == State.Playing && !Finished; } }
-		public bool isPaused { get { return m_State == State.Paused; } }
 
 		// the time within the current cycle, after the start delay
 		public float time
@@ -97,12 +96,7 @@ namespace UnityEngine
 
 		public void Pause()
 		{
-			Pause(true);
-		}
-
-		public void Pause(bool withChildren)
-		{
-			ForEach(withChildren, ps => ps.PauseOne());
+			ForEach(true, ps => ps.PauseOne());
 		}
 
 		void PauseOne()

@@ -71,15 +71,12 @@ namespace UnityEngine
 				}
 				return new Vector3(Wrap360(ex * Mathf.Rad2Deg), Wrap360(ey * Mathf.Rad2Deg), Wrap360(ez * Mathf.Rad2Deg));
 			}
-			set
-			{
-				this = Euler(value);
-			}
 		}
 
 		static float Wrap360(float angle)
 		{
-			angle = angle % 360f;
+			// adding zero turns a negative zero into zero
+			angle = angle % 360f + 0f;
 			if (angle < 0f)
 			{
 				angle += 360f;
@@ -101,15 +98,9 @@ namespace UnityEngine
 			return new Quaternion(-rotation.x / n, -rotation.y / n, -rotation.z / n, rotation.w / n);
 		}
 
-		public static float Dot(Quaternion a, Quaternion b)
+		static float Dot(Quaternion a, Quaternion b)
 		{
 			return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
-		}
-
-		public static float Angle(Quaternion a, Quaternion b)
-		{
-			float dot = Math.Min(Math.Abs(Dot(Normalize(a), Normalize(b))), 1f);
-			return (float)Math.Acos(dot) * 2f * Mathf.Rad2Deg;
 		}
 
 		internal static Quaternion Normalize(Quaternion q)
@@ -232,16 +223,6 @@ namespace UnityEngine
 				wb = (float)(Math.Sin(t * theta) / sin);
 			}
 			return Normalize(new Quaternion(a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb));
-		}
-
-		public static Quaternion Lerp(Quaternion a, Quaternion b, float t)
-		{
-			t = Mathf.Clamp01(t);
-			if (Dot(a, b) < 0f)
-			{
-				b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
-			}
-			return Normalize(new Quaternion(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t));
 		}
 
 		public static Quaternion operator *(Quaternion lhs, Quaternion rhs)

@@ -15,7 +15,7 @@ namespace UnityEngine
 			}
 		}
 
-		public static float value
+		static float value
 		{
 			get
 			{

@@ -323,7 +323,7 @@ namespace UnityEngine
 			}
 		}
 
-		public Color GetPixel(int x, int y)
+		internal Color GetPixel(int x, int y)
 		{
 			if (m_Pixels.Length == 0)
 			{

@@ -29,7 +29,6 @@ namespace UnityEngine
 	public sealed class LightmapData
 	{
 		public Texture2D lightmapFar { get; set; }
-		public Texture2D lightmapNear { get; set; }
 	}
 
 	public static class LightmapSettings
