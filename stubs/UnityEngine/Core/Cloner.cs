@@ -87,7 +87,7 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in t.GetFields(Fields))
 				{
-					if (f.IsStatic || f.IsLiteral || f.IsInitOnly || f.IsNotSerialized)
+					if (f.IsStatic || f.IsLiteral || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false))
 						continue;
 					if (!allFields && !f.IsPublic && !f.IsDefined(typeof(SerializeField), true))
 						continue;
@@ -112,7 +112,7 @@ namespace UnityEngine
 				return t.GetArrayRank() == 1 && IsSerializable(t.GetElementType(), depth + 1);
 			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
 				return IsSerializable(t.GetGenericArguments()[0], depth + 1);
-			return t.IsSerializable && !t.IsAbstract && !t.IsGenericType && (t.Namespace == null || !t.Namespace.StartsWith("System"));
+			return t.IsDefined(typeof(SerializableAttribute), false) && !t.IsAbstract && !t.IsGenericType && (t.Namespace == null || !t.Namespace.StartsWith("System"));
 		}
 
 		static void CopyFields(object source, object target, Dictionary<object, object> map, int depth)

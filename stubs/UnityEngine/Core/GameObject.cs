@@ -211,6 +211,12 @@ namespace UnityEngine
 			Messages.Broadcast(this, methodName, value, true, options);
 		}
 
+		// a named object with a renderer and the matching collider (Values/Scene.cs)
+		public static GameObject CreatePrimitive(PrimitiveType type)
+		{
+			return Primitives.Create(type);
+		}
+
 		// the first object active in the scene with that name; a '/' path walks down from a root
 		public static GameObject Find(string name)
 		{

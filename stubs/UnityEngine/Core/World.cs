@@ -45,10 +45,18 @@ namespace UnityEngine
 			}
 		}
 
+		static readonly Dictionary<string, int> s_Reported = new Dictionary<string, int>();
+
+		// every exception is kept; the console gets the same one (type, place, message) three times at most
 		internal static void Report(Exception e)
 		{
 			EngineLoop.Exceptions.Add(e);
-			Debug.LogError(e.ToString());
+			string key = e.GetType().FullName + "|" + e.TargetSite + "|" + e.Message;
+			int n;
+			s_Reported.TryGetValue(key, out n);
+			s_Reported[key] = ++n;
+			if (n <= 3)
+				Debug.LogError(e.ToString() + (n == 3 ? "\n(repeats of this exception are no longer logged)" : ""));
 		}
 
 		// ---- components ----
@@ -332,6 +340,7 @@ namespace UnityEngine
 			s_Behaviours.Clear();
 			s_StartQueue.Clear();
 			s_NeedsCompact = false;
+			s_Reported.Clear();
 		}
 	}
 }
