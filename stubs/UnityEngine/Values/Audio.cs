@@ -28,7 +28,7 @@ namespace UnityEngine
 		public float dopplerLevel { get; set; } = 1f;
 		public float maxDistance { get; set; } = 500f;
 
-		// playing until the clip's length has passed (for ever when looping)
+		// playing until the clip's length has passed in real time (for ever when looping)
 		public bool isPlaying
 		{
 			get
@@ -37,14 +37,14 @@ namespace UnityEngine
 				{
 					return false;
 				}
-				return loop || Time.time - m_StartedAt < clip.length;
+				return loop || Time.unscaledTime - m_StartedAt < clip.length;
 			}
 		}
 
 		public void Play()
 		{
 			m_Playing = true;
-			m_StartedAt = Time.time;
+			m_StartedAt = Time.unscaledTime;
 		}
 
 		public void Stop()

@@ -6,7 +6,7 @@ namespace UnityEngine
 		enum State { Stopped, Playing, Paused }
 
 		State m_State = State.Stopped;
-		// the system's own time at the moment m_Clock was read (scaled game time)
+		// the system's own time at the moment m_Clock (the scaled game time) was read
 		float m_BaseTime;
 		float m_Clock;
 
@@ -19,13 +19,13 @@ namespace UnityEngine
 		// seconds since the system started, running on while it plays
 		float Elapsed
 		{
-			get { return m_State == State.Playing ? m_BaseTime + (Time.time - m_Clock) : m_BaseTime; }
+			get { return m_State == State.Playing ? m_BaseTime + (Time.s_Time - m_Clock) : m_BaseTime; }
 		}
 
 		void Hold(float elapsed)
 		{
 			m_BaseTime = elapsed;
-			m_Clock = Time.time;
+			m_Clock = Time.s_Time;
 		}
 
 		// a system that does not loop stops once its last particle would have died
