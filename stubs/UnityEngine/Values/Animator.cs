@@ -38,35 +38,15 @@ namespace UnityEngine
 		public bool linearVelocityBlending { get; set; }
 		public float speed { get; set; } = 1f;
 
+		// a state's hash (FNV-1a over the name; hashes never leave the process)
 		internal static int StringToHash(string name)
 		{
-			return (int)Crc32(name ?? "");
-		}
-
-		static uint[] s_CrcTable;
-
-		static uint Crc32(string text)
-		{
-			if (s_CrcTable == null)
+			uint hash = 2166136261u;
+			foreach (char c in name ?? "")
 			{
-				uint[] table = new uint[256];
-				for (uint i = 0; i < 256; i++)
-				{
-					uint c = i;
-					for (int k = 0; k < 8; k++)
-					{
-						c = (c & 1) != 0 ? 0xEDB88320u ^ (c >> 1) : c >> 1;
-					}
-					table[i] = c;
-				}
-				s_CrcTable = table;
+				hash = (hash ^ c) * 16777619u;
 			}
-			uint crc = 0xFFFFFFFFu;
-			foreach (byte b in System.Text.Encoding.UTF8.GetBytes(text))
-			{
-				crc = s_CrcTable[(crc ^ b) & 0xFF] ^ (crc >> 8);
-			}
-			return crc ^ 0xFFFFFFFFu;
+			return (int)hash;
 		}
 
 		void ResetState()
