@@ -31,6 +31,13 @@ namespace UnityEngine
 			clone.name = source.name + "(Clone)";
 			if ((object)parent != null)
 				clone.m_Transform.SetParent(parent, false);
+			if (!hasPose && (object)parent == null)
+			{
+				// a clone at the root keeps the original's place in the world
+				hasPose = true;
+				position = source.m_Transform.position;
+				rotation = source.m_Transform.rotation;
+			}
 			if (hasPose)
 			{
 				clone.m_Transform.position = position;

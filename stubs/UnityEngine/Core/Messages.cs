@@ -8,12 +8,12 @@ namespace UnityEngine
 	internal static class Messages
 	{
 		const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
-		static readonly Dictionary<string, MethodInfo> s_Cache = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<ValueTuple<Type, string, int>, MethodInfo> s_Cache = new Dictionary<ValueTuple<Type, string, int>, MethodInfo>();
 
 		// the most derived method of that name taking argCount parameters (argCount < 0: 0 or 1, 1 preferred)
 		internal static MethodInfo Find(Type type, string name, int argCount)
 		{
-			string key = type.AssemblyQualifiedName + "|" + name + "|" + argCount;
+			ValueTuple<Type, string, int> key = ValueTuple.Create(type, name, argCount);
 			MethodInfo found;
 			if (s_Cache.TryGetValue(key, out found))
 				return found;
