@@ -12,6 +12,11 @@ namespace UnityEngine
 
 		internal static Object Instantiate(Object original, Transform parent, bool hasPose, Vector3 position, Quaternion rotation)
 		{
+			return Instantiate(original, parent, hasPose, position, rotation, true);
+		}
+
+		internal static Object Instantiate(Object original, Transform parent, bool hasPose, Vector3 position, Quaternion rotation, bool cloneName)
+		{
 			if ((object)original == null || original.m_Destroyed)
 				throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject source = original as GameObject;
@@ -28,7 +33,7 @@ namespace UnityEngine
 			foreach (KeyValuePair<object, object> pair in new List<KeyValuePair<object, object>>(map))
 				if (pair.Key is Component && !(pair.Key is Transform))
 					CopyFields(pair.Key, pair.Value, map, 0);
-			clone.name = source.name + "(Clone)";
+			clone.name = cloneName ? source.name + "(Clone)" : source.name;
 			if ((object)parent != null)
 				clone.m_Transform.SetParent(parent, false);
 			if (!hasPose && (object)parent == null)

@@ -99,6 +99,13 @@ namespace UnityEngine
 			return Views.BuildSceneObject(name, components);
 		}
 
+		// A scene object described as a view (Resources/<path>.prefab.json), built into the world under its own name;
+		// null for an unknown path.
+		public static GameObject BuildSceneFromView(string path)
+		{
+			return Views.BuildSceneFromView(path);
+		}
+
 		// the application going to the background (true) or coming back (false)
 		public static void SendApplicationPause(bool paused)
 		{

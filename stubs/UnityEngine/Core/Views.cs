@@ -77,6 +77,16 @@ namespace UnityEngine
 			return go;
 		}
 
+		// a view as a scene object: built into the world under its own name (no "(Clone)")
+		internal static GameObject BuildSceneFromView(string path)
+		{
+			GameObject view = Resources.Load(path, typeof(GameObject)) as GameObject;
+			if ((object)view == null)
+				return null;
+			GameObject go = (GameObject)Cloner.Instantiate(view, null, false, Vector3.zero, Quaternion.identity, false);
+			return go;
+		}
+
 		static string Str(JsonElement e, string name)
 		{
 			JsonElement v;
@@ -158,7 +168,8 @@ namespace UnityEngine
 				if (found != null && found.FullName == name)
 					break;
 			}
-			s_Types[name] = found;
+			if (found != null)
+				s_Types[name] = found;
 			return found;
 		}
 
