@@ -106,9 +106,10 @@ namespace UnityEngine
 			return Views.BuildSceneFromView(path);
 		}
 
-		// the application going to the background (true) or coming back (false)
+		// the application going to the background (true) or coming back (false): OnApplicationFocus, then OnApplicationPause
 		public static void SendApplicationPause(bool paused)
 		{
+			World.SendToAll("OnApplicationFocus", !paused);
 			World.SendToAll("OnApplicationPause", paused);
 		}
 
