@@ -99,9 +99,17 @@ namespace UnityEngine
 			return Views.BuildSceneObject(name, components);
 		}
 
-		// the application going to the background (true) or coming back (false)
+		// A scene object described as a view (Resources/<path>.prefab.json), built into the world under its own name;
+		// null for an unknown path.
+		public static GameObject BuildSceneFromView(string path)
+		{
+			return Views.BuildSceneFromView(path);
+		}
+
+		// the application going to the background (true) or coming back (false): OnApplicationFocus, then OnApplicationPause
 		public static void SendApplicationPause(bool paused)
 		{
+			World.SendToAll("OnApplicationFocus", !paused);
 			World.SendToAll("OnApplicationPause", paused);
 		}
 
