@@ -134,14 +134,18 @@ public class UIWrapContent : MonoBehaviour
 		WrapContent();
 	}
 
+	// minIndex equal to maxIndex sets no limit: every child gets a real index, and the callback
+	// decides what to show.
+	bool unbounded { get { return minIndex == maxIndex; } }
+
 	int baseIndex
 	{
-		get { return Mathf.Clamp(startIndex, minIndex, Mathf.Max(minIndex, maxIndex)); }
+		get { return unbounded ? startIndex : Mathf.Clamp(startIndex, minIndex, Mathf.Max(minIndex, maxIndex)); }
 	}
 
 	/// <summary>
-	/// The real index of the first child: the start index plus the items scrolled past, kept so
-	/// that the children cover as much of minIndex..maxIndex as they can.
+	/// The real index of the first child: the start index plus the items scrolled past, kept (when
+	/// there is a limit) so that the children cover as much of minIndex..maxIndex as they can.
 	/// </summary>
 	int FirstIndex(int count)
 	{
@@ -150,13 +154,15 @@ public class UIWrapContent : MonoBehaviour
 		if (sv != null && itemSize > 0)
 			scrolled = Mathf.FloorToInt(sv.scrolledDistance / itemSize);
 		int first = baseIndex + scrolled;
+		if (unbounded) return first;
 		int last = Mathf.Max(minIndex, maxIndex - count + 1);
 		return Mathf.Clamp(first, minIndex, last);
 	}
 
 	/// <summary>
 	/// Places each child at its real index along the scroll axis and calls onInitializeItem for it
-	/// when the index lies within minIndex..maxIndex; a child past either end is hidden.
+	/// when the index lies within minIndex..maxIndex (or there is no limit); a child past either
+	/// end is hidden.
 	/// </summary>
 	public void WrapContent()
 	{
@@ -176,7 +182,7 @@ public class UIWrapContent : MonoBehaviour
 			t.localPosition = h ? new Vector3(along, pos.y, pos.z) : new Vector3(pos.x, -along, pos.z);
 
 			GameObject go = t.gameObject;
-			if (realIndex >= minIndex && realIndex <= maxIndex)
+			if (unbounded || (realIndex >= minIndex && realIndex <= maxIndex))
 			{
 				if (mHidden.Remove(go))
 					go.SetActive(true);
