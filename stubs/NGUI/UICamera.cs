@@ -196,20 +196,53 @@ public class UIEventListener : MonoBehaviour
 }
 
 /// <summary>
-/// A button: a click on its object runs its onClick list while it is enabled.
+/// A button: a click on its object runs its onClick list while it is enabled. Its colours go to
+/// its widget (the one on its object, or else the first under it). The game's VButton derives from
+/// it and uses isEnabled, defaultColor, disabledColor and UpdateColor.
 /// </summary>
 public class UIButton : MonoBehaviour
 {
 	public List<EventDelegate> onClick = new List<EventDelegate>();
+	public Color defaultColor = Color.white;
+	public Color disabledColor = Color.gray;
 
-	void Awake()
+	protected virtual void Awake()
 	{
 		onClick = onClick != null ? new List<EventDelegate>(onClick) : new List<EventDelegate>();
 	}
 
-	void OnClick()
+	/// <summary>
+	/// A button takes clicks while it and its collider are on; turning it off turns its collider
+	/// off (or, without one, the button itself) and shows the disabled colour.
+	/// </summary>
+	public bool isEnabled
 	{
-		if (enabled) EventDelegate.Execute(onClick);
+		get
+		{
+			if (!enabled) return false;
+			Collider col = GetComponent<Collider>();
+			return col == null || col.enabled;
+		}
+		set
+		{
+			if (isEnabled == value) return;
+			Collider col = GetComponent<Collider>();
+			if (col != null) col.enabled = value;
+			else enabled = value;
+			UpdateColor(true);
+		}
+	}
+
+	public void UpdateColor(bool instant)
+	{
+		UIWidget w = GetComponent<UIWidget>();
+		if (w == null) w = GetComponentInChildren<UIWidget>();
+		if (w != null) w.color = isEnabled ? defaultColor : disabledColor;
+	}
+
+	protected virtual void OnClick()
+	{
+		if (isEnabled) EventDelegate.Execute(onClick);
 	}
 }
 
