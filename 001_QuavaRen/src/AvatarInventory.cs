@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Protocol;
 using QuavaRen;
 using Peldevio.IGCore;
-using Debug = UnityDebug;
+using UnityDebug = Debug;
 
 
 /// <summary>

@@ -1,6 +1,6 @@
 #define UNITY_EDITOR
 using System.Collections.Generic;
-using Debug = TorlavioDebug;
+using TorlavioDebug = Debug;
 
 using UnityEngine;
 using UnityEngine.UI;
