@@ -15,7 +15,7 @@ public static class GameUtility
 	/// <summary>
 	/// True when the collection is null or the index is outside it.
 	/// </summary>
-	public static bool OutOfRange<T>(int index, ICollection<T> collection)
+	public static bool OutOfRange(int index, ICollection collection)
 	{
 		return collection == null || index < 0 || index >= collection.Count;
 	}
@@ -37,7 +37,7 @@ public static class GameUtility
 		return dictionary == null || dictionary.Count == 0;
 	}
 
-	public static bool IsLast<T>(int index, ICollection<T> collection)
+	public static bool IsLast(int index, ICollection collection)
 	{
 		return collection != null && index == collection.Count - 1;
 	}
