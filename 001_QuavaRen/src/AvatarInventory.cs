@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using QuavaRen;
-using Debug = UnityDebug;
+using UnityDebug = Debug;
 
 
 /// <summary>
