@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Runs the current UI screen set (one UIState_Base at a time, with its popups) and hands UI
+/// events to it. Created on first use and kept over scene loads; its Update pumps the states.
+/// </summary>
+public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
+{
+	/// <summary>
+	/// Pools the screen-set states by type (a state keeps its fields between entries).
+	/// </summary>
+	private class StateMachine : MultiFiniteStateMachine<UIStateManager>
+	{
+		public StateMachine(UIStateManager owner) : base(owner)
+		{
+		}
+
+		/// <summary>
+		/// Gets the state with its params set and lists it as running, before its OnEnter.
+		/// </summary>
+		public UIState_Base Prepare(Type type, object[] nextParams)
+		{
+			UIState_Base state = GetState(type) as UIState_Base;
+			if (state == null)
+				return null;
+			state.SetParams(nextParams);
+			CurrentStates.Add(state);
+			return state;
+		}
+	}
+
+	private StateMachine UIFSM;
+
+	private UIState_Base CurState;
+
+	private class ChangeRequest
+	{
+		public Type StateType;
+		public object[] StateParams;
+	}
+
+	private Queue<ChangeRequest> ChangeRequests = new Queue<ChangeRequest>();
+
+	private bool IsChanging = false;
+
+	protected override void Awake()
+	{
+		base.Awake();
+		if (UIFSM == null)
+			UIFSM = new StateMachine(this);
+	}
+
+	/// <summary>
+	/// The current state exits and the new one gets SetParams, then OnEnter, before this returns.
+	/// A change asked for while one is under way (e.g. from a SetParams) follows right after it.
+	/// </summary>
+	public void SetNextState(Type type, params object[] nextParams)
+	{
+		if (type == null || !type.IsSubclassOf(typeof(UIState_Base)))
+		{
+			Debug.LogError(string.Format("Error : Not a UI state. = {0}", type));
+			return;
+		}
+		if (UIFSM == null)
+			UIFSM = new StateMachine(this);
+
+		ChangeRequests.Enqueue(new ChangeRequest { StateType = type, StateParams = nextParams });
+		if (IsChanging)
+			return;
+
+		IsChanging = true;
+		try
+		{
+			while (ChangeRequests.Count > 0)
+			{
+				ChangeRequest request = ChangeRequests.Dequeue();
+				if (CurState != null)
+				{
+					UIState_Base prev = CurState;
+					CurState = null;
+					UIFSM.SetRemoveStateImmediately(prev);
+				}
+				// Current before its OnEnter, so events sent while it enters reach it.
+				CurState = UIFSM.Prepare(request.StateType, request.StateParams);
+				if (CurState != null)
+				{
+					if (CurState.IsOnEnter)
+						CurState.OnEnter();
+					CurState.OnReset();
+				}
+			}
+		}
+		finally
+		{
+			IsChanging = false;
+		}
+	}
+
+	public UIState_Base GetCurState()
+	{
+		return CurState;
+	}
+
+	/// <summary>
+	/// Hands the event to the current state and to every active popup under it.
+	/// </summary>
+	public void OnEvent(EventMessage msg)
+	{
+		if (msg == null || CurState == null)
+			return;
+		CurState.DeliverEvent(msg);
+	}
+
+	/// <summary>
+	/// Sends a UI event: a pooled EventMessageEx carrying name and params goes to OnEvent of every
+	/// active UI state, then back to the pool.
+	/// </summary>
+	public static void SendEventMessage(string msg, params object[] ps)
+	{
+		if (!IsValid())
+			return;
+
+		EventMessageEx em = EventMessageManager.CreateMessage(msg, ps);
+		if (em == null)
+			return;
+		try
+		{
+			Instance.OnEvent(em);
+		}
+		finally
+		{
+			em.Remove();
+		}
+	}
+
+	/// <summary>
+	/// The back key (Android back / Escape): closes the top popup of the current screen set.
+	/// </summary>
+	public void OnBackKey()
+	{
+		if (CurState != null)
+			CurState.OnBackKey();
+	}
+
+	void Update()
+	{
+		if (UIFSM != null)
+			UIFSM.Update();
+
+		if (Input.GetKeyDown(KeyCode.Escape))
+			OnBackKey();
+	}
+
+	void LateUpdate()
+	{
+		if (UIFSM != null)
+			UIFSM.LateUpdate();
+	}
+
+	void FixedUpdate()
+	{
+		if (UIFSM != null)
+			UIFSM.FixedUpdate();
+	}
+}

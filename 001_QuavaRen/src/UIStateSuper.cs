@@ -1,0 +1,519 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Common part of UIState_Base (a screen set, run by UIStateManager) and UISubState_Base (a
+/// screen or popup). Every UI state holds its own popup stack (PopupFSM); Popup is the top of it,
+/// Parent the state whose stack holds this one.
+/// - SetPopup: closes the closable popups of the stack, the ones left are covered (OnInactive),
+///   then opens the new one on top.
+/// - AddPopup: opens the new one on top of the others, which stay as they are.
+/// - *Single*: an open popup of that type is brought to the top and gets SetOpen, else as above.
+/// - CloseAddPopup: closes the popups of one type below this state, then adds one.
+/// - Recursive*ParentPopup(n, ..): does the same on the state n parents up (0 = this state).
+/// A popup opens at once: SetParams, SetOpen, OnEnter. It closes at once: OnExit, and its own
+/// popups go with it. Events (UIStateManager.SendEventMessage) reach OnEvent of every state of
+/// the tree whose IsActive is true, parents before their popups.
+/// </summary>
+public abstract class UIStateSuper : FiniteState<UIStateManager>
+{
+	/// <summary>
+	/// A state's own popup stack; CurrentStates is the stack, bottom first. States of one type
+	/// are pooled here and reused, so a popup keeps its fields from one opening to the next.
+	/// </summary>
+	public class PopupMachine : MultiFiniteStateMachine<UIStateManager>
+	{
+		public UIStateSuper Container { get; private set; }
+
+		public PopupMachine(UIStateManager owner, UIStateSuper container) : base(owner)
+		{
+			Container = container;
+		}
+
+		public UISubState_Base Open(Type type, object[] nextParams)
+		{
+			UISubState_Base state = GetState(type) as UISubState_Base;
+			if (state == null)
+			{
+				Debug.LogError(string.Format("Error : Not a popup state. = {0}", type));
+				return null;
+			}
+			state.Parent = Container;
+			state.IsCoveredBySibling = false;
+			state.SetParams(nextParams);
+			state.SetOpen(nextParams);
+			CurrentStates.Add(state);
+			if (state.IsOnEnter)
+				state.OnEnter();
+			state.OnReset();
+			return state;
+		}
+	}
+
+	public UIStateSuper Parent { get; protected internal set; }
+
+	public bool IsActive { get; protected set; }
+
+	/// <summary>
+	/// Set while a SetPopup of the same parent covers this popup.
+	/// </summary>
+	internal bool IsCoveredBySibling;
+
+	private PopupMachine InPopupFSM;
+
+	protected PopupMachine PopupFSM
+	{
+		get
+		{
+			if (InPopupFSM == null)
+				InPopupFSM = new PopupMachine(Owner, this);
+			return InPopupFSM;
+		}
+	}
+
+	protected UIStateManager Owner
+	{
+		get { return Machine != null ? Machine.Owner : null; }
+	}
+
+	/// <summary>
+	/// The top of this state's popup stack, or null.
+	/// </summary>
+	public UISubState_Base Popup
+	{
+		get
+		{
+			if (InPopupFSM == null)
+				return null;
+			List<FiniteState<UIStateManager>> stack = InPopupFSM.CurrentStates;
+			for (int i = stack.Count - 1; i >= 0; --i)
+			{
+				UISubState_Base popup = stack[i] as UISubState_Base;
+				if (popup != null)
+					return popup;
+			}
+			return null;
+		}
+	}
+
+	public override void OnEnter()
+	{
+		base.OnEnter();
+		IsActive = true;
+	}
+
+	public override void OnExit()
+	{
+		IsActive = false;
+		base.OnExit();
+	}
+
+	public override void OnUpdate()
+	{
+		base.OnUpdate();
+		if (InPopupFSM != null)
+			InPopupFSM.Update();
+	}
+
+	public override void OnLateUpdate()
+	{
+		base.OnLateUpdate();
+		if (InPopupFSM != null)
+			InPopupFSM.LateUpdate();
+	}
+
+	public override void OnFixedUpdate()
+	{
+		base.OnFixedUpdate();
+		if (InPopupFSM != null)
+			InPopupFSM.FixedUpdate();
+	}
+
+	public virtual void OnEvent(EventMessage msg) { }
+
+	/// <summary>
+	/// Shown again after being covered.
+	/// </summary>
+	public virtual void OnActive()
+	{
+		IsActive = true;
+	}
+
+	/// <summary>
+	/// Covered by another popup: receives no events until OnActive (unless it sets IsActive back).
+	/// </summary>
+	public virtual void OnInactive()
+	{
+		IsActive = false;
+	}
+
+	/// <summary>
+	/// Called on this state after it opened a popup on its own stack.
+	/// </summary>
+	public virtual void SetNextPopup(UISubState_Base popup) { }
+
+	#region popup stack
+	List<UISubState_Base> GetStack()
+	{
+		List<UISubState_Base> list = new List<UISubState_Base>();
+		if (InPopupFSM != null)
+		{
+			foreach (FiniteState<UIStateManager> state in InPopupFSM.CurrentStates)
+			{
+				UISubState_Base popup = state as UISubState_Base;
+				if (popup != null)
+					list.Add(popup);
+			}
+		}
+		return list;
+	}
+
+	bool IsInStack(UISubState_Base popup)
+	{
+		return InPopupFSM != null && InPopupFSM.CurrentStates.Contains(popup);
+	}
+
+	/// <summary>
+	/// Delivers the event to this state, then to its popups (those open before the event).
+	/// </summary>
+	internal void DeliverEvent(EventMessage msg)
+	{
+		List<UISubState_Base> popups = GetStack();
+		if (IsActive)
+			OnEvent(msg);
+		for (int i = 0; i < popups.Count; ++i)
+		{
+			if (IsInStack(popups[i]))
+				popups[i].DeliverEvent(msg);
+		}
+	}
+
+	internal void InactivateTree()
+	{
+		OnInactive();
+		List<UISubState_Base> popups = GetStack();
+		for (int i = 0; i < popups.Count; ++i)
+		{
+			if (popups[i].IsActive)
+				popups[i].InactivateTree();
+		}
+	}
+
+	internal void ActivateTree()
+	{
+		OnActive();
+		List<UISubState_Base> popups = GetStack();
+		for (int i = 0; i < popups.Count; ++i)
+		{
+			if (!popups[i].IsCoveredBySibling)
+				popups[i].ActivateTree();
+		}
+	}
+
+	UISubState_Base OpenPopup(Type type, bool isSet, object[] nextParams)
+	{
+		if (isSet)
+		{
+			RemoveClosablePopups(null);
+			List<UISubState_Base> rest = GetStack();
+			for (int i = 0; i < rest.Count; ++i)
+			{
+				if (!rest[i].IsCoveredBySibling)
+				{
+					rest[i].IsCoveredBySibling = true;
+					rest[i].InactivateTree();
+				}
+			}
+		}
+		UISubState_Base popup = PopupFSM.Open(type, nextParams);
+		if (popup != null)
+			SetNextPopup(popup);
+		return popup;
+	}
+
+	UISubState_Base OpenSinglePopup(Type type, bool isSet, object[] nextParams)
+	{
+		UISubState_Base popup = FindOwnPopup(type);
+		if (popup == null)
+			return OpenPopup(type, isSet, nextParams);
+
+		if (isSet)
+		{
+			RemoveClosablePopups(popup);
+			List<UISubState_Base> rest = GetStack();
+			for (int i = 0; i < rest.Count; ++i)
+			{
+				if (rest[i] != popup && !rest[i].IsCoveredBySibling)
+				{
+					rest[i].IsCoveredBySibling = true;
+					rest[i].InactivateTree();
+				}
+			}
+		}
+		// Brought to the top of the stack.
+		InPopupFSM.CurrentStates.Remove(popup);
+		InPopupFSM.CurrentStates.Add(popup);
+		popup.SetOpen(nextParams);
+		if (popup.IsCoveredBySibling || !popup.IsActive)
+		{
+			popup.IsCoveredBySibling = false;
+			popup.ActivateTree();
+		}
+		SetNextPopup(popup);
+		return popup;
+	}
+
+	void RemoveClosablePopups(UISubState_Base keep)
+	{
+		List<UISubState_Base> popups = GetStack();
+		for (int i = popups.Count - 1; i >= 0; --i)
+		{
+			if (popups[i] != keep && popups[i].IsPossibleClose() && IsInStack(popups[i]))
+				InPopupFSM.SetRemoveStateImmediately(popups[i]);
+		}
+	}
+
+	UISubState_Base FindOwnPopup(Type type)
+	{
+		List<UISubState_Base> popups = GetStack();
+		for (int i = popups.Count - 1; i >= 0; --i)
+		{
+			if (popups[i].GetType() == type)
+				return popups[i];
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// Closes one popup of this state's stack; when it was the top and isActive, the new top is
+	/// shown again (OnActive).
+	/// </summary>
+	internal void RemoveSubPopup(UISubState_Base popup, bool isActive)
+	{
+		if (popup == null || !IsInStack(popup))
+			return;
+		bool wasTop = popup == Popup;
+		InPopupFSM.SetRemoveStateImmediately(popup);
+		UISubState_Base top = Popup;
+		if (wasTop && isActive && top != null)
+		{
+			top.IsCoveredBySibling = false;
+			top.ActivateTree();
+		}
+	}
+
+	public UISubState_Base SetPopup(Type type, params object[] nextParams)
+	{
+		return OpenPopup(type, true, nextParams);
+	}
+
+	public UISubState_Base AddPopup(Type type, params object[] nextParams)
+	{
+		return OpenPopup(type, false, nextParams);
+	}
+
+	public UISubState_Base SetSinglePopup(Type type, params object[] nextParams)
+	{
+		return OpenSinglePopup(type, true, nextParams);
+	}
+
+	public UISubState_Base AddSinglePopup(Type type, params object[] nextParams)
+	{
+		return OpenSinglePopup(type, false, nextParams);
+	}
+
+	/// <summary>
+	/// Closes the popups of closeType below this state, then adds a popup of openType.
+	/// </summary>
+	public UISubState_Base CloseAddPopup(Type closeType, Type openType, params object[] nextParams)
+	{
+		RemovePopup(closeType, false);
+		return AddPopup(openType, nextParams);
+	}
+
+	/// <summary>
+	/// Closes the popups of this type below this state and adds a new one.
+	/// </summary>
+	public UISubState_Base CloseAddPopup(Type type, params object[] nextParams)
+	{
+		return CloseAddPopup(type, type, nextParams);
+	}
+
+	public UISubState_Base CloseSetPopup(Type closeType, Type openType, params object[] nextParams)
+	{
+		RemovePopup(closeType, false);
+		return SetPopup(openType, nextParams);
+	}
+
+	public UISubState_Base CloseSetPopup(Type type, params object[] nextParams)
+	{
+		return CloseSetPopup(type, type, nextParams);
+	}
+
+	/// <summary>
+	/// Closes every popup of this exact type anywhere below this state, closable or not.
+	/// </summary>
+	public void RemovePopup(Type type, bool isActive = true)
+	{
+		List<UISubState_Base> popups = GetStack();
+		for (int i = popups.Count - 1; i >= 0; --i)
+		{
+			if (!IsInStack(popups[i]))
+				continue;
+			if (popups[i].GetType() == type)
+				RemoveSubPopup(popups[i], isActive);
+			else
+				popups[i].RemovePopup(type, isActive);
+		}
+	}
+
+	/// <summary>
+	/// The back key's close: closes the top-most popup below this state (the deepest one first).
+	/// Nothing = none open here (a parent then closes this state itself), Popup = the top popup
+	/// of this stack closed, Child = one of its own popups closed, Block = the popup to close
+	/// refused (IsPossibleClose false) and got OnBlockClosePopup.
+	/// </summary>
+	public virtual RemoveType RemovePopup(bool isActive = true)
+	{
+		UISubState_Base top = Popup;
+		if (top == null)
+			return RemoveType.Nothing;
+
+		RemoveType removeType = top.RemovePopup(isActive);
+		if (removeType == RemoveType.Block)
+			return RemoveType.Block;
+		if (removeType != RemoveType.Nothing)
+			return RemoveType.Child;
+
+		if (!top.IsPossibleClose())
+		{
+			top.OnBlockClosePopup();
+			return RemoveType.Block;
+		}
+		RemoveSubPopup(top, isActive);
+		return RemoveType.Popup;
+	}
+
+	/// <summary>
+	/// Closes every closable popup of this state's stack; the ones left are shown again. Returns
+	/// Nothing, so a parent closing by back key closes this state next.
+	/// </summary>
+	public RemoveType RemoveAllPopup()
+	{
+		RemoveClosablePopups(null);
+		UISubState_Base top = Popup;
+		if (top != null && (top.IsCoveredBySibling || !top.IsActive))
+		{
+			top.IsCoveredBySibling = false;
+			top.ActivateTree();
+		}
+		return RemoveType.Nothing;
+	}
+
+	/// <summary>
+	/// The open popup of this exact type anywhere below this state, or null.
+	/// </summary>
+	public UISubState_Base FindSubPopup(Type type)
+	{
+		List<UISubState_Base> popups = GetStack();
+		for (int i = popups.Count - 1; i >= 0; --i)
+		{
+			if (popups[i].GetType() == type)
+				return popups[i];
+			UISubState_Base sub = popups[i].FindSubPopup(type);
+			if (sub != null)
+				return sub;
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// The open popup of this exact type anywhere in this state's screen set (from the root).
+	/// </summary>
+	public UISubState_Base FindPopup(Type type)
+	{
+		UIStateSuper root = this;
+		while (root.Parent != null)
+			root = root.Parent;
+		return root.FindSubPopup(type);
+	}
+
+	/// <summary>
+	/// True when a popup of this type (or a subclass) is open on this state's own stack.
+	/// </summary>
+	public bool IsCurrentPopupState(Type type)
+	{
+		return InPopupFSM != null && InPopupFSM.GetCurrState(type) != null;
+	}
+	#endregion
+
+	#region parent popups
+	/// <summary>
+	/// The state depth parents up (0 = this one), or null with an error when there is none.
+	/// </summary>
+	protected UIStateSuper GetParentState(int depth)
+	{
+		UIStateSuper state = this;
+		for (int i = 0; i < depth && state != null; ++i)
+			state = state.Parent;
+		if (state == null)
+			Debug.LogError(string.Format("{0} has no parent state {1} up.", GetType(), depth));
+		return state;
+	}
+
+	public UISubState_Base RecursiveSetParentPopup(int depth, Type type, params object[] nextParams)
+	{
+		UIStateSuper state = GetParentState(depth);
+		return state != null ? state.SetPopup(type, nextParams) : null;
+	}
+
+	public UISubState_Base RecursiveAddParentPopup(int depth, Type type, params object[] nextParams)
+	{
+		UIStateSuper state = GetParentState(depth);
+		return state != null ? state.AddPopup(type, nextParams) : null;
+	}
+
+	public UISubState_Base RecursiveSetParentSinglePopup(int depth, Type type, params object[] nextParams)
+	{
+		UIStateSuper state = GetParentState(depth);
+		return state != null ? state.SetSinglePopup(type, nextParams) : null;
+	}
+
+	public UISubState_Base RecursiveAddParentSinglePopup(int depth, Type type, params object[] nextParams)
+	{
+		UIStateSuper state = GetParentState(depth);
+		return state != null ? state.AddSinglePopup(type, nextParams) : null;
+	}
+
+	public UISubState_Base RecursiveCloseAddParentPopup(int depth, Type closeType, Type openType, params object[] nextParams)
+	{
+		UIStateSuper state = GetParentState(depth);
+		return state != null ? state.CloseAddPopup(closeType, openType, nextParams) : null;
+	}
+
+	public UISubState_Base RecursiveCloseAddParentPopup(int depth, Type type, params object[] nextParams)
+	{
+		return RecursiveCloseAddParentPopup(depth, type, type, nextParams);
+	}
+
+	public UISubState_Base RecursiveCloseSetParentPopup(int depth, Type closeType, Type openType, params object[] nextParams)
+	{
+		UIStateSuper state = GetParentState(depth);
+		return state != null ? state.CloseSetPopup(closeType, openType, nextParams) : null;
+	}
+	#endregion
+
+	/// <summary>
+	/// States are not engine objects; these let them create and destroy views by the short names.
+	/// </summary>
+	protected static T Instantiate<T>(T original) where T : UnityEngine.Object
+	{
+		return UnityEngine.Object.Instantiate(original);
+	}
+
+	protected static void Destroy(UnityEngine.Object obj)
+	{
+		UnityEngine.Object.Destroy(obj);
+	}
+}
