@@ -50,7 +50,7 @@ public class GlobalPopupManager : MonoSingletonWithCreateDontDestory<GlobalPopup
 		DestoryAlertPopup();
 		CreateAlertPopup();
 		// A supplied callback replaces CloseAlertPopup rather than running in addition to it.
-		BasicPopupParam basicPopupParam = new BasicPopupParam(msg, AlertPopupScript.BUTTONTYPE.OK, (callback != null) ? callback : new Method.FunctionVoid(CloseAlertPopup), null, string.Empty, string.Empty, string.Empty);
+		BasicPopupParam basicPopupParam = new BasicPopupParam(msg, AlertPopupScript.BUTTONTYPE.OK, (callback != null) ? callback : new Method.FunctionVoid(CloseAlertPopup), null, string.Empty, string.Empty, string.Empty, false, false);
 		AlertPopup.IsIncludeState = false;
 		AlertPopup.OnEnter(basicPopupParam);
 	}

@@ -1,18 +1,5 @@
 using UnityEngine;
 
-public enum PadDirection
-{
-    NONE,
-    UP,
-    UPRIGHT,
-    RIGHT,
-    DOWNRIGHT,
-    DOWN,
-    DOWNLEFT,
-    LEFT,
-    UPLEFT
-};
-
 public enum InputType
 {
 	None,

@@ -43,16 +43,6 @@ public enum TimeFlag
 	JustHour = 4096,
 }
 
-public enum WebviewType
-{
-	None,
-	QnA,
-	Coupon,
-	Privacy,
-	Terms,
-	Notice,
-}
-
 public enum eTutorialFocusFigureType
 {
 	Rectangle,

@@ -136,7 +136,8 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 	}
 
 	/// <summary>
-	/// The back key (Android back / Escape): closes the top popup of the current screen set.
+	/// The back key (Android back): closes the top popup of the current screen set. The host calls
+	/// it for its back-key input.
 	/// </summary>
 	public void OnBackKey()
 	{
@@ -148,9 +149,6 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 	{
 		if (UIFSM != null)
 			UIFSM.Update();
-
-		if (Input.GetKeyDown(KeyCode.Escape))
-			OnBackKey();
 	}
 
 	void LateUpdate()

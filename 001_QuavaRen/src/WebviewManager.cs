@@ -5,6 +5,7 @@ using UnityEngine;
 public enum WebviewType
 {
     NONE = 0,
+    None = NONE,
     QnA,
     Coupon,
     Privacy,       //개인정보보호정책
