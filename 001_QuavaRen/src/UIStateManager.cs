@@ -124,7 +124,15 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 
 		EventMessageEx em = EventMessageManager.CreateMessage(msg, ps);
 		if (em == null)
+		{
+			// No pooled message: a one-off one carries it.
+			GameObject go = new GameObject("EventMessageEx");
+			EventMessageEx once = go.AddComponent<EventMessageEx>();
+			once.SetMessage(msg, ps);
+			Instance.OnEvent(once);
+			Destroy(go);
 			return;
+		}
 		try
 		{
 			Instance.OnEvent(em);
