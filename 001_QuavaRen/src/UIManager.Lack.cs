@@ -4,35 +4,27 @@ using static Method;
 public partial class UIManager
 {
 	/// <summary>
-	/// Not enough of a currency: asks whether to go to the shop tab that sells it. The texts are
-	/// the game's: 90028 (stamina, as ChapterInfoState uses it), 50090/50291/50292 the alert's
-	/// default title and buttons.
+	/// Not enough of a currency: asks whether to go to the shop tab that sells it, with the texts
+	/// the shop's own shortage prompt uses (BuyItemResultManager: 50284 gold, 50285 gems, buttons
+	/// 10220 / 50265) and the stamina one of ChapterInfoState (90028).
 	/// </summary>
 	public void OpenLackConfirmPopup(eREWARD_TYPE type)
 	{
-		FunctionVoid openShop;
+		ShopStateManager shop = MonoSingletonWithCreate<ShopStateManager>.Instance;
 		switch (type)
 		{
 			case eREWARD_TYPE.GOLD:
-				openShop = MonoSingletonWithCreate<ShopStateManager>.Instance.OpenShopGold;
+				AlertPopupState(TableHelper.GetText(50284), AlertPopupScript.BUTTONTYPE.YESORNO, shop.OpenShopGold, TableHelper.GetText(10220), TableHelper.GetText(50265));
 				break;
 			case eREWARD_TYPE.CASH:
-				openShop = MonoSingletonWithCreate<ShopStateManager>.Instance.OpenShopCash;
+				AlertPopupState(TableHelper.GetText(50285), AlertPopupScript.BUTTONTYPE.YESORNO, shop.OpenShopCash, TableHelper.GetText(10220), TableHelper.GetText(50265));
 				break;
 			case eREWARD_TYPE.ACTION_POINT:
-				openShop = MonoSingletonWithCreate<ShopStateManager>.Instance.OpenShopActionPoint;
+				AlertPopupState(TableHelper.GetText(90028), AlertPopupScript.BUTTONTYPE.YESORNO, shop.OpenShopActionPoint, string.Empty, string.Empty, string.Empty, true);
 				break;
 			default:
-				openShop = MonoSingletonWithCreate<ShopStateManager>.Instance.OpenShopEtc;
+				AlertPopupState(TableHelper.GetText(90028), AlertPopupScript.BUTTONTYPE.YESORNO, shop.OpenShopEtc, string.Empty, string.Empty, string.Empty, true);
 				break;
 		}
-		AlertPopupState(TableHelper.GetText(LackTextID(type)), AlertPopupScript.BUTTONTYPE.YESORNO, openShop, string.Empty, string.Empty, string.Empty, true);
-	}
-
-	static int LackTextID(eREWARD_TYPE type)
-	{
-		// Only the stamina text is known from the code (ChapterInfoState); the gold and gem
-		// shortages use the same question.
-		return 90028;
 	}
 }
