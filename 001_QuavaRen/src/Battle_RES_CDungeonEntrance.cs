@@ -1,6 +1,7 @@
 using Nettention.Proud;
 using BattleNet;
 using QuavaRen;
+using CDungeon = QuavaRen.CDungeon;
 
 
 /// <summary>

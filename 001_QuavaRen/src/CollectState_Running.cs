@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using QuavaRen;
+using CDungeon = QuavaRen.CDungeon;
 
 /// <summary>
 /// Running state for a gathering dungeon. It spawns the local avatar, other players and gatherable

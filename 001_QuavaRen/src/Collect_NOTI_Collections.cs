@@ -1,4 +1,5 @@
 using QuavaRen;
+using CDungeon = QuavaRen.CDungeon;
 using Nettention.Proud;
 
 public class Collect_NOTI_Collections : Collect_Base

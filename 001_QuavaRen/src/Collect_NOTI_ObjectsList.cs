@@ -1,4 +1,5 @@
 using QuavaRen;
+using CDungeon = QuavaRen.CDungeon;
 using Nettention.Proud;
 using UnityEngine;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Nettention.Proud;
 using QuavaRen;
+using CDungeon = QuavaRen.CDungeon;
 
 public class Collect_RES_ChannelChange : Collect_Base
 {

@@ -1,5 +1,6 @@
 using Nettention.Proud;
 using QuavaRen;
+using CDungeon = QuavaRen.CDungeon;
 
 /// <summary>
 /// Receives the friend list of the gathering area.

@@ -1,3 +1,4 @@
+using QuavaRen;
 namespace BATTLE_S2C
 {
   public partial class Proxy : global::Nettention.Proud.RmiProxy

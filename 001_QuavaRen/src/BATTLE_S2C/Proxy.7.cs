@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices; // Required for method attribute MethodImpl which is used for inlining
 using System.Runtime.InteropServices; // Required for StructLayoutAttribute and its enum arg LayoutKind as well as MarshalAs
 using Nettention.Proud;
+using QuavaRen;
 
 
 namespace BATTLE_S2C

@@ -1,3 +1,4 @@
+using QuavaRen;
 namespace CDUNGEON_S2C
 {
 	using System.Collections.Generic;

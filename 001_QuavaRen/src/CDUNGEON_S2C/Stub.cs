@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Nettention.Proud;
+using QuavaRen;
 
 namespace CDUNGEON_S2C {
 /// <summary>

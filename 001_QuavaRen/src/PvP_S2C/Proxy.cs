@@ -1,3 +1,4 @@
+using QuavaRen;
 namespace PvP_S2C
 {
     /// <summary>

@@ -37,6 +37,8 @@ namespace QuavaRen
         InvalidPlatformToken,
         AlreadyUsePlatformToken,
         Over_Max_Account,
+        Reduplication,		//이미 존재하는 계정
+        Successed = OK,
     }
 
     public enum Logout
@@ -49,6 +51,8 @@ namespace QuavaRen
         OK,
         
         NoId = 2026,
+        Normal = OK,
+        Success = OK,
     }
 
     public enum PvpPlayResult
@@ -57,6 +61,7 @@ namespace QuavaRen
         SQLError,
         INVALID_HERO,
         KNOWN_ERROR,
+        Normal = OK,
     }
 
     public enum MoveToLobby { OK, }
@@ -101,6 +106,10 @@ namespace QuavaRen
         NoCache,
         CacheValue_NULL,
         INVALID_SKLL_INFO = 2002,
+        GetHeroData = OK,
+        Normal = OK,
+        Success = OK,
+        Successed = OK,
     }
 
     public enum ItemCreate
@@ -209,6 +218,7 @@ namespace QuavaRen
         InvalidTargetInventoryCode = 50143,
         SameInventoryCode = 50144,
         NotEnoughGold = 50145,
+        Success = OK,
     }
 
     /// <summary>
@@ -271,6 +281,7 @@ namespace QuavaRen
         Invalid_AccessToken = 2095,//잘못된 플랫폼 인증 토큰
         Already_Bind = 2096,//이미 바인드 진행 한 상태
         Invalid_BindState = 2097,//잘못된 바인드 상태
+        OK = Ok,
     }
 
     /// <summary>
@@ -284,6 +295,7 @@ namespace QuavaRen
         Google,
         DisableFacebook,
         DisableGoogle,
+        NONE = None,
     }
 
     public enum MailListResult
@@ -405,6 +417,9 @@ namespace QuavaRen
         INVALID_PVP_TYPE = 2166,
         USER_CANCEL = 2167,                 // 유저 취소
         TIME_OVER = 2168,                   // 매칭 타임 오버
+        CONNECT = OK,
+        SUCCEEDED = OK,
+        SUCCESS = OK,
     }
 
     // return
@@ -419,6 +434,7 @@ namespace QuavaRen
         INVALID_PVPINFO_DATA = 66115,                    // PvP정보 가 정상이 아님 (type 확인해주세요)
         LESS_THAN_LIMITING_LEVEL = 66116,                // 입장 가능 레벨이 미달 함
         NOT_OPEN_TIME = 2163,                   // 오픈시간이 아님
+        Normal = OK,
     }
 
     // return
@@ -441,6 +457,9 @@ namespace QuavaRen
         NOT_1on1_PLAY = 2172,                // 1대1이 아님
         NOT_ENOUGH_OPPONENT_RESOURCE = 66107,       // 정보가 변경되서 참여 할수없음
         OPPONENT_IS_AUTOMATCHING = 66121,               // 상대가 auto 매칭중임
+        Normal = OK,
+        SUCCEEDED = OK,
+        Success = OK,
 
     };
 
@@ -454,6 +473,7 @@ namespace QuavaRen
         NOT_PLAYAGAIN = 66120,           // 재대전 신청을 하지 않음
         NOT_FOUND_REQUESTER_INFO = 66122,           // 원래방의 정보를 찾을수 없음
         NOT_REQUESTER = 2184,                // 재대전 신청자가 아님
+        Normal = OK,
     };
 
 
@@ -560,6 +580,7 @@ namespace QuavaRen
         USER_CANCEL = 2167,         // 유저 취소
         TIME_OVER = 2168,           // 매칭 타임 오버
         UNREADY = 2169,   // 매칭을 설정후 5초 이상 준비하지 않음
+        SUCCESS = OK,
     }
 
     // return
@@ -606,6 +627,7 @@ namespace QuavaRen
         INVALID_TYPE = 2170,
         NOT_ENOUGH_RUBBY = 2077,
         PVP_NOT_ING = 2163,
+        Normal = OK,
     }
 
     // return

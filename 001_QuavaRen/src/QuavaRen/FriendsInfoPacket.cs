@@ -166,5 +166,7 @@ namespace QuavaRen
     {
         OK,
         UNKNOWN_ERROR,
+        Normal = OK,
+        Success = OK,
     }
 }

@@ -112,5 +112,6 @@ namespace QuavaRen
         INVALID_TABLE_DATA = 2060,
         NOT_GUILD_MEMBER = 1347,
         NOT_GUILD_MANAGER = 1355,
+        Succeeded = OK,
     }
 }

@@ -27,7 +27,8 @@ namespace QuavaRen
         INVALID_TABLE_DATA = 2060,
         NOT_FREECARD_TIME = 50280,
         NOT_ENOUGH_PRICE = 50281,
-        NOT_PREMIUM_FREECARD = 50282
+        NOT_PREMIUM_FREECARD = 50282,
+        Success = OK,
     }
 
     public enum ShopInfoListResult
@@ -35,7 +36,8 @@ namespace QuavaRen
         OK = 0,
         SQLError = 1,
         INVALID_HERO_INDEX = 2,
-        INVALID_ACCOUNT_INDEX = 3
+        INVALID_ACCOUNT_INDEX = 3,
+        Normal = OK,
     }
 
     public enum ReconnectResult
@@ -43,7 +45,8 @@ namespace QuavaRen
         OK = 0,
         Disonnnected_First_User = 1,
         UserMove = 2,
-        Not_Reconnect = 3
+        Not_Reconnect = 3,
+        Success = OK,
     }
 
     public enum UserSessionState
@@ -152,13 +155,15 @@ namespace QuavaRen
     public enum SendDeviceInfoResult
     {
         OK = 0,
-        SQLError = 1
+        SQLError = 1,
+        Success = OK,
     }
 
     public enum ReqMoveServerResult
     {
         OK = 0,
-        NOT_MOVE = 2028
+        NOT_MOVE = 2028,
+        Success = OK,
     }
 
     public enum ReqTownServer
@@ -168,7 +173,10 @@ namespace QuavaRen
         /// None is 2027 here, not zero, so default(ReqTownServer) is OK.
         /// </summary>
         None = 2027,
-        NOT_MOVE = 2028
+        NOT_MOVE = 2028,
+        Normal = OK,
+        Success = OK,
+        ReqTownServer_Success = OK,
     }
 
     public enum UseItemResult
@@ -177,7 +185,8 @@ namespace QuavaRen
         UNKNOWN_ERROR = 1,
         INVALID_ITEM = 2137,
         NOT_USE = 2138,
-        NOT_ENOUGH_COUNT = 2139
+        NOT_ENOUGH_COUNT = 2139,
+        Success = OK,
     }
 
     public enum SkillChangeResult
@@ -233,7 +242,8 @@ namespace QuavaRen
         NOT_ENOUGH_DIA = 2077,
         ALL_DEAD = 2108,
         HERO_ALIVE = 2109,
-        DISABLE_REVIVE = 2110
+        DISABLE_REVIVE = 2110,
+        Success = OK,
     }
 
     public enum RewardRaidResult
@@ -244,7 +254,8 @@ namespace QuavaRen
         INVALID_HERO_INDEX = 2045,
         NOT_ENOUGH_ITEM_INVENTORY = 2112,
         NOT_ENOUGH_CARD_INVENTORY = 2113,
-        NOT_ENOUGH_ALL_INVENTORY = 2114
+        NOT_ENOUGH_ALL_INVENTORY = 2114,
+        Success = OK,
     }
 
     public enum RewardRoute
@@ -303,7 +314,8 @@ namespace QuavaRen
         OPEN = 1,
         ING = 2,
         DONE = 3,
-        REWARDED = 4
+        REWARDED = 4,
+        PRE = 5,
     }
 
     public enum WisperResult
@@ -312,7 +324,11 @@ namespace QuavaRen
         BLOCK_HERO = 1,
         INVALID_HERO = 2,
         NOT_LOGIN_HERO = 3,
-        NOT_ALLOW_SELF_HERO = 4
+        NOT_ALLOW_SELF_HERO = 4,
+        ACCOUNT_INFO_IS_WRONG = 5,
+        BLOCKED_HERO = 6,
+        NOT_LOGINED_HERO = 7,
+        THIS_ACCOUNT_HAS_ANOTHER_LOGINED_HERO = 8,
     }
 
     public enum RaidServer_RoomCreateResult
@@ -346,7 +362,8 @@ namespace QuavaRen
         NOT_LEVEL = 2127,
         IS_OWNER = 2103,
         ALREADY_READY = 2104,
-        RAID_READY_NOT_ENOUGH_TICKET = 2181
+        RAID_READY_NOT_ENOUGH_TICKET = 2181,
+        Success = OK,
     }
 
     public enum RaidRoomReadyCancelResult
@@ -357,7 +374,8 @@ namespace QuavaRen
         /// ALREADY_CANCEL has the same value, 2104, as RaidRoomReadyResult.ALREADY_READY.
         /// </summary>
         ALREADY_CANCEL = 2104,
-        ALREADY_STARTED = 2105
+        ALREADY_STARTED = 2105,
+        Success = OK,
     }
 
     public enum RaidRoomStartResult
@@ -372,7 +390,8 @@ namespace QuavaRen
         NOT_OWNER = 2105,
         NOT_ALL_READY = 2106,
         ALREADY_START = 2107,
-        RAID_START_NOT_ENOUGH_TICKET = 2180
+        RAID_START_NOT_ENOUGH_TICKET = 2180,
+        Success = OK,
     }
 
     public enum RaidRoomSecretResult
@@ -384,7 +403,8 @@ namespace QuavaRen
         /// 2137 and 2138 are the same numbers as UseItemResult's INVALID_ITEM and NOT_USE.
         /// </summary>
         ALREADY_SECRET_ROOM = 2137,
-        ALREADY_OPEN_ROOM = 2138
+        ALREADY_OPEN_ROOM = 2138,
+        Success = OK,
     }
 
     public enum RaidRoomForceOutResult
@@ -392,7 +412,8 @@ namespace QuavaRen
         OK = 0,
         NO_ROOM_ID = 2135,
         NOT_OWNER = 2136,
-        NOT_IN_ROOM = 2183
+        NOT_IN_ROOM = 2183,
+        Success = OK,
     }
 
     public enum RaidRoomsListResult
@@ -462,7 +483,8 @@ namespace QuavaRen
 
     public enum RaidExitResult
     {
-        OK = 0
+        OK = 0,
+        Success = OK,
     }
 
     public enum RaidObjectStateChange
@@ -481,7 +503,8 @@ namespace QuavaRen
         MONSTER,
         HIT_BOX,
         BULLET,
-        TRAP
+        TRAP,
+        AVATAR = HERO,
     }
 
     public enum eFrameMoveType

@@ -74,6 +74,7 @@ namespace QuavaRen
 		Raid				= 2,
 		ChallengeTower		= 3,
 		PvP					= 4,
+		Collect = 5,
 	};
 
 	//Common ErrorResult CODE
@@ -122,15 +123,9 @@ namespace QuavaRen
 		TempBlockUser			= 99906,	//임시 블락 계정
         BlockUser               = 9000012,  //블락 계정
         BlockNoLimitUser        = 9000013,  //완전 블락 계정
+		Success = OK,
 	};
 	
-	public enum AccountCreate
-	{
-		OK					= 0,	//게임 계정 생성 완료
-		SQLError			= 1,	//게임 계정 생성 실패
-		Reduplication		= 2,	//이미 존재하는 계정
-	};
-
 	/// <summary>
 	/// Numbering starts at 1, so default(CardInventory) is 0, which has no name here.
 	/// </summary>
@@ -172,6 +167,7 @@ namespace QuavaRen
         NotStorageCard      = 50149,//창고에 보관되지 카드가 아님.
         NotEnoughGold       = 50150,//Gold가 충분하지 않음.
         TargetInventoryNotEmpty = 50211, //인벤이 비어있지 않음 창고에서 인벤으로 이동할 수 없음
+		Success = OK,
 	};
 
 	public enum CardSellResult
@@ -185,6 +181,7 @@ namespace QuavaRen
 		OverMaxCount		= 2014,	// 수량이 초과함
 		ZeroCount			= 2015,	// 수량이 0개
 		CanNotLock			= 2016,	// 잠금 속성인데 잠금 미지정
+		Success = OK,
 	};
 
 	public enum CardInventoryExpand
@@ -202,6 +199,7 @@ namespace QuavaRen
 		ExpandCountMax		= 2019,	// 추가 팽창 카운터 초가
 		NotEnoughGold		= 50083,//gold가 충분하지 않음.
         NotEnoughCash       = 50085,//Cash가 충분하지 않음.
+		Success = OK,
 	};
 
 	public enum CardStorageExpand
@@ -215,6 +213,7 @@ namespace QuavaRen
 		ExpandCountMax		= 2019,	// 추가 팽창 카운터 초가
 		NotEnoughGold		= 50083,//gold가 충분하지 않음.
         NotEnoughCash       = 50085,//Cash가 충분하지 않음.
+		Success = OK,
 	};
 
 	public enum CardCreate
@@ -244,6 +243,7 @@ namespace QuavaRen
 		INVALID_CARD_LEVEL_UP = 2034,//레벨업이 필요하지 않은 소재가 등록됨
 		ALREADY_MAX_LEVEL_CARD = 2035,//골드가 다 찬 카드가 소재로 사용되려 함  
 		NOT_ENOUGH_GOLD = 2036,//소재 소모 골드가 부족
+		Success = OK,
 	};
 
 	public enum CardEvolutionResult
@@ -258,6 +258,7 @@ namespace QuavaRen
 		INVAILD_CARD_EVOLUTION_DATA	= 14111,
 		NOT_ENOUGH_GOLD				= 14112,
 		NOT_ENOUGH_MATERIAL_ITEM	= 14113,
+		Success = OK,
 	};
 
 	/// <summary>
@@ -270,6 +271,7 @@ namespace QuavaRen
 		INVALID_CARD_INDEX	= 14106,
 		INVALID_CARD_BLANK	= 14107,
 		INVALID_ITEM_INFO	= 14109,
+		Success = OK,
 	};
 
 	public enum CardCombineResult
@@ -293,6 +295,7 @@ namespace QuavaRen
 		INVAILD_CARD_INFO_DATA = 14109,//ItemInfo Index Wrong
 		NOT_ENOUGH_MATERIAL_ITEM = 14113,//Material ItemInfo Index Wrong
 		NOT_ALLOW_LOCK_ITEM = 2159,//instance_info.lock = 1 아이템이 존재 합니다.
+		Success = OK,
 	};
 	
 	/// <summary>
@@ -310,6 +313,13 @@ namespace QuavaRen
 	{
 		OK					= 0,	// 스테이지 리스트 완료
 		UNKNOWN_ERROR		= 1, // 알 수 없는 오류
+		BLOCKED_HERO = 2,
+		INVALID_HERO = 3,
+		NOT_LOGINED_HERO = 4,
+		DB_EXEPTION = 5,
+		TOWER_LEVEL_IS_EMPTY = 6,
+		TOWER_PARAMETER_IS_EMPTY = 7,
+		TOWER_EQUIP_SET_IS_EMPTY = 8,
 	};
 	
 	public enum ChallengeStageStartResult
@@ -324,6 +334,11 @@ namespace QuavaRen
 		NOT_ENOUGH_STAGE_ITEM = 11061,//스테이지 입장소모 재화 부족 error_type?2:1 :  stamina 부족(2) 돈(energy) 부족(1)
 		NOT_PRESTAGE_CLEAR = 11062,//이전 Stage를 클리어 하지 않음 -> 클라이언트에서 Prestage 번호를 알수 있어서 TB_challenge_object에서 데이터를 가져옴
 		NOT_ALLOW_LEVEL = 11065,//입장 레벨 미달
+		BLOCKED_HERO = 11066,
+		FAIL_NOT_ACTIVE_TIME = 11067,
+		FAIL_NOT_ENOUGH_STAMINA = 11068,
+		INVALID_HERO = 11069,
+		NOT_LOGINED_HERO = 11070,
 	};
 
 	public enum ChallengeStageEndResult
@@ -336,6 +351,10 @@ namespace QuavaRen
 		INVALID_CHALLENGE_STAGE = 11058,//challenge_object_spawn과 spawn_index를 끊음.
 		INVALID_CHALLENGE_OBJECT = 11059,//challengeDB에서 가져온 데이터를 변경하여 비정상적인 object번호를 넣음.
 		INVALID_CHALLENGE_DATA = 11060,//challenge_object 데이터 오류 
+		BLOCKED_HERO = 11061,
+		INVALID_HERO = 11062,
+		NOT_CHALLENGE_HERO = 11063,
+		NOT_LOGINED_HERO = 11064,
 	};
 	
 	/// <summary>
@@ -410,6 +429,7 @@ namespace QuavaRen
 		ING,
 		DONE,
 		REWARDED,
+		None = 5,
 	};
 
 	public enum AttendanceStampCheckResult
@@ -454,6 +474,7 @@ namespace QuavaRen
 		RAID_INVALID_HERO_SLOT=2023,// 레이드 가입불가 slot이 다 참.
 		ALREADY_PLAYING		= 2024,	//이미 방이 전투중
 		ALREADY_IN_ROOM		= 2025,	//이미 입장한 방
+		Success = OK,
 
 	};
 	
@@ -516,12 +537,19 @@ namespace QuavaRen
 	{
 		OK                  = 0,    // 완료
 		UNKNOWN_ERROR       = 1,    // 알수 없는 에러
+		Success = OK,
 	};
 	
     public enum CardAlbumListResult
     {
         OK                  = 0,    // 목록 리스트 완료
         KNOWN_ERROR      = 1, // 알 수 없는 오류
+        BLOCKED_HERO = 2,
+        INVALID_HERO = 3,
+        THIS_ACCOUNT_HAS_ANOTHER_LOGINED_HERO = 4,
+        ACCOUNT_INFO_IS_WRONG = 5,
+        NOT_LOGINED_HERO = 6,
+        DB_EXEPTION = 7,
     };
     /// <summary>
     /// Implicitly numbered 0 to 4 in the same order as ChapterState.
@@ -542,6 +570,13 @@ namespace QuavaRen
         INVALID_ALBUM_INDEX = 2144,//참조 할 도감 번호의 db.TB_CARD_INFO.card_id가 일치 하지 않습니다.? 
         ALREADY_GET = 30001,//이미 도감을 통해 카드를 받았습니다.
         NOT_REWARD = 30002,
+        BLOCKED_HERO = 30003,
+        INVALID_HERO = 30004,
+        THIS_ACCOUNT_HAS_ANOTHER_LOGINED_HERO = 30005,
+        ACCOUNT_INFO_IS_WRONG = 30006,
+        NOT_LOGINED_HERO = 30007,
+        NOT_ENOUGH_LEVEL = 30008,
+        DB_EXEPTION = 30009,
         
     };
 
