@@ -55,7 +55,8 @@ public class NetState_Connect_Base : NetState_Base
 	}
 
 	/// <summary>
-	/// Binds each command's method named by Fun to the stub field with the same name. A non-null
+	/// Binds each command's method named by Fun (declared on the command's own class) to the stub's
+	/// public field with the same name, which the generated base stub declares. A non-null
 	/// list returns true without binding anything, so callers null their lists first. An empty Fun
 	/// is skipped. A missing method or field, or a signature mismatch, is logged and skipped.
 	/// </summary>
@@ -76,7 +77,7 @@ public class NetState_Connect_Base : NetState_Base
 				continue;
 			BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 			MethodInfo method = command.GetType().GetMethod(callback, flags);
-			FieldInfo field = stub.GetType().GetField(callback, flags);
+			FieldInfo field = stub.GetType().GetField(callback);
 			try
 			{
 				if (method != null && field != null)

@@ -272,6 +272,28 @@ namespace CDUNGEON_S2C
 		/// <summary>
 		/// Lists all 21 reply numbers. Like the request list, it must grow with every new constant.
 		/// </summary>
+		public const RmiID RMI_RES_CommonError = RES_CommonError;
+		public const RmiID RMI_RES_CredentialCheck = RES_CredentialCheck;
+		public const RmiID RMI_RES_HeroInfo = RES_HeroInfo;
+		public const RmiID RMI_NOTI_Collections = NOTI_Collections;
+		public const RmiID RMI_RES_EnterRoom = RES_EnterRoom;
+		public const RmiID RMI_NOTI_EnterHero = NOTI_EnterHero;
+		public const RmiID RMI_NOTI_ObjectsList = NOTI_ObjectsList;
+		public const RmiID RMI_NOTI_HeroMove = NOTI_HeroMove;
+		public const RmiID RMI_RES_FriendList = RES_FriendList;
+		public const RmiID RMI_RES_ChannelChange = RES_ChannelChange;
+		public const RmiID RMI_RES_TownServerAddress = RES_TownServerAddress;
+		public const RmiID RMI_RES_Move_Server = RES_Move_Server;
+		public const RmiID RMI_RES_OutRoom = RES_OutRoom;
+		public const RmiID RMI_NOTI_OutHero = NOTI_OutHero;
+		public const RmiID RMI_RES_Logout = RES_Logout;
+		public const RmiID RMI_NOTI_EnterHeroFriendList = NOTI_EnterHeroFriendList;
+		public const RmiID RMI_RES_CollectStart = RES_CollectStart;
+		public const RmiID RMI_NOTI_CollectStart = NOTI_CollectStart;
+		public const RmiID RMI_NOTI_CollectComplete = NOTI_CollectComplete;
+		public const RmiID RMI_NOTI_CollectReward = NOTI_CollectReward;
+		public const RmiID RMI_NOTI_ObjectSpawn = NOTI_ObjectSpawn;
+
 		public static RmiID[] RmiIDList = new RmiID[] { RES_CommonError, RES_CredentialCheck, RES_HeroInfo, NOTI_Collections, RES_EnterRoom, NOTI_EnterHero, NOTI_ObjectsList, NOTI_HeroMove, RES_FriendList, RES_ChannelChange, RES_TownServerAddress, RES_Move_Server, RES_OutRoom, NOTI_OutHero, RES_Logout, NOTI_EnterHeroFriendList, RES_CollectStart, NOTI_CollectStart, NOTI_CollectComplete, NOTI_CollectReward, NOTI_ObjectSpawn };
 	}; // end of class Common
 
