@@ -1,5 +1,6 @@
 using Nettention.Proud;
 using QuavaRen;
+using CDungeon = QuavaRen.CDungeon;
 
 
 /// <summary>
