@@ -1,0 +1,55 @@
+using UnityEngine;
+
+/// <summary>
+/// Hand control. The avatar runs while its pad is held; any other unit (a network player or
+/// monster) waits here for the server's moves (NetworkRunReceiver).
+/// </summary>
+public class CharCtrlState_Manual : CharCtrlState
+{
+	//===============================================================
+	public CharCtrlState_Manual()
+		: base()
+	{ }
+
+	//===============================================================
+	public override void OnEnter()
+	{
+		base.OnEnter();
+		RunStateCommand(estateCode.IDLE, false);
+	}
+
+	//===============================================================
+	public override void OnUpdate()
+	{
+		base.OnUpdate();
+
+		if (Owner.IsDied() || Owner.IsAuto)
+		{
+			SetNextState(typeof(CharCtrlState_Ready));
+			return;
+		}
+
+		if (GetPadDirection(Owner) != Vector3.zero)
+		{
+			SetNextState(typeof(CharCtrlState_Run));
+		}
+	}
+
+	/// <summary>
+	/// The pad's direction for the avatar taking input (zero for any other unit or no pad).
+	/// </summary>
+	public static Vector3 GetPadDirection(CharUnit unit)
+	{
+		PlayerUnit pc = unit as PlayerUnit;
+		if (pc == null || !pc.IsAvatar || !pc.IsInput || !MonoSingleton<GameMain>.IsValid())
+			return Vector3.zero;
+
+		TouchInputManager input = MonoSingleton<GameMain>.Instance.GetTouchInputManager;
+		if (input == null)
+			return Vector3.zero;
+
+		Vector3 dir = input.Dir;
+		dir.y = 0.0f;
+		return dir;
+	}
+}
