@@ -272,7 +272,7 @@ public enum InputLanguageType
     Korean = 8
 }
 
-public enum InputType
+public enum InputDirection
 {
     None = 0,
     Left = 1,

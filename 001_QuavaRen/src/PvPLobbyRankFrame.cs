@@ -4,7 +4,6 @@ using Nettention.Proud;
 using QuavaRen;
 using DG.Tweening;
 
-public enum PvPLobbyTab { CurWeek, PrevWeek }
 
 /// <summary>
 /// Weekly ranking list with current and previous week tabs, 50 ranks per page, and a refresh with a

@@ -259,7 +259,7 @@ public class PvP_NOTI_SkillUse : PvP_Base
     Vector3 velocity)
     {
         // The type argument is not passed on; the unit is identified by index alone.
-        Raid_NOTI_SkillUse.UseSkill(index, skill_template_id, position, rotation, velocity);
+        Raid_NOTI_SkillUse.UseSkill(index, skill_template_id, position, rotation, velocity, Vector3.zero);
         return true;
     } 
 }
