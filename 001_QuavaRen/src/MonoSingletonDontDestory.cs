@@ -31,7 +31,9 @@ public abstract class MonoSingletonDontDestory<T> : MonoBehaviour where T : Mono
         if (InInstance == null)
         {
             InInstance = this as T;
-            DontDestroyOnLoad(gameObject);
+            // Only a root object can be kept; TitleManager sits at the root of the title scene.
+            if (transform.parent == null)
+                DontDestroyOnLoad(gameObject);
         }
     }
 

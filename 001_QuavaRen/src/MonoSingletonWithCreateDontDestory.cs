@@ -22,7 +22,7 @@ public abstract class MonoSingletonWithCreateDontDestory<T> : MonoBehaviour wher
                     InInstance = new GameObject("Singleton of "+typeof(T).ToString(), typeof(T)).GetComponent<T>();
                 }
 
-                DontDestroyOnLoad(InInstance.gameObject);
+                KeepOverSceneLoads(InInstance);
             }
 
             return InInstance;
@@ -42,8 +42,17 @@ public abstract class MonoSingletonWithCreateDontDestory<T> : MonoBehaviour wher
         if (InInstance == null)
         {
             InInstance = this as T;
-            DontDestroyOnLoad(gameObject);
+            KeepOverSceneLoads(this);
         }
+    }
+
+    /// <summary>
+    /// Only a root object is kept; one placed under another object lives and dies with it.
+    /// </summary>
+    static void KeepOverSceneLoads(MonoBehaviour singleton)
+    {
+        if (singleton.transform.parent == null)
+            DontDestroyOnLoad(singleton.gameObject);
     }
 
     /// <summary>
