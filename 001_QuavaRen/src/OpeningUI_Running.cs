@@ -1,5 +1,6 @@
 using System.Collections;
 using QuavaRen;
+using FrontWebServer.Table;
 using UnityEngine;
 
 /// <summary>

@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Where the packet handlers send a result they do not handle, and where the network reports an
+/// unexpected event. Each is logged and shown to the player in an alert (ShowErrorPopup, in
+/// NetworkExceptionHandler.Popup.cs). It also keeps the names of the requests waiting for their
+/// reply, so the proxies do not send the same request twice.
+/// </summary>
+public partial class NetworkExceptionHandler : MonoSingletonWithCreateDontDestory<NetworkExceptionHandler>
+{
+	HashSet<string> PendingMsgs = new HashSet<string>();
+
+	/// <summary>
+	/// A result code the handler does not handle (an enum value, or the int the server sent).
+	/// </summary>
+	public void OnErrorExceptionResult(object result)
+	{
+		string text = ResultText(result);
+		Debug.LogError(string.Format("Network result error : {0}", text));
+		ShowErrorPopup(text);
+	}
+
+	public void OnErrorUnexpected(object result)
+	{
+		string text = ResultText(result);
+		Debug.LogError(string.Format("Network unexpected : {0}", text));
+		ShowErrorPopup(text);
+	}
+
+	/// <summary>
+	/// RES_CommonError: the server refused a request for a reason common to every request.
+	/// </summary>
+	public void OnCommonErrorExceptionResult(QuavaRen.CommonREQErrorResult result)
+	{
+		string text = ResultText(result);
+		Debug.LogError(string.Format("Network common error : {0}", text));
+		ShowErrorPopup(text);
+	}
+
+	/// <summary>
+	/// A request whose reply did not come within its wait (NetState_WaitRes).
+	/// </summary>
+	public void OnNotResponseError(string sendMsg, Dictionary<int, HashSet<string>> recvMsgs)
+	{
+		string waited = string.Empty;
+		if (recvMsgs != null)
+			foreach (KeyValuePair<int, HashSet<string>> pair in recvMsgs)
+				foreach (string msg in pair.Value)
+					waited += ", " + msg;
+		Debug.LogError(string.Format("No response. {0}{1}", sendMsg, waited));
+		SetPending(false, sendMsg);
+		ShowErrorPopup(string.Format("No response. {0}", sendMsg));
+	}
+
+	/// <summary>
+	/// A join that failed ends any reconnect in progress.
+	/// </summary>
+	public void OnResolveReconnect()
+	{
+		if (NetworkManager.IsValid())
+			NetworkManager.Instance.SetReconnectState(false);
+	}
+
+	public void OnNotConnectedServer(string serverName)
+	{
+		Debug.LogError(string.Format("Couldn't connect the server. {0}", serverName));
+		ShowErrorPopup(string.Format("Couldn't connect the server. {0}", serverName));
+	}
+
+	public bool IsPendingMsg(string msg)
+	{
+		return string.IsNullOrEmpty(msg) == false && PendingMsgs.Contains(msg);
+	}
+
+	public void SetPending(bool enable, string msg)
+	{
+		if (string.IsNullOrEmpty(msg))
+			return;
+		if (enable)
+			PendingMsgs.Add(msg);
+		else
+			PendingMsgs.Remove(msg);
+	}
+
+	static string ResultText(object result)
+	{
+		if (result == null)
+			return "null";
+		if (result is System.Enum)
+			return string.Format("{0}.{1} ({2})", result.GetType().Name, result, System.Convert.ToInt64(result));
+		return result.ToString();
+	}
+
+	partial void ShowErrorPopup(string text);
+}
