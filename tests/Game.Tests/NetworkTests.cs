@@ -133,5 +133,46 @@ namespace Game.Tests
             Assert.Equal(5000L, gotGold);
             AssertSameItems(changeList, gotList);
         }
+        /// <summary>
+        /// NetworkManager's Entry link joins a loopback server (the ProudNet stand-in's NetServer)
+        /// at the address the build settings give; a reply the server sends with ENTRY_S2C.Proxy
+        /// reaches Entry_SendDeviceInfo, the Entry_* handler RegisterCommand bound to the stub.
+        /// </summary>
+        [Fact]
+        public void Entry_link_reply_reaches_its_packet_command()
+        {
+            EngineLoop.ResetWorld();
+            ENTRY_S2C.Proxy proxy = new ENTRY_S2C.Proxy();
+            NetServer server = new NetServer();
+            server.AttachProxy(proxy);
+            Assert.True(server.Start(0));
+            server.RunOnOwnThread();
+            try
+            {
+                BuildInfo buildInfo = ApplicationManager.Instance.BuildInfo;
+                buildInfo.ServerIP = "127.0.0.1";
+                buildInfo.ServerPort = server.Port;
+
+                NetworkManager manager = NetworkManager.Instance;
+                Assert.True(manager.ConnectEntry());
+                Assert.Same(manager.Entry, manager.Current);
+                Assert.True(manager.Entry.HasDelegate("RES_SendDeviceInfo"));
+                PumpUntil(() => manager.Entry.IsConnect() && server.GetClientHostIDs().Length > 0, EngineLoop.RunFrame);
+
+                HostID clientID = server.GetClientHostIDs()[0];
+                Assert.True(proxy.RES_SendDeviceInfo(clientID, RmiContext.ReliableSend, SendDeviceInfoResult.OK, 424242L));
+                PumpUntil(() => ApplicationManager.Instance.DeviceServerID == 424242L, EngineLoop.RunFrame);
+                Assert.Empty(EngineLoop.Exceptions);
+
+                manager.CloseAll();
+                EngineLoop.RunFrame();
+                Assert.Null(manager.Entry);
+            }
+            finally
+            {
+                server.Stop();
+                EngineLoop.ResetWorld();
+            }
+        }
     }
 }
