@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using QuavaRen;
 using DG.Tweening;
+using PCard = P_Item;
 
 public class CardEvolutionPopupState : UISubState_Base
 {

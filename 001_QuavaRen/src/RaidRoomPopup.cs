@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using Nettention.Proud;
+using DataRecord = ActorData;
 
 public class RaidRoomPopup : MonoBehaviour
 {

@@ -250,7 +250,7 @@ public class TextTablesLoader : TablesLoader
 		Dictionary<int, T> dictionary = null;
 
 		var _jsonSerializer = new JsonSerializer();
-		if (JsonNetHelper.ReadFile(mem, out dictionary))
+		if (JsonNetHelper.ReadFile(mem, ref dictionary))
 		{
 			foreach(var elem in dictionary)
 			{

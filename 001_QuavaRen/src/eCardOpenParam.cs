@@ -1,0 +1,9 @@
+/// <summary>
+/// Parameter slots of CardOpenEffectState, as "OpenCardOpenEffect" sends them: the card list, then
+/// the shop item that was bought (shop purchases only).
+/// </summary>
+public enum eCardOpenParam
+{
+	CARD_LIST = 0,
+	SHOP = 1,
+}
