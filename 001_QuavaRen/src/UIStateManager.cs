@@ -124,7 +124,15 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 
 		EventMessageEx em = EventMessageManager.CreateMessage(msg, ps);
 		if (em == null)
+		{
+			// No pooled message: a one-off one carries it.
+			GameObject go = new GameObject("EventMessageEx");
+			EventMessageEx once = go.AddComponent<EventMessageEx>();
+			once.SetMessage(msg, ps);
+			Instance.OnEvent(once);
+			Destroy(go);
 			return;
+		}
 		try
 		{
 			Instance.OnEvent(em);
@@ -136,7 +144,8 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 	}
 
 	/// <summary>
-	/// The back key (Android back / Escape): closes the top popup of the current screen set.
+	/// The back key (Android back): closes the top popup of the current screen set. The host calls
+	/// it for its back-key input.
 	/// </summary>
 	public void OnBackKey()
 	{
@@ -148,9 +157,6 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 	{
 		if (UIFSM != null)
 			UIFSM.Update();
-
-		if (Input.GetKeyDown(KeyCode.Escape))
-			OnBackKey();
 	}
 
 	void LateUpdate()
