@@ -260,7 +260,7 @@ public class ChapterManager : MonoBehaviour
         if (chapterMap == null || chapterMap.first_Clear_Reward_Group == null)
             return;
 
-        bool isRewarded = (ChapterEnterInfo != null && ChapterEnterInfo.m_chapter_state == ChapterState.REWARDED);
+        bool isRewarded = (ChapterEnterInfo != null && ChapterEnterInfo.m_chapter_state == QuavaRen.ChapterState.REWARDED);
         
         // Rewards beyond the number of IconSlotOffsets are skipped, and so are null offsets and
         // null entries.
