@@ -254,7 +254,7 @@ public class DungeonState_Running : DungeonState_Base
         if (mapLoader != null)
             mapLoader.PostLoadAsync();
     }
-    protected virtual System.Collections.IEnumerator LoadCommon(Table_Code bgm)
+    protected virtual System.Collections.IEnumerator LoadCommon(Table_Code bgm = null)
     {
         InitDungeon();
         InitManagers();

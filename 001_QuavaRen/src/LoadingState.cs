@@ -66,7 +66,11 @@ public class LoadingState : GameSubState_Base
 	{
 		base.OnUpdate();
 
-		CurRatio = Mathf.MoveTowards(CurRatio, TargetRatio, BAR_SPEED * Time.unscaledDeltaTime);
+		float step = BAR_SPEED * Time.unscaledDeltaTime;
+		if (CurRatio < TargetRatio)
+			CurRatio = Mathf.Min(CurRatio + step, TargetRatio);
+		else
+			CurRatio = Mathf.Max(CurRatio - step, TargetRatio);
 		if (Loading != null)
 			Loading.SetProgressRatio(CurRatio);
 	}
