@@ -390,7 +390,7 @@ public class PvPLobbyState : UISubState_Base
         /// </summary>
         private bool IsEmptyWeaponWithShowWarnningPopup()
         {
-            bool bWeapon = MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar.IsEquip( NeoGame.eEQUIP_SLOT.WEAPON ) == false;
+            bool bWeapon = MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar.IsEquip( eEQUIP_SLOT.WEAPON ) == false;
 
             if( bWeapon == true )
             {

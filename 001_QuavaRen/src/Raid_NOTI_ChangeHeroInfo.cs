@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using CardUnit = QuavaRen.CCardInfo;
 
 public class Raid_NOTI_ChangeHeroInfo : Raid_Base
 {
