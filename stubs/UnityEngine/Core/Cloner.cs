@@ -12,6 +12,11 @@ namespace UnityEngine
 
 		internal static Object Instantiate(Object original, Transform parent, bool hasPose, Vector3 position, Quaternion rotation)
 		{
+			return Instantiate(original, parent, hasPose, position, rotation, true);
+		}
+
+		internal static Object Instantiate(Object original, Transform parent, bool hasPose, Vector3 position, Quaternion rotation, bool cloneName)
+		{
 			if ((object)original == null || original.m_Destroyed)
 				throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject source = original as GameObject;
@@ -28,9 +33,16 @@ namespace UnityEngine
 			foreach (KeyValuePair<object, object> pair in new List<KeyValuePair<object, object>>(map))
 				if (pair.Key is Component && !(pair.Key is Transform))
 					CopyFields(pair.Key, pair.Value, map, 0);
-			clone.name = source.name + "(Clone)";
+			clone.name = cloneName ? source.name + "(Clone)" : source.name;
 			if ((object)parent != null)
 				clone.m_Transform.SetParent(parent, false);
+			if (!hasPose && (object)parent == null)
+			{
+				// a clone at the root keeps the original's place in the world
+				hasPose = true;
+				position = source.m_Transform.position;
+				rotation = source.m_Transform.rotation;
+			}
 			if (hasPose)
 			{
 				clone.m_Transform.position = position;
@@ -87,7 +99,7 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in t.GetFields(Fields))
 				{
-					if (f.IsStatic || f.IsLiteral || f.IsInitOnly || f.IsNotSerialized)
+					if (f.IsStatic || f.IsLiteral || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false))
 						continue;
 					if (!allFields && !f.IsPublic && !f.IsDefined(typeof(SerializeField), true))
 						continue;
@@ -112,7 +124,7 @@ namespace UnityEngine
 				return t.GetArrayRank() == 1 && IsSerializable(t.GetElementType(), depth + 1);
 			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
 				return IsSerializable(t.GetGenericArguments()[0], depth + 1);
-			return t.IsSerializable && !t.IsAbstract && !t.IsGenericType && (t.Namespace == null || !t.Namespace.StartsWith("System"));
+			return t.IsDefined(typeof(SerializableAttribute), false) && !t.IsAbstract && !t.IsGenericType && (t.Namespace == null || !t.Namespace.StartsWith("System"));
 		}
 
 		static void CopyFields(object source, object target, Dictionary<object, object> map, int depth)
