@@ -73,8 +73,6 @@ public partial class CharUnit : GameUnit
 
     protected Dictionary<eTRIGGER_FUNCTION_TYPE, int> Funtions = new Dictionary<eTRIGGER_FUNCTION_TYPE, int>();
 
-    protected SoundContainer SfxContainer = new SoundContainer();
-
     public CharUnit()
     {
         IsSuperAmor = new ReasonFlag();
@@ -353,15 +351,4 @@ public partial class CharUnit : GameUnit
     }
     #endregion
 
-    #region Sound
-    public SoundGripper AddSound(int soundIndex, bool isAutoRelease)
-    {
-        return SfxContainer.Attach(soundIndex, transform, isAutoRelease);
-    }
-
-    public void RemoveSound(SoundGripper gripper)
-    {
-        SfxContainer.Remove(gripper);
-    }
-    #endregion
 }

@@ -6,7 +6,7 @@ using UnityEngine;
 /// from), the renderers of those parts, the ground shadow, and material/shader changes that can be
 /// put back (SetMaterial returns what it replaced). PlayerUnitSkin builds hero parts on it.
 /// </summary>
-public class CharUnitSkin : MonoBehaviour
+public partial class CharUnitSkin : MonoBehaviour
 {
     public class PartInfo
     {
@@ -150,12 +150,16 @@ public class CharUnitSkin : MonoBehaviour
                 continue;
             foreach (Renderer ren in go.GetComponentsInChildren<Renderer>(true))
                 Rendereres.Remove(ren);
+            bool destroyed = false;
             if (info.IsManaged)
-                ResManager.Destroy(go);
-            else
+                DestroyManaged(go, ref destroyed);
+            if (!destroyed)
                 Destroy(go);
         }
     }
+
+    // Objects loaded through ResManager go back through it (CharUnitSkin.Res.cs).
+    partial void DestroyManaged(GameObject go, ref bool destroyed);
 
     /// <summary>
     /// A mesh part (weapon) hangs under the bone named parentName (the unit itself without it).
