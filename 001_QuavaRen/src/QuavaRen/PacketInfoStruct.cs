@@ -572,7 +572,19 @@ namespace QuavaRen.CDungeon.Entrance
     {
         OK = 0,
         LEVEL_LIMIT = 34002,
-        NO_ROOM_AVAILABLE = 34003
+        NO_ROOM_AVAILABLE = 34003,
+        FAIL_ALREADY_HAVE_CHARACTER = 34004,
+        FAIL_AREADY_CONNECT_DUNGEON = 34005,
+        FAIL_BLOCKED_HERO = 34006,
+        FAIL_DB_READ_FAIL = 34007,
+        FAIL_EMPTY_REIDS = 34008,
+        FAIL_FINISHED_DUNGEON_INFO = 34009,
+        FAIL_INVALID_HERO = 34010,
+        FAIL_NOT_ENOUGH_REIDS = 34011,
+        FAIL_NOT_RAID_TIME = 34012,
+        FAIL_SHOUTDOWN_EXCEPTION = 34013,
+        SUCCESS = OK,
+        Success = OK,
     }
 }
 namespace QuavaRen.CDungeon.Collect
