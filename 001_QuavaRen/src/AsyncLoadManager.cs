@@ -411,11 +411,11 @@ public class AsyncLoadUnit
     {
         if(!IsLocal)
         {
-            LoadAsset = ResManager.LoadAsync(LoadFileCategory, LoadFilePath, out OperationAsset, LoadType);
+            LoadAsset = ResManager.LoadAsync(LoadFileCategory, LoadFilePath, ref OperationAsset, LoadType);
         }
         else
         {
-            LoadAsset = ResManager.LocalLoadAsync(LoadFileCategory, LoadFilePath, out OperationLocal, LoadType);
+            LoadAsset = ResManager.LocalLoadAsync(LoadFileCategory, LoadFilePath, ref OperationLocal, LoadType);
         }
     }
 
