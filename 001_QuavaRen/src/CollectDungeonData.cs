@@ -16,7 +16,8 @@ public class CollectDungeonData
 	public List<PlayerUnit> UnitList = new List<PlayerUnit>();
 	public List<CollectionUnit> ObjList = new List<CollectionUnit>();
 
-	private HashSet<long> FriendSet = new HashSet<long>();
+	// friends' hero indices, as units spell them (Status.GetID())
+	private HashSet<string> FriendSet = new HashSet<string>();
 
 	/// <summary>
 	/// Empties the room. The dungeon's table row is the collection dungeon table's first row.
@@ -51,7 +52,7 @@ public class CollectDungeonData
 			return;
 
 		UnitList.Remove(unit);
-		MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Remove(unit.Status.GetID());
+		MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Remove(unit);
 	}
 
 	public void AddObj(CollectionUnit obj)
@@ -62,7 +63,7 @@ public class CollectDungeonData
 
 	public void RegisterFriend(long heroIndex)
 	{
-		FriendSet.Add(heroIndex);
+		FriendSet.Add(heroIndex.ToString());
 	}
 
 	public void RegisterFriend(List<CDungeon.HeroInfoSimple> list)
@@ -73,7 +74,7 @@ public class CollectDungeonData
 		for (int i = 0; i < list.Count; i++)
 		{
 			if (list[i] != null)
-				FriendSet.Add(list[i].index);
+				FriendSet.Add(list[i].index.ToString());
 		}
 	}
 
