@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// Says that accepting an invite failed (the room is full, gone, already playing...): the failure
+/// text over the popup's fade panel, until it is closed.
+/// </summary>
+public class FrameInviteResult : MonoBehaviour
+{
+	public int		ResultTextIndex;	// string table text of the failure (0: none)
+	public UILabel	LabelResult;
+	public UILabel	LabelCode;			// the server's result code, as a number
+
+	[System.NonSerialized] UIPanel	FadePanel;
+
+	public void Init(int resultCode, UIPanel fadePanel)
+	{
+		FadePanel = fadePanel;
+		if (FadePanel != null)
+			FadePanel.alpha = 1f;
+
+		if (LabelResult != null && ResultTextIndex > 0)
+			LabelResult.text = TableHelper.GetText(ResultTextIndex);
+		if (LabelCode != null)
+			LabelCode.text = resultCode.ToString();
+	}
+
+	/// <summary>
+	/// Closes the result and the popup around it.
+	/// </summary>
+	public void OnClickClose()
+	{
+		gameObject.SetActive(false);
+		InviteNotiPopup popup = GetComponentInParent<InviteNotiPopup>();
+		if (popup != null)
+			popup.gameObject.SetActive(false);
+	}
+}
