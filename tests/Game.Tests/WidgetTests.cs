@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
+	[Collection("Engine")]
 	public class WidgetTests
 	{
 		/// <summary>
