@@ -1,0 +1,118 @@
+// Game server stand-in: turns a hero of the in-memory state into the packet classes the client reads.
+using System.Collections.Generic;
+using QuavaRen;
+
+namespace GameServer
+{
+	public static class Convert
+	{
+		public static CHeroInfo ToHeroInfo(Hero hero)
+		{
+			CHeroInfo info = new CHeroInfo();
+			info.m_index = hero.Index;
+			info.m_accountIndex = hero.AccountIndex;
+			info.m_name = hero.Name;
+			info.m_templateID = hero.TemplateID;
+			info.m_job = hero.Job;
+			info.m_jobLevel = hero.JobLevel;
+			info.m_face = hero.Face;
+			info.m_level = hero.Level;
+			info.m_exp = hero.Exp;
+			info.m_skillPoint = hero.SkillPoint;
+			info.m_isCostumeSkin = hero.IsCostumeSkin;
+			info.m_position = hero.Position;
+			info.m_dir = hero.Dir;
+			foreach (KeyValuePair<int, CItemInfo> pair in hero.ItemEquip)
+				info.m_itemEquip[pair.Key] = pair.Value;
+			foreach (KeyValuePair<int, CCardInfo> pair in hero.CardEquip)
+				info.m_cardEquip[pair.Key] = pair.Value;
+			info.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
+			info.m_guildID = hero.GuildID;
+			info.m_tutorialIndex = hero.TutorialIndex;
+			info.m_pvp_grade = hero.PvPGrade;
+			info.m_pvp_exp = hero.PvPExp;
+			info.m_pvp_rank_point = hero.PvPRankPoint;
+			return info;
+		}
+
+		public static CBattleHeroInfo ToBattleHeroInfo(Hero hero, CShortGuildInfo guild)
+		{
+			CBattleHeroInfo info = new CBattleHeroInfo();
+			info.m_index = hero.Index;
+			info.m_accountIndex = hero.AccountIndex;
+			info.m_name = hero.Name;
+			info.m_templateID = hero.TemplateID;
+			info.m_lastHeroClass = hero.TemplateID;
+			info.m_job = hero.Job;
+			info.m_jobLevel = hero.JobLevel;
+			info.m_face = hero.Face;
+			info.m_level = hero.Level;
+			info.m_exp = hero.Exp;
+			info.m_skillPoint = hero.SkillPoint;
+			info.m_isCostumeSkin = hero.IsCostumeSkin;
+			info.m_gold = hero.Gold;
+			info.m_cash = hero.Cash;
+			info.m_action_point = hero.ActionPoint;
+			info.m_position = hero.Position;
+			info.m_dir = hero.Dir;
+			info.m_itemInventory = new List<CItemInfo>(hero.ItemInventory.Values);
+			info.m_itemStorage = new List<CItemInfo>(hero.ItemStorage.Values);
+			info.m_itemEquip = new List<CItemInfo>(hero.ItemEquip.Values);
+			info.m_cardInventory = new List<CCardInfo>(hero.CardInventory.Values);
+			info.m_cardStorage = new List<CCardInfo>(hero.CardStorage.Values);
+			info.m_cardEquip = new List<CCardInfo>(hero.CardEquip.Values);
+			info.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
+			info.m_guildID = hero.GuildID;
+			info.m_shortGuildInfo = guild ?? new CShortGuildInfo();
+			info.m_tutorialIndex = hero.TutorialIndex;
+			info.m_pvp_grade = hero.PvPGrade;
+			info.m_pvp_exp = hero.PvPExp;
+			info.m_pvp_rank_point = hero.PvPRankPoint;
+			return info;
+		}
+
+		public static CMyBattleHeroInfo ToMyBattleHeroInfo(Hero hero, CShortGuildInfo guild)
+		{
+			CMyBattleHeroInfo info = new CMyBattleHeroInfo();
+			info.m_index = hero.Index;
+			info.m_accountIndex = hero.AccountIndex;
+			info.m_name = hero.Name;
+			info.m_templateID = hero.TemplateID;
+			info.m_job = hero.Job;
+			info.m_jobLevel = hero.JobLevel;
+			info.m_face = hero.Face;
+			info.m_level = hero.Level;
+			info.m_exp = hero.Exp;
+			info.m_skillPoint = hero.SkillPoint;
+			info.m_isCostumeSkin = hero.IsCostumeSkin;
+			info.m_gold = hero.Gold;
+			info.m_cash = hero.Cash;
+			info.m_action_point = hero.ActionPoint;
+			info.m_chargeTime = 0;
+			info.m_position = hero.Position;
+			info.m_dir = hero.Dir;
+			info.m_itemInventory = new List<CItemInfo>(hero.ItemInventory.Values);
+			info.m_itemStorage = new List<CItemInfo>(hero.ItemStorage.Values);
+			info.m_itemEquip = new List<CItemInfo>(hero.ItemEquip.Values);
+			info.m_cardInventory = new List<CCardInfo>(hero.CardInventory.Values);
+			info.m_cardStorage = new List<CCardInfo>(hero.CardStorage.Values);
+			info.m_cardEquip = new List<CCardInfo>(hero.CardEquip.Values);
+			info.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
+			info.m_itemInventoryTotalMax = hero.ItemInventoryMax;
+			info.m_itemStorageTotalMax = hero.ItemStorageMax;
+			info.m_cardInventoryTotalMax = hero.CardInventoryMax;
+			info.m_cardStorageTotalMax = hero.CardStorageMax;
+			info.m_guildID = hero.GuildID;
+			info.m_shortGuildInfo = guild ?? new CShortGuildInfo();
+			info.m_tutorialIndex = hero.TutorialIndex;
+			info.m_pvp_grade = hero.PvPGrade;
+			info.m_pvp_exp = hero.PvPExp;
+			info.m_pvp_rank_point = hero.PvPRankPoint;
+			info.m_pvp_enter_point = hero.PvPEnterPoint;
+			info.m_pvp_chargeTime = 0;
+			info.m_isRaidInviteReceive = hero.IsRaidInviteReceive;
+			info.m_isPvPInviteReceive = hero.IsPvPInviteReceive;
+			return info;
+		}
+	}
+}

@@ -1,0 +1,103 @@
+// Game server stand-in: the base of each service (one NetServer, its sessions and the log of what it got).
+using System;
+using System.Collections.Generic;
+using Nettention.Proud;
+
+namespace GameServer
+{
+	/// <summary>
+	/// One of the game's servers: a NetServer on its own port with the game's C2S stub attached
+	/// (requests in) and S2C proxy attached (answers out). A session per joined client remembers
+	/// its account and hero once the credential check has passed.
+	/// </summary>
+	public abstract class Service
+	{
+		public readonly string Name;
+		public ServerState State;
+		protected readonly NetServer Net = new NetServer();
+		protected readonly Dictionary<HostID, Session> Sessions = new Dictionary<HostID, Session>();
+
+		/// <summary>
+		/// The requests this service got, by name, in order (for a test to read).
+		/// </summary>
+		public readonly List<string> Received = new List<string>();
+
+		protected Service(string name, ServerState state)
+		{
+			Name = name;
+			State = state;
+			Net.ClientJoinHandler = OnJoin;
+			Net.ClientLeaveHandler = OnLeave;
+			Net.WarningHandler = info => Log(string.Format("warning {0}: {1}", info.errorType, info.comment));
+			Net.ErrorHandler = info => Log(string.Format("error {0}: {1}", info.errorType, info.comment));
+			Net.ExceptionHandler = (remote, e) => Log(string.Format("exception from {0}: {1}", remote, e));
+			Net.NoRmiProcessedHandler = id => Log(string.Format("unknown message {0}", (int)id));
+		}
+
+		public ushort Port { get { return Net.Port; } }
+
+		public bool Start(ushort port)
+		{
+			return Net.Start(port);
+		}
+
+		public void Stop()
+		{
+			Net.Stop();
+			Sessions.Clear();
+		}
+
+		public void FrameMove()
+		{
+			Net.FrameMove();
+		}
+
+		public IEnumerable<Session> AllSessions { get { return Sessions.Values; } }
+
+		protected Session Get(HostID remote)
+		{
+			Session session;
+			Sessions.TryGetValue(remote, out session);
+			return session;
+		}
+
+		protected virtual void OnJoin(HostID remote)
+		{
+			Sessions[remote] = new Session(remote);
+		}
+
+		protected virtual void OnLeave(HostID remote, ErrorInfo info)
+		{
+			Sessions.Remove(remote);
+		}
+
+		/// <summary>
+		/// Notes a request (name) and checks the sender has passed its credential check.
+		/// </summary>
+		protected Session Got(HostID remote, string rmiName)
+		{
+			Received.Add(rmiName);
+			return Get(remote);
+		}
+
+		public static bool Verbose = Environment.GetEnvironmentVariable("QUAVAREN_SERVER_LOG") == "1";
+
+		protected void Log(string text)
+		{
+			if (Verbose)
+				Console.Error.WriteLine(string.Format("GameServer {0}: {1}", Name, text));
+		}
+	}
+
+	public class Session
+	{
+		public readonly HostID Remote;
+		public Account Account;
+		public Hero Hero;
+
+		public Session(HostID remote)
+		{
+			Remote = remote;
+		}
+	}
+}

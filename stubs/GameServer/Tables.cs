@@ -1,0 +1,73 @@
+// Game server stand-in: reads the game's own table files (Resources/**/Table_*.json) for the few values an answer needs.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json.Linq;
+
+namespace GameServer
+{
+	/// <summary>
+	/// A table is a JSON file {"index": {field: value, ...}, ...} named after its class
+	/// (Table_ITEM_INFO.json), anywhere under the engine stand-in's Resources folder. A table or
+	/// row that is not shipped gives the caller's fallback.
+	/// </summary>
+	public class Tables
+	{
+		readonly Dictionary<string, JObject> m_tables = new Dictionary<string, JObject>();
+
+		public string Root;
+
+		public JObject Get(string table)
+		{
+			JObject rows;
+			if (m_tables.TryGetValue(table, out rows))
+				return rows;
+			rows = Load(table);
+			m_tables[table] = rows;
+			return rows;
+		}
+
+		public JObject Row(string table, long index)
+		{
+			JObject rows = Get(table);
+			if (rows == null)
+				return null;
+			return rows[index.ToString()] as JObject;
+		}
+
+		public int GetInt(string table, long index, string field, int fallback)
+		{
+			JObject row = Row(table, index);
+			if (row == null)
+				return fallback;
+			JToken value = row[field];
+			if (value == null)
+				return fallback;
+			if (value.Type == JTokenType.Integer || value.Type == JTokenType.Float)
+				return (int)value.Value<double>();
+			if (value.Type == JTokenType.Boolean)
+				return value.Value<bool>() ? 1 : 0;
+			int parsed;
+			if (value.Type == JTokenType.String && int.TryParse(value.Value<string>(), out parsed))
+				return parsed;
+			return fallback;
+		}
+
+		JObject Load(string table)
+		{
+			string root = Root ?? UnityEngine.Resources.HostRootFolder;
+			try
+			{
+				if (string.IsNullOrEmpty(root) || !Directory.Exists(root))
+					return null;
+				foreach (string file in Directory.EnumerateFiles(root, table + ".json", SearchOption.AllDirectories))
+					return JObject.Parse(File.ReadAllText(file));
+			}
+			catch (Exception e)
+			{
+				Console.Error.WriteLine(string.Format("GameServer: can't read table {0}: {1}", table, e.Message));
+			}
+			return null;
+		}
+	}
+}
