@@ -2,9 +2,6 @@ namespace GameServer
 {
 	public partial class BattleService
 	{
-		void BindInventory() { }
-		void BindShopAndMail() { }
-		void BindProgress() { }
 		void BindSocial() { }
 	}
 }

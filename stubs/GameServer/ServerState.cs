@@ -255,6 +255,16 @@ namespace GameServer
 		public readonly Dictionary<int, CUserQuest> Quests = new Dictionary<int, CUserQuest>();
 		public readonly Dictionary<int, CUserMission> Missions = new Dictionary<int, CUserMission>();
 		public readonly HashSet<long> BoughtShopItems = new HashSet<long>();
+		/// <summary>
+		/// The chapters entered in each episode (by the client's episode index).
+		/// </summary>
+		public readonly Dictionary<int, List<int>> EpisodeChapters = new Dictionary<int, List<int>>();
+		public readonly HashSet<int> FirstClearRewarded = new HashSet<int>();
+		public readonly HashSet<int> FullStarRewarded = new HashSet<int>();
+		public int PlayingChapter;
+		public string ChapterToken;
+		public int StampCount;
+		public string LastStampDate;
 
 		public int NextFreeSlot(IDictionary<int, CItemInfo> items, int max)
 		{

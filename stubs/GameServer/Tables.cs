@@ -53,6 +53,65 @@ namespace GameServer
 			return fallback;
 		}
 
+		/// <summary>
+		/// The index a Table_Code field names ({"table": ..., "index": n}), or a plain number.
+		/// </summary>
+		public static int CodeIndex(JToken value)
+		{
+			if (value == null)
+				return 0;
+			if (value.Type == JTokenType.Integer)
+				return value.Value<int>();
+			JObject code = value as JObject;
+			if (code != null && code["index"] != null && code["index"].Type == JTokenType.Integer)
+				return code["index"].Value<int>();
+			return 0;
+		}
+
+		/// <summary>
+		/// An enum field, written as its name or its number.
+		/// </summary>
+		public static T EnumOf<T>(JToken value, T fallback) where T : struct
+		{
+			if (value == null)
+				return fallback;
+			if (value.Type == JTokenType.Integer)
+				return (T)Enum.ToObject(typeof(T), value.Value<int>());
+			T parsed;
+			if (value.Type == JTokenType.String && Enum.TryParse(value.Value<string>(), true, out parsed))
+				return parsed;
+			return fallback;
+		}
+
+		static int IntOf(JToken value, int fallback)
+		{
+			if (value == null)
+				return fallback;
+			if (value.Type == JTokenType.Integer || value.Type == JTokenType.Float)
+				return (int)value.Value<double>();
+			return fallback;
+		}
+
+		/// <summary>
+		/// The chapters of an episode (Table_MAP_EPISODE chapter_Group): chapter index and its
+		/// action point cost, in table order. Empty when the table isn't shipped.
+		/// </summary>
+		public List<KeyValuePair<int, int>> EpisodeChapters(int episode)
+		{
+			List<KeyValuePair<int, int>> list = new List<KeyValuePair<int, int>>();
+			JObject row = Row("Table_MAP_EPISODE", episode);
+			JArray group = row == null ? null : row["chapter_Group"] as JArray;
+			if (group == null)
+				return list;
+			foreach (JToken entry in group)
+			{
+				int chapter = CodeIndex(entry["chapter_Codename"]);
+				if (chapter != 0)
+					list.Add(new KeyValuePair<int, int>(chapter, IntOf(entry["action_Point_Cost"], 0)));
+			}
+			return list;
+		}
+
 		JObject Load(string table)
 		{
 			string root = Root ?? UnityEngine.Resources.HostRootFolder;

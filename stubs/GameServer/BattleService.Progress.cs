@@ -1,0 +1,521 @@
+// Game server stand-in: the Battle service's progress answers (episodes, chapters, quests, missions, tutorial, attendance, skills, job).
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
+using Nettention.Proud;
+using QuavaRen;
+
+namespace GameServer
+{
+	public partial class BattleService
+	{
+		/// <summary>
+		/// The episode a hero's first REQ_Enable_ChapterList names opens; the next one opens when
+		/// each chapter of the open one is cleared (Table_MAP_EPISODE after_Episode_Codename).
+		/// Any other episode, and -1 (the client's "no more"), is refused, which ends the town's
+		/// episode chain.
+		/// </summary>
+		bool IsEpisodeOpen(Hero hero, int episode)
+		{
+			if (episode <= 0)
+				return false;
+			if (hero.OpenEpisodes.Count == 0)
+				hero.OpenEpisodes.Add(episode);
+			return hero.OpenEpisodes.Contains(episode);
+		}
+
+		/// <summary>
+		/// The chapters of an episode as the client lists them: cleared ones DONE, the first not
+		/// cleared OPEN, the rest DISABLE. Without the episode table, the chapters the hero has
+		/// entered.
+		/// </summary>
+		List<CChapterEnterInfo> ChapterList(Hero hero, int episode, out EpisodeState state)
+		{
+			List<KeyValuePair<int, int>> chapters = State.Tables.EpisodeChapters(episode);
+			if (chapters.Count == 0)
+			{
+				List<int> known;
+				if (hero.EpisodeChapters.TryGetValue(episode, out known))
+					foreach (int chapter in known)
+						chapters.Add(new KeyValuePair<int, int>(chapter, 0));
+			}
+			List<CChapterEnterInfo> list = new List<CChapterEnterInfo>();
+			bool openGiven = false;
+			int cleared = 0;
+			foreach (KeyValuePair<int, int> chapter in chapters)
+			{
+				CChapterEnterInfo info = new CChapterEnterInfo();
+				info.m_templateID = chapter.Key;
+				info.m_cost_action_point = chapter.Value;
+				int stars;
+				if (hero.Chapters.TryGetValue(chapter.Key, out stars) && stars > 0)
+				{
+					info.m_chapter_state = hero.FirstClearRewarded.Contains(chapter.Key) ? ChapterState.REWARDED : ChapterState.DONE;
+					info.m_star_result = stars;
+					info.m_bEnter = 1;
+					cleared++;
+				}
+				else if (!openGiven)
+				{
+					info.m_chapter_state = hero.Chapters.ContainsKey(chapter.Key) ? ChapterState.ING : ChapterState.OPEN;
+					info.m_bEnter = 1;
+					openGiven = true;
+				}
+				else
+				{
+					info.m_chapter_state = ChapterState.DISABLE;
+					info.m_bEnter = 0;
+				}
+				list.Add(info);
+			}
+			if (list.Count > 0 && cleared == list.Count)
+				state = EpisodeState.DONE;
+			else if (cleared > 0 || hero.EpisodeChapters.ContainsKey(episode))
+				state = EpisodeState.ING;
+			else
+				state = EpisodeState.OPEN;
+			return list;
+		}
+
+		int EpisodeOfChapter(Hero hero, int chapter)
+		{
+			foreach (KeyValuePair<int, List<int>> pair in hero.EpisodeChapters)
+				if (pair.Value.Contains(chapter))
+					return pair.Key;
+			return 0;
+		}
+
+		void OpenNextEpisodeIfCleared(Hero hero, int episode)
+		{
+			EpisodeState state;
+			ChapterList(hero, episode, out state);
+			if (state != EpisodeState.DONE)
+				return;
+			JObject row = State.Tables.Row("Table_MAP_EPISODE", episode);
+			int next = row == null ? 0 : Tables.CodeIndex(row["after_Episode_Codename"]);
+			if (next > 0 && !hero.OpenEpisodes.Contains(next))
+				hero.OpenEpisodes.Add(next);
+		}
+
+		void BindProgress()
+		{
+			Stub.REQ_Enable_EpisodeInfo = (remote, ctx, heroIndex) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_Enable_EpisodeInfo");
+				if (hero == null || hero.Index != heroIndex)
+					return Proxy.RES_Enable_EpisodeInfo(remote, r, heroIndex, EnableEpisodeResult.INVALID_HERO_INDEX, 0);
+				int last = hero.OpenEpisodes.Count == 0 ? 0 : hero.OpenEpisodes[hero.OpenEpisodes.Count - 1];
+				return Proxy.RES_Enable_EpisodeInfo(remote, r, heroIndex, EnableEpisodeResult.OK, last);
+			};
+
+			Stub.REQ_Enable_ChapterList = (remote, ctx, heroIndex, episodeID) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_Enable_ChapterList");
+				if (hero == null || hero.Index != heroIndex)
+					return Proxy.RES_Enable_ChapterList(remote, r, heroIndex, EnableChapterListResult.INVALID_HERO_INDEX, episodeID, new List<CChapterEnterInfo>(), EpisodeState.None);
+				if (!IsEpisodeOpen(hero, episodeID))
+					return Proxy.RES_Enable_ChapterList(remote, r, heroIndex, EnableChapterListResult.NOT_OPEN_EPISODE, episodeID, new List<CChapterEnterInfo>(), EpisodeState.DISABLE);
+				EpisodeState state;
+				List<CChapterEnterInfo> list = ChapterList(hero, episodeID, out state);
+				return Proxy.RES_Enable_ChapterList(remote, r, heroIndex, EnableChapterListResult.OK, episodeID, list, state);
+			};
+
+			Stub.REQ_Enable_EpisodeList = (remote, ctx, accountIndex, heroIndex) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_Enable_EpisodeList");
+				List<CEpisodeEnterInfo> list = new List<CEpisodeEnterInfo>();
+				if (hero == null)
+					return Proxy.RES_Enable_EpisodeList(remote, r, EnableEpisodeResult.INVALID_HERO_INDEX, list);
+				foreach (int episode in hero.OpenEpisodes)
+				{
+					CEpisodeEnterInfo info = new CEpisodeEnterInfo();
+					info.m_templateID = episode;
+					EpisodeState state;
+					ChapterList(hero, episode, out state);
+					info.m_episode_state = state;
+					list.Add(info);
+				}
+				return Proxy.RES_Enable_EpisodeList(remote, r, EnableEpisodeResult.OK, list);
+			};
+
+			Stub.REQ_EpisodeQuest = (remote, ctx, accountIndex, heroIndex, episodeID) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_EpisodeQuest");
+				List<CUserQuest> quests = new List<CUserQuest>();
+				if (hero == null)
+					return Proxy.RES_EpisodeQuest(remote, r, heroIndex, QuestListResult.INVALID_HERO_INDEX, episodeID, quests);
+				foreach (CUserQuest quest in hero.Quests.Values)
+					if (quest.m_episodeID == episodeID)
+						quests.Add(quest);
+				return Proxy.RES_EpisodeQuest(remote, r, heroIndex, QuestListResult.OK, episodeID, quests);
+			};
+
+			Stub.REQ_EpisodeQuestList = (remote, ctx, accountIndex, heroIndex) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_EpisodeQuestList");
+				List<CEpisodeQuestInfo> list = new List<CEpisodeQuestInfo>();
+				if (hero == null)
+					return Proxy.RES_EpisodeQuestList(remote, r, QuestListResult.INVALID_HERO_INDEX, list);
+				foreach (int episode in hero.OpenEpisodes)
+				{
+					CEpisodeQuestInfo info = new CEpisodeQuestInfo();
+					info.m_episodeID = episode;
+					info.m_questList = new List<CUserQuest>();
+					foreach (CUserQuest quest in hero.Quests.Values)
+						if (quest.m_episodeID == episode)
+							info.m_questList.Add(quest);
+					list.Add(info);
+				}
+				return Proxy.RES_EpisodeQuestList(remote, r, QuestListResult.OK, list);
+			};
+
+			Stub.REQ_RewardQuest = (remote, ctx, accountIndex, heroIndex, questID) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_RewardQuest");
+				if (hero == null)
+					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.INVALID_HERO_INDEX, questID, new List<CUserQuest>(), Rewards(null, RewardRoute.Quest));
+				CUserQuest quest;
+				if (!hero.Quests.TryGetValue(questID, out quest))
+					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.NOT_OPEN, questID, new List<CUserQuest>(), Rewards(hero, RewardRoute.Quest));
+				if (quest.m_questState == UserQuestState.REWARDED)
+					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.ALREADY_GET, questID, new List<CUserQuest>(), Rewards(hero, RewardRoute.Quest));
+				if (quest.m_questState != UserQuestState.DONE)
+					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.QUEST_ING, questID, new List<CUserQuest>(), Rewards(hero, RewardRoute.Quest));
+				quest.m_questState = UserQuestState.REWARDED;
+				List<CUserQuest> changed = new List<CUserQuest>();
+				changed.Add(quest);
+				return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.OK, questID, changed, Rewards(hero, RewardRoute.Quest));
+			};
+
+			Stub.REQ_EnterSingleChapter = (remote, ctx, heroIndex, nEpisodeIndex, nChapterIndex) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_EnterSingleChapter");
+				CChapterStartInfo info = new CChapterStartInfo();
+				info.m_nEpisodeIndex = nEpisodeIndex;
+				info.m_nChapterIndex = nChapterIndex;
+				if (hero == null)
+					return Proxy.RES_EnterSingleChapter(remote, r, heroIndex, EnterChapterResult.SQL_ERROR, info, string.Empty);
+				if (!IsEpisodeOpen(hero, nEpisodeIndex))
+					return Proxy.RES_EnterSingleChapter(remote, r, heroIndex, EnterChapterResult.NOT_OPEN_CHAPTER, info, string.Empty);
+				int cost = 0;
+				EpisodeState state;
+				List<CChapterEnterInfo> chapters = ChapterList(hero, nEpisodeIndex, out state);
+				CChapterEnterInfo chapter = chapters.Find(c => c.m_templateID == nChapterIndex);
+				if (chapter != null)
+				{
+					if (chapter.m_bEnter < 1)
+						return Proxy.RES_EnterSingleChapter(remote, r, heroIndex, EnterChapterResult.NOT_OPEN_CHAPTER, info, string.Empty);
+					cost = chapter.m_cost_action_point;
+				}
+				if (hero.ActionPoint < cost)
+					return Proxy.RES_EnterSingleChapter(remote, r, heroIndex, EnterChapterResult.NOT_ACTIONPOINT_ENOUGH, info, string.Empty);
+				hero.ActionPoint -= cost;
+				if (!hero.Chapters.ContainsKey(nChapterIndex))
+					hero.Chapters[nChapterIndex] = 0;
+				List<int> known;
+				if (!hero.EpisodeChapters.TryGetValue(nEpisodeIndex, out known))
+					hero.EpisodeChapters[nEpisodeIndex] = known = new List<int>();
+				if (!known.Contains(nChapterIndex))
+					known.Add(nChapterIndex);
+				hero.PlayingChapter = nChapterIndex;
+				hero.ChapterToken = State.NewPassword();
+				info.m_bEnter = 1;
+				info.m_fullHeroInfo = BattleInfo(hero);
+				return Proxy.RES_EnterSingleChapter(remote, r, heroIndex, EnterChapterResult.OK, info, hero.ChapterToken);
+			};
+
+			Stub.REQ_ResultSingleChapter = (remote, ctx, heroIndex, chapterResult) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_ResultSingleChapter");
+				CRewardChapter reward = new CRewardChapter();
+				if (hero == null)
+					return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.INVALID_HERO_INDEX, reward, new CBattleHeroInfo(), new List<CUserQuest>(), new List<CChapterEnterInfo>(), new List<CProbabilityEventInfo>());
+				int chapterID = chapterResult == null ? 0 : chapterResult.m_chapterID;
+				if (chapterID == 0 || chapterID != hero.PlayingChapter)
+					return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.NOT_OPEN_CHAPTER, reward, BattleInfo(hero), new List<CUserQuest>(), new List<CChapterEnterInfo>(), new List<CProbabilityEventInfo>());
+				hero.PlayingChapter = 0;
+				int episode = EpisodeOfChapter(hero, chapterID);
+				int gold = Math.Max(0, chapterResult.m_play_Gold) + State.Tables.GetInt("Table_MAP_CHAPTER", chapterID, "reward_Money", 0);
+				hero.Gold += gold;
+				int stars;
+				hero.Chapters.TryGetValue(chapterID, out stars);
+				hero.Chapters[chapterID] = Math.Max(stars, 1);
+				reward.m_episodeID = episode;
+				reward.m_chapterID = chapterID;
+				reward.m_bClear = 1;
+				reward.m_reward_Gold = gold;
+				reward.m_reward_ItemList = new List<CItemInfo>();
+				reward.m_first_reward_list = Rewards(hero, RewardRoute.ChapterFirstClear);
+				OpenNextEpisodeIfCleared(hero, episode);
+				EpisodeState state;
+				List<CChapterEnterInfo> chapters = ChapterList(hero, episode, out state);
+				return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.OK, reward, BattleInfo(hero), new List<CUserQuest>(), chapters, new List<CProbabilityEventInfo>());
+			};
+
+			Stub.REQ_GetReward_Chapter_FirstClear = (remote, ctx, heroIndex, chapterID) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_GetReward_Chapter_FirstClear");
+				if (hero == null)
+					return Proxy.RES_GetReward_Chapter_FirstClear(remote, r, heroIndex, RewardChapterResult.INVALID_HERO_INDEX, chapterID, new CBattleHeroInfo());
+				int stars;
+				if (!hero.Chapters.TryGetValue(chapterID, out stars) || stars == 0)
+					return Proxy.RES_GetReward_Chapter_FirstClear(remote, r, heroIndex, RewardChapterResult.NOT_OPEN, chapterID, BattleInfo(hero));
+				if (!hero.FirstClearRewarded.Add(chapterID))
+					return Proxy.RES_GetReward_Chapter_FirstClear(remote, r, heroIndex, RewardChapterResult.ALREADY_GET, chapterID, BattleInfo(hero));
+				return Proxy.RES_GetReward_Chapter_FirstClear(remote, r, heroIndex, RewardChapterResult.OK, chapterID, BattleInfo(hero));
+			};
+
+			Stub.REQ_GetReward_Episode_FullStar = (remote, ctx, heroIndex, episode) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_GetReward_Episode_FullStar");
+				if (hero == null)
+					return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.INVALID_HERO_INDEX, episode, new CBattleHeroInfo());
+				EpisodeState state;
+				ChapterList(hero, episode, out state);
+				if (state != EpisodeState.DONE)
+					return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.NOT_OPEN, episode, BattleInfo(hero));
+				if (!hero.FullStarRewarded.Add(episode))
+					return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.ALREADY_GET, episode, BattleInfo(hero));
+				return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.OK, episode, BattleInfo(hero));
+			};
+
+			Stub.REQ_MissionList = (remote, ctx, accountIndex, heroIndex) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_MissionList");
+				if (hero == null)
+					return Proxy.RES_MissionList(remote, r, heroIndex, MissionListResult.INVALID_HERO_INDEX, new CUserMissionList());
+				return Proxy.RES_MissionList(remote, r, heroIndex, MissionListResult.OK, MissionList(hero));
+			};
+
+			Stub.REQ_RewardMission = (remote, ctx, accountIndex, heroIndex, missionID) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_RewardMission");
+				if (hero == null)
+					return Proxy.RES_RewardMission(remote, r, heroIndex, MissionRewardResult.INVALID_HERO_INDEX, missionID, Rewards(null, RewardRoute.Mission));
+				MissionList(hero);
+				CUserMission mission;
+				if (!hero.Missions.TryGetValue(missionID, out mission))
+					return Proxy.RES_RewardMission(remote, r, heroIndex, MissionRewardResult.INVALID_MISSION, missionID, Rewards(hero, RewardRoute.Mission));
+				if (mission.m_missionState == MissionState.REWARDED)
+					return Proxy.RES_RewardMission(remote, r, heroIndex, MissionRewardResult.ALREADY_GET, missionID, Rewards(hero, RewardRoute.Mission));
+				if (mission.m_missionState != MissionState.DONE)
+					return Proxy.RES_RewardMission(remote, r, heroIndex, MissionRewardResult.MISSION_ING, missionID, Rewards(hero, RewardRoute.Mission));
+				mission.m_missionState = MissionState.REWARDED;
+				JObject row = State.Tables.Row("Table_MISSION", missionID);
+				CRewardList rewards = row == null ? Rewards(hero, RewardRoute.Mission)
+					: Give(hero, RewardRoute.Mission, Tables.EnumOf(row["reward_Type"], eREWARD_TYPE.NONE), Tables.CodeIndex(row["reward_Codename"]), State.Tables.GetInt("Table_MISSION", missionID, "reward_Count", 0));
+				return Proxy.RES_RewardMission(remote, r, heroIndex, MissionRewardResult.OK, missionID, rewards);
+			};
+
+			Stub.REQ_EventMissionList = (remote, ctx, accountIndex, heroIndex) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_EventMissionList");
+				return Proxy.RES_EventMissionList(remote, r, heroIndex, hero == null ? UserEventMissionResult.INVALID_HERO_INDEX : UserEventMissionResult.OK, new List<CUserEventMission>());
+			};
+
+			Stub.REQ_EventMissionReward = (remote, ctx, accountIndex, heroIndex, index) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_EventMissionReward");
+				return Proxy.RES_EventMissionReward(remote, r, heroIndex, hero == null ? MissionRewardResult.INVALID_HERO_INDEX : MissionRewardResult.INVALID_MISSION, index, Rewards(hero, RewardRoute.Mission));
+			};
+
+			Stub.REQ_TutorialCheck = (remote, ctx, tutorialIndex, isSkip) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_TutorialCheck");
+				if (hero == null)
+					return Proxy.RES_TutorialCheck(remote, r, TutorialCheckResult.UNKNOWN_ERROR, Rewards(null, RewardRoute.Fail));
+				hero.TutorialIndex = Math.Max(hero.TutorialIndex, tutorialIndex);
+				return Proxy.RES_TutorialCheck(remote, r, TutorialCheckResult.OK, Rewards(hero, RewardRoute.Fail));
+			};
+
+			Stub.REQ_AttendanceStampCheck = (remote, ctx, accountIndex, heroIndex) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_AttendanceStampCheck");
+				CUserAttendanceStamp stamp = Stamp(hero, StampType.NORMAL);
+				if (hero == null)
+					return Proxy.RES_AttendanceStampCheck(remote, r, accountIndex, heroIndex, AttendanceStampCheckResult.UNKNOWN_ERROR, stamp);
+				string today = DateTime.Now.ToString("yyyy-MM-dd");
+				if (hero.LastStampDate == today)
+					return Proxy.RES_AttendanceStampCheck(remote, r, accountIndex, heroIndex, AttendanceStampCheckResult.ALREADY_STAMP, stamp);
+				hero.LastStampDate = today;
+				hero.StampCount++;
+				return Proxy.RES_AttendanceStampCheck(remote, r, accountIndex, heroIndex, AttendanceStampCheckResult.OK, Stamp(hero, StampType.NORMAL));
+			};
+
+			Stub.REQ_AttendanceEventStampCheck = (remote, ctx, accountIndex, heroIndex) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_AttendanceEventStampCheck");
+				return Proxy.RES_AttendanceEventStampCheck(remote, r, accountIndex, heroIndex, AttendanceEventStampCheckResult.NOT_EVENT_STAMP, Stamp(hero, StampType.EVENT));
+			};
+
+			Stub.REQ_SkillLevelUp = (remote, ctx, accountIndex, heroIndex, skillGroupID, level) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_SkillLevelUp");
+				CSkillChange change = new CSkillChange();
+				if (hero == null)
+					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.INVALID_HERO_ID, change);
+				CHeroSkillInfo skill = Skill(hero, skillGroupID);
+				change.m_prevskillinfo = Copy(skill);
+				int points = level - skill.m_skillLevel;
+				if (points <= 0)
+					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.MIN_LEVEL, SkillChange(hero, change, skill));
+				if (hero.SkillPoint < points)
+					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.NOT_ENOUGH_SKILLPOINT, SkillChange(hero, change, skill));
+				hero.SkillPoint -= points;
+				skill.m_skillLevel = level;
+				return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.OK, SkillChange(hero, change, skill));
+			};
+
+			Stub.REQ_SkillReset = (remote, ctx, accountIndex, heroIndex, skillGroupID) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_SkillReset");
+				CSkillChange change = new CSkillChange();
+				if (hero == null)
+					return Proxy.RES_SkillReset(remote, r, accountIndex, heroIndex, SkillChangeResult.INVALID_HERO_ID, change);
+				CHeroSkillInfo skill = Skill(hero, skillGroupID);
+				change.m_prevskillinfo = Copy(skill);
+				int cost = State.Tables.GetInt("Table_DATA_CONFIG", 100, "need_Skill_Reset_Cash", 0);
+				if (hero.Cash < cost)
+					return Proxy.RES_SkillReset(remote, r, accountIndex, heroIndex, SkillChangeResult.NOT_ENOUGH_CASH, SkillChange(hero, change, skill));
+				hero.Cash -= cost;
+				hero.SkillPoint += skill.m_skillLevel;
+				skill.m_skillLevel = 0;
+				return Proxy.RES_SkillReset(remote, r, accountIndex, heroIndex, SkillChangeResult.OK, SkillChange(hero, change, skill));
+			};
+
+			Stub.REQ_NewUnlockSkillConfirm = (remote, ctx, accountIndex, heroIndex, skillGroupID) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_NewUnlockSkillConfirm");
+				if (hero == null)
+					return Proxy.RES_NewUnlockSkillConfirm(remote, r, accountIndex, heroIndex, NewUnlockSkillConfirmResult.INVALID_HERO_ID);
+				Skill(hero, skillGroupID).m_isNew = false;
+				return Proxy.RES_NewUnlockSkillConfirm(remote, r, accountIndex, heroIndex, NewUnlockSkillConfirmResult.OK);
+			};
+
+			Stub.REQ_JobChange = (remote, ctx, accountIndex, heroIndex, job_type, job_level) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_JobChange");
+				CJobChange change = new CJobChange();
+				if (hero == null)
+					return Proxy.RES_JobChange(remote, r, accountIndex, heroIndex, JobChangeResult.INVALID_HERO_ID, change);
+				if (hero.Job == job_type && hero.JobLevel >= job_level)
+					return Proxy.RES_JobChange(remote, r, accountIndex, heroIndex, JobChangeResult.ALREADY_JOB, JobChange(hero));
+				hero.Job = job_type;
+				hero.JobLevel = job_level;
+				return Proxy.RES_JobChange(remote, r, accountIndex, heroIndex, JobChangeResult.OK, JobChange(hero));
+			};
+
+			Stub.REQ_JobReset = (remote, ctx, accountIndex, heroIndex) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_JobReset");
+				if (hero == null)
+					return Proxy.RES_JobReset(remote, r, accountIndex, heroIndex, JobResetResult.INVALID_HERO_ID, new CBattleHeroInfo());
+				if (hero.Job == 0)
+					return Proxy.RES_JobReset(remote, r, accountIndex, heroIndex, JobResetResult.BASIC_CLASS, BattleInfo(hero));
+				int cost = State.Tables.GetInt("Table_DATA_CONFIG", 100, "need_Job_Reset_Cash", 0);
+				if (hero.Cash < cost)
+					return Proxy.RES_JobReset(remote, r, accountIndex, heroIndex, JobResetResult.NOT_ENOUGH_CASH, BattleInfo(hero));
+				hero.Cash -= cost;
+				hero.Job = 0;
+				hero.JobLevel = 0;
+				return Proxy.RES_JobReset(remote, r, accountIndex, heroIndex, JobResetResult.OK, BattleInfo(hero));
+			};
+
+			Stub.REQ_ChallengeList = (remote, ctx, accountIndex, heroIndex) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_ChallengeList");
+				return Proxy.RES_ChallengeList(remote, r, accountIndex, heroIndex, hero == null ? ChallengeListResult.INVALID_HERO : ChallengeListResult.OK,
+					new List<CUserChallenge>(), State.Tables.GetInt("Table_DATA_CONFIG", 100, "tower_Of_Challenge_Free", 1), 0);
+			};
+		}
+
+		CUserMissionList MissionList(Hero hero)
+		{
+			JObject rows = State.Tables.Get("Table_MISSION");
+			if (rows != null && hero.Missions.Count == 0)
+				foreach (KeyValuePair<string, JToken> pair in rows)
+				{
+					int index;
+					if (!int.TryParse(pair.Key, out index))
+						continue;
+					CUserMission mission = new CUserMission();
+					mission.m_templateID = index;
+					mission.m_mission_index = index;
+					mission.m_day_type = Tables.EnumOf(pair.Value["day_Type"], eDAY_TYPE.DAY);
+					mission.m_condition = Tables.EnumOf(pair.Value["conditon"], eCONDITON.NONE);
+					mission.m_condition_count = 0;
+					mission.m_condition_count_max = State.Tables.GetInt("Table_MISSION", index, "condition_Count", 1);
+					mission.m_missionState = MissionState.ING;
+					hero.Missions[index] = mission;
+				}
+			CUserMissionList list = new CUserMissionList();
+			list.m_missionList = new Dictionary<int, Dictionary<int, CUserMission>>();
+			list.m_missionList[(int)eDAY_TYPE.DAY] = new Dictionary<int, CUserMission>();
+			list.m_missionList[(int)eDAY_TYPE.WEEK] = new Dictionary<int, CUserMission>();
+			foreach (CUserMission mission in hero.Missions.Values)
+			{
+				Dictionary<int, CUserMission> group;
+				if (!list.m_missionList.TryGetValue((int)mission.m_day_type, out group))
+					list.m_missionList[(int)mission.m_day_type] = group = new Dictionary<int, CUserMission>();
+				group[mission.m_templateID] = mission;
+			}
+			return list;
+		}
+
+		CUserAttendanceStamp Stamp(Hero hero, StampType type)
+		{
+			CUserAttendanceStamp stamp = new CUserAttendanceStamp();
+			stamp.m_stampType = type;
+			stamp.m_eventEndDate = string.Empty;
+			if (hero != null && type == StampType.NORMAL)
+			{
+				stamp.m_stampCount = hero.StampCount;
+				stamp.m_stampDate = hero.LastStampDate ?? string.Empty;
+			}
+			return stamp;
+		}
+
+		static CHeroSkillInfo Skill(Hero hero, long skillGroupID)
+		{
+			CHeroSkillInfo skill = hero.Skills.Find(s => s.m_skillGroupID == skillGroupID);
+			if (skill == null)
+			{
+				skill = new CHeroSkillInfo();
+				skill.m_skillGroupID = skillGroupID;
+				hero.Skills.Add(skill);
+			}
+			return skill;
+		}
+
+		static CHeroSkillInfo Copy(CHeroSkillInfo skill)
+		{
+			CHeroSkillInfo copy = new CHeroSkillInfo();
+			copy.m_skillGroupID = skill.m_skillGroupID;
+			copy.m_skillLevel = skill.m_skillLevel;
+			copy.m_isNew = skill.m_isNew;
+			return copy;
+		}
+
+		static CSkillChange SkillChange(Hero hero, CSkillChange change, CHeroSkillInfo skill)
+		{
+			change.m_afterskillinfo = Copy(skill);
+			change.m_skillpoint = hero.SkillPoint;
+			change.m_gold = hero.Gold;
+			change.m_cash = hero.Cash;
+			change.m_changeInvenList = new List<CItemInfo>();
+			return change;
+		}
+
+		static CJobChange JobChange(Hero hero)
+		{
+			CJobChange change = new CJobChange();
+			change.m_job = hero.Job;
+			change.m_jobLevel = hero.JobLevel;
+			change.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
+			change.m_skillpoint = hero.SkillPoint;
+			change.m_gold = hero.Gold;
+			change.m_cash = hero.Cash;
+			return change;
+		}
+	}
+}
