@@ -264,6 +264,8 @@ namespace GameServer
 		public int PlayingChapter;
 		public string ChapterToken;
 		public int StampCount;
+		public long RequestedGuild;
+		public string RequestedGuildDate;
 		public string LastStampDate;
 
 		public int NextFreeSlot(IDictionary<int, CItemInfo> items, int max)

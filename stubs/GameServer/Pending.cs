@@ -1,7 +1,0 @@
-namespace GameServer
-{
-	public partial class BattleService
-	{
-		void BindSocial() { }
-	}
-}
