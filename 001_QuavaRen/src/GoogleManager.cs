@@ -44,7 +44,7 @@ public class GoogleManager : MonoSingletonWithCreateDontDestory<GoogleManager>
     }
 
     // 로그인 요청
-    public void Login(Action callback)
+    public void Login(Action callback = null)
     {
         UIManager.getinstance.SetNetworkBlock(true, "GoogleLogin");
 

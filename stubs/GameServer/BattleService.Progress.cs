@@ -50,20 +50,20 @@ namespace GameServer
 				int stars;
 				if (hero.Chapters.TryGetValue(chapter.Key, out stars) && stars > 0)
 				{
-					info.m_chapter_state = hero.FirstClearRewarded.Contains(chapter.Key) ? ChapterState.REWARDED : ChapterState.DONE;
+					info.m_chapter_state = hero.FirstClearRewarded.Contains(chapter.Key) ? QuavaRen.ChapterState.REWARDED : QuavaRen.ChapterState.DONE;
 					info.m_star_result = stars;
 					info.m_bEnter = 1;
 					cleared++;
 				}
 				else if (!openGiven)
 				{
-					info.m_chapter_state = hero.Chapters.ContainsKey(chapter.Key) ? ChapterState.ING : ChapterState.OPEN;
+					info.m_chapter_state = hero.Chapters.ContainsKey(chapter.Key) ? QuavaRen.ChapterState.ING : QuavaRen.ChapterState.OPEN;
 					info.m_bEnter = 1;
 					openGiven = true;
 				}
 				else
 				{
-					info.m_chapter_state = ChapterState.DISABLE;
+					info.m_chapter_state = QuavaRen.ChapterState.DISABLE;
 					info.m_bEnter = 0;
 				}
 				list.Add(info);

@@ -1,0 +1,138 @@
+// The start: does the engine's part for the game and no more (see the README): the server address
+// setting, the game server's stand-in, each scene's objects, frames, and the player's commands.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+namespace Example
+{
+	static class Program
+	{
+		// a command waits until the screen has stood still this long (game seconds), at most SettleMax
+		const float SettleQuiet = 3f;
+		const float SettleMax = 60f;
+		static int s_Reported;
+
+		static int Main(string[] args)
+		{
+			Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_IP, "127.0.0.1");
+			EngineLoop.LogWriter = Console.Error;
+			Application.HostSetDataPaths(null, Path.Combine(AppContext.BaseDirectory, "Persistent"));
+			Screen.width = 1280;
+			Screen.height = 720;
+			if (!GameServer.Server.Start())
+				return 1;
+
+			SceneManager.sceneLoaded += (scene, mode) => BuildScene(scene.name);
+			SceneManager.LoadScene(GameConf.TitleSceneName);
+			try
+			{
+				string line;
+				do
+				{
+					Settle();
+					line = Console.ReadLine();
+				}
+				while (line != null && Run(line.Trim()));
+			}
+			finally
+			{
+				Application.Quit();
+				EngineLoop.RunFrame();
+				GameServer.Server.Stop();
+			}
+			return 0;
+		}
+
+		// the scene's root objects as its views hold them (Resources/Scenes/<scene>/*.prefab.json)
+		static void BuildScene(string name)
+		{
+			string folder = Path.Combine(Resources.HostRootFolder, "Scenes", name);
+			if (!Directory.Exists(folder))
+			{
+				Debug.Log("example: no objects for scene " + name);
+				return;
+			}
+			string[] views = Directory.GetFiles(folder, "*.prefab.json");
+			Array.Sort(views, StringComparer.Ordinal);
+			foreach (string file in views)
+			{
+				GameObject go = EngineLoop.BuildSceneFromView("Scenes/" + name + "/" + Path.GetFileName(file).Replace(".prefab.json", ""));
+				if (go != null && go.name == "Main Camera")
+					Camera.MarkMain(go.GetComponent<Camera>());
+			}
+		}
+
+		static bool Run(string line)
+		{
+			if (line.Length == 0 || line.StartsWith("#"))
+				return true;
+			string[] parts = line.Split(new[] { ' ' }, 2);
+			string rest = parts.Length > 1 ? parts[1].Trim() : string.Empty;
+			switch (parts[0])
+			{
+			case "click":
+				if (!UICamera.Click(rest))
+					Console.WriteLine("can't click " + rest);
+				break;
+			case "type":
+				int cut = rest.LastIndexOf(' ');
+				if (cut < 0 || !UICamera.Type(rest.Substring(0, cut), rest.Substring(cut + 1)))
+					Console.WriteLine("can't type into " + rest);
+				break;
+			case "key":
+				KeyCode key;
+				if (!Enum.TryParse(rest, true, out key))
+				{
+					Console.WriteLine("no key " + rest);
+					break;
+				}
+				Input.HostSetKey(key, true);
+				Frame();
+				Input.HostSetKey(key, false);
+				break;
+			case "wait":
+				float seconds;
+				if (float.TryParse(rest, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out seconds))
+					for (float t = 0f; t < seconds; t += EngineLoop.FrameDelta)
+						Frame();
+				break;
+			case "screen":
+				Console.Write(UIScreen.Describe());
+				break;
+			case "quit":
+				return false;
+			default:
+				Console.WriteLine("commands: click <path>, type <path> <text>, key <KeyCode>, wait <seconds>, screen, quit");
+				break;
+			}
+			return !EngineLoop.QuitRequested;
+		}
+
+		// frames until the screen stands still (the game waits for the player)
+		static void Settle()
+		{
+			string last = UIScreen.Describe();
+			float quiet = 0f;
+			for (float t = 0f; t < SettleMax && quiet < SettleQuiet && !EngineLoop.QuitRequested; t += EngineLoop.FrameDelta)
+			{
+				Frame();
+				string now = UIScreen.Describe();
+				quiet = now == last ? quiet + EngineLoop.FrameDelta : 0f;
+				last = now;
+			}
+		}
+
+		// one frame, a moment for the server's replies, and the game's exceptions into the log
+		static void Frame()
+		{
+			EngineLoop.RunFrame();
+			Thread.Sleep(1);
+			for (; s_Reported < EngineLoop.Exceptions.Count; s_Reported++)
+				Console.Error.WriteLine("exception: " + EngineLoop.Exceptions[s_Reported]);
+		}
+	}
+}
