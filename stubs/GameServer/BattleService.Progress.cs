@@ -50,20 +50,20 @@ namespace GameServer
 				int stars;
 				if (hero.Chapters.TryGetValue(chapter.Key, out stars) && stars > 0)
 				{
-					info.m_chapter_state = hero.FirstClearRewarded.Contains(chapter.Key) ? ChapterState.REWARDED : ChapterState.DONE;
+					info.m_chapter_state = hero.FirstClearRewarded.Contains(chapter.Key) ? QuavaRen.ChapterState.REWARDED : QuavaRen.ChapterState.DONE;
 					info.m_star_result = stars;
 					info.m_bEnter = 1;
 					cleared++;
 				}
 				else if (!openGiven)
 				{
-					info.m_chapter_state = hero.Chapters.ContainsKey(chapter.Key) ? ChapterState.ING : ChapterState.OPEN;
+					info.m_chapter_state = hero.Chapters.ContainsKey(chapter.Key) ? QuavaRen.ChapterState.ING : QuavaRen.ChapterState.OPEN;
 					info.m_bEnter = 1;
 					openGiven = true;
 				}
 				else
 				{
-					info.m_chapter_state = ChapterState.DISABLE;
+					info.m_chapter_state = QuavaRen.ChapterState.DISABLE;
 					info.m_bEnter = 0;
 				}
 				list.Add(info);
@@ -425,7 +425,7 @@ namespace GameServer
 			{
 				Hero hero = HeroOf(remote, "REQ_ChallengeList");
 				return Proxy.RES_ChallengeList(remote, r, accountIndex, heroIndex, hero == null ? ChallengeListResult.INVALID_HERO : ChallengeListResult.OK,
-					new List<CUserChallenge>(), State.Tables.GetInt("Table_DATA_CONFIG", 100, "tower_Of_Challenge_Free", 1), 0);
+					hero == null ? new List<CUserChallenge>() : new List<CUserChallenge>(hero.Challenges.Values), State.Tables.GetInt("Table_DATA_CONFIG", 100, "tower_Of_Challenge_Free", 1), 0);
 			};
 		}
 

@@ -13,7 +13,7 @@ namespace GameServer
 		/// Gives one reward (gold, cash, action points, an item or a card) and returns the reward
 		/// list the client reads, its goods set to the hero's new totals.
 		/// </summary>
-		CRewardList Give(Hero hero, RewardRoute route, eREWARD_TYPE type, int codename, int count)
+		internal CRewardList Give(Hero hero, RewardRoute route, eREWARD_TYPE type, int codename, int count)
 		{
 			CRewardList list = Rewards(hero, route);
 			CRewardData data = new CRewardData();
@@ -77,7 +77,7 @@ namespace GameServer
 		/// <summary>
 		/// The shop's products: Table_SHOP_INFO rows shown in the shop.
 		/// </summary>
-		List<CShopInfo> ShopList()
+		internal List<CShopInfo> ShopList()
 		{
 			List<CShopInfo> list = new List<CShopInfo>();
 			JObject rows = State.Tables.Get("Table_SHOP_INFO");
@@ -172,6 +172,50 @@ namespace GameServer
 			return got;
 		}
 
+		/// <summary>
+		/// A shop purchase (on the Battle or the PvP link): gold and gem prices are taken, or the
+		/// buy is refused for lack of them; a real-money product is never paid here (the store's
+		/// stand-in answers unpaid). info gets what was given.
+		/// </summary>
+		internal ShopBuyResult Buy(Hero hero, long shopTemplateID, CShopBuyInfo info)
+		{
+			JObject row = State.Tables.Row("Table_SHOP_INFO", shopTemplateID);
+			if (row == null)
+				return ShopBuyResult.INVALID_SHOP_INDEX;
+			ePRICE_TYPE priceType = Tables.EnumOf(row["price_Type"], ePRICE_TYPE.NONE);
+			int price = row["price_Value"] == null ? 0 : (int)row["price_Value"].Value<double>();
+			int dc = State.Tables.GetInt("Table_SHOP_INFO", shopTemplateID, "dc_Percent", 0);
+			if (State.Tables.GetInt("Table_SHOP_INFO", shopTemplateID, "dc_Bool", 0) != 0 && dc > 0)
+				price = price * (100 - dc) / 100;
+			if (priceType == ePRICE_TYPE.MONEY)
+				return ShopBuyResult.NOT_PAY;
+			if ((priceType == ePRICE_TYPE.GOLD && hero.Gold < price) || (priceType == ePRICE_TYPE.CASH && hero.Cash < price))
+				return ShopBuyResult.NOT_ENOUGH_PRICE;
+			ePRODUCT_TYPE product = Tables.EnumOf(row["product_Type"], ePRODUCT_TYPE.NONE);
+			int codename = Tables.CodeIndex(row["product_Codename"]);
+			int count = Math.Max(1, State.Tables.GetInt("Table_SHOP_INFO", shopTemplateID, "product_Count", 1));
+			eREWARD_TYPE rewardType = eREWARD_TYPE.ITEM;
+			if (product == ePRODUCT_TYPE.POINT_ITEM)
+			{
+				// A point product (gold, gems, action points) names its kind by its shop tab.
+				eDISPLAY_TAP tap = Tables.EnumOf(row["display_Tap"], eDISPLAY_TAP.NONE);
+				rewardType = tap == eDISPLAY_TAP.GOLD ? eREWARD_TYPE.GOLD : tap == eDISPLAY_TAP.CASH ? eREWARD_TYPE.CASH : eREWARD_TYPE.ACTION_POINT;
+				count = Math.Max(count, State.Tables.GetInt("Table_SHOP_INFO", shopTemplateID, "product_Value", count));
+			}
+			else if (codename == 0)
+				return ShopBuyResult.INVALID_TABLE_DATA;
+			if (rewardType == eREWARD_TYPE.ITEM && hero.NextFreeSlot(hero.ItemInventory, hero.ItemInventoryMax) < 0 && !IsCard(codename))
+				return ShopBuyResult.INVALID_EQUIP_ITEM_DATA;
+			if (priceType == ePRICE_TYPE.GOLD)
+				hero.Gold -= price;
+			else if (priceType == ePRICE_TYPE.CASH)
+				hero.Cash -= price;
+			info.m_rewardList = Give(hero, RewardRoute.Shop, rewardType, codename, count);
+			info.m_cardList = new List<CCardInfo>(info.m_rewardList.m_lstChangedCard);
+			hero.BoughtShopItems.Add(shopTemplateID);
+			return ShopBuyResult.OK;
+		}
+
 		void BindShopAndMail()
 		{
 			Stub.REQ_GetShopInfoList = (remote, ctx, accountIndex, heroIndex) =>
@@ -189,8 +233,6 @@ namespace GameServer
 				return Proxy.RES_GetShopInfoByBilling(remote, r, list);
 			};
 
-			// Gold and gem prices are taken, or the buy is refused for lack of them; a real-money
-			// product is never paid here (the store's stand-in answers unpaid).
 			Stub.REQ_BuyShopItem = (remote, ctx, accountIndex, heroIndex, shopTemplateID, marketType, marketOrderID, marketPackageName, marketProductID, marketPurchaseTime, marketPurchaseToken) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_BuyShopItem");
@@ -198,41 +240,8 @@ namespace GameServer
 				info.m_shopIndex = shopTemplateID;
 				if (hero == null)
 					return Proxy.RES_BuyShopItem(remote, r, accountIndex, heroIndex, ShopBuyResult.INVALID_ACCOUNT_INDEX, info);
-				JObject row = State.Tables.Row("Table_SHOP_INFO", shopTemplateID);
-				if (row == null)
-					return Proxy.RES_BuyShopItem(remote, r, accountIndex, heroIndex, ShopBuyResult.INVALID_SHOP_INDEX, Bought(hero, info));
-				ePRICE_TYPE priceType = Tables.EnumOf(row["price_Type"], ePRICE_TYPE.NONE);
-				int price = row["price_Value"] == null ? 0 : (int)row["price_Value"].Value<double>();
-				int dc = State.Tables.GetInt("Table_SHOP_INFO", shopTemplateID, "dc_Percent", 0);
-				if (State.Tables.GetInt("Table_SHOP_INFO", shopTemplateID, "dc_Bool", 0) != 0 && dc > 0)
-					price = price * (100 - dc) / 100;
-				if (priceType == ePRICE_TYPE.MONEY)
-					return Proxy.RES_BuyShopItem(remote, r, accountIndex, heroIndex, ShopBuyResult.NOT_PAY, Bought(hero, info));
-				if ((priceType == ePRICE_TYPE.GOLD && hero.Gold < price) || (priceType == ePRICE_TYPE.CASH && hero.Cash < price))
-					return Proxy.RES_BuyShopItem(remote, r, accountIndex, heroIndex, ShopBuyResult.NOT_ENOUGH_PRICE, Bought(hero, info));
-				ePRODUCT_TYPE product = Tables.EnumOf(row["product_Type"], ePRODUCT_TYPE.NONE);
-				int codename = Tables.CodeIndex(row["product_Codename"]);
-				int count = Math.Max(1, State.Tables.GetInt("Table_SHOP_INFO", shopTemplateID, "product_Count", 1));
-				eREWARD_TYPE rewardType = eREWARD_TYPE.ITEM;
-				if (product == ePRODUCT_TYPE.POINT_ITEM)
-				{
-					// A point product (gold, gems, action points) names its kind by its shop tab.
-					eDISPLAY_TAP tap = Tables.EnumOf(row["display_Tap"], eDISPLAY_TAP.NONE);
-					rewardType = tap == eDISPLAY_TAP.GOLD ? eREWARD_TYPE.GOLD : tap == eDISPLAY_TAP.CASH ? eREWARD_TYPE.CASH : eREWARD_TYPE.ACTION_POINT;
-					count = Math.Max(count, State.Tables.GetInt("Table_SHOP_INFO", shopTemplateID, "product_Value", count));
-				}
-				else if (codename == 0)
-					return Proxy.RES_BuyShopItem(remote, r, accountIndex, heroIndex, ShopBuyResult.INVALID_TABLE_DATA, Bought(hero, info));
-				if (rewardType == eREWARD_TYPE.ITEM && hero.NextFreeSlot(hero.ItemInventory, hero.ItemInventoryMax) < 0 && !IsCard(codename))
-					return Proxy.RES_BuyShopItem(remote, r, accountIndex, heroIndex, ShopBuyResult.INVALID_EQUIP_ITEM_DATA, Bought(hero, info));
-				if (priceType == ePRICE_TYPE.GOLD)
-					hero.Gold -= price;
-				else if (priceType == ePRICE_TYPE.CASH)
-					hero.Cash -= price;
-				info.m_rewardList = Give(hero, RewardRoute.Shop, rewardType, codename, count);
-				info.m_cardList = new List<CCardInfo>(info.m_rewardList.m_lstChangedCard);
-				hero.BoughtShopItems.Add(shopTemplateID);
-				return Proxy.RES_BuyShopItem(remote, r, accountIndex, heroIndex, ShopBuyResult.OK, Bought(hero, info));
+				ShopBuyResult result = Buy(hero, shopTemplateID, info);
+				return Proxy.RES_BuyShopItem(remote, r, accountIndex, heroIndex, result, Bought(hero, info));
 			};
 
 			Stub.REQ_GetMailList = (remote, ctx, accountIndex, heroIndex) =>
@@ -277,7 +286,7 @@ namespace GameServer
 			};
 		}
 
-		static CShopBuyInfo Bought(Hero hero, CShopBuyInfo info)
+		internal static CShopBuyInfo Bought(Hero hero, CShopBuyInfo info)
 		{
 			info.m_gold = hero.Gold;
 			info.m_cash = hero.Cash;

@@ -25,7 +25,7 @@ namespace GameServer
 			return hero.GuildID != 0 && State.Guilds.TryGetValue(hero.GuildID, out guild) ? guild.Name : string.Empty;
 		}
 
-		CUserFriend Friend(Hero hero, Hero friend)
+		internal CUserFriend Friend(Hero hero, Hero friend)
 		{
 			CUserFriend info = new CUserFriend();
 			info.m_heroIndex = hero.Index;
@@ -80,7 +80,7 @@ namespace GameServer
 			return list;
 		}
 
-		List<CUserOtherHeroBlock> BlockList(Hero hero)
+		internal List<CUserOtherHeroBlock> BlockList(Hero hero)
 		{
 			List<CUserOtherHeroBlock> list = new List<CUserOtherHeroBlock>();
 			foreach (long index in hero.Blocks)
@@ -135,7 +135,7 @@ namespace GameServer
 			info.m_maxMemberCount = GuildMaxMember;
 			info.m_totalDonate = guild.Gold;
 			info.m_sumDonate = guild.Gold;
-			info.m_guildSetting = new CGuildSetting();
+			info.m_guildSetting = guild.Setting ?? new CGuildSetting();
 			info.m_guildSetting.m_guildNotice = guild.Notice ?? string.Empty;
 			info.m_guildMembers = new List<CGuildHeroInfo>();
 			foreach (long index in guild.Members)

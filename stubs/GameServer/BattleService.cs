@@ -32,31 +32,19 @@ namespace GameServer
 			BindShopAndMail();
 			BindProgress();
 			BindSocial();
+			BindModes();
+			BindGrowth();
 		}
 
 		protected override void OnLeave(HostID remote, ErrorInfo info)
 		{
 			Session session = Get(remote);
 			if (session != null && session.Hero != null)
+			{
 				LeaveRoom(session);
+				State.Matching.RemoveAll(m => m.Hero == session.Hero.Index && !m.OnPvPLink);
+			}
 			base.OnLeave(remote, info);
-		}
-
-		/// <summary>
-		/// The sender's hero, once its credential check passed.
-		/// </summary>
-		protected Hero HeroOf(HostID remote, string rmiName)
-		{
-			Session session = Got(remote, rmiName);
-			return session == null ? null : session.Hero;
-		}
-
-		public Session SessionOf(long heroIndex)
-		{
-			foreach (Session session in Sessions.Values)
-				if (session.Hero != null && session.Hero.Index == heroIndex)
-					return session;
-			return null;
 		}
 
 		CShortGuildInfo ShortGuild(Hero hero)
@@ -75,7 +63,7 @@ namespace GameServer
 			return info;
 		}
 
-		CBattleHeroInfo BattleInfo(Hero hero)
+		internal CBattleHeroInfo BattleInfo(Hero hero)
 		{
 			return Convert.ToBattleHeroInfo(hero, ShortGuild(hero));
 		}
@@ -340,15 +328,19 @@ namespace GameServer
 				return Proxy.RES_Logout(remote, r, Logout.OK);
 			};
 
-			// Back to character select (Lobby) is always possible; the Raid, PvP and Collect
-			// services are not stood in for yet, so a move there is refused.
+			// Back to character select (Lobby) is always possible; a move to the Raid, PvP or
+			// Collect service needs the room the request before it handed out (MayMoveTo).
 			Stub.REQ_Move_Server = (remote, ctx, accountIndex, targetServerMode) =>
 			{
 				Session session = Got(remote, "REQ_Move_Server");
 				bool ok = session.Account != null && session.Account.Index == accountIndex
-					&& Server.Find(ServiceFor(targetServerMode)) != null;
+					&& Server.Find(ServiceFor(targetServerMode)) != null && MayMoveTo(session.Hero, targetServerMode);
 				if (ok && session.Hero != null)
+				{
 					LeaveRoom(session);
+					LeaveWaitingRoom(session.Hero);
+					State.Matching.RemoveAll(m => m.Hero == session.Hero.Index);
+				}
 				return Proxy.RES_Move_Server(remote, r, ok ? ReqMoveServerResult.OK : ReqMoveServerResult.NOT_MOVE, accountIndex, (int)targetServerMode);
 			};
 
@@ -461,7 +453,7 @@ namespace GameServer
 		/// An empty reward list that carries the hero's current goods (the client sets its goods
 		/// from m_curr*).
 		/// </summary>
-		CRewardList Rewards(Hero hero, RewardRoute route)
+		internal CRewardList Rewards(Hero hero, RewardRoute route)
 		{
 			CRewardList list = new CRewardList();
 			list.m_route = route;

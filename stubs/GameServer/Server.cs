@@ -1,4 +1,4 @@
-// Game server stand-in: the one entry (Server.Start/Stop) that opens the Entry, Lobby and Battle services on loopback.
+// Game server stand-in: the one entry (Server.Start/Stop) that opens the Entry, Lobby, Battle, Raid, PvP and Collect services on loopback.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -10,7 +10,8 @@ namespace GameServer
 	/// build settings (BuildInfo.Load: Resources/Settings/BuildInfo.json, QUAVAREN_SERVER_PORT
 	/// overrides it); the other services listen on the ports after it (Lobby +1, Battle +2), which
 	/// the Entry and Lobby services hand to the client (RES_LobbyList, RES_TownServerAddress), so
-	/// VData.ServerData names them. Start(0) takes free ports instead. One background thread pumps
+	/// VData.ServerData names them; Raid (+3), PvP (+4) and Collect (+5) are handed out the same
+	/// way by the Battle requests that lead there. Start(0) takes free ports instead. One background thread pumps
 	/// every service (NetServer.FrameMove), so the state is only touched there; a caller that reads
 	/// or seeds State from another thread locks Server.Sync.
 	/// </summary>
@@ -28,12 +29,18 @@ namespace GameServer
 		public static EntryService Entry { get; private set; }
 		public static LobbyService Lobby { get; private set; }
 		public static BattleService Battle { get; private set; }
+		public static RaidService Raid { get; private set; }
+		public static PvPService PvP { get; private set; }
+		public static CollectService Collect { get; private set; }
 
 		public static bool IsRunning { get { return s_running; } }
 
 		public static ushort EntryPort { get { return Entry == null ? (ushort)0 : Entry.Port; } }
 		public static ushort LobbyPort { get { return Lobby == null ? (ushort)0 : Lobby.Port; } }
 		public static ushort BattlePort { get { return Battle == null ? (ushort)0 : Battle.Port; } }
+		public static ushort RaidPort { get { return Raid == null ? (ushort)0 : Raid.Port; } }
+		public static ushort PvPPort { get { return PvP == null ? (ushort)0 : PvP.Port; } }
+		public static ushort CollectPort { get { return Collect == null ? (ushort)0 : Collect.Port; } }
 
 		/// <summary>
 		/// Listens on the entry port the game's settings name; returns once every service listens.
@@ -59,9 +66,15 @@ namespace GameServer
 				Entry = new EntryService(State);
 				Lobby = new LobbyService(State);
 				Battle = new BattleService(State);
+				Raid = new RaidService(State);
+				PvP = new PvPService(State);
+				Collect = new CollectService(State);
 				s_services.Add(Entry);
 				s_services.Add(Lobby);
 				s_services.Add(Battle);
+				s_services.Add(Raid);
+				s_services.Add(PvP);
+				s_services.Add(Collect);
 				for (int i = 0; i < s_services.Count; i++)
 				{
 					ushort port = entryPort == 0 ? (ushort)0 : (ushort)(entryPort + i);
@@ -116,6 +129,9 @@ namespace GameServer
 			Entry = null;
 			Lobby = null;
 			Battle = null;
+			Raid = null;
+			PvP = null;
+			Collect = null;
 		}
 
 		static void Pump()

@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace GameServer
 {
-	public class ServerState
+	public partial class ServerState
 	{
 		public readonly Dictionary<long, Account> Accounts = new Dictionary<long, Account>();
 		public readonly Dictionary<long, Hero> Heroes = new Dictionary<long, Hero>();
@@ -267,6 +267,32 @@ namespace GameServer
 		public long RequestedGuild;
 		public string RequestedGuildDate;
 		public string LastStampDate;
+		/// <summary>
+		/// PvP records: 1:1 (friendly and ranked) and 3:3 wins and losses, the running streak, and
+		/// the weeks whose ranking reward was taken. A hero's ranking this week is its
+		/// PvPRankPoint against the others'.
+		/// </summary>
+		public int PvPWin1;
+		public int PvPLose1;
+		public int PvPWin3;
+		public int PvPLose3;
+		public int PvPWinStreak;
+		public readonly HashSet<int> PvPRewardedWeeks = new HashSet<int>();
+		/// <summary>
+		/// The server room this hero is about to join on the Raid, PvP or Collect service (set by
+		/// the Battle request that hands out the address; REQ_Move_Server there needs it).
+		/// </summary>
+		public int PendingRaidRoom;
+		public int PendingPvPRoom;
+		public int PendingCollectRoom;
+		public int PvP3WaitingRoom;
+		/// <summary>
+		/// The challenge tower stage being played (template → progress).
+		/// </summary>
+		public readonly Dictionary<int, CUserChallenge> Challenges = new Dictionary<int, CUserChallenge>();
+		public long GuildTotalDonate;
+		public long GuildWeekDonate;
+		public DateTime LastGuildDonate;
 
 		public int NextFreeSlot(IDictionary<int, CItemInfo> items, int max)
 		{
@@ -307,9 +333,11 @@ namespace GameServer
 		public long Master;
 		public int Level = 1;
 		public long Gold;
+		public long TotalDonate;
 		public readonly List<long> Members = new List<long>();
 		public readonly Dictionary<long, int> Grades = new Dictionary<long, int>();
 		public readonly List<long> Requests = new List<long>();
+		public CGuildSetting Setting;
 	}
 
 	public class Room

@@ -50,6 +50,59 @@ namespace GameServer
 		public void FrameMove()
 		{
 			Net.FrameMove();
+			Tick(DateTime.Now);
+		}
+
+		/// <summary>
+		/// Called after each pump of the network: what a service does on its own time (matching,
+		/// a match's clock).
+		/// </summary>
+		protected virtual void Tick(DateTime now)
+		{
+		}
+
+		/// <summary>
+		/// The sender's hero, once its credential check passed.
+		/// </summary>
+		protected Hero HeroOf(HostID remote, string rmiName)
+		{
+			Session session = Got(remote, rmiName);
+			return session == null ? null : session.Hero;
+		}
+
+		public Session SessionOf(long heroIndex)
+		{
+			foreach (Session session in Sessions.Values)
+				if (session.Hero != null && session.Hero.Index == heroIndex)
+					return session;
+			return null;
+		}
+
+		/// <summary>
+		/// The credential check every service makes on join: the account's last credential and its
+		/// selected hero (an older session of the same hero forgets it).
+		/// </summary>
+		protected bool CheckIn(HostID remote, string rmiName, long accountIndex, long credential)
+		{
+			Session session = Got(remote, rmiName);
+			Account account = State.CheckCredential(accountIndex, credential);
+			Hero hero = account == null ? null : State.FindHero(account.SelectedHero);
+			if (hero == null)
+				return false;
+			Session old = SessionOf(hero.Index);
+			if (old != null && old != session)
+				old.Hero = null;
+			session.Account = account;
+			session.Hero = hero;
+			return true;
+		}
+
+		public static NamedAddrPort AddressOf(ushort port)
+		{
+			NamedAddrPort addr = new NamedAddrPort();
+			addr.addr = Server.Address;
+			addr.port = port;
+			return addr;
 		}
 
 		public IEnumerable<Session> AllSessions { get { return Sessions.Values; } }

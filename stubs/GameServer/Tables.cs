@@ -27,6 +27,14 @@ namespace GameServer
 			return rows;
 		}
 
+		/// <summary>
+		/// Puts rows in place of a table's file (a host that seeds its own data).
+		/// </summary>
+		public void Set(string table, JObject rows)
+		{
+			m_tables[table] = rows;
+		}
+
 		public JObject Row(string table, long index)
 		{
 			JObject rows = Get(table);
