@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -34,6 +35,39 @@ public class PoolTests
 		Assert.Same(second, pool.GetObject("Box"));
 		Assert.Null(pool.GetObject("Box", false));
 		Assert.Empty(EngineLoop.Exceptions);
+	}
+
+	// The battle's hit-shape pools (W6, BattlePoolManager): on waking it asks the loader for the
+	// four collider markers (views built here) and pools each by name once loaded, none made ahead
+	// and at most 50 out at once.
+	[Fact]
+	public void BattlePoolLoadsTheFourColliderPoolsOfFiftyEach()
+	{
+		string[] names = { "BoxBlue", "BoxRed", "CylinderBlue", "CylinderRed" };
+		string root = Path.Combine(Path.GetTempPath(), "wtests-" + Guid.NewGuid());
+		Directory.CreateDirectory(Path.Combine(root, "Collider"));
+		File.Copy(Path.Combine(Resources.HostRootFolder, "ResPath.json"), Path.Combine(root, "ResPath.json"));
+		foreach (string name in names)
+			File.WriteAllText(Path.Combine(root, "Collider", name + ".prefab.json"), "{ \"name\": \"" + name + "\", \"children\": [ { \"name\": \"Shape\" } ] }");
+		try
+		{
+			EngineLoop.ResetWorld();
+			Resources.HostRootFolder = root;
+			BattlePoolManager pools = new GameObject("BattlePoolManager").AddComponent<BattlePoolManager>();
+			EngineLoop.RunFrames(10);
+
+			foreach (string name in names)
+				Assert.Equal(name + "(Clone)", pools.GetObject(name).name);
+			for (int i = 1; i < 50; i++)
+				Assert.NotNull(pools.GetObject("BoxBlue"));
+			Assert.Null(pools.GetObject("BoxBlue"));
+			Assert.Empty(EngineLoop.Exceptions);
+		}
+		finally
+		{
+			Resources.HostRootFolder = null;
+			Directory.Delete(root, true);
+		}
 	}
 
 	// The thread-safe pool (W6, TheradSafeObjectPool, PoolingObject's store): a put item is handed out again before a
