@@ -45,5 +45,6 @@ public class MiscTests
 		float z = walker.transform.position.z;
 		path.UpdatePathFind();
 		Assert.Equal(z, walker.transform.position.z);
+		Assert.Empty(EngineLoop.Exceptions);
 	}
 }
