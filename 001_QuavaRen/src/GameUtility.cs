@@ -20,6 +20,14 @@ public static class GameUtility
 		return collection == null || index < 0 || index >= collection.Count;
 	}
 
+	/// <summary>
+	/// True when the index is outside 0 to count - 1.
+	/// </summary>
+	public static bool OutOfRange(int index, int count)
+	{
+		return index < 0 || index >= count;
+	}
+
 	public static bool IsNullOrEmpty(IEnumerable collection)
 	{
 		if (collection == null)
