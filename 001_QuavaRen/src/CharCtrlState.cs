@@ -7,7 +7,7 @@ using UnityEngine;
 /// States are reused, so each reads its params into fields in SetParams (the machine clears
 /// StateParams when the state is left, also when it is entered again at once).
 /// </summary>
-public class CharCtrlState : FiniteState<GameUnit>
+public partial class CharCtrlState : FiniteState<GameUnit>
 {
 	protected CharUnit Owner;
 
@@ -83,12 +83,16 @@ public class CharCtrlState : FiniteState<GameUnit>
 	}
 
 	/// <summary>
-	/// Units per second: the unit's final move speed (hundredths in the tables).
+	/// Units per second: the unit's final move speed (CharCtrlState.Calc.cs).
 	/// </summary>
 	protected float GetMoveSpeed()
 	{
-		return CalculationHelper.final_moveSpeed(Owner) * 0.01f;
+		float speed = 0.0f;
+		GetFinalMoveSpeed(ref speed);
+		return speed;
 	}
+
+	partial void GetFinalMoveSpeed(ref float speed);
 
 	/// <summary>
 	/// Moves the unit by delta: through its CharacterController when it has an enabled one (walls

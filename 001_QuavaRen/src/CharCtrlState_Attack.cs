@@ -6,7 +6,7 @@ using UnityEngine;
 /// unit's own, moves while the clip's skill-move window is open (SetSkillMove, from OnSkillMoveEvent)
 /// and stands by when the clip has played.
 /// </summary>
-public class CharCtrlState_Attack : CharCtrlState
+public partial class CharCtrlState_Attack : CharCtrlState
 {
 	public SkillNum CurSkillNum { get; protected set; }
 
@@ -50,8 +50,8 @@ public class CharCtrlState_Attack : CharCtrlState
 
 		SetCoolTime(IsNetworkSkill ? NetworkCoolTime : GetTableCoolTime());
 
-		if (Owner.IsAvatar && CurSkillPack != null && MonoSingleton<GameMain>.IsValid())
-			MonoSingleton<GameMain>.Instance.SkillCameraStart(CurSkillPack.skill_info, code);
+		if (Owner.IsAvatar && CurSkillPack != null)
+			StartSkillCamera(code);
 	}
 
 	//===============================================================
@@ -110,6 +110,9 @@ public class CharCtrlState_Attack : CharCtrlState
 	{
 		SetNextState(typeof(CharCtrlState_Ready));
 	}
+
+	// CharCtrlState_Attack.Camera.cs
+	partial void StartSkillCamera(estateCode code);
 
 	/// <summary>
 	/// Starts the skill's cool time on the unit's status (the player and monster states do).

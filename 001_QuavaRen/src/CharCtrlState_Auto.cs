@@ -4,7 +4,7 @@ using UnityEngine;
 /// AI control, idle until it has a target: while no reason holds the brain off (NoBrainEvent), it
 /// takes the nearest enemy as its attack target and goes on to choose a skill (TargetSelect).
 /// </summary>
-public class CharCtrlState_Auto : CharCtrlState
+public partial class CharCtrlState_Auto : CharCtrlState
 {
 	// 타겟 탐색 범위
 	protected const float SearchRange = 999.0f;
@@ -40,12 +40,14 @@ public class CharCtrlState_Auto : CharCtrlState
 		if (IsLostTarget())
 		{
 			GameUnit target = null;
-			if (MonoSingletonWithCreateDontDestory<GameUnitManager>.IsValid())
-				target = MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.GetNearestEnemyUnit(Owner, SearchRange);
+			FindTarget(ref target);
 			Owner.SetAttackTarget(target);
 		}
 
 		if (Owner.AtkTarget != null)
 			SetNextState(typeof(CharCtrlState_TargetSelect));
 	}
+
+	// CharCtrlState_Auto.Search.cs
+	partial void FindTarget(ref GameUnit target);
 }

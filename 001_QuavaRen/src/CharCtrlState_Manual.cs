@@ -4,7 +4,7 @@ using UnityEngine;
 /// Hand control. The avatar runs while its pad is held; any other unit (a network player or
 /// monster) waits here for the server's moves (NetworkRunReceiver).
 /// </summary>
-public class CharCtrlState_Manual : CharCtrlState
+public partial class CharCtrlState_Manual : CharCtrlState
 {
 	//===============================================================
 	public CharCtrlState_Manual()
@@ -40,16 +40,18 @@ public class CharCtrlState_Manual : CharCtrlState
 	/// </summary>
 	public static Vector3 GetPadDirection(CharUnit unit)
 	{
-		PlayerUnit pc = unit as PlayerUnit;
-		if (pc == null || !pc.IsAvatar || !pc.IsInput || !MonoSingleton<GameMain>.IsValid())
+		bool isInput = unit != null && unit.IsAvatar;
+		IsInputUnit(unit, ref isInput);
+		if (!isInput || !TouchInputManager.IsValid())
 			return Vector3.zero;
 
-		TouchInputManager input = MonoSingleton<GameMain>.Instance.GetTouchInputManager;
-		if (input == null)
-			return Vector3.zero;
+		TouchInputManager input = TouchInputManager.Instance;
 
 		Vector3 dir = input.Dir;
 		dir.y = 0.0f;
 		return dir;
 	}
+
+	// CharCtrlState_Manual.Player.cs
+	static partial void IsInputUnit(CharUnit unit, ref bool isInput);
 }

@@ -6,27 +6,29 @@ using System.Collections.Generic;
 /// state (AddCtrlState(typeof(CharCtrlState_Attack))); a monster runs its MonsterCtrlState_* and a
 /// player its PlayerCtrlState_Attack / PlayerUnitState_Command in its place. Looking the state up
 /// by the shared type (IsCurrentCtrlState, GetCurrState) still finds it, being a subclass.
+/// The unit's own states are named here, so a unit whose own state is not in the build runs the
+/// shared one.
 /// </summary>
 public class CharStateMachine : SingleFiniteStateMachine<GameUnit>
 {
-	static readonly Dictionary<Type, Type> MonsterStates = new Dictionary<Type, Type>
+	static readonly Dictionary<string, string> MonsterStates = new Dictionary<string, string>
 	{
-		{ typeof(CharCtrlState_Ready),				typeof(MonsterCtrlState_Ready) },
-		{ typeof(CharCtrlState_Spawn),				typeof(MonsterCtrlState_Spawn) },
-		{ typeof(CharCtrlState_Run),				typeof(MonsterCtrlState_Run) },
-		{ typeof(CharCtrlState_Chase),				typeof(MonsterCtrlState_Chase) },
-		{ typeof(CharCtrlState_TargetSelect),		typeof(MonsterCtrlState_SkillSelect) },
-		{ typeof(CharCtrlState_Attack),				typeof(MonsterCtrlState_Attack) },
-		{ typeof(CharCtrlState_Death),				typeof(MonsterCtrlState_Death) },
-		{ typeof(CharCtrlState_Death_Loop),			typeof(MonsterCtrlState_Death_Loop) },
-		{ typeof(CharCtrlState_Down_Death),			typeof(MonsterCtrlState_Down_Death) },
-		{ typeof(CharCtrlState_Down_Death_Loop),	typeof(MonsterCtrlState_Down_Death_Loop) },
+		{ "CharCtrlState_Ready",			"MonsterCtrlState_Ready" },
+		{ "CharCtrlState_Spawn",			"MonsterCtrlState_Spawn" },
+		{ "CharCtrlState_Run",				"MonsterCtrlState_Run" },
+		{ "CharCtrlState_Chase",			"MonsterCtrlState_Chase" },
+		{ "CharCtrlState_TargetSelect",		"MonsterCtrlState_SkillSelect" },
+		{ "CharCtrlState_Attack",			"MonsterCtrlState_Attack" },
+		{ "CharCtrlState_Death",			"MonsterCtrlState_Death" },
+		{ "CharCtrlState_Death_Loop",		"MonsterCtrlState_Death_Loop" },
+		{ "CharCtrlState_Down_Death",		"MonsterCtrlState_Down_Death" },
+		{ "CharCtrlState_Down_Death_Loop",	"MonsterCtrlState_Down_Death_Loop" },
 	};
 
-	static readonly Dictionary<Type, Type> PlayerStates = new Dictionary<Type, Type>
+	static readonly Dictionary<string, string> PlayerStates = new Dictionary<string, string>
 	{
-		{ typeof(CharCtrlState_Attack),				typeof(PlayerCtrlState_Attack) },
-		{ typeof(CharUnitState_Command),			typeof(PlayerUnitState_Command) },
+		{ "CharCtrlState_Attack",			"PlayerCtrlState_Attack" },
+		{ "CharUnitState_Command",			"PlayerUnitState_Command" },
 	};
 
 	public CharStateMachine(GameUnit owner)
@@ -38,16 +40,24 @@ public class CharStateMachine : SingleFiniteStateMachine<GameUnit>
 	/// </summary>
 	public static Type GetOwnerStateType(GameUnit owner, Type type)
 	{
-		Dictionary<Type, Type> states = null;
-		if (owner is MonsterUnit)
-			states = MonsterStates;
-		else if (owner is PlayerUnit)
-			states = PlayerStates;
+		if (owner == null || type == null)
+			return type;
 
-		Type ownType;
-		if (states != null && type != null && states.TryGetValue(type, out ownType))
-			return ownType;
-		return type;
+		Dictionary<string, string> states = null;
+		for (Type t = owner.GetType(); t != null && states == null; t = t.BaseType)
+		{
+			if (t.Name == "MonsterUnit")
+				states = MonsterStates;
+			else if (t.Name == "PlayerUnit")
+				states = PlayerStates;
+		}
+
+		string ownName;
+		if (states == null || !states.TryGetValue(type.Name, out ownName))
+			return type;
+
+		Type ownType = typeof(CharStateMachine).Assembly.GetType(ownName);
+		return (ownType != null && ownType.IsSubclassOf(type)) ? ownType : type;
 	}
 
 	protected override FiniteState<GameUnit> GetState(Type type)

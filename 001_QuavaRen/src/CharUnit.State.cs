@@ -23,9 +23,9 @@ public partial class CharUnit
     partial void InitMachines()
     {
         if (CtrlStateMachine == null)
-            CtrlStateMachine = new SingleFiniteStateMachine<GameUnit>(this, true);
+            CtrlStateMachine = new CharStateMachine(this);
         if (UnitStateMachine == null)
-            UnitStateMachine = new SingleFiniteStateMachine<GameUnit>(this, true);
+            UnitStateMachine = new CharStateMachine(this);
     }
 
     partial void UpdateMachines()
@@ -98,12 +98,12 @@ public partial class CharUnit
     }
 
     /// <summary>
-    /// True when the current unit state plays the animation state code (its StateParams[0]).
+    /// True when the current unit state plays the animation state code (its command state's IsStateName).
     /// </summary>
     public bool IsCurrentStateName(estateCode code)
     {
-        CharUnitState state = GetCurrentState();
-        return state != null && state.HasParam(0) && state.IsParamType<estateCode>(0) && state.GetParam<estateCode>(0) == code;
+        CharUnitState_Command state = GetCurrentState() as CharUnitState_Command;
+        return state != null && state.IsStateName(code);
     }
     #endregion
 
@@ -120,22 +120,6 @@ public partial class CharUnit
     {
         RemoveEvent(type, true);
         AddEvent(type, eventParams);
-    }
-
-    /// <summary>
-    /// Hands a network message ("Move", ...) to each running NetworkEvent of the unit.
-    /// </summary>
-    public void ReceiveNetworkMessage(params object[] message)
-    {
-        if (UnitEventMachine == null || UnitEventMachine.CurrentStates == null)
-            return;
-        FiniteState<GameUnit>[] states = UnitEventMachine.CurrentStates.ToArray();
-        for (int i = 0; i < states.Length; ++i)
-        {
-            NetworkEvent netEvent = states[i] as NetworkEvent;
-            if (netEvent != null)
-                netEvent.ReceiveMessage(message);
-        }
     }
 
     /// <summary>
