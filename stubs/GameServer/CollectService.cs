@@ -212,6 +212,7 @@ namespace GameServer
 					Leave(session.Hero);
 					if (target_server == ServerMode.ServerMode_Battle)
 						session.Hero.PendingCollectRoom = 0;
+					session.Hero = null;
 				}
 				return Proxy.RES_Move_Server(remote, r, ok ? ReqMoveServerResult.OK : ReqMoveServerResult.NOT_MOVE, account_index, target_server);
 			};

@@ -217,13 +217,9 @@ namespace GameServer
 					if (mate != null && mate.PendingPvPRoom == room.ID && SessionOf(index) != null)
 						sideLeft = true;
 				}
+				// The leaver's record counts the loss too; only those still in get the result.
 				if (!sideLeft)
-				{
-					// The leaver's record counts the loss too.
-					hero.PendingPvPRoom = room.ID;
 					End(room, faction == PvPRoom.FactionA ? PvPRoom.FactionB : PvPRoom.FactionA);
-					hero.PendingPvPRoom = 0;
-				}
 			}
 			if (Remotes(room, 0, false).Length == 0)
 				State.PvPRooms.Remove(room.ID);
@@ -439,6 +435,9 @@ namespace GameServer
 					ok = false;
 				if (ok && target_server_mode == ServerMode.ServerMode_Battle && RoomOf(session.Hero) != null)
 					Leave(session.Hero);
+				// This link is done: its drop must not touch the match the hero goes to.
+				if (ok)
+					session.Hero = null;
 				return Proxy.RES_PvP_Move_Server(remote, r, ok ? ReqMoveServerResult.OK : ReqMoveServerResult.NOT_MOVE, account_index, (int)target_server_mode);
 			};
 

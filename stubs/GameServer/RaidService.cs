@@ -362,6 +362,8 @@ namespace GameServer
 				bool ok = session.Account != null && session.Account.Index == accountIndex && targetServerMode == ServerMode.ServerMode_Battle;
 				if (ok && session.Hero != null && RoomOf(session.Hero) != null)
 					Leave(session.Hero);
+				if (ok)
+					session.Hero = null;
 				return Proxy.RES_Move_Server(remote, r, ok ? ReqMoveServerResult.OK : ReqMoveServerResult.NOT_MOVE, accountIndex, (int)targetServerMode);
 			};
 
