@@ -425,7 +425,7 @@ namespace GameServer
 			{
 				Hero hero = HeroOf(remote, "REQ_ChallengeList");
 				return Proxy.RES_ChallengeList(remote, r, accountIndex, heroIndex, hero == null ? ChallengeListResult.INVALID_HERO : ChallengeListResult.OK,
-					new List<CUserChallenge>(), State.Tables.GetInt("Table_DATA_CONFIG", 100, "tower_Of_Challenge_Free", 1), 0);
+					hero == null ? new List<CUserChallenge>() : new List<CUserChallenge>(hero.Challenges.Values), State.Tables.GetInt("Table_DATA_CONFIG", 100, "tower_Of_Challenge_Free", 1), 0);
 			};
 		}
 
