@@ -115,7 +115,7 @@ public class AIPatternAutoBattle : AIPatternDefault
             return;
         // While a run animation is already playing, path updates are skipped.
         if (CastingChar.GetAniState() >= estateCode.RUN &&
-            CastingChar.GetAniState() <= estateCode.RUN_BACK)
+            CastingChar.GetAniState() <= estateCode.RUN)
         {
             return;
         }

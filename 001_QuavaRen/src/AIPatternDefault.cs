@@ -288,11 +288,11 @@ public class AIPatternDefault : IAIPattern
         // Hitting an obstacle first blocks the skill, and hitting nothing also fails.
         Vector3 rayDir = TargetChar.getTrans.position - CastingChar.getTrans.position + Vector3.up * 0.5f;
         int skillHitLayer = (1 << 12) | 
-                (1 << (int)cLAYER.OBSTACLE);
+                (1 << (int)GameConf.layer_Obstacle);
 
         if (Physics.Raycast(CastingChar.getTrans.position + Vector3.up * 0.5f, rayDir, out hit, 50f, skillHitLayer))
         {
-            if (hit.collider.gameObject.layer == (int)cLAYER.OBSTACLE)
+            if (hit.collider.gameObject.layer == (int)GameConf.layer_Obstacle)
                 return false;
 
             AILog("Current distance = " + GetTargetDistance() + "  DISTANCE_CHECK_VALUE = " + AISet.target_Distance_Check_Value + " <Can Skill Distance!!> ");

@@ -73,17 +73,17 @@ public class AdvancedJobChangePopupFrame : JobPopupFrameBase
 
 			if (i < 3)
 			{
-				mode = isFirstJob == true ? SkillStateMode.SecondaryFirst : SkillStateMode.SecondarySecond;
+				mode = isFirstJob == true ? SkillStateMode.Job1 : SkillStateMode.Job2;
 				skillData = MonoSingletonWithCreate<SkillStateManager>.Instance.GetSkillData(mode, i);
 			}
 			else if (i < 8)
 			{
-				mode = isFirstJob == true ? SkillStateMode.AdvancedFirst : SkillStateMode.AdvancedSecond;
+				mode = isFirstJob == true ? SkillStateMode.ActiveA : SkillStateMode.ActiveB;
 				skillData = MonoSingletonWithCreate<SkillStateManager>.Instance.GetSkillData(mode, i - 3);
 			}
 			else if (i < 13)
 			{
-				mode = isFirstJob == true ? SkillStateMode.AdvancedSecond : SkillStateMode.AdvancedFirst;
+				mode = isFirstJob == true ? SkillStateMode.ActiveB : SkillStateMode.ActiveA;
 				skillData = MonoSingletonWithCreate<SkillStateManager>.Instance.GetSkillData(mode, i - 8);
 			}
 			else

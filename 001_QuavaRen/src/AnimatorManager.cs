@@ -88,7 +88,7 @@ public class AnimatorManager
 
 	public AnimatorManager(Animator[] p_animator, RuntimeAnimatorController ctrl, string ctrlName, AniClipEvent p_acEvt, SkillManager p_skillMng, ParticleManager p_particleMng, Action<AniClipEventData, AnimEvent> p_action, CharBase cb)
 	{
-		animationClips = new Dictionary<estateCode, string>();
+		this.animationClips = new Dictionary<estateCode, string>();
 		clearFx = new Dictionary<estateCode, string[]>();
 		clips_SuperArmor = new Dictionary<estateCode, SuperArmor>();
 		skillinfo_dictionaty = new Dictionary<estateCode, Table_SKILL_ACTIVE>();

@@ -1204,7 +1204,7 @@ public class AvatarInventory : PlayerInventory
 
 		// Items with no weapon type are not weapons, so they never count toward the last-weapon
 		// rule.
-		if (item.GetTableData.weapon_Type == eEQUIP_TYPE.NONE)
+		if (item.GetTableData.weapon_Type == eWEAPON_TYPE.NONE)
 			return false;
 
 		//나의 전용 무기 판별

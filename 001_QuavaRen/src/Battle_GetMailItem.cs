@@ -35,30 +35,30 @@ public class Battle_GetMailItem : Battle_Base
 						
 						if (info != null)
 						{
-							AcquireEffectUtil.ShowAcquireItemEffect(info, itemList[0].m_count, TableHelper.GetText(60033));
+							AcquireEffectUtil.ShowAcquireItemEffect(info, itemList[0].m_count, TableHelper.GetText(60033), 99800);
 						}
 					}
 				}
 				else if (getmailInfo.m_package_id > 0)
 				{
-					AcquireEffectUtil.ShowAcquirePackageEffect(getmailInfo.m_package_id, TableHelper.GetText(60033));
+					AcquireEffectUtil.ShowAcquirePackageEffect(getmailInfo.m_package_id, TableHelper.GetText(60033), 99800);
 				}
 				else if (getmailInfo.m_cash != Singleton<VData>.Instance.UserData.gem)
 				{
-					AcquireEffectUtil.ShowAcquireCashEffect(Mathf.FloorToInt(getmailInfo.m_cash - Singleton<VData>.Instance.UserData.gem), TableHelper.GetText(60033));
+					AcquireEffectUtil.ShowAcquireCashEffect(Mathf.FloorToInt(getmailInfo.m_cash - Singleton<VData>.Instance.UserData.gem), TableHelper.GetText(60033), 99800);
 				}
 				else if (getmailInfo.m_gold != Singleton<VData>.Instance.UserData.gold)
 				{
-					AcquireEffectUtil.ShowAcquireGoldEffect(Mathf.FloorToInt(getmailInfo.m_gold - Singleton<VData>.Instance.UserData.gold), TableHelper.GetText(60033));
+					AcquireEffectUtil.ShowAcquireGoldEffect(Mathf.FloorToInt(getmailInfo.m_gold - Singleton<VData>.Instance.UserData.gold), TableHelper.GetText(60033), 99800);
 				}
 				else if (getmailInfo.m_action_point != Singleton<VData>.Instance.Player.actionPoint)
 				{
-					AcquireEffectUtil.ShowAcquireActionPointEffect(Mathf.FloorToInt(getmailInfo.m_action_point - Singleton<VData>.Instance.Player.actionPoint), TableHelper.GetText(60033));
+					AcquireEffectUtil.ShowAcquireActionPointEffect(Mathf.FloorToInt(getmailInfo.m_action_point - Singleton<VData>.Instance.Player.actionPoint), TableHelper.GetText(60033), 99800);
 				}
 				// 팀매치 포인트
 				else if(getmailInfo.m_pvp_ranking_point != Singleton<VData>.Instance.Player.PvPRankPoint)
 				{
-					AcquireEffectUtil.ShowAcquirePVPRankingpointEffect(Mathf.FloorToInt(getmailInfo.m_pvp_ranking_point - Singleton<VData>.Instance.Player.PvPRankPoint), TableHelper.GetText(60033));
+					AcquireEffectUtil.ShowAcquirePVPRankingpointEffect(Mathf.FloorToInt(getmailInfo.m_pvp_ranking_point - Singleton<VData>.Instance.Player.PvPRankPoint), TableHelper.GetText(60033), 99800);
 				}
 				else
 				{

@@ -94,8 +94,8 @@ public class Battle_HeroInfo : Battle_Base
     /// <param name="itemStorage"></param>
     /// <param name="cardInventory"></param>
     /// <param name="cardStorage"></param>
-    public static void SetAvatarInvenInfo(Dictionary<int, CItemInfo> itemInventory, Dictionary<int, CItemInfo> itemStorage,
-        Dictionary<int, CCardInfo> cardInventory, Dictionary<int, CCardInfo> cardStorage)
+    public static void SetAvatarInvenInfo(List<CItemInfo> itemInventory, List<CItemInfo> itemStorage,
+        List<CCardInfo> cardInventory, List<CCardInfo> cardStorage)
     {
         // Replaces only the four inventory lists. Unlike SetAvatarInfo, it leaves counts,
         // capacities and the equip lists as they are.

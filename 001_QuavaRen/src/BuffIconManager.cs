@@ -23,7 +23,7 @@ public class BuffIconManager : MonoSingletonWithCreate<BuffIconManager>
                 // A missing BuffIconCtrl is skipped, so the list can hold fewer than five icons.
                 if (null != icon)
                 {
-                    if (type == BuffPositionType.BottomMiddle)
+                    if (type == BuffPositionType.Player)
                     {
                         GameUtility.AddChild(icon.gameObject, UIManager.getinstance.PanelNGUI1.transform.gameObject);
                     }
@@ -117,7 +117,7 @@ public class BuffIconManager : MonoSingletonWithCreate<BuffIconManager>
         var pos = Vector3.zero;
         var scale = Vector3.one;
 
-        if (type == BuffPositionType.BottomMiddle)
+        if (type == BuffPositionType.Player)
         {
             // 하단.
             pos = Vector3.up * 80f;

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using QuavaRen;
 
 public class BuyItemEffect : CommonEffectBase<BuyItemEffect> {
     public UITexture    sprIcon         = null;

@@ -296,17 +296,17 @@ public class CardAlbumManager : MonoBehaviour
         // every earlier state shows only the off background.
         switch (this.CurrentNeoCardAlbumData.m_album_state)
         {
-            case CardAlbumState.DISABLE:
-            case CardAlbumState.OPEN:
-            case CardAlbumState.ING:
+            case QuavaRen.CardAlbumState.DISABLE:
+            case QuavaRen.CardAlbumState.OPEN:
+            case QuavaRen.CardAlbumState.ING:
                 this.SpriteOffRewardBackground.cachedGameObject.SetActive(true);
                 this.SpriteRewardComplete.cachedGameObject.SetActive(false);
                 break;
-            case CardAlbumState.DONE:
+            case QuavaRen.CardAlbumState.DONE:
                 this.SpriteOffRewardBackground.cachedGameObject.SetActive(false);
                 this.SpriteRewardComplete.cachedGameObject.SetActive(false);
                 break;
-            case CardAlbumState.REWARDED:
+            case QuavaRen.CardAlbumState.REWARDED:
                 this.SpriteOffRewardBackground.cachedGameObject.SetActive(true);
                 this.SpriteRewardComplete.cachedGameObject.SetActive(true);
                 break;

@@ -6,7 +6,7 @@ using UnityEngine;
 public class CardAlbumRewardSlot : MonoBehaviour
 {
     // Private Property
-    private IconSlotInfo iconSlotInfo = null;
+    private IconSlotInfo iconSlotInfo;
 
     // SerializeField
     [SerializeField]

@@ -216,7 +216,7 @@ public class CardDescriptionPopup : MonoBehaviour
 		LabelExchangeBuyPoint.text = GameUtility.GetCommaThreeDigits(Singleton<VData>.Instance.Player.PvPRankPoint);
 	}
 
-	public void SetDim(bool isEnable, bool isFullDim)
+	public void SetDim(bool isEnable, bool isFullDim = false)
 	{
 		Dim.SetDim(isEnable, isFullDim);
 	}

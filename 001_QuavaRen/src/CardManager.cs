@@ -1208,7 +1208,7 @@ public class Equipment : IElement
 		{
 			// Returns the job requirement when one is set, and otherwise the class requirement.
 			// Both are returned as a plain int.
-			if (eREQUIREMENT_JOB.None != m_ii.requirement_Job)
+			if (eREQUIREMENT_JOB.NONE != m_ii.requirement_Job)
 				return (int)m_ii.requirement_Job;
 			else
 				return (int)m_ii.requirement_Class;

@@ -11,13 +11,13 @@ public class CardTutorialBaseState : TutorialBaseState
 			ResetOriginalData();
 			RefrashInven();
 			MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.IsSkip = true;
-			MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_TutorialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, OwnerTutorialPlayer.CurTable.index, end: true);
+			MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_TutorialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, OwnerTutorialPlayer.CurTable.index, isSkip: true);
 			TapjoyManager.TrackEvent("Tutorial", "Card Tut", "Skip");
 			break;
 		case "CompleteCardTutorial":
 			ResetOriginalData();
 			MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.IsSkip = false;
-			MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_TutorialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, OwnerTutorialPlayer.CurTable.index, end: false);
+			MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_TutorialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, OwnerTutorialPlayer.CurTable.index, isSkip: false);
 			break;
 		case "CompleteTutorial":
 			RefrashInven();

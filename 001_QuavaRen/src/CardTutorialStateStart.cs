@@ -15,7 +15,7 @@ public class CardTutorialStateStart : CardTutorialBaseState
 		{
 			for (int j = 0; j < Singleton<VData>.Instance.EpisodeMng.EpisodeList[i].ChapterList.Count; j++)
 			{
-				if (Singleton<VData>.Instance.EpisodeMng.EpisodeList[i].ChapterList[j].m_templateID == OwnerTutorialPlayer.CurTable.tutorial_Conditon_Codename.index && Singleton<VData>.Instance.EpisodeMng.EpisodeList[i].ChapterList[j].m_bClear == 0)
+				if (Singleton<VData>.Instance.EpisodeMng.EpisodeList[i].ChapterList[j].m_templateID == OwnerTutorialPlayer.CurTable.tutorial_Conditon_Codename.index && Singleton<VData>.Instance.EpisodeMng.EpisodeList[i].ChapterList[j].m_chapter_state < QuavaRen.ChapterState.DONE)
 				{
 					return false;
 				}

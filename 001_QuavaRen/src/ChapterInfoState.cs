@@ -121,7 +121,7 @@ public class ChapterInfoState : UISubState_Base
 				break;
             case "OpenItemDescPopup":
                 // If the battle pass popup is open, the item popup opens on its battle pass tab.
-                ItemDescPopupAppear tab = PopupFSM.GetCurrState(typeof(BattlePassPopupState)) != null ? ItemDescPopupAppear.BattlePassInfoIcon : ItemDescPopupAppear.ChapterInfo;
+                ItemDescPopupAppear tab = PopupFSM.GetCurrState(typeof(BattlePassPopupState)) != null ? ItemDescPopupAppear.BattlePass : ItemDescPopupAppear.ChapterInfo;
                 RemovePopup(typeof(CardDescriptionPopupState), false);
 				CloseAddPopup(typeof(ItemDescriptionPopupState), typeof(ItemDescriptionPopupState), tab, extMsg.InParams[0] as ItemSlot);
 				break;

@@ -44,9 +44,14 @@ public partial class CharStatus
     partial void InitBuffManager(GameUnit unit);
     partial void UpdateBuffManager();
 
-    public string GetID()
+    /// <summary>
+    /// The id as the number it spells (a hero's or object's index); 0 when it is not one.
+    /// </summary>
+    public long GetID()
     {
-        return ID;
+        long id;
+        long.TryParse(ID, out id);
+        return id;
     }
 
     /// <summary>

@@ -71,7 +71,7 @@ public partial class CharUnit : GameUnit
     public float MoveDirectionVelocity { get; protected set; }
     public Vector3 MovePoint { get; protected set; }
 
-    protected Dictionary<eTRIGGER_FUNCTION_TYPE, int> Funtions = new Dictionary<eTRIGGER_FUNCTION_TYPE, int>();
+    protected Dictionary<eTRIGGER_FUNCTION_TYPE, float> Funtions = new Dictionary<eTRIGGER_FUNCTION_TYPE, float>();
 
     public CharUnit()
     {
@@ -189,7 +189,7 @@ public partial class CharUnit : GameUnit
     #endregion
 
     #region Trigger functions
-    public void AddFuntion(eTRIGGER_FUNCTION_TYPE type, int value)
+    public void AddFuntion(eTRIGGER_FUNCTION_TYPE type, float value)
     {
         Funtions[type] = value;
     }
@@ -204,9 +204,9 @@ public partial class CharUnit : GameUnit
         return Funtions.ContainsKey(type);
     }
 
-    public int GetFuntionValue(eTRIGGER_FUNCTION_TYPE type)
+    public float GetFuntionValue(eTRIGGER_FUNCTION_TYPE type)
     {
-        int value;
+        float value;
         return Funtions.TryGetValue(type, out value) ? value : 0;
     }
     #endregion

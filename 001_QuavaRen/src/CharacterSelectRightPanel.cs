@@ -102,7 +102,7 @@ public class CharacterSelectRightPanel : MonoBehaviour
 		Lb_JobDesc.text = TableHelper.GetText(desc);
 
 
-		SetJobIcon(IconTextureManager.GetJobTextureName(PcRace.class_Type, PcRace.job_1), IconTextureManager.GetJobTextureName(PcRace.class_Type, PcRace.job_2));
+		SetJobIcon(IconTextureManager.GetJobTextureName(PcRace.class_Type, PcRace.job_1, 1), IconTextureManager.GetJobTextureName(PcRace.class_Type, PcRace.job_2, 1));
 	}
 
 	void InitAdvancedInfo()
@@ -264,7 +264,7 @@ public class CharacterSelectRightPanel : MonoBehaviour
 		if (jobInfo != null && raceData != null)
 		{
 			// true selects job_1's overdrive skill, false selects job_2's.
-			var skillInfo = TableHelper.GetOverDriveSkillData(raceData, SelectJobNo == 1);
+			var skillInfo = TableHelper.GetOverDriveSkillData(raceData, SelectJobNo == 1, 1);
 
 			if (skillInfo != null)
 			{

@@ -16,7 +16,7 @@ public class CollectDungeonData
 	public List<PlayerUnit> UnitList = new List<PlayerUnit>();
 	public List<CollectionUnit> ObjList = new List<CollectionUnit>();
 
-	// friends' hero indices, as units spell them (Status.GetID())
+	// friends' hero indices, as units spell them (Status.ID)
 	private HashSet<string> FriendSet = new HashSet<string>();
 
 	/// <summary>
@@ -80,7 +80,7 @@ public class CollectDungeonData
 
 	public bool IsFriend(PlayerUnit unit)
 	{
-		return unit != null && FriendSet.Contains(unit.Status.GetID());
+		return unit != null && FriendSet.Contains(unit.Status.GetID().ToString());
 	}
 
 	/// <summary>

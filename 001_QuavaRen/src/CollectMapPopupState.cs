@@ -39,8 +39,7 @@ public class CollectMapPopupState : UISubState_Base
         {
             StateObj = ResManager.LoadAndInstantiate("UI"
                                                    , "Dungeon/Collect/MapPopup/CollectMapPopup"
-                                                   , isInstanceRegist: false
-                                                   , isChangeSceneDestroy: true);
+                                                   , isManaged: false);
             // Parented under PanelNGUI2 so the popup draws in that NGUI panel.
             GameUtility.SetInstancingObject(StateObj, UIManager.getinstance.PanelNGUI2.transform);
 

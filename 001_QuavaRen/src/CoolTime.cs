@@ -19,6 +19,11 @@ public class CoolTime
 		SetTime(time);
 	}
 
+	// Remaining seconds as the server sends them.
+	public CoolTime(double time) : this((float)time)
+	{
+	}
+
 	public void SetTime(float time)
 	{
 		TotallTime = time;

@@ -98,15 +98,15 @@ public class CreditParsingManager
                         for (int k = 0; k < nPersonCount; ++k)
                         {
                             CreditPerson person = new CreditPerson();
-                            person.Index = data[i][1][j][k][(byte)ECreditPerson.Index].ToInt32();
+                            person.Index = (int)data[i][1][j][k][(byte)ECreditPerson.Index];
 
                             person.Name.Text = data[i][1][j][k][(byte)ECreditPerson.Preffix].ToString();
-                            person.Name.Index = data[i][1][j][k][(byte)ECreditPerson.Name].ToInt32();
+                            person.Name.Index = (int)data[i][1][j][k][(byte)ECreditPerson.Name];
                             person.Name.Suffix = data[i][1][j][k][(byte)ECreditPerson.Suffix].ToString();
                             person.Name.Appended = data[i][1][j][k][(byte)ECreditPerson.Bottom].ToString();
 
                             person.Description.Text = data[i][1][j][k][(byte)ECreditPerson.DescriptionPreffix].ToString();
-                            person.Description.Index = data[i][1][j][k][(byte)ECreditPerson.DescriptionStart].ToInt32();
+                            person.Description.Index = (int)data[i][1][j][k][(byte)ECreditPerson.DescriptionStart];
                             person.Description.Suffix = data[i][1][j][k][(byte)ECreditPerson.DescriptionSuffix].ToString();
 
                             person.InCharge.Text = data[i][1][j][k][(byte)ECreditPerson.InChargePreffix].ToString();
@@ -145,15 +145,15 @@ public class CreditParsingManager
                         {
                             CreditPerson person = new CreditPerson();
 
-                            person.Index = data[i][1][j][k][(byte)ECreditPerson.Index].ToInt32();
+                            person.Index = (int)data[i][1][j][k][(byte)ECreditPerson.Index];
 
                             person.Name.Text = data[i][1][j][k][(byte)ECreditPerson.Preffix].ToString();
-                            person.Name.Index = data[i][1][j][k][(byte)ECreditPerson.Name].ToInt32();
+                            person.Name.Index = (int)data[i][1][j][k][(byte)ECreditPerson.Name];
                             person.Name.Suffix = data[i][1][j][k][(byte)ECreditPerson.Suffix].ToString();
                             person.Name.Appended = data[i][1][j][k][(byte)ECreditPerson.Bottom].ToString();
 
                             person.Description.Text = data[i][1][j][k][(byte)ECreditPerson.DescriptionPreffix].ToString();
-                            person.Description.Index = data[i][1][j][k][(byte)ECreditPerson.DescriptionStart].ToInt32();
+                            person.Description.Index = (int)data[i][1][j][k][(byte)ECreditPerson.DescriptionStart];
                             person.Description.Suffix = data[i][1][j][k][(byte)ECreditPerson.DescriptionSuffix].ToString();
 
                             person.InCharge.Text = data[i][1][j][k][(byte)ECreditPerson.InChargePreffix].ToString();
@@ -174,7 +174,7 @@ public class CreditParsingManager
 
                             personList.Add(person);
                         }
-                        partGroup.ElementList = personList;
+                        partGroup.PersonList = personList;
                         result.PartGroupList.Add(partGroup);
                     }
                 }

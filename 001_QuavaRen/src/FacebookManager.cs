@@ -108,7 +108,7 @@ public class FacebookManager : MonoSingletonWithCreateDontDestory<FacebookManage
     /// <summary>
     /// Does nothing when not logged in, so the callback is never called in that case.
     /// </summary>
-    public void LogOut(Action callback)
+    public void LogOut(Action callback = null)
     {
         if (FB.IsLoggedIn)
         {

@@ -160,7 +160,7 @@ public class FriendExplorePopup : MonoSingleton<FriendExplorePopup>
         }
 
         // Any other OpenType leaves the popup where it is.
-        if (FriendInfo.OpenType == FriendExploreOpenType.World)
+        if (FriendInfo.OpenType == FriendExploreOpenType.Model)
         {
             RepositionWorld(FriendInfo.Model, FriendInfo.OffsetPosition);
         }
@@ -236,7 +236,7 @@ public class FriendExplorePopup : MonoSingleton<FriendExplorePopup>
     private void CheckClockPopup()
     {
         // Only world-opened popups close when the target leaves view; label-opened ones stay.
-        if (FriendInfo.OpenType != FriendExploreOpenType.World) return;
+        if (FriendInfo.OpenType != FriendExploreOpenType.Model) return;
         if (FriendInfo.Model == null) return;
 
         if (GameUtility.IsOutofView(FriendInfo.Model.gameObject, Vector3.zero))

@@ -65,7 +65,7 @@ public class FriendInformationEquipFrame : MonoBehaviour
         
 
         InfoFrame.OnEnter(ActorData, PlayerUnit);
-        SlotFrame.OnEnter(heroData);
+        SlotFrame.OnEnter((QuavaRen.CHeroInfo)heroData);
         CharacterFrame.OnEnter(ActorData, PlayerUnit);
         DetailStatFrame.OnEnter(PlayerUnit);
 

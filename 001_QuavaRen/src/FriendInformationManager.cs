@@ -17,6 +17,6 @@ public class FriendInformationManager : MonoBehaviour
     public void OnEnter(QuavaRen.CBattleHeroInfo heroData, List<int> premiumIDs)
     {
         EquipFrame.OnEnter(heroData, premiumIDs);
-        CardFrame.OnEnter(heroData);
+        CardFrame.OnEnter((QuavaRen.CHeroInfo)heroData);
     }
 }

@@ -67,7 +67,7 @@ public class FriendItem : MonoBehaviour
 			}
 			else
 			{
-				this.LabelFinalConnect.text = string.Format("[A0A0A0FF]{0}{1}{2}", TableHelper.GetText(12064), UIUtility.GetTimeName(elapsedSecs, TimeFlag.DHM), TableHelper.GetText(12068));
+				this.LabelFinalConnect.text = string.Format("[A0A0A0FF]{0}{1}{2}", TableHelper.GetText(12064), UIUtility.GetTimeName(elapsedSecs, TimeFlag.Day | TimeFlag.Hour | TimeFlag.Minute), TableHelper.GetText(12068));
 			}
 		}
 		

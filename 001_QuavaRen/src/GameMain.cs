@@ -180,7 +180,7 @@ public class GameMain : MonoSingleton<GameMain>
         goldeMoveDir.Normalize();
 
         //게임 획득 사운드
-        SfxContainer.Attach(129);
+        SfxContainer.Attach(129, transform, true);
 
         while (duration > 0f)
         {
@@ -211,7 +211,7 @@ public class GameMain : MonoSingleton<GameMain>
     public IEnumerator CorGoldGainEffect(Vector3 position, int dropGoldValue)
     {
         ParticleEffectGripper gold2DEffect = ParticleContainer.Attach("Common/FX_Common_Gold_2");
-        gold2DEffect.SetParent( AnchorTopRight );
+        gold2DEffect.SetParent( AnchorTopRight.transform );
 
         Camera guiCam = NGUITools.FindCameraForLayer( GoldIcon.gameObject.layer );
         Vector3 pos = Camera.main.WorldToScreenPoint(position);
@@ -252,11 +252,11 @@ public class GameMain : MonoSingleton<GameMain>
         MonoSingleton<GameUIManger>.Instance.AddGold(dropGoldValue);
 
         ParticleEffectGripper goldEndEffect = ParticleContainer.Attach("Common/FX_Common_Gold_3");
-        goldEndEffect.SetParent( AnchorTopRight );
+        goldEndEffect.SetParent( AnchorTopRight.transform );
         goldEndEffect.SetPosition(goldUIPosition, true);
 
         if (SfxContainer != null)
-            SfxContainer.Attach(130);
+            SfxContainer.Attach(130, transform, true);
 
         // The end effect stays for one second.
         yield return new WaitForSeconds(1f);

@@ -852,6 +852,13 @@ public class GameUIManger : MonoSingleton<GameUIManger>
 		return null;
 	}
 
+	/// <summary>
+	/// Takes back a widget GetUISprite handed out; GetUISprite hands out none, so there is nothing to free.
+	/// </summary>
+	public void ReleaseUIWidget(UIWidget widget)
+	{
+	}
+
 	public void AddGold(int _getGoldCount)
 	{
 		Gold.Add(_getGoldCount);

@@ -20,7 +20,20 @@ public static class GameUtility
 		return collection == null || index < 0 || index >= collection.Count;
 	}
 
-	public static bool IsNullOrEmpty(IEnumerable collection)
+	public static bool OutOfRange(this ICollection collection, int index)
+	{
+		return OutOfRange(index, collection);
+	}
+
+	/// <summary>
+	/// True when the index is outside 0 to count - 1; a count of items against a capacity gives full.
+	/// </summary>
+	public static bool OutOfRange(int index, int count)
+	{
+		return index < 0 || index >= count;
+	}
+
+	public static bool IsNullOrEmpty(this IEnumerable collection)
 	{
 		if (collection == null)
 			return true;
@@ -32,7 +45,7 @@ public static class GameUtility
 		return !collection.GetEnumerator().MoveNext();
 	}
 
-	public static bool IsNullOrEmpty<K, V>(IDictionary<K, V> dictionary)
+	public static bool IsNullOrEmpty<K, V>(this IDictionary<K, V> dictionary)
 	{
 		return dictionary == null || dictionary.Count == 0;
 	}

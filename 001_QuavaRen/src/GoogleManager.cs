@@ -44,7 +44,7 @@ public class GoogleManager : MonoSingletonWithCreateDontDestory<GoogleManager>
     }
 
     // 로그인 요청
-    public void Login(Action callback)
+    public void Login(Action callback = null)
     {
         UIManager.getinstance.SetNetworkBlock(true, "GoogleLogin");
 
@@ -138,7 +138,7 @@ public class GoogleManager : MonoSingletonWithCreateDontDestory<GoogleManager>
         }
     }
 
-    public void LogOut(Action callback)
+    public void LogOut(Action callback = null)
     {
         // 토큰 정보값을 임의 값으로 넘기기 위해 다시한번 토큰을 받아오자
         PlayGamesPlatform.Instance.GetServerAuthCode(GetLogOutAuthCode);

@@ -154,10 +154,10 @@ public class GuildJoinedState : GuildBaseState
 		// The info view shows members read-only; the editing view passes true instead.
 		MainWnd.LeftFrames.ListFrame.MemberList.SetListInfo(MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildMembers, false, false);
 		GuildInfoType guildInfoType = GuildInfoType.EditBtn;
-		GuildInfoType guildInfoType2 = (!flag) ? GuildInfoType.BreakGuildBtn : GuildInfoType.WithdrawalBtnForMaster;
+		GuildInfoType guildInfoType2 = (!flag) ? GuildInfoType.BreakBtn : GuildInfoType.EditMemberBtn;
 		// Disband replaces Withdrawal only for a master who is the sole member. Any other member,
 		// or a master with others still in the guild, gets Withdrawal.
-		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.WithdrawalBtn : GuildInfoType.DisbandBtn;
+		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
 		MainWnd.RightFrames.InfoFrame.SetType(guildInfoType | guildInfoType2 | guildInfoType3);
 		this.SetToggleRightBtn(guildInfoType, guildInfoType2, guildInfoType3);
 		this.SetGuildInfo();
@@ -241,8 +241,8 @@ public class GuildJoinedState : GuildBaseState
 		// stamps and animates stamp index 4; a count of 0 still draws 0 because of the Max.
 		MainWnd.LeftFrames.ListFrame.DonationRoot.SetStamps((!reset) ? Mathf.Max(m_weekDonateCount - 1, 0) : m_weekDonateCount, reset);
 		GuildInfoType guildInfoType = GuildInfoType.EditBtn;
-		GuildInfoType guildInfoType2 = (!flag) ? GuildInfoType.BreakGuildBtn : GuildInfoType.WithdrawalBtnForMaster;
-		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.WithdrawalBtn : GuildInfoType.DisbandBtn;
+		GuildInfoType guildInfoType2 = (!flag) ? GuildInfoType.BreakBtn : GuildInfoType.EditMemberBtn;
+		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
 		MainWnd.RightFrames.InfoFrame.SetType(guildInfoType | guildInfoType2 | guildInfoType3);
 		this.SetToggleRightBtn(guildInfoType, guildInfoType2, guildInfoType3);
 		this.SetGuildInfo();
@@ -395,7 +395,7 @@ public class GuildJoinedState : GuildBaseState
 		MainWnd.LeftFrames.ListFrame.MemberList.SetListInfo(MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildMembers, true, false);
 		GuildInfoType guildInfoType = GuildInfoType.EditBtn;
 		GuildInfoType guildInfoType2 = GuildInfoType.InfoBtn;
-		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.WithdrawalBtn : GuildInfoType.DisbandBtn;
+		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
 		MainWnd.RightFrames.InfoFrame.SetType(guildInfoType | guildInfoType2 | guildInfoType3);
 		this.SetToggleRightBtn(guildInfoType, guildInfoType2, guildInfoType3);
 		this.SetGuildInfo();
@@ -585,7 +585,7 @@ public class GuildJoinedState : GuildBaseState
 		MainWnd.LeftFrames.ListFrame.ReqJoinList.SetListInfo(MonoSingletonWithCreate<GuildStateManager>.Instance.ReqJoinMemberList);
 		GuildInfoType guildInfoType = GuildInfoType.EditBtn;
 		GuildInfoType guildInfoType2 = GuildInfoType.InfoBtn;
-		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.WithdrawalBtn : GuildInfoType.DisbandBtn;
+		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
 		MainWnd.RightFrames.InfoFrame.SetType(guildInfoType | guildInfoType2 | guildInfoType3);
 		this.SetToggleRightBtn(guildInfoType, guildInfoType2, guildInfoType3);
 		this.SetGuildInfo();

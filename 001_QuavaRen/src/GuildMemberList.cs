@@ -33,8 +33,8 @@ public class GuildMemberList : GuildListBase
     bool IsPossibleChangePosition(GuildMemberPositionType pos)
     {   // 연맹장이라면 모두 가능, 아니라면 일반 길드원만 가능
 
-        // Only positions ordered below Officer in the enum pass for anyone other than the master.
-        return MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || pos < GuildMemberPositionType.Officer;
+        // Only positions ordered below SubMaster in the enum pass for anyone other than the master.
+        return MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || pos < GuildMemberPositionType.SubMaster;
     }
 
     public void SetEditMode(bool enable)

@@ -92,9 +92,9 @@ public class GuildSearchState : GuildBaseState
 		GuildInfoType member = GuildInfoType.InquiryMemberBtn;
 		GuildInfoType req = GuildInfoType.ReqJoinBtn;
 
-		// Status 0 keeps ReqJoinBtn, 1 shows ReqCancelBtn, any other value shows ReqDisableBtn.
+		// Status 0 keeps ReqJoinBtn, 1 shows WaitJoinBtn, any other value shows InvalidJoinBtn.
 		if ( info.RecvInfo.m_status != 0 )
-			req = (info.RecvInfo.m_status == 1) ? GuildInfoType.ReqCancelBtn : GuildInfoType.ReqDisableBtn;
+			req = (info.RecvInfo.m_status == 1) ? GuildInfoType.WaitJoinBtn : GuildInfoType.InvalidJoinBtn;
 
 		bool bMember = isSelected;
 		// The request button is enabled only for a selected row and only when the player is in no
@@ -162,7 +162,7 @@ public class GuildSearchState : GuildBaseState
 		// true picks InquiryGuildBtn and false picks InquiryMemberBtn; the search list passes
 		// true, the member list false.
 		GuildInfoType member = guildPage ? GuildInfoType.InquiryGuildBtn : GuildInfoType.InquiryMemberBtn;
-		GuildInfoType req = isRequest ? GuildInfoType.ReqDisableBtn : GuildInfoType.ReqJoinBtn;
+		GuildInfoType req = isRequest ? GuildInfoType.InvalidJoinBtn : GuildInfoType.ReqJoinBtn;
 
 		bool bReq = !MonoSingletonWithCreate<GuildStateManager>.Instance.IsJoined;
 		bool isSelected = MainWnd.LeftFrames.ListFrame.FindGuildList.IsSelected();

@@ -237,11 +237,11 @@ public class InvenPanelManager : MonoBehaviour
         // Slots are redrawn in sell or normal state for the current tab type only.
         if (TapMode == TapState.ItemEquip || TapMode == TapState.ItemStorage)
         {
-            UIStateManager.SendEventMessage("RefreshItemInvenList", false, (IsSellMode ? ItemSlot.StateMode.SELL : ItemSlot.StateMode.BASIC));
+            UIStateManager.SendEventMessage("RefreshItemInvenList", false, (IsSellMode ? ItemSlot.StateMode.Sell : ItemSlot.StateMode.Equip));
         }
         else if (TapMode == TapState.CardEquip || TapMode == TapState.CardStorage)
         {
-            UIStateManager.SendEventMessage("RefreshCardInvenList", false, (IsSellMode ? CardSlot.StateMode.SELL : CardSlot.StateMode.BASIC_IN_LIST));
+            UIStateManager.SendEventMessage("RefreshCardInvenList", false, (IsSellMode ? CardSlot.StateMode.Sell : CardSlot.StateMode.Idle));
         }
     }
 
@@ -476,7 +476,7 @@ public class InvenPanelManager : MonoBehaviour
                 strMsg = string.Format(TableHelper.GetText(10324), firstItemName, itemList.Count.ToString("n0"));
         }
 
-        CommonRewardEffectData ffectData = new CommonRewardEffectData(title, strMsg, null, resultInfo);
+        CommonRewardEffectData ffectData = new CommonRewardEffectData(title, strMsg, null, resultInfo, CommonRewardEffectType.Default);
 
         UIStateManager.SendEventMessage("OpenCommonRewardEffect", ffectData);
     }

@@ -503,8 +503,8 @@ public class InventoryState : UISubState_Base
 				break;
 			
 			List<ItemCard> cardList = Singleton<VData>.Instance.AvatarInvenMng.GetCardList(eINVENTORY.INVEN_CARD, InvenMng.PnListCard.GetMode);
-			// Card slots keep CardSell mode while selling; the item list above always uses Equip.
-			InvenMng.PnListCard.RefreshList(cardList, InvenMng.IsSellMode ? CardSlot.StateMode.CardSell : CardSlot.StateMode.Equip, true);
+			// Card slots keep Sell mode while selling; the item list above always uses Equip.
+			InvenMng.PnListCard.RefreshList(cardList, InvenMng.IsSellMode ? CardSlot.StateMode.Sell : CardSlot.StateMode.Idle, true);
 			break;
 		}
 	}
@@ -640,9 +640,9 @@ public class InventoryState : UISubState_Base
 		// Animation defaults to true when parameter 0 is missing; only an explicit false turns it
 		// off.
 		bool isAnimation = (false == msgEx.IsInParam(0) || (bool)msgEx.InParams[0])? true : false;
-		// Without parameter 1, item slots use Disable mode.
+		// Without parameter 1, item slots use Dim mode.
 		ItemSlot.StateMode slotMode = (msgEx.IsInParam(1) == true) ?
-				(ItemSlot.StateMode)msgEx.InParams[1] : ItemSlot.StateMode.Disable;
+				(ItemSlot.StateMode)msgEx.InParams[1] : ItemSlot.StateMode.Dim;
 		List<ItemUnit> itemList = Singleton<VData>.Instance.AvatarInvenMng.GetItemList(eINVENTORY.INVEN_ITEM, InvenMng.PnListItem.GetMode);
 		InvenMng.PnListItem.RefreshList(itemList, slotMode, isAnimation);
 	}
@@ -655,9 +655,9 @@ public class InventoryState : UISubState_Base
 			return;
 		
 		bool isAnimation = (false == msgEx.IsInParam(0) || (bool)msgEx.InParams[0])? true : false;
-		// Without parameter 1, card slots default to Equip mode, unlike item slots.
+		// Without parameter 1, card slots default to Idle mode, unlike item slots.
 		CardSlot.StateMode slotMode = (msgEx.IsInParam(1) == true) ?
-				(CardSlot.StateMode)msgEx.InParams[1] : CardSlot.StateMode.Equip;
+				(CardSlot.StateMode)msgEx.InParams[1] : CardSlot.StateMode.Idle;
 		List<ItemCard> cardList = Singleton<VData>.Instance.AvatarInvenMng.GetCardList(eINVENTORY.INVEN_CARD, InvenMng.PnListCard.GetMode);
 		InvenMng.PnListCard.RefreshList(cardList, slotMode, isAnimation);
     }

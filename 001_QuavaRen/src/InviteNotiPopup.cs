@@ -1,4 +1,5 @@
 using UnityEngine;
+using Nettention.Proud;
 
 public class InviteNotiPopup : MonoBehaviour
 {

@@ -149,7 +149,7 @@ public class ItemDescriptionPopup : MonoBehaviour
         HeroInfo = heroInfo;
     }
 
-    public void InitDim(bool isEnable, bool isFullDim)
+    public void InitDim(bool isEnable, bool isFullDim = false)
     {
         if (GoDimFull)
         {
@@ -413,7 +413,7 @@ public class ItemDescriptionPopup : MonoBehaviour
             return false;
         }
 
-        if (itemUt.GetTableData.equip_Slot != eEQUIP_SLOT.EQUIP_SLOT_WEAPON)
+        if (itemUt.GetTableData.equip_Slot != eEQUIP_SLOT.WEAPON)
         {
             return false;
         }

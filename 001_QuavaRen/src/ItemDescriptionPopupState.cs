@@ -143,7 +143,7 @@ public class ItemDescriptionPopupState : UISubState_Base
 			{
 				ItemPopup.InitDim(true);
 				ItemPopup.InitPos(320f * (itemSlot.transform.position.x < 0f ? Vector3.left : Vector3.right));
-				ItemPopup.InitHeroInfo(GetParam<CBattleHeroInfo>(2));
+				ItemPopup.InitHeroInfo((CHeroInfo)GetParam<CBattleHeroInfo>(2));
 				break;
 			}
 		case ItemDescPopupAppear.DungeonResult:

@@ -541,9 +541,9 @@ public class ItemSlot : UIListItem
 		}
 
 		AbilityValue[] abilityArr = itemUnit.GetAbilityArr;
-		// Weapons sum their power entries and armour its armor entries; null entries are skipped.
+		// Weapons sum their attack power entries and armour its defence power entries; null entries are skipped.
 		// Power 50 and power 30 give 80.
-		eOPTION_LIST option = itemUnit.IsWeapon ? eOPTION_LIST.power : eOPTION_LIST.armor;
+		eOPTION_LIST option = itemUnit.IsWeapon ? eOPTION_LIST.ability_attack_power : eOPTION_LIST.ability_defence_power;
 
 		int sum = 0;
 		for (int i = 0; i < abilityArr.Length; i++)

@@ -51,7 +51,7 @@ public class MailWindowItem : MonoBehaviour
         // tint it by rarity.
         LblDesc.color = new Color32(229, 229, 229, 255);
 
-        LblTime.text = UIUtility.GetTimeName(Info.RemainTime, TimeFlag.Show);
+        LblTime.text = UIUtility.GetTimeName(Info.RemainTime, TimeFlag.Day | TimeFlag.Hour | TimeFlag.Minute);
 
         // 86400 s is one day. More than a day left gives grey 0.89; a day or less gives the
         // brighter 0.97.

@@ -118,7 +118,7 @@ public class MissionWindowItem : UIListItem
     void RenewalButton()
     {
         eCONDITON condition = eCONDITON.NONE;
-        MissionState missionState = MissionState.DISABLE;
+        QuavaRen.MissionState missionState = QuavaRen.MissionState.DISABLE;
 
         if (MissionData != null)
         {
@@ -130,21 +130,21 @@ public class MissionWindowItem : UIListItem
             // Event condition and status are cast into the same enums as regular missions, so one
             // button rule covers both.
             condition = (eCONDITON)EventMissionData.m_condition;
-            missionState = (MissionState)EventMissionData.m_status;
+            missionState = (QuavaRen.MissionState)EventMissionData.m_status;
         }
 
         // REWARDED shows dimmed with the complete stamp. DONE shows the claim label. Any other
         // state shows the shortcut label when the condition supports it, or the claim label with
         // the off overlay.
-        SprDim.cachedGameObject.SetActive(missionState == MissionState.REWARDED);
-        SprComplete.cachedGameObject.SetActive(missionState == MissionState.REWARDED);
+        SprDim.cachedGameObject.SetActive(missionState == QuavaRen.MissionState.REWARDED);
+        SprComplete.cachedGameObject.SetActive(missionState == QuavaRen.MissionState.REWARDED);
         SprRewardBtnOff.cachedGameObject.SetActive(false);
 
-        if (missionState == MissionState.DONE)
+        if (missionState == QuavaRen.MissionState.DONE)
         {
             LblRewardBtn.text = TableHelper.GetText(59005);
         }
-        else if (missionState == MissionState.REWARDED)
+        else if (missionState == QuavaRen.MissionState.REWARDED)
         {
             LblRewardBtn.text = TableHelper.GetText(59007);
         }

@@ -1,5 +1,6 @@
 using System.Collections;
 using UnityEngine;
+using QuavaRen;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using DG.Tweening;

@@ -241,7 +241,7 @@ public class OldPvPLobbyState : UISubState_Base
 							callbackCancel,
 							null,
 							TableHelper.GetText(50292) /*"3대3 플레이 대기"*/, 
-							string.Empty, string.Empty);
+							string.Empty, string.Empty, true, true);
 		
 		var subState = curState.CloseAddPopup(typeof(AlertPopupState), typeof(AlertPopupState), param);
 		PanelMng.OpenMatchingPopup((subState as AlertPopupState).AlertPopup);

@@ -39,6 +39,16 @@ public partial class ParticleEffectManager : MonoSingletonWithCreate<ParticleEff
 		MonoSingletonWithCreateDontDestory<AsyncLoadManager>.Instance.ReqLoadAsync("Effect", effectName + ".prefab", typeof(GameObject), this, OnCompletedLoad, effectName);
 	}
 
+	/// <summary>
+	/// The same for an effect named by its row of the effect table (Table_FxInfo's path).
+	/// </summary>
+	public void ReqLoadAsync(Table_Code fxCode)
+	{
+		Table_FxInfo fxInfo = fxCode == null ? null : TableManager.Get<Table_FxInfo>(fxCode.index);
+		if (fxInfo != null)
+			ReqLoadAsync(fxInfo.path);
+	}
+
 	private void OnCompletedLoad(Object obj, params object[] ps)
 	{
 		string effectName = (string)ps[0];

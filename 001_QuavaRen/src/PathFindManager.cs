@@ -5,6 +5,7 @@ using Pathfinding;
 public class PathFindManager : AIPath
 {
     public CharUnit CharUnit { get; private set; }
+    public CharBase getCharBase { get; private set; }
 
     protected override void Awake() {
         base.Awake();
@@ -24,6 +25,10 @@ public class PathFindManager : AIPath
 
 	public void Init (CharUnit charUnit) {
         this.CharUnit = charUnit;
+    }
+
+	public void Init (CharBase charBase) {
+        this.getCharBase = charBase;
     }
 
     public void UpdatePathFind()

@@ -40,13 +40,13 @@ public class PointPopupExpress : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Only BOSS_POINT has an icon. Any other type gets an empty sprite name.
+	/// Only SkillPoint has an icon. Any other type gets an empty sprite name.
 	/// </summary>
 	public string GetPointSpriteName(PointPopupParam param)
 	{
 		switch (param.PointType)
 		{
-		case PointPopupParam.ePointType.BOSS_POINT:
+		case PointPopupParam.ePointType.SkillPoint:
 			return "icon_skillpoint_001";
 		default:
 			return string.Empty;

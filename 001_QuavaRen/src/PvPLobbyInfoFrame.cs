@@ -118,7 +118,7 @@ public class PvPLobbyInfoFrame : MonoBehaviour
 		// 604800 is the number of seconds in seven days, so the bar fills over a week: 3.5 days
 		// left gives 0.5.
 		ProgressSeason.value = 1 - (VData.Instance.PvP.RemainResetRankingSec / 604800f);
-		LabelSeasonTime.text = UIUtility.GetTimeName(VData.Instance.PvP.RemainResetRankingSec, TimeFlag.DAY_HOUR_MIN_SEC);
+		LabelSeasonTime.text = UIUtility.GetTimeName(VData.Instance.PvP.RemainResetRankingSec, TimeFlag.Day | TimeFlag.Hour | TimeFlag.Minute | TimeFlag.Second);
 	}
 
 	int GetWinRate(int win , int lose)

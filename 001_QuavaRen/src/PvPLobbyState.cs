@@ -166,8 +166,8 @@ public class PvPLobbyState : UISubState_Base
                 {
                     Singleton<VData>.Instance.PvP.IsReqPvPInOut = true; // 돌아올 때 까지
                     Singleton<VData>.Instance.PvP.Mode = ePVP_MODE_TYPE.TEAM_GAME;
-                    // The last argument is the inverse of the invite flag.
-                    MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_PvP3_WaitingRoomEntrance( HostID.HostID_Server, RmiContext.ReliableSend, Singleton<VData>.Instance.PvP.RoomID, !IsInviteRoom );
+                    // is_comeback is the inverse of the invite flag; no condition check.
+                    MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_PvP3_WaitingRoomEntrance( HostID.HostID_Server, RmiContext.ReliableSend, Singleton<VData>.Instance.PvP.RoomID, !IsInviteRoom, false );
                     UIStateManager.SendEventMessage( "InitReserveState_ChallengeModeSelectState" );
                     IsReserveRoom = false;
                     IsInviteRoom = false;
@@ -470,7 +470,7 @@ public class PvPLobbyState : UISubState_Base
             // state. Its OK button sends a matching cancel.
             if( cur.GetType() == typeof(TownUI_Running) )
             {
-                BasicPopupParam param = new BasicPopupParam( "", AlertPopupScript.BUTTONTYPE.OK, RequestCancelMatching, null, TableHelper.GetText( 50292 ) );
+                BasicPopupParam param = new BasicPopupParam( "", AlertPopupScript.BUTTONTYPE.OK, RequestCancelMatching, null, TableHelper.GetText( 50292 ), string.Empty, string.Empty, true, true );
                 UISubState_Base ust = cur.CloseAddPopup( typeof(AlertPopupState), param );
                 // This assumes CloseAddPopup returned an AlertPopupState.
                 PanelMng.OpenMatchingPopup( (ust as AlertPopupState).AlertPopup );

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Nettention.Proud;
 using System.Collections.Generic;
 
 using QuavaRen;

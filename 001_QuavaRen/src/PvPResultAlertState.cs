@@ -19,7 +19,7 @@ public class PvPResultAlertState : AlertPopupState
     private float ProgressSec = WAIT_TIME_RESULT;
     float InitTime;
 
-    public PvPResultAlertMode Mode = PvPResultAlertMode.NONE;
+    public PvPResultAlertMode Mode = PvPResultAlertMode.None;
 
     bool IsWin;
 
@@ -96,8 +96,8 @@ public class PvPResultAlertState : AlertPopupState
 
     void InitPopup()
     {
-        // NONE leaves AlertPopup.OnEnter uncalled.
-        if (Mode == PvPResultAlertMode.NONE)
+        // None leaves AlertPopup.OnEnter uncalled.
+        if (Mode == PvPResultAlertMode.None)
             return;
 
         // realtimeSinceStartup keeps counting while timeScale is 0, so the countdowns run even

@@ -61,7 +61,7 @@ public class PvPState_Running : DungeonState_Running
 	{
 		MonoSingletonWithCreate<DungeonManager>.Instance.PostInit();
 		MonoSingleton<GameUIManger>.Instance.Init();
-		MonoSingletonWithCreate<DungeonManager>.Instance.CreateAvatar();
+		MonoSingletonWithCreate<DungeonManager>.Instance.CreateAvatar(true);
 		PlayerUnit avatar = (PlayerUnit)MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar;
 		if(avatar != null)
 		{
@@ -117,7 +117,7 @@ public class PvPState_Running : DungeonState_Running
 		if( unit != null )
 		{
 			unit.SetPosition( heroInfo.m_position );
-			unit.SetRotation( heroInfo.m_dir );
+			unit.SetRotation( Quaternion.Euler( heroInfo.m_dir ) );
 
 			// The HUD is rebuilt so its colour matches the faction passed in.
 			unit.Status.DestroyHUD();

@@ -9,7 +9,7 @@ public class PvP_RES_EnterRoom : PvP_Base
 	{
 		switch(result)
 		{
-		case PvP_EnterRoomResult.Normal:
+		case PvP_EnterRoomResult.OK:
 			if (team_a != null) {
 				foreach (CBattleHeroInfo hero in team_a) {
 					if (hero == null) {

@@ -48,9 +48,9 @@ public class RaidData
         if (raidData == null) return;
         bool isSave = false;
 
-        // The state only moves Non -> New -> Done and never back. A raid that was seen stays
+        // The state only moves None -> New -> Done and never back. A raid that was seen stays
         // not-new even if it is unlocked again.
-        if (raidData.NewState == RaidNewData.RaidNewState.Non && isNew == true)
+        if (raidData.NewState == RaidNewData.RaidNewState.None && isNew == true)
         {
             raidData.NewState = RaidNewData.RaidNewState.New;
             isSave = true;

@@ -221,7 +221,7 @@ public class RaidDungeonInfoRight : MonoBehaviour
         string strOpenCondition = string.Empty;
         // If the episode row is missing, the condition labels stay empty while the met/unmet state
         // is still shown.
-        Table_MAP_EPISODE table_mapEpisode = TableManager.Get<Table_MAP_EPISODE>((uint)TableRaid.condition_Episode.index);
+        Table_MAP_EPISODE table_mapEpisode = TableManager.Get<Table_MAP_EPISODE>((int)TableRaid.condition_Episode.index);
         if (table_mapEpisode != null)
         {
             strOpenCondition = string.Format(TableHelper.GetText(70012), TableHelper.GetText(table_mapEpisode.episode_String.index));

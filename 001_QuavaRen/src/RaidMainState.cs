@@ -27,9 +27,9 @@ public class RaidMainState : UISubState_Base
 		{
 			RaidEnterState state = GetParam<RaidEnterState>(0);
 
-            // OutRoom stacks the selection state under the room, so leaving the room returns to
+            // OutRoomAndInRoom stacks the selection state under the room, so leaving the room returns to
             // selection. OnlyInRoom opens the room alone.
-            if (state == RaidEnterState.OutRoom)
+            if (state == RaidEnterState.OutRoomAndInRoom)
             {
                 AddPopup(typeof(RaidOutRoomState), true);
                 SetPopup(typeof(RaidInRoomState));

@@ -28,8 +28,8 @@ public class Raid_NOTI_ChangeHeroInfo : Raid_Base
         NetworkManager.SetItemStorage(eINVENTORY.INVEN_CARD, NetworkManager.GetPItemList(hero.m_cardInventory), true);
         NetworkManager.SetItemStorage(eINVENTORY.STORAGE_CARD, NetworkManager.GetPItemList(hero.m_cardStorage), true);
 
-        List<ItemUnit> itemInvenList = NetworkManager.GetItemList(hero.m_itemInventory);                
-        List<ItemUnit> itemStorageList = NetworkManager.GetItemList(hero.m_itemStorage);
+        List<QuavaRen.CItemInfo> itemInvenList = NetworkManager.GetItemList(hero.m_itemInventory);                
+        List<QuavaRen.CItemInfo> itemStorageList = NetworkManager.GetItemList(hero.m_itemStorage);
 
         List<CardUnit> cardInvenList = NetworkManager.GetCardList(hero.m_cardInventory);                
         List<CardUnit> cardStorageList = NetworkManager.GetCardList(hero.m_cardStorage);
@@ -41,7 +41,7 @@ public class Raid_NOTI_ChangeHeroInfo : Raid_Base
         Singleton<VData>.Instance.AvatarInvenMng.SetCardStorageList(cardStorageList);
 
         // Equipped items and cards come only as unit lists and have no storage entry.
-        List<ItemUnit> ItemEquipList = NetworkManager.GetItemList(hero.m_itemEquip);
+        List<QuavaRen.CItemInfo> ItemEquipList = NetworkManager.GetItemList(hero.m_itemEquip);
         List<CardUnit> CardEquipList = NetworkManager.GetCardList(hero.m_cardEquip);        
         Singleton<VData>.Instance.AvatarInvenMng.SetItemEquipList(ItemEquipList);
         Singleton<VData>.Instance.AvatarInvenMng.SetCardEquipList(CardEquipList);

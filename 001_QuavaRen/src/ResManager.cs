@@ -4,6 +4,15 @@ using System.Collections.Generic;
 
 public class ResManager : MonoSingletonWithCreateDontDestory<ResManager>
 {
+	/// <summary>
+	/// The shadows' layers (GoHeroModel, GoMonsterModel), numbers GameConf's layers leave free.
+	/// </summary>
+	public enum eLayerNumber
+	{
+		ProjectShadow = 23,
+		ObstacleShadow = 26,
+	}
+
 	public bool IsBundleMode { get; private set; }
 	public bool IsPatchComplete { get; private set; }
 	public bool IsPatchRestart { get; private set; }

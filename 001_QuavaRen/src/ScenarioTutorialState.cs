@@ -54,7 +54,7 @@ public class ScenarioTutorialStatePage13 : ScenarioTutorialBaseState
         // (TutorialFocus.Next) does not change state here.
         if (msg.Msg == "OpenTutorialDungeonSpawn")
         {
-            (msg as EventMessageEx).GetInParam(0, out MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.SpawnMonsterList);
+            (msg as EventMessageEx).GetInParam(0, ref MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.SpawnMonsterList);
             // The spawn list is written to the TutorialManager singleton rather than to this
             // state, so it is still there after SetNextPage switches to the talk page. No-brain is
             // set before the switch, and Page14 turns it off again.
@@ -154,7 +154,7 @@ public class ScenarioTutorialStatePage15 : ScenarioTutorialBaseState
 
         if (msg.Msg == "OpenTutorialDungeonSpawn")
         {
-            (msg as EventMessageEx).GetInParam(0, out MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.SpawnMonsterList);
+            (msg as EventMessageEx).GetInParam(0, ref MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.SpawnMonsterList);
             SetMonsterNoBrain(true);
             SetNextPage();
         }
@@ -247,7 +247,7 @@ public class ScenarioTutorialStatePage17 : ScenarioTutorialBaseState
 
         if (msg.Msg == "OpenTutorialDungeonSpawn")
         {
-            (msg as EventMessageEx).GetInParam(0, out MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.SpawnMonsterList);
+            (msg as EventMessageEx).GetInParam(0, ref MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.SpawnMonsterList);
             SetMonsterNoBrain(true);
             SetNextPage();
         }
@@ -350,7 +350,7 @@ public class ScenarioTutorialStatePage19 : ScenarioTutorialBaseState
 
         if (msg.Msg == "OpenTutorialDungeonSpawn")
         {
-            (msg as EventMessageEx).GetInParam(0, out MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.SpawnMonsterList);
+            (msg as EventMessageEx).GetInParam(0, ref MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.SpawnMonsterList);
             SetNextPage();
         }
     }

@@ -54,7 +54,7 @@ public class ServerInfoManager
     /// Overwrites slot idx only if it exists, otherwise appends. For example, with an empty list
     /// and idx 5 the entry lands at index 0. idx must not be negative.
     /// </summary>
-    public void SetAt(eServerType type, string p_ip, ushort p_port, int idx)
+    public void SetAt(eServerType type, string p_ip, ushort p_port, int idx = 0)
     {
         var ipport = new ConnectInfo(type, p_ip, p_port);
 

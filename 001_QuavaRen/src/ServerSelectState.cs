@@ -20,7 +20,7 @@ public class ServerSelectState : UISubState_Base
 		if (StateObj == null)
 		{
 			StateObj = ResManager.LoadAndInstantiate("UI", "Title/ServerSelectPopup");
-			GameUtility.SetInstancingObject(StateObj, UIManager.getinstance.PanelNGUI2.transform, bSetLayer: false);
+			GameUtility.SetInstancingObject(StateObj, UIManager.getinstance.PanelNGUI2.transform, isSetLayer: false);
 			ServerSelectPopup = StateObj.GetComponent<ServerSelectPopup>();
 		}
 		ServerSelectPopup.OnEnter();

@@ -98,7 +98,7 @@ public partial class ShopItem : MonoBehaviour
 		GoEventTime.SetActive( isEventTime );
 		if( isEventTime == false )	return;
 		
-		LabelEventTime.text	= UIUtility.GetTimeName( remainTime, TimeFlag.Day | TimeFlag.Char | TimeFlag.Hour | TimeFlag.Min );
+		LabelEventTime.text	= UIUtility.GetTimeName( remainTime, TimeFlag.Day | TimeFlag.Hour | TimeFlag.Minute );
 	}
 
 	private void RenewalName()

@@ -38,7 +38,7 @@ public class ShopPanelState : UISubState_Base
 				MonoSingletonWithCreate<ShopStateManager>.Instance.SetShopInfoInitTime(shopInfoList[i].m_templateID);
 
 				// 무료 가챠 잔여시간
-				if (shopInfoList[i].m_productType == (int)ePRODUCT_TYPE.DIAMOND_GACHA)
+				if (shopInfoList[i].m_productType == (int)ePRODUCT_TYPE.FREE_CARD_GACHA_ITEM)
 				{
 					// The cast drops any fraction of a second. A notification is scheduled only
 					// for a positive remainder, and only when NotificationManager reports valid.
@@ -186,10 +186,10 @@ public class ShopPanelState : UISubState_Base
 			case "OpenBuyShopEffect":
 				CShopBuyInfo buyInfo = msgEx.InParams[0] as CShopBuyInfo;
 
-				// Gacha and costume gacha results replace the current popup with
+				// Item gacha and item gacha group results replace the current popup with
 				// BuyItemResultState, and the picked CShopInfo is appended to the parameters.
 				// Every other product stacks BuyItemEffectState on top.
-				if (ShopInfo.m_productType == (int)ePRODUCT_TYPE.GACHA || ShopInfo.m_productType == (int)ePRODUCT_TYPE.COSTUME_GACHA)
+				if (ShopInfo.m_productType == (int)ePRODUCT_TYPE.ITEM_GACHA || ShopInfo.m_productType == (int)ePRODUCT_TYPE.ITEM_GACHA_GROUP)
 				{
 					msgEx.AddInParam(ShopInfo);
 					CloseAddPopup(typeof(BuyItemResultState), typeof(BuyItemResultState), msgEx.InParams);
@@ -303,10 +303,10 @@ public class ShopPanelState : UISubState_Base
 			return data.m_templateID == shopBuyInfo.m_shopIndex;
 		});
 
-		if (shopInfo != null && (shopInfo.m_productType == (int)ePRODUCT_TYPE.DIAMOND_GACHA ||
-			shopInfo.m_productType == (int)ePRODUCT_TYPE.PREMIUM_GACHA) )
+		if (shopInfo != null && (shopInfo.m_productType == (int)ePRODUCT_TYPE.FREE_CARD_GACHA_ITEM ||
+			shopInfo.m_productType == (int)ePRODUCT_TYPE.PREMIUM_CARD_GACHA_ITEM) )
 		{
-			bool isDiamond = (shopInfo.m_productType == (int)ePRODUCT_TYPE.DIAMOND_GACHA);
+			bool isDiamond = (shopInfo.m_productType == (int)ePRODUCT_TYPE.FREE_CARD_GACHA_ITEM);
 			// Diamond gacha always restarts its cooldown. Premium gacha restarts it only once the
 			// daily free count is zero, so earlier free draws leave the timer untouched.
 			bool isSetRemainCool = (isDiamond || MonoSingletonWithCreateDontDestory<PremiumManager>.Instance.GetDailyFreeGachaCount() == 0);

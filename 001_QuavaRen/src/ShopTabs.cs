@@ -1,4 +1,5 @@
 using UnityEngine;
+using QuavaRen;
 using System;
 using System.Collections.Generic;
 

@@ -152,9 +152,9 @@ public class SkillButton : MonoBehaviour
 					// 전용: 4, 공용: 5
 					// 주무기와 보유무기가 타입이 일치하는지 판단.
 					bool bIsExclusiveSkill = _tPcRace.a_Weapon_Type.Equals(_ItemUnit.GetTableData.weapon_Type);
-					// A weapon whose type matches the race's a_Weapon_Type uses AutoProgress data.
-					// Any other weapon uses AutoProgressCommon.
-					SkillStateMode _enSkillMode = bIsExclusiveSkill ? SkillStateMode.AutoProgress : SkillStateMode.AutoProgressCommon;
+					// A weapon whose type matches the race's a_Weapon_Type uses ActiveA data.
+					// Any other weapon uses ActiveB.
+					SkillStateMode _enSkillMode = bIsExclusiveSkill ? SkillStateMode.ActiveA : SkillStateMode.ActiveB;
 					Table_SKILL_ACTIVE _tSkillData = MonoSingletonWithCreate<SkillStateManager>.Instance.GetSkillData(_enSkillMode, SkillIndex);
 
 					if (_tSkillData != null)

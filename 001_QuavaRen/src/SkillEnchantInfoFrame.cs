@@ -1,5 +1,6 @@
 using System;
 using Nettention.Proud;
+using QuavaRen;
 using UnityEngine;
 
 /// <summary>

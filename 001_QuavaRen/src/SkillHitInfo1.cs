@@ -20,8 +20,8 @@ public class SkillHitInfo1 : MonoBehaviour
     private SkillPack SkillPack = null;
 
 
-    private GameUnitType CastingUnitType = GameUnitType.Only;
-    private GameUnitType EnemyFlags = GameUnitType.Only;
+    private GameUnitType CastingUnitType = GameUnitType.None;
+    private GameUnitType EnemyFlags = GameUnitType.None;
 
     private GameObject SkillDirObj = null;
     private int SkillUniqNum = 0;

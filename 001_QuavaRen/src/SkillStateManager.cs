@@ -34,7 +34,7 @@ public class SkillStateManager : MonoSingletonWithCreate<SkillStateManager>
         return TableHelper.GetSkillDataList(groupIndex);
     }
 
-    public Table_SKILL_ACTIVE GetSkillData(SkillStateMode mode, int slotIndex, CHeroSkillInfo skillInfo)
+    public Table_SKILL_ACTIVE GetSkillData(SkillStateMode mode, int slotIndex, CHeroSkillInfo skillInfo = null)
     {
         int groupIndex = -1;
         if (skillInfo == null) // 정의테이블에서 얻는 경우
@@ -174,7 +174,7 @@ public class SkillStateManager : MonoSingletonWithCreate<SkillStateManager>
                     int grpIndex = GetSkillGroupIndex(mode, slotIdx);                
                     if (Singleton<VData>.Instance.Player.pClass == eREQUIREMENT_CLASS.SWORDMAN)
                     {
-                        var iter = TableManager.Get<Table_LV_SWORD_MAN>().GetEnumerator();
+                        var iter = TableManager.Get<Table_LV_SWORD_MAN>();
                         while (iter.MoveNext())
                         {
                             var pair = iter.Current;
@@ -197,7 +197,7 @@ public class SkillStateManager : MonoSingletonWithCreate<SkillStateManager>
                     }
                     else if (Singleton<VData>.Instance.Player.pClass == eREQUIREMENT_CLASS.MAGICIAN)
                     {
-                        var iter = TableManager.Get<Table_LV_MAGICIAN>().GetEnumerator();
+                        var iter = TableManager.Get<Table_LV_MAGICIAN>();
                         while (iter.MoveNext())
                         {
                             var pair = iter.Current;
@@ -220,7 +220,7 @@ public class SkillStateManager : MonoSingletonWithCreate<SkillStateManager>
                     }
                     else if (Singleton<VData>.Instance.Player.pClass == eREQUIREMENT_CLASS.THIEF)
                     {
-                        var iter = TableManager.Get<Table_LV_THIEF>().GetEnumerator();
+                        var iter = TableManager.Get<Table_LV_THIEF>();
                         while (iter.MoveNext())
                         {
                             var pair = iter.Current;

@@ -52,7 +52,7 @@ public class SoundGripper
         }
     }
 
-    public void SetPosition(Vector3 pos, bool local)
+    public void SetPosition(Vector3 pos, bool local = false)
     {
         if (TargetObject != null)
         {

@@ -10,6 +10,11 @@ public enum Spawn_State
     COMPLETE,
     //DEACTIVE의 경우 리젠 조건 체크를 훌터뛰고, 바로다음 스텝을 처리[해당부분 생각해보면,리젠 완료 조건을 중복체크하는부분이다;]
     DEACTIVE,
+    // SpawnManager: a box above DELAY still has monsters to clear, and boxes from UNLOADING up tick in FixedUpdate.
+    DELAY,
+    UNLOADING,
     READY,
     ACTIVE,
+    // A paused box ends SpawnManager's clear check at once.
+    PAUSE,
 };

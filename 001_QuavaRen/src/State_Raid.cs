@@ -252,7 +252,7 @@ public class RaidState_Running : DungeonState_Running
 	{
 		MonoSingletonWithCreate<DungeonManager>.Instance.PostInit();
 		MonoSingleton<GameUIManger>.Instance.Init();
-		MonoSingletonWithCreate<DungeonManager>.Instance.CreateAvatar();
+		MonoSingletonWithCreate<DungeonManager>.Instance.CreateAvatar(true);
 		var control	= MonoSingletonWithCreateDontDestory<ApplicationManager>.Instance.LocalInfo.GetGameControlType();
 		MonoSingleton<GameUIManger>.Instance.ControlModeChange( control );
 	}

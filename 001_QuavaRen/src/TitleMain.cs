@@ -8,7 +8,7 @@ using System.Collections;
 public class TitleMain : MonoSingleton<TitleMain>
 {
     [EnumFlagsField]
-    public InputLanguageType AllowInputLanguage = InputLanguageType._defalut;
+    public InputLanguageType AllowInputLanguage = InputLanguageType.Number | InputLanguageType.English;
     [Space(10)]
     public BoxCollider col_tts;
     public UISprite spr_tts;

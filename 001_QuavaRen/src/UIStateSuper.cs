@@ -31,6 +31,14 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 			Container = container;
 		}
 
+		/// <summary>
+		/// The pooled state of this type, not opened.
+		/// </summary>
+		public UISubState_Base Peek(Type type)
+		{
+			return GetState(type) as UISubState_Base;
+		}
+
 		public UISubState_Base Open(Type type, object[] nextParams)
 		{
 			UISubState_Base state = GetState(type) as UISubState_Base;
@@ -59,6 +67,11 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 	/// Set while a SetPopup of the same parent covers this popup.
 	/// </summary>
 	internal bool IsCoveredBySibling;
+
+	/// <summary>
+	/// The popup a SetPopup of the same parent opens over this one, set before this one's OnInactive.
+	/// </summary>
+	public UISubState_Base NextState { get; private set; }
 
 	private PopupMachine InPopupFSM;
 
@@ -217,11 +230,13 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 		{
 			RemoveClosablePopups(null);
 			List<UISubState_Base> rest = GetStack();
+			UISubState_Base next = PopupFSM.Peek(type);
 			for (int i = 0; i < rest.Count; ++i)
 			{
 				if (!rest[i].IsCoveredBySibling)
 				{
 					rest[i].IsCoveredBySibling = true;
+					rest[i].NextState = next;
 					rest[i].InactivateTree();
 				}
 			}
@@ -247,6 +262,7 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 				if (rest[i] != popup && !rest[i].IsCoveredBySibling)
 				{
 					rest[i].IsCoveredBySibling = true;
+					rest[i].NextState = popup;
 					rest[i].InactivateTree();
 				}
 			}

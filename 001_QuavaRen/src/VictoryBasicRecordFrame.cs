@@ -102,7 +102,7 @@ public class VictoryBasicRecordFrame : MonoBehaviour {
 
     private void RenewalTime() {
         // PlayTime is scaled by 0.01 and truncated to whole seconds, e.g. 12345 gives 123.
-        string playTime = UIUtility.GetTimeName((int)(VictroyInfo.PlayTime * 0.01f), TimeFlag.HOUR | TimeFlag.MIN | TimeFlag.SEC);
+        string playTime = UIUtility.GetTimeName((int)(VictroyInfo.PlayTime * 0.01f), TimeFlag.Hour | TimeFlag.Minute | TimeFlag.Second);
         RecordLabels[(int)RecodeType.Time].OnEnter(TableHelper.GetText(50001), playTime, false);
     }
 

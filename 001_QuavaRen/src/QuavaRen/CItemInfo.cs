@@ -9,6 +9,7 @@ namespace QuavaRen
         public int m_templateID;       // ITEM_INFO 템플릿
         public int m_count;            // 갯수
         public int m_cardSlotCount;    // 카드 소켓 수
+        public int m_cardGrade;        // card grade (VictoryTest)
         public int m_ability_0;        // 옵션 0 (OPTION 템플릿)
         public int m_ability_1;        // 옵션 1
         public int m_ability_2;        // 옵션 2
