@@ -2,10 +2,9 @@ using UnityEngine;
 using Pathfinding;
 
 
-public class PathFindManager : AIPath
+public partial class PathFindManager : AIPath
 {
     public CharUnit CharUnit { get; private set; }
-    public CharBase getCharBase { get; private set; }
 
     protected override void Awake() {
         base.Awake();
@@ -25,10 +24,6 @@ public class PathFindManager : AIPath
 
 	public void Init (CharUnit charUnit) {
         this.CharUnit = charUnit;
-    }
-
-	public void Init (CharBase charBase) {
-        this.getCharBase = charBase;
     }
 
     public void UpdatePathFind()
