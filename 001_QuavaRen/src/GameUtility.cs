@@ -218,9 +218,9 @@ public static class GameUtility
 
 	/// <summary>
 	/// Parents a newly instantiated object and keeps the prefab's local position, rotation and
-	/// scale. With isSetLayer the object and its children take the parent's layer.
+	/// scale. With bSetLayer the object and its children take the parent's layer.
 	/// </summary>
-	public static void SetInstancingObject(GameObject obj, Transform parent, bool isSetLayer = true)
+	public static void SetInstancingObject(GameObject obj, Transform parent, bool bSetLayer = true)
 	{
 		if (obj == null)
 			return;
@@ -235,7 +235,7 @@ public static class GameUtility
 		trans.localRotation = localRotation;
 		trans.localScale = localScale;
 
-		if (isSetLayer && parent != null)
+		if (bSetLayer && parent != null)
 			SetLayer(obj, parent.gameObject.layer);
 	}
 

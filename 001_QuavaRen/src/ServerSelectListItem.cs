@@ -42,26 +42,26 @@ public class ServerSelectListItem : MonoBehaviour
 	/// </summary>
 	private string GetStateName(int state)
 	{
-		return state switch
+		switch (state)
 		{
-			1 => TableHelper.GetText(5104), 
-			2 => TableHelper.GetText(5105), 
-			3 => TableHelper.GetText(5107), 
-			4 => TableHelper.GetText(5106), 
-			_ => TableHelper.GetText(5104), 
-		};
+			case 1: return TableHelper.GetText(5104); 
+			case 2: return TableHelper.GetText(5105); 
+			case 3: return TableHelper.GetText(5107); 
+			case 4: return TableHelper.GetText(5106); 
+			default: return TableHelper.GetText(5104); 
+		}
 	}
 
 	private Color32 GetStateColor(int state)
 	{
-		return state switch
+		switch (state)
 		{
-			1 => new Color32(252, 232, 126, byte.MaxValue), 
-			2 => new Color32(byte.MaxValue, 92, 88, byte.MaxValue), 
-			3 => new Color32(124, 124, 124, byte.MaxValue), 
-			4 => new Color32(126, 126, 126, byte.MaxValue), 
-			_ => new Color32(252, 232, 126, byte.MaxValue), 
-		};
+			case 1: return new Color32(252, 232, 126, byte.MaxValue); 
+			case 2: return new Color32(byte.MaxValue, 92, 88, byte.MaxValue); 
+			case 3: return new Color32(124, 124, 124, byte.MaxValue); 
+			case 4: return new Color32(126, 126, 126, byte.MaxValue); 
+			default: return new Color32(252, 232, 126, byte.MaxValue); 
+		}
 	}
 
 	public void OnItemClick()
