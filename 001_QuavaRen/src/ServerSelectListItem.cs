@@ -44,11 +44,11 @@ public class ServerSelectListItem : MonoBehaviour
 	{
 		switch (state)
 		{
-			case 1: return TableHelper.GetText(5104); 
-			case 2: return TableHelper.GetText(5105); 
-			case 3: return TableHelper.GetText(5107); 
-			case 4: return TableHelper.GetText(5106); 
-			default: return TableHelper.GetText(5104); 
+			case 1: return TableHelper.GetText(5104);
+			case 2: return TableHelper.GetText(5105);
+			case 3: return TableHelper.GetText(5107);
+			case 4: return TableHelper.GetText(5106);
+			default: return TableHelper.GetText(5104);
 		}
 	}
 
@@ -56,11 +56,11 @@ public class ServerSelectListItem : MonoBehaviour
 	{
 		switch (state)
 		{
-			case 1: return new Color32(252, 232, 126, byte.MaxValue); 
-			case 2: return new Color32(byte.MaxValue, 92, 88, byte.MaxValue); 
-			case 3: return new Color32(124, 124, 124, byte.MaxValue); 
-			case 4: return new Color32(126, 126, 126, byte.MaxValue); 
-			default: return new Color32(252, 232, 126, byte.MaxValue); 
+			case 1: return new Color32(252, 232, 126, byte.MaxValue);
+			case 2: return new Color32(byte.MaxValue, 92, 88, byte.MaxValue);
+			case 3: return new Color32(124, 124, 124, byte.MaxValue);
+			case 4: return new Color32(126, 126, 126, byte.MaxValue);
+			default: return new Color32(252, 232, 126, byte.MaxValue);
 		}
 	}
 
