@@ -20,10 +20,6 @@ public static class GameUtility
 		return collection == null || index < 0 || index >= collection.Count;
 	}
 
-<<<<<<< HEAD
-	/// <summary>
-	/// True when the index is outside 0 to count - 1.
-=======
 	public static bool OutOfRange(this ICollection collection, int index)
 	{
 		return OutOfRange(index, collection);
@@ -31,18 +27,13 @@ public static class GameUtility
 
 	/// <summary>
 	/// True when the index is outside 0 to count - 1; a count of items against a capacity gives full.
->>>>>>> p12
 	/// </summary>
 	public static bool OutOfRange(int index, int count)
 	{
 		return index < 0 || index >= count;
 	}
 
-<<<<<<< HEAD
-	public static bool IsNullOrEmpty(IEnumerable collection)
-=======
 	public static bool IsNullOrEmpty(this IEnumerable collection)
->>>>>>> p12
 	{
 		if (collection == null)
 			return true;
@@ -240,9 +231,9 @@ public static class GameUtility
 
 	/// <summary>
 	/// Parents a newly instantiated object and keeps the prefab's local position, rotation and
-	/// scale. With bSetLayer the object and its children take the parent's layer.
+	/// scale. With isSetLayer the object and its children take the parent's layer.
 	/// </summary>
-	public static void SetInstancingObject(GameObject obj, Transform parent, bool bSetLayer = true)
+	public static void SetInstancingObject(GameObject obj, Transform parent, bool isSetLayer = true)
 	{
 		if (obj == null)
 			return;
@@ -257,7 +248,7 @@ public static class GameUtility
 		trans.localRotation = localRotation;
 		trans.localScale = localScale;
 
-		if (bSetLayer && parent != null)
+		if (isSetLayer && parent != null)
 			SetLayer(obj, parent.gameObject.layer);
 	}
 
