@@ -33,9 +33,15 @@ public partial class ActorData
         }
     }
 
+    /// <summary>
+    /// The equipment needs the class row (its nude items), so an actor without a class yet (VData's
+    /// Player before the hero packet) gets it from setData.
+    /// </summary>
     partial void InitEquip()
     {
         skillMng = new SkillManager();
+        if (pcRaceIndex <= 0 || raceData == null)
+            return;
         equipMng = new EquipManager(this);
         cardMng = new CardManager(equipMng);
     }

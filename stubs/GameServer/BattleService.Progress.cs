@@ -7,6 +7,9 @@ using QuavaRen;
 
 namespace GameServer
 {
+	// the packet enum, not the game's mission screen state of the same name in the global namespace
+	using MissionState = QuavaRen.MissionState;
+
 	public partial class BattleService
 	{
 		/// <summary>

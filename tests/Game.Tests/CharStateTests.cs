@@ -14,6 +14,7 @@ public class CharStateTests
 
 		CharUnit monster = new GameObject("Monster").AddComponent<CharUnit>();
 		monster.UnitType = GameUnitType.Monster;
+		monster.SetStatus(new MonsterStatus());
 		CharUnit hero = new GameObject("Hero").AddComponent<CharUnit>();
 		hero.UnitType = GameUnitType.Player;
 		hero.SetPosition(new Vector3(10.0f, 0.0f, 0.0f));

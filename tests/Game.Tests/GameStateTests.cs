@@ -22,6 +22,12 @@ namespace Game.Tests
         [Fact]
         public void PatchComplete_moves_the_title_on_and_starts_loading_the_character_scene()
         {
+            // The title scene's TitleMain under its root (TitleUI_Running holds the root), switched off
+            // so that its own start chain stays out of this test.
+            TitleMain main = new GameObject("TitleMain").AddComponent<TitleMain>();
+            main.transform.SetParent(new GameObject("Title").transform);
+            main.enabled = false;
+
             // As TitleManager.Awake starts the title.
             MonoSingletonWithCreateDontDestory<GameStateManager>.Instance.SetNextState(typeof(TitleState_Ready));
             EngineLoop.RunFrames(2);

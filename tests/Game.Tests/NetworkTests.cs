@@ -152,6 +152,8 @@ namespace Game.Tests
                 BuildInfo buildInfo = ApplicationManager.Instance.BuildInfo;
                 buildInfo.ServerIP = "127.0.0.1";
                 buildInfo.ServerPort = server.Port;
+                // as TitleState_Ready does: the entry address VData keeps comes from the build settings
+                Singleton<VData>.Instance.SetEntryServer();
 
                 NetworkManager manager = NetworkManager.Instance;
                 Assert.True(manager.ConnectEntry());

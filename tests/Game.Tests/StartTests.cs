@@ -25,6 +25,8 @@ namespace Game.Tests
             Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_IP, "127.0.0.1");
             Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_PORT, GameServer.Server.EntryPort.ToString());
             Application.HostSetDataPaths(null, m_Persistent);
+            // a new run of the program: the local info it has in use is read again from the (fresh) folder
+            typeof(LocalAppInfo).GetField("CurLocalAppInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         }
 
         public void Dispose()
