@@ -1,3 +1,4 @@
+// Front web server stand-in: there is no web server here, so the config request comes back empty and the title goes on as it does for a null config.
 using System.Collections;
 using FrontWebServer.Table;
 

@@ -1,3 +1,4 @@
+// Sound stand-in: headless, nothing is played or heard.
 using UnityEngine;
 using System.Collections.Generic;
 
