@@ -14,7 +14,9 @@ PROJ = os.path.join(ROOT, "001_QuavaRen", "QuavaRen.csproj")
 PROPS = os.path.join(ROOT, "001_QuavaRen", "NotYetBuilt.props")
 ERR = re.compile(r"^(.*?)\((\d+),\d+\): error (CS\d+): (.*?)(?: \[.*\])?$")
 # files that stay out whatever the compiler says: path -> reason (the README names each)
-KEEP_OUT = {}
+KEEP_OUT = {
+    "src/CharacterManager.cs": "kept out: another version's character list over CharBase; nothing calls it, and its boss bar (BossInfo.Init) takes a MonsterUnit",
+}
 
 
 def reason(code, msg):

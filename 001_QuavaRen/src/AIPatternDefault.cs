@@ -194,7 +194,7 @@ public class AIPatternDefault : IAIPattern
             CharBase cb = elements[i] as CharBase;
             if(cb == null)
                 continue;
-            if (cb.getState <= CHA_STATE.CREATE)
+            if (cb.getState <= CHA_STATE.READY)
                 continue;
             if (cb.AllianceID == CastingChar.AllianceID)
                 continue;

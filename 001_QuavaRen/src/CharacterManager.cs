@@ -291,7 +291,7 @@ public class CharacterManager : IElementManager
             CharBase element = getAt(i) as CharBase;
             if (element != null)
             {
-                if (element.getState > CHA_STATE.CREATE)
+                if (element.getState > CHA_STATE.READY)
                 {
                     element.Update();
                 }

@@ -43,12 +43,9 @@ public partial class MonsterStatus
         set.target_Distance_Check_Value = ai.target_Distance_Check_Value;
         set.target_Distance_Less_Getskill = ai.target_Distance_Less_Getskill;
         set.target_Distance_Over_Getskill = ai.target_Distance_Over_Getskill;
-        if (ai.phase_Codename != null)
-        {
-            Table_PHASE_GROUP phase = TableManager.Get<Table_PHASE_GROUP>(ai.phase_Codename.index);
-            if (phase != null)
-                set.phase.Add(phase);
-        }
+        // The phases are nested in the AI row (Table_PHASE_GROUP is no table of its own).
+        if (ai.phase != null)
+            set.phase.AddRange(ai.phase);
         AISetInfo = set;
     }
 

@@ -22,6 +22,13 @@ namespace Game.Tests
         [Fact]
         public void PatchComplete_moves_the_title_on_and_starts_loading_the_character_scene()
         {
+            // The title scene's TitleMain, under its root (TitleUI_Running holds that root); kept
+            // disabled so its Start does not run the whole title.
+            GameObject titleRoot = new GameObject("Title");
+            GameObject titleMain = new GameObject("TitleMain");
+            titleMain.transform.parent = titleRoot.transform;
+            titleMain.AddComponent<TitleMain>().enabled = false;
+
             // As TitleManager.Awake starts the title.
             MonoSingletonWithCreateDontDestory<GameStateManager>.Instance.SetNextState(typeof(TitleState_Ready));
             EngineLoop.RunFrames(2);

@@ -152,6 +152,8 @@ namespace Game.Tests
                 BuildInfo buildInfo = ApplicationManager.Instance.BuildInfo;
                 buildInfo.ServerIP = "127.0.0.1";
                 buildInfo.ServerPort = server.Port;
+                // VData keeps the entry address it takes from the build settings.
+                Singleton<VData>.Instance.SetEntryServer();
 
                 NetworkManager manager = NetworkManager.Instance;
                 Assert.True(manager.ConnectEntry());
