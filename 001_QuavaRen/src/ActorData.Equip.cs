@@ -36,6 +36,10 @@ public partial class ActorData
     partial void InitEquip()
     {
         skillMng = new SkillManager();
+        // A blank actor has no class row yet, so no nude items to dress it in; SetEquipData
+        // makes the managers once the row is known.
+        if (raceData == null)
+            return;
         equipMng = new EquipManager(this);
         cardMng = new CardManager(equipMng);
     }

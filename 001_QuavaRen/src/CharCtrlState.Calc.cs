@@ -8,6 +8,8 @@ public partial class CharCtrlState
 	/// </summary>
 	partial void GetFinalMoveSpeed(ref float speed)
 	{
-		speed = CalculationHelper.final_moveSpeed(Owner) * 0.01f;
+		// A unit without a status has no abilities to move by.
+		if (Owner.Ability != null)
+			speed = CalculationHelper.final_moveSpeed(Owner) * 0.01f;
 	}
 }

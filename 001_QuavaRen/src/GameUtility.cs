@@ -20,10 +20,6 @@ public static class GameUtility
 		return collection == null || index < 0 || index >= collection.Count;
 	}
 
-<<<<<<< HEAD
-	/// <summary>
-	/// True when the index is outside 0 to count - 1.
-=======
 	public static bool OutOfRange(this ICollection collection, int index)
 	{
 		return OutOfRange(index, collection);
@@ -31,18 +27,13 @@ public static class GameUtility
 
 	/// <summary>
 	/// True when the index is outside 0 to count - 1; a count of items against a capacity gives full.
->>>>>>> p12
 	/// </summary>
 	public static bool OutOfRange(int index, int count)
 	{
 		return index < 0 || index >= count;
 	}
 
-<<<<<<< HEAD
-	public static bool IsNullOrEmpty(IEnumerable collection)
-=======
 	public static bool IsNullOrEmpty(this IEnumerable collection)
->>>>>>> p12
 	{
 		if (collection == null)
 			return true;

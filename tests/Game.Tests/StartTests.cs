@@ -19,7 +19,10 @@ namespace Game.Tests
 
         public StartTests()
         {
+            // Each test is a fresh process: a new world, a new VData, the local options read anew.
             EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            typeof(LocalAppInfo).GetField("CurLocalAppInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             GameServer.Server.ResetState();
             Assert.True(GameServer.Server.Start(0));
             Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_IP, "127.0.0.1");
@@ -124,7 +127,9 @@ namespace Game.Tests
             RunUntil(() => ServerName().Length > 0);
             string userID = ApplicationManager.Instance.LocalInfo.UserID;
 
+            // A second run starts a fresh process: a new world and a new VData.
             EngineLoop.ResetWorld();
+            VData.Instance.Clear();
             StartTitleScene();
             RunUntil(() => ServerName().Length > 0);
 
