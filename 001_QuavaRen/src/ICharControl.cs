@@ -19,7 +19,6 @@ public enum CHA_STATE : int         //캐릭터 각 스테이트.
     ATTACK,                         //공격상태.
     STUN,                           //스턴 상태(지금은 일정시간 공격안함)
     DEATH,                          //사망상태.
-    CREATE,
 }
 
 /// <summary>
