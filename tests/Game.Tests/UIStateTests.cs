@@ -3,37 +3,36 @@ using Xunit;
 
 public class UIStateTests
 {
-	// A screen set entered through UIStateManager, one of the game's popup states opened on it,
-	// events sent with UIStateManager.SendEventMessage lock and unlock the back key, which then
-	// closes the popup.
+	// The title's screen set entered through UIStateManager; UIManager opens the game's alert popup
+	// on it ("OpenAlertPopup"); while a locked effect plays the back key leaves it open, and the
+	// popup's "ClosePopupOk", sent with UIStateManager.SendEventMessage, closes it and runs its OK.
 	[Fact]
-	public void PopupOnScreenSetHearsEventsAndClosesByBackKey()
+	public void AlertPopupOnTitleClosesByItsOkEventAndRunsItsCallback()
 	{
 		EngineLoop.ResetWorld();
+		EngineLoop.BuildSceneFromView("Scenes/TitleScene/UI Root");
+		EngineLoop.BuildSceneFromView("Scenes/TitleScene/Title");
 
-		UIStateManager manager = UIStateManager.Instance;
-		manager.SetNextState(typeof(DungeonUI_Ready));
-		EngineLoop.RunFrame();
+		UIStateManager.Instance.SetNextState(typeof(TitleUI_Ready));
+		UIState_Base title = UIStateManager.Instance.GetCurState();
+		Assert.IsType<TitleUI_Running>(title);
 
-		UIState_Base screen = manager.GetCurState();
-		Assert.IsType<DungeonUI_Ready>(screen);
-
-		UISubState_Base popup = screen.AddPopup(typeof(NotificationPopupState));
-		EngineLoop.RunFrame();
-		Assert.Same(popup, screen.Popup);
-		Assert.True(popup.IsActive);
+		int okRuns = 0;
+		UIManager.getinstance.AlertPopupState("Server check", AlertPopupScript.BUTTONTYPE.OK, () => okRuns++, "Retry");
+		AlertPopupState alert = Assert.IsType<AlertPopupState>(title.Popup);
+		string screen = UIScreen.Describe();
+		Assert.Contains("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text  label \"Server check\"", screen);
+		Assert.Contains("AlertPopupPanel(Clone)/Btn_Center/Lb_Center  label \"Retry\"", screen);
 
 		UIStateManager.SendEventMessage("SetLockClosePopupSetting", true);
-		manager.OnBackKey();
-		Assert.Same(popup, screen.Popup);
-
+		UIStateManager.Instance.OnBackKey();
+		Assert.Same(alert, title.Popup);
 		UIStateManager.SendEventMessage("SetLockClosePopupSetting", false);
-		manager.OnBackKey();
-		Assert.Null(screen.Popup);
-		Assert.False(popup.IsActive);
 
-		manager.SetNextState(typeof(DungeonUI_ResultFalied));
-		Assert.IsType<DungeonUI_ResultFalied>(manager.GetCurState());
+		UIStateManager.SendEventMessage("ClosePopupOk", alert.AlertPopup);
+		Assert.Null(title.Popup);
+		Assert.False(alert.IsActive);
+		Assert.Equal(1, okRuns);
 		Assert.Empty(EngineLoop.Exceptions);
 	}
 }
