@@ -296,11 +296,11 @@ namespace GameServer
 				CUserMission mission;
 				if (!hero.Missions.TryGetValue(missionID, out mission))
 					return Proxy.RES_RewardMission(remote, r, heroIndex, MissionRewardResult.INVALID_MISSION, missionID, Rewards(hero, RewardRoute.Mission));
-				if (mission.m_missionState == MissionState.REWARDED)
+				if (mission.m_missionState == QuavaRen.MissionState.REWARDED)
 					return Proxy.RES_RewardMission(remote, r, heroIndex, MissionRewardResult.ALREADY_GET, missionID, Rewards(hero, RewardRoute.Mission));
-				if (mission.m_missionState != MissionState.DONE)
+				if (mission.m_missionState != QuavaRen.MissionState.DONE)
 					return Proxy.RES_RewardMission(remote, r, heroIndex, MissionRewardResult.MISSION_ING, missionID, Rewards(hero, RewardRoute.Mission));
-				mission.m_missionState = MissionState.REWARDED;
+				mission.m_missionState = QuavaRen.MissionState.REWARDED;
 				JObject row = State.Tables.Row("Table_MISSION", missionID);
 				CRewardList rewards = row == null ? Rewards(hero, RewardRoute.Mission)
 					: Give(hero, RewardRoute.Mission, Tables.EnumOf(row["reward_Type"], eREWARD_TYPE.NONE), Tables.CodeIndex(row["reward_Codename"]), State.Tables.GetInt("Table_MISSION", missionID, "reward_Count", 0));
@@ -445,7 +445,7 @@ namespace GameServer
 					mission.m_condition = Tables.EnumOf(pair.Value["conditon"], eCONDITON.NONE);
 					mission.m_condition_count = 0;
 					mission.m_condition_count_max = State.Tables.GetInt("Table_MISSION", index, "condition_Count", 1);
-					mission.m_missionState = MissionState.ING;
+					mission.m_missionState = QuavaRen.MissionState.ING;
 					hero.Missions[index] = mission;
 				}
 			CUserMissionList list = new CUserMissionList();
