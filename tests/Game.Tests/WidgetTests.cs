@@ -1,50 +1,59 @@
-using System.Collections.Generic;
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
 {
 	[Collection("Engine")]
-	public class WidgetTests
+	public class WidgetTests : IDisposable
 	{
-		/// <summary>
-		/// The game's town screen set, noting each event its OnEvent handles.
-		/// </summary>
-		public class TownScreen : TownUI_Base
-		{
-			public static readonly List<string> Handled = new List<string>();
+		readonly string m_Persistent = Path.Combine(Path.GetTempPath(), "QuavaRenWidgetTests", Guid.NewGuid().ToString("N"));
 
-			public override void OnEvent(EventMessage msg)
-			{
-				base.OnEvent(msg);
-				Handled.Add(msg.Msg);
-			}
+		public WidgetTests()
+		{
+			EngineLoop.ResetWorld();
+			Application.HostSetDataPaths(null, m_Persistent);
 		}
 
+		public void Dispose()
+		{
+			EngineLoop.ResetWorld();
+			Application.HostSetDataPaths(null, null);
+			Directory.Delete(m_Persistent, true);
+		}
+
+		/// <summary>
+		/// The options screen (GameOptionState) opened on the town's screen set, under the scene's UI
+		/// root: a click on the music line's "off" VButton of its view reaches the screen's OnEvent,
+		/// which turns the music off, shows it checked and saves the setting.
+		/// </summary>
 		[Fact]
 		public void VButtonClickReachesTheScreenStateThatOwnsIt()
 		{
-			EngineLoop.ResetWorld();
-			TownScreen.Handled.Clear();
-			UIStateManager.Instance.SetNextState(typeof(TownScreen));
-
-			// The screen's button as its view holds it: a sprite with a collider and the game's VButton.
-			GameObject go = new GameObject("ButtonReturn");
-			go.AddComponent<UISprite>();
-			go.AddComponent<BoxCollider>();
-			VButton button = go.AddComponent<VButton>();
-			button.btnSoundIdx = -1;
-			button.SetEventMessage("OnClickReturn");
+			EngineLoop.BuildSceneFromView("Scenes/TitleScene/UI Root");
+			UIStateManager.Instance.SetNextState(typeof(TownUI_Base));
+			EngineLoop.RunFrame();
+			UISubState_Base option = UIStateManager.Instance.GetCurState().AddPopup(typeof(GameOptionState));
 			EngineLoop.RunFrames(2);
+			Assert.IsType<GameOptionState>(option);
+			Assert.True(ApplicationManager.Instance.LocalInfo.IsBGM);
 
-			Assert.True(UICamera.Click(go));
+			GameObject bgm = UICamera.Find("UI Root/Panel_NGUI2/GameOptionPopupPanel(Clone)/OptionFrame/BGM");
+			Assert.True(bgm.transform.Find("Btn_On/Spr_Check").GetComponent<UISprite>().enabled);
+			Assert.True(UICamera.Click(bgm.transform.Find("Btn_Off").gameObject));
 			EngineLoop.RunFrames(1);
-			Assert.Equal(new[] { "OnClickReturn" }, TownScreen.Handled.ToArray());
+
+			Assert.False(ApplicationManager.Instance.LocalInfo.IsBGM);
+			Assert.False(bgm.transform.Find("Btn_On/Spr_Check").GetComponent<UISprite>().enabled);
+			Assert.True(bgm.transform.Find("Btn_Off/Spr_Check").GetComponent<UISprite>().enabled);
+			Assert.Contains("\"IsBGM\": false", File.ReadAllText(Path.Combine(m_Persistent, "LocalAppInfo.json")));
 
 			// A disabled button takes no click.
-			button.isEnabled = false;
-			Assert.False(UICamera.Click(go));
-			Assert.Single(TownScreen.Handled);
+			VButton on = bgm.transform.Find("Btn_On").GetComponent<VButton>();
+			on.isEnabled = false;
+			Assert.False(UICamera.Click(on.gameObject));
+			Assert.False(ApplicationManager.Instance.LocalInfo.IsBGM);
 			Assert.Empty(EngineLoop.Exceptions);
 		}
 	}
