@@ -18,6 +18,7 @@ public class Table_ANI_DATA : TableData
 	public bool stun_Resit;
 	public bool pull_Resit;
 	public List<Table_FX_LIST> fx;
+	public List<Table_SKILL_FX_LIST> skill;
 	public List<Table_SOUND_LIST> sound;
 	public List<Table_BUBBLE_LIST> bubble;
 }
