@@ -28,6 +28,8 @@ namespace Game.Tests
             TableManager.Instance.Init(true);
             RunUntil(() => TableManager.Instance.LoadingRatio >= 1f);
             Singleton<VData>.Instance.Init();
+            // The title step keeps the entry address; the other services are added as the moves name them.
+            Singleton<VData>.Instance.SetEntryServer();
 
             lock (GameServer.Server.Sync)
             {
@@ -52,7 +54,7 @@ namespace Game.Tests
             Stopwatch clock = Stopwatch.StartNew();
             while (!done())
             {
-                Assert.True(clock.ElapsedMilliseconds < 20000, "timed out");
+                Assert.True(clock.ElapsedMilliseconds < 20000, "timed out " + string.Join(",", GameServer.Server.Battle.Received) + " / " + string.Join(",", GameServer.Server.Collect.Received) + " / " + GameStateManager.Instance.GetCurrentState());
                 Assert.Empty(EngineLoop.Exceptions);
                 EngineLoop.RunFrame();
                 Thread.Sleep(1);
@@ -92,6 +94,41 @@ namespace Game.Tests
             RunUntil(() => VData.Instance.ChallengeTower.FreeChallengeCount > 0);
             Assert.Equal(TableManager.Get<Table_DATA_CONFIG>(100).tower_Of_Challenge_Free, VData.Instance.ChallengeTower.FreeChallengeCount);
             Assert.Equal(2, VData.Instance.ChallengeTower.UserChallengeList.Find(c => c.m_templateID == 1).m_stage);
+        }
+
+        // A UI state with no screen of its own, to hold the challenge menu as the town's does.
+        public class HostUI : UIState_Base
+        {
+        }
+
+        // The UI root and the challenge menu (ChallengeModeSelectState) opened on a plain UI
+        // state, as the town's challenge button opens it.
+        static UISubState_Base OpenChallengeMenu()
+        {
+            EngineLoop.BuildSceneFromView("Scenes/TitleScene/UI Root");
+            UIStateManager.Instance.SetNextState(typeof(HostUI));
+            return UIStateManager.Instance.GetCurState().SetPopup(typeof(ChallengeModeSelectState));
+        }
+
+        /// <summary>
+        /// E6: the challenge menu's collection button asks REQ_CDungeonEntrance; the answer keeps
+        /// the channel's room and moves the hero to the CDungeon service (REQ_Move_Server), the
+        /// Collect link joins and checks its credential, and the hero info starts CollectState_Ready.
+        /// </summary>
+        [Fact]
+        public void Collection_dungeon_entrance_moves_to_the_collect_server()
+        {
+            NetworkManager manager = JoinBattle();
+            OpenChallengeMenu();
+
+            UIStateManager.SendEventMessage("OnClickCollect");
+            RunUntil(() => GameStateManager.Instance.GetCurrentState() is CollectState_Ready);
+            lock (GameServer.Server.Sync)
+                Assert.Equal(m_Hero.PendingCollectRoom, VData.Instance.Collect.RoomID);
+            Assert.NotEqual(0, VData.Instance.Collect.RoomID);
+            Assert.True(manager.Collect.IsConnect());
+            Assert.Equal(1, Count(GameServer.Server.Collect, "REQ_CredentialCheck"));
+            Assert.Equal(1, Count(GameServer.Server.Collect, "REQ_HeroInfo"));
         }
     }
 }
