@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using GameServer;
 using Nettention.Proud;
 using QuavaRen;
 using UnityEngine;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Game.Tests
@@ -27,6 +29,17 @@ namespace Game.Tests
             Assert.True(GameServer.Server.Start(0));
             TableManager.Instance.Init(true);
             RunUntil(() => TableManager.Instance.LoadingRatio >= 1f);
+            // The hero's class row names its bare armour (shipped without); the plainest items for it.
+            Dictionary<int, TableData> items = new Dictionary<int, TableData>();
+            for (int i = 1; i <= 5; i++)
+                items[i] = new Table_ITEM_INFO { index = i };
+            TableManager.Instance.TablesDatas[typeof(Table_ITEM_INFO)] = items;
+            Table_PC_RACE race = TableManager.Get<Table_PC_RACE>(1);
+            race.nude_Pc_Armor_Head_Item = new Table_Code { table = "Table_ITEM_INFO", index = 1 };
+            race.nude_Pc_Armor_Upper_Item = new Table_Code { table = "Table_ITEM_INFO", index = 2 };
+            race.nude_Pc_Armor_Pants_Item = new Table_Code { table = "Table_ITEM_INFO", index = 3 };
+            race.nude_Pc_Armor_Glove_Item = new Table_Code { table = "Table_ITEM_INFO", index = 4 };
+            race.nude_Pc_Armor_Boots_Item = new Table_Code { table = "Table_ITEM_INFO", index = 5 };
             Singleton<VData>.Instance.Init();
             // The title step keeps the entry address; the other services are added as the moves name them.
             Singleton<VData>.Instance.SetEntryServer();
@@ -54,7 +67,7 @@ namespace Game.Tests
             Stopwatch clock = Stopwatch.StartNew();
             while (!done())
             {
-                Assert.True(clock.ElapsedMilliseconds < 20000, "timed out " + string.Join(",", GameServer.Server.Battle.Received) + " / " + string.Join(",", GameServer.Server.Collect.Received) + " / " + GameStateManager.Instance.GetCurrentState());
+                Assert.True(clock.ElapsedMilliseconds < 20000, "timed out " + string.Join(",", GameServer.Server.Battle.Received) + " / " + string.Join(",", GameServer.Server.Collect.Received) + " / " + string.Join(",", GameServer.Server.Raid.Received) + " / " + GameStateManager.Instance.GetCurrentState());
                 Assert.Empty(EngineLoop.Exceptions);
                 EngineLoop.RunFrame();
                 Thread.Sleep(1);
@@ -97,17 +110,34 @@ namespace Game.Tests
         }
 
         // A UI state with no screen of its own, to hold the challenge menu as the town's does.
+        // It also keeps the names of the UI events the handlers send.
         public class HostUI : UIState_Base
         {
+            public readonly List<KeyValuePair<string, object[]>> Events = new List<KeyValuePair<string, object[]>>();
+
+            public override void OnEvent(EventMessage msg)
+            {
+                base.OnEvent(msg);
+                EventMessageEx ex = msg as EventMessageEx;
+                Events.Add(new KeyValuePair<string, object[]>(msg.Msg, ex == null ? null : ex.InParams));
+            }
+
+            public object[] Last(string name)
+            {
+                int i = Events.FindLastIndex(e => e.Key == name);
+                return i < 0 ? null : Events[i].Value;
+            }
         }
 
         // The UI root and the challenge menu (ChallengeModeSelectState) opened on a plain UI
         // state, as the town's challenge button opens it.
-        static UISubState_Base OpenChallengeMenu()
+        static HostUI OpenChallengeMenu()
         {
             EngineLoop.BuildSceneFromView("Scenes/TitleScene/UI Root");
             UIStateManager.Instance.SetNextState(typeof(HostUI));
-            return UIStateManager.Instance.GetCurState().SetPopup(typeof(ChallengeModeSelectState));
+            HostUI host = (HostUI)UIStateManager.Instance.GetCurState();
+            host.SetPopup(typeof(ChallengeModeSelectState));
+            return host;
         }
 
         /// <summary>
@@ -129,6 +159,45 @@ namespace Game.Tests
             Assert.True(manager.Collect.IsConnect());
             Assert.Equal(1, Count(GameServer.Server.Collect, "REQ_CredentialCheck"));
             Assert.Equal(1, Count(GameServer.Server.Collect, "REQ_HeroInfo"));
+        }
+
+        /// <summary>
+        /// E2: the raid's room list shows another hero's open room; entering it (REQ_RaidSelectRoomEnter)
+        /// keeps the room and moves to the Raid service, whose link checks the credential, loads the
+        /// hero and enters the room (VData.Raid); the hero's ready comes back as its NOTI_RaidReady.
+        /// </summary>
+        [Fact]
+        public void Raid_room_from_the_list_is_entered_on_the_raid_server_and_readied()
+        {
+            RaidRoom room;
+            lock (GameServer.Server.Sync)
+            {
+                ServerState state = GameServer.Server.State;
+                state.Tables.Set("Table_RAID", JObject.Parse("{\"1\":{\"index\":1}}"));
+                Hero owner = state.CreateHero(state.CreateAccount("owner", "pw", "device2"), "owner", 1, 1);
+                room = state.NewRaidRoom(1, "open", false, owner.Index);
+                room.Slots[0] = owner.Index;
+            }
+            NetworkManager manager = JoinBattle();
+            HostUI host = OpenChallengeMenu();
+
+            manager.Battle.Proxy.REQ_RaidRoomList(HostID.HostID_Server, RmiContext.ReliableSend, 1, 0, 10);
+            RunUntil(() => host.Last("RES_RaidRoomList") != null);
+            CRoomSummInfo summ = Assert.Single((List<CRoomSummInfo>)host.Last("RES_RaidRoomList")[0]);
+            Assert.Equal("open", summ.m_title);
+
+            manager.Battle.Proxy.REQ_RaidSelectRoomEnter(HostID.HostID_Server, RmiContext.ReliableSend, summ.m_room_id, 0, 0);
+            RunUntil(() => VData.Instance.Raid.RoomInfo != null);
+            Assert.True(manager.Raid.IsConnect());
+            Assert.Equal(room.ID, VData.Instance.Raid.SvrRaidID);
+            Assert.Equal(room.ID, VData.Instance.Raid.RoomInfo.m_room_id);
+            Assert.Equal(2, VData.Instance.Raid.Roomheroes.FindAll(h => h.m_index != 0).Count);
+            Assert.Equal(1, Count(GameServer.Server.Raid, "REQ_CredentialCheck"));
+
+            manager.Raid.Proxy.REQ_RaidReady(HostID.HostID_Server, RmiContext.ReliableSend);
+            RunUntil(() => host.Last("NOTI_RaidReady") != null);
+            Assert.Equal(m_Hero.Index, (long)host.Last("NOTI_RaidReady")[0]);
+            Assert.NotNull(host.Last("RES_RaidReady"));
         }
     }
 }
