@@ -67,7 +67,7 @@ namespace Game.Tests
             Stopwatch clock = Stopwatch.StartNew();
             while (!done())
             {
-                Assert.True(clock.ElapsedMilliseconds < 20000, "timed out " + string.Join(",", GameServer.Server.Battle.Received) + " / " + string.Join(",", GameServer.Server.Collect.Received) + " / " + string.Join(",", GameServer.Server.Raid.Received) + " / " + GameStateManager.Instance.GetCurrentState());
+                Assert.True(clock.ElapsedMilliseconds < 20000, "timed out " + string.Join(",", GameServer.Server.Battle.Received) + " / " + string.Join(",", GameServer.Server.Collect.Received) + " / " + string.Join(",", GameServer.Server.Raid.Received) + " / " + string.Join(",", GameServer.Server.PvP.Received) + " / " + GameStateManager.Instance.GetCurrentState());
                 Assert.Empty(EngineLoop.Exceptions);
                 EngineLoop.RunFrame();
                 Thread.Sleep(1);
@@ -198,6 +198,39 @@ namespace Game.Tests
             RunUntil(() => host.Last("NOTI_RaidReady") != null);
             Assert.Equal(m_Hero.Index, (long)host.Last("NOTI_RaidReady")[0]);
             Assert.NotNull(host.Last("RES_RaidReady"));
+        }
+
+        /// <summary>
+        /// E3: a friendly 1:1 match (REQ_PvP1_Matching); the server's stand-in opponent comes after
+        /// its wait and Battle_PvP1_MatchingResult keeps the room, faction and opponent in VData.PvP.
+        /// The lobby's steps (PvPLobbyState, whose view is not shipped) are taken as it takes them:
+        /// the PvP address kept and REQ_Move_Server(PvP), then on Battle_Move_Server's
+        /// "RES_Move_Server_PvP" the PvP link joined; its credential check and hero info answer, and
+        /// the room entry PvPState_Ready sends fills both sides.
+        /// </summary>
+        [Fact]
+        public void Friendly_match_moves_to_the_pvp_server_and_enters_the_room()
+        {
+            NetworkManager manager = JoinBattle();
+            HostUI host = OpenChallengeMenu();
+
+            manager.Battle.Proxy.REQ_PvP1_Matching(HostID.HostID_Server, RmiContext.ReliableSend, (int)PvpPlayType.FRIENDLY);
+            RunUntil(() => host.Last("RES_PvP1_MatchingResult") != null);
+            object[] match = host.Last("RES_PvP1_MatchingResult");
+            Assert.Equal(PvP1_MatchingResult.SUCCESS, (PvP1_MatchingResult)match[0]);
+            Assert.NotEqual(0, VData.Instance.PvP.RoomWarID);
+            Assert.Equal(m_Hero.TemplateID, VData.Instance.PvP.LoadingEnemyData.m_hero_info.m_templateID);
+
+            NamedAddrPort pvp = (NamedAddrPort)match[2];
+            VData.Instance.ServerData.SetAt(eServerType.PvP, pvp.addr, pvp.port);
+            manager.Battle.Proxy.REQ_Move_Server(HostID.HostID_Server, RmiContext.ReliableSend, VData.Instance.Player.accountIndex, ServerMode.ServerMode_PvP);
+            RunUntil(() => host.Last("RES_Move_Server_PvP") != null);
+            manager.ConnectPvP();
+            RunUntil(() => host.Last("RES_PvP_HeroInfo") != null);
+            Assert.Equal(1, Count(GameServer.Server.PvP, "REQ_PvP_CredentialCheck"));
+
+            manager.PvP.Proxy.REQ_PvP_EnterRoom(HostID.HostID_Server, RmiContext.ReliableSend, VData.Instance.PvP.RoomWarID);
+            RunUntil(() => VData.Instance.PvP.ContainAlly(m_Hero.Index) && VData.Instance.PvP.EnemyHeroes != null && Array.Exists(VData.Instance.PvP.EnemyHeroes, h => h != null && h.m_index != 0));
         }
     }
 }
