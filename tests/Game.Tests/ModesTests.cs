@@ -143,11 +143,18 @@ namespace Game.Tests
         /// <summary>
         /// E6: the challenge menu's collection button asks REQ_CDungeonEntrance; the answer keeps
         /// the channel's room and moves the hero to the CDungeon service (REQ_Move_Server), the
-        /// Collect link joins and checks its credential, and the hero info starts CollectState_Ready.
+        /// Collect link joins and checks its credential, the hero info starts CollectState_Ready, which
+        /// enters the channel's room (REQ_EnterRoom; the dungeon's own view is not shipped, so the
+        /// test stops there).
         /// </summary>
         [Fact]
         public void Collection_dungeon_entrance_moves_to_the_collect_server()
         {
+            // The collection dungeon's map row (shipped empty), the one CollectDungeonData keeps.
+            Dictionary<int, TableData> maps = new Dictionary<int, TableData>();
+            maps[1] = new Table_COLLECTION_DUNGEON { index = 1, map_Filename = "Collect", collection_Dungeon_Bg_Sound = new Table_Code() };
+            TableManager.Instance.TablesDatas[typeof(Table_COLLECTION_DUNGEON)] = maps;
+            VData.Instance.Collect.Init();
             NetworkManager manager = JoinBattle();
             OpenChallengeMenu();
 
@@ -159,6 +166,7 @@ namespace Game.Tests
             Assert.True(manager.Collect.IsConnect());
             Assert.Equal(1, Count(GameServer.Server.Collect, "REQ_CredentialCheck"));
             Assert.Equal(1, Count(GameServer.Server.Collect, "REQ_HeroInfo"));
+            RunUntil(() => Count(GameServer.Server.Collect, "REQ_EnterRoom") == 1);
         }
 
         /// <summary>
