@@ -240,5 +240,24 @@ namespace Game.Tests
             manager.PvP.Proxy.REQ_PvP_EnterRoom(HostID.HostID_Server, RmiContext.ReliableSend, VData.Instance.PvP.RoomWarID);
             RunUntil(() => VData.Instance.PvP.ContainAlly(m_Hero.Index) && VData.Instance.PvP.EnemyHeroes != null && Array.Exists(VData.Instance.PvP.EnemyHeroes, h => h != null && h.m_index != 0));
         }
+
+        /// <summary>
+        /// E2: a room made from the town (REQ_RaidMakeRoom) is entered on the Raid service through
+        /// Battle_RaidMakeRoom's move, with its title and secrecy in VData.Raid.
+        /// </summary>
+        [Fact]
+        public void Raid_room_made_in_town_is_entered_on_the_raid_server()
+        {
+            lock (GameServer.Server.Sync)
+                GameServer.Server.State.Tables.Set("Table_RAID", JObject.Parse("{\"1\":{\"index\":1}}"));
+            NetworkManager manager = JoinBattle();
+
+            manager.Battle.Proxy.REQ_RaidMakeRoom(HostID.HostID_Server, RmiContext.ReliableSend, 1, "mine", true);
+            RunUntil(() => VData.Instance.Raid.RoomInfo != null);
+            Assert.True(manager.Raid.IsConnect());
+            Assert.Equal("mine", VData.Instance.Raid.RoomInfo.m_roomtitle);
+            Assert.True(VData.Instance.Raid.RoomInfo.m_bSecret);
+            Assert.Equal(VData.Instance.Raid.SvrRaidID, VData.Instance.Raid.RoomInfo.m_room_id);
+        }
     }
 }
