@@ -214,7 +214,7 @@ namespace Game.Tests
         /// The lobby's steps (PvPLobbyState, whose view is not shipped) are taken as it takes them:
         /// the PvP address kept and REQ_Move_Server(PvP), then on Battle_Move_Server's
         /// "RES_Move_Server_PvP" the PvP link joined; its credential check and hero info answer, and
-        /// the room entry PvPState_Ready sends fills both sides.
+        /// the room entry PvPState_Ready sends fills both sides; the end of loading starts the match.
         /// </summary>
         [Fact]
         public void Friendly_match_moves_to_the_pvp_server_and_enters_the_room()
@@ -239,6 +239,11 @@ namespace Game.Tests
 
             manager.PvP.Proxy.REQ_PvP_EnterRoom(HostID.HostID_Server, RmiContext.ReliableSend, VData.Instance.PvP.RoomWarID);
             RunUntil(() => VData.Instance.PvP.ContainAlly(m_Hero.Index) && VData.Instance.PvP.EnemyHeroes != null && Array.Exists(VData.Instance.PvP.EnemyHeroes, h => h != null && h.m_index != 0));
+
+            // The end of loading PvPState_Running sends: the match clock starts (PvP_NOTI_StartSync).
+            manager.PvP.Proxy.REQ_PvP_EndLoading(HostID.HostID_Server, RmiContext.ReliableSend);
+            RunUntil(() => host.Last("NOTI_PvPStartSync") != null);
+            Assert.Equal(0, (int)host.Last("NOTI_PvPStartSync")[0]);
         }
 
         /// <summary>
