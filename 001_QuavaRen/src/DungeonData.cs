@@ -105,14 +105,15 @@ public class DungeonData
 	}
 
 	/// <summary>
-	/// The result of this run for REQ_ResultSingleChapter. CSendResultChapter carries the chapter
-	/// and the gold picked up; the gold is counted by the dungeon UI (GameUIManger.GetGold), which
-	/// does not build yet, so it is reported as 0 for now.
+	/// The result of this run for REQ_ResultSingleChapter: the chapter and, on a clear, the gold
+	/// picked up (GameUIManger's count).
 	/// </summary>
 	public CSendResultChapter GetResult(bool isClear)
 	{
 		CSendResultChapter result = new CSendResultChapter();
 		result.m_chapterID = chapterIdx;
+		if (isClear && MonoSingleton<GameUIManger>.IsValid())
+			result.m_play_Gold = MonoSingleton<GameUIManger>.Instance.GetGold();
 		return result;
 	}
 }

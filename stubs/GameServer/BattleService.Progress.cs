@@ -220,6 +220,7 @@ namespace GameServer
 				hero.PlayingChapter = nChapterIndex;
 				hero.ChapterToken = State.NewPassword();
 				info.m_bEnter = 1;
+				info.m_myHeroInfo = Convert.ToMyHeroInfo(hero, ShortGuild(hero));
 				info.m_fullHeroInfo = BattleInfo(hero);
 				return Proxy.RES_EnterSingleChapter(remote, r, heroIndex, EnterChapterResult.OK, info, hero.ChapterToken);
 			};

@@ -73,7 +73,17 @@ namespace GameServer
 
 		public static CMyBattleHeroInfo ToMyBattleHeroInfo(Hero hero, CShortGuildInfo guild)
 		{
-			CMyBattleHeroInfo info = new CMyBattleHeroInfo();
+			return ToMyBattleHeroInfo(hero, guild, new CMyBattleHeroInfo());
+		}
+
+		// the same as the chapter entry's CMyHeroInfo
+		public static CMyHeroInfo ToMyHeroInfo(Hero hero, CShortGuildInfo guild)
+		{
+			return (CMyHeroInfo)ToMyBattleHeroInfo(hero, guild, new CMyHeroInfo());
+		}
+
+		static CMyBattleHeroInfo ToMyBattleHeroInfo(Hero hero, CShortGuildInfo guild, CMyBattleHeroInfo info)
+		{
 			info.m_index = hero.Index;
 			info.m_accountIndex = hero.AccountIndex;
 			info.m_name = hero.Name;
