@@ -82,7 +82,8 @@ public class ActorManager
     }
 
     /// <summary>
-    /// A starting hero of the class (its race row, start level, first face), for previews.
+    /// A starting hero of the class (its race row, start level, first face), for previews; its
+    /// index is minus the class, so each class's preview unit has its own id and sends no select.
     /// </summary>
     public static ActorData GetDefaultActor(eREQUIREMENT_CLASS pClass)
     {
@@ -90,6 +91,7 @@ public class ActorManager
         if (race == null)
             return null;
         P_UserData user = new P_UserData();
+        user.m_index = -(int)pClass;
         user.m_templateID = race.index;
         user.m_level = Mathf.Max(1, race.start_Level);
         user.m_face = 1;

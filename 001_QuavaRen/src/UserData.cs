@@ -65,12 +65,12 @@ public class UserData
     }
 
     /// <summary>
-    /// The owned hero of the class, or null.
+    /// The owned hero of the class, or the class's default hero (a preview, not owned) when none.
     /// </summary>
     public ActorData getHasHero(eREQUIREMENT_CLASS pClass)
     {
         ActorData actor;
-        return HasHeroes.TryGetValue(pClass, out actor) ? actor : null;
+        return HasHeroes.TryGetValue(pClass, out actor) ? actor : ActorManager.GetDefaultActor(pClass);
     }
 
     public bool IsHasHero(eREQUIREMENT_CLASS pClass)
