@@ -1,0 +1,197 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The scenario dungeon jobs (start-and-jobs §1.3 step 11; D3, D5) on the stand-ins: a hero
+    /// the server stand-in knows, in town on the Battle link as Battle_HeroInfo leaves him, enters
+    /// chapter 100101 of episode 1001 from its chapter panel, plays it in the DungeonScene built from
+    /// its views as example/ builds a scene, and reports the result.
+    /// </summary>
+    [Collection("Engine")]
+    public class DungeonTests : IDisposable
+    {
+        const int Episode = 1001;
+        const int Chapter = 100101;
+
+        readonly string m_Persistent = Path.Combine(Path.GetTempPath(), "QuavaRenDungeonTests", Guid.NewGuid().ToString("N"));
+        GameServer.Hero m_Hero;
+
+        public DungeonTests()
+        {
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            typeof(LocalAppInfo).GetField("CurLocalAppInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            GameServer.Server.ResetState();
+            Assert.True(GameServer.Server.Start(0));
+            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_IP, "127.0.0.1");
+            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_PORT, GameServer.Server.EntryPort.ToString());
+            Application.HostSetDataPaths(null, m_Persistent);
+            SceneManager.sceneLoaded += BuildScene;
+            EngineLoop.LogWriter = new StreamWriter("/tmp/dungeon/log.txt") { AutoFlush = true }; // DEBUG
+            Resources.HostRootFolder = "/work/wt/dungeon/001_QuavaRen/Resources"; // DEBUG
+        }
+
+        public void Dispose()
+        {
+            SceneManager.sceneLoaded -= BuildScene;
+            EngineLoop.ResetWorld();
+            GameServer.Server.Stop();
+            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_PORT, null);
+            Application.HostSetDataPaths(null, null);
+            if (Directory.Exists(m_Persistent))
+                Directory.Delete(m_Persistent, true);
+        }
+
+        // the scene's objects from its views, as example/ builds them on sceneLoaded
+        static void BuildScene(Scene scene, LoadSceneMode mode)
+        {
+            string folder = Path.Combine(Resources.HostRootFolder, "Scenes", scene.name);
+            if (!Directory.Exists(folder))
+                return;
+            string[] views = Directory.GetFiles(folder, "*.prefab.json");
+            Array.Sort(views, StringComparer.Ordinal);
+            foreach (string file in views)
+            {
+                GameObject go = EngineLoop.BuildSceneFromView("Scenes/" + scene.name + "/" + Path.GetFileName(file).Replace(".prefab.json", ""));
+                if (go != null && go.name == "Main Camera")
+                    Camera.MarkMain(go.GetComponent<Camera>());
+            }
+        }
+
+        static void RunUntil(Func<bool> done)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(clock.ElapsedMilliseconds < 20000, "timed out");
+                Assert.Empty(EngineLoop.Exceptions);
+                EngineLoop.RunFrame();
+                System.Threading.Thread.Sleep(1);
+            }
+            Assert.Empty(EngineLoop.Exceptions);
+        }
+
+        static T Server<T>(Func<T> read)
+        {
+            lock (GameServer.Server.Sync)
+                return read();
+        }
+
+        /// <summary>
+        /// The hero in town: the UI root the title scene leaves, the tables and VData the title
+        /// loads, an account and hero on the server with a credential from its authentication, and
+        /// the Battle link joined as Lobby_Move_Server joins it (credential check, hero info, room).
+        /// </summary>
+        void JoinTown()
+        {
+            EngineLoop.BuildSceneFromView("Scenes/TitleScene/UI Root");
+            TableManager.Instance.Init(true);
+            RunUntil(() => TableManager.Instance.LoadingRatio >= 1f);
+            VData.Instance.Init();
+            GameServer.Account account;
+            lock (GameServer.Server.Sync)
+            {
+                GameServer.ServerState state = GameServer.Server.State;
+                account = state.CreateAccount("dungeon", "pw", "device");
+                account.Credential = state.NewCredential();
+                m_Hero = state.CreateHero(account, "Hero", 1, 0);
+                account.SelectedHero = m_Hero.Index;
+            }
+            VData.Instance.UserData.setAccountAuth(account.Index, account.Credential);
+            NetworkManager.Instance.ConnectBattle(GameServer.Server.Address, GameServer.Server.BattlePort);
+            RunUntil(() => VData.Instance.UserData.roomInfo != null && VData.Instance.Player.index == m_Hero.Index);
+            // Battle_HeroInfo takes each inventory list's length as its slot count (one entry a
+            // slot, blanks included); the server stand-in lists only the filled slots, so the
+            // slot counts are set as a full list would set them.
+            foreach (eINVENTORY inventory in new[] { eINVENTORY.INVEN_ITEM, eINVENTORY.INVEN_CARD })
+                VData.Instance.AvatarInvenMng.SetInvenCount(inventory, GameServer.Server.State.InventoryMax, VData.Instance.AvatarInvenMng.GetInvenMaxCount(inventory));
+        }
+
+        // D3: the chapter panel (ChapterInfoState's view) on the chapter, and its enter button
+        void EnterChapter()
+        {
+            GameObject panel = ResManager.LoadAndInstantiate("UI", "/Town/Chapter/ChapterPanel");
+            ChapterManager chapter = panel.GetComponent<ChapterManager>();
+            chapter.Init(Episode, Chapter);
+            chapter.OnEnterButtonClick();
+            // the map, the chapter's sectors, the avatar and the HUD, then the loading screen goes
+            RunUntil(() => GameStateManager.Instance.GetCurrentState() is DungeonState_Running && GameUnitManager.Instance.Avatar != null
+                && GameStateManager.Instance.Loading == null);
+            EngineLoop.RunFrames(10);
+            Assert.Empty(EngineLoop.Exceptions);
+        }
+
+        /// <summary>
+        /// D3: entering a chapter spends its action point on the server and in VData, loads the
+        /// DungeonScene and runs the chapter (DungeonState_Running, DungeonUI_Running).
+        /// </summary>
+        [Fact]
+        public void Entering_a_chapter_spends_action_points_and_runs_the_dungeon()
+        {
+            JoinTown();
+            int before = VData.Instance.Player.actionPoint;
+
+            EnterChapter();
+
+            Assert.Equal(before - 1, Server(() => m_Hero.ActionPoint));
+            Assert.Equal(before - 1, VData.Instance.Player.actionPoint);
+            Assert.Equal(Chapter, VData.Instance.Dungeon.chapterIdx);
+            Assert.Equal("DungeonScene", SceneManager.GetActiveScene().name);
+            Assert.IsType<DungeonUI_Running>(UIStateManager.Instance.GetCurState());
+        }
+
+        static long Gold(GameServer.Hero hero)
+        {
+            return Server(() => hero.Gold);
+        }
+
+        /// <summary>
+        /// D5: the chapter cleared (GameMain.ChapterClear, as DungeonState_Running's clear check
+        /// calls it) reports the result with the gold picked up; the reply adds that gold and the
+        /// chapter's reward, the victory plays, and its town button heads back to the town.
+        /// </summary>
+        [Fact]
+        public void Clearing_a_chapter_reports_the_gold_and_heads_back_to_town()
+        {
+            JoinTown();
+            EnterChapter();
+            long before = Gold(m_Hero);
+
+            GameUIManger.Instance.AddGold(30);
+            GameMain.Instance.ChapterClear();
+            RunUntil(() => GameStateManager.Instance.GetCurrentState() is DungeonState_ResultSucceed);
+
+            long after = before + 30 + TableManager.Get<Table_MAP_CHAPTER>(Chapter).reward_Money;
+            Assert.Equal(after, Gold(m_Hero));
+            Assert.Equal(after, VData.Instance.Player.gold);
+            Assert.Equal(1, Server(() => m_Hero.Chapters[Chapter]));
+            RunUntil(() => UIStateManager.Instance.GetCurState() is DungeonUI_ResultSucceed);
+            GameStateManager.SendEventMessage("GoLobby");
+            RunUntil(() => GameStateManager.Instance.GetCurrentState() is TownState_Ready);
+        }
+
+        /// <summary>
+        /// D5's failure: DungeonState_ResultFalied reports the result as not cleared
+        /// (Dungeon.GetResult(false)), which leaves out the gold picked up.
+        /// </summary>
+        [Fact]
+        public void A_failed_chapter_reports_the_result_without_the_gold()
+        {
+            JoinTown();
+            EnterChapter();
+            long before = Gold(m_Hero);
+
+            GameUIManger.Instance.AddGold(30);
+            GameStateManager.Instance.SetNextState(typeof(DungeonState_ResultFalied));
+            RunUntil(() => Server(() => m_Hero.PlayingChapter) == 0);
+
+            Assert.Equal(before + TableManager.Get<Table_MAP_CHAPTER>(Chapter).reward_Money, Gold(m_Hero));
+        }
+    }
+}
