@@ -61,9 +61,13 @@ public class Ability
         return BaseAbility.GetAbility(option);
     }
 
-    public int GetAddAbility(eOPTION_LIST option)
+    /// <summary>
+    /// The added part (CalculationManager reads GetAddAbility.GetAbility(option)); the call form
+    /// GetAddAbility(option) that CalculationHelper uses is AbilityExtension.GetAddAbility.
+    /// </summary>
+    public Model_Ability GetAddAbility
     {
-        return AddedAbility.GetAbility(option);
+        get { return AddedAbility; }
     }
 
     public int GetAbility(eOPTION_LIST option)
@@ -75,5 +79,17 @@ public class Ability
     {
         BaseAbility.Reset();
         AddedAbility.Reset();
+    }
+}
+
+/// <summary>
+/// The added part's value of one option, called as ability.GetAddAbility(option) beside the
+/// GetAddAbility property (a property hides no extension method of the same name when called).
+/// </summary>
+public static class AbilityExtension
+{
+    public static int GetAddAbility(this Ability ability, eOPTION_LIST option)
+    {
+        return ability.GetAddAbility.GetAbility(option);
     }
 }

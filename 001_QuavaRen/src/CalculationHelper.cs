@@ -86,7 +86,7 @@ public static class CalculationHelper
 	private static float calculation_evade(GameUnit unit)
 	{
 		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_evade) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_evade);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_evade_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_evade_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_evade_rate_percent);
+		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_evade_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_evade_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_evade_percent);
 		return (float)num * (num2 * 0.0001f + 1f);
 	}
 

@@ -113,47 +113,47 @@ public class CalculationManager
     {
         // Passive bonus percent scales only the added ability, e.g. added 200 with bonus 1500
         // gives 200 * 1.15 = 230.
-        get { return (CharAbility.GetAddAbility(eOPTION_LIST.ability_hp)) * ((PassiveBuffMng.getbonus_ability_hp_percent * PERCENT_VALUE) + 1); }
+        get { return (CharAbility.GetAddAbility.GetAbility(eOPTION_LIST.ability_hp)) * ((PassiveBuffMng.getbonus_ability_hp_percent * PERCENT_VALUE) + 1); }
     }
     private float calculation_sp
     {
-        get { return CharAbility.GetAddAbility(eOPTION_LIST.ability_sp) * ((PassiveBuffMng.getbonus_ability_sp_percent * PERCENT_VALUE) + 1); }
+        get { return CharAbility.GetAddAbility.GetAbility(eOPTION_LIST.ability_sp) * ((PassiveBuffMng.getbonus_ability_sp_percent * PERCENT_VALUE) + 1); }
     }
     private float calculation_attack_power
     {
-        get { return CharAbility.GetAddAbility(eOPTION_LIST.ability_attack_power) * ((PassiveBuffMng.getbonus_ability_attack_power_percent * PERCENT_VALUE) + 1); }
+        get { return CharAbility.GetAddAbility.GetAbility(eOPTION_LIST.ability_attack_power) * ((PassiveBuffMng.getbonus_ability_attack_power_percent * PERCENT_VALUE) + 1); }
     }
     private float calculation_defence_power
     {
-        get { return CharAbility.GetAddAbility(eOPTION_LIST.ability_defence_power) * ((PassiveBuffMng.getbonus_ability_defence_power_percent * PERCENT_VALUE) + 1); }
+        get { return CharAbility.GetAddAbility.GetAbility(eOPTION_LIST.ability_defence_power) * ((PassiveBuffMng.getbonus_ability_defence_power_percent * PERCENT_VALUE) + 1); }
     }
     private float calculation_hit_rate
     {
-        get { return CharAbility.GetAddAbility(eOPTION_LIST.ability_hit_rate) * ((PassiveBuffMng.getbonus_ability_hit_rate_percent * PERCENT_VALUE) + 1); }
+        get { return CharAbility.GetAddAbility.GetAbility(eOPTION_LIST.ability_hit_rate) * ((PassiveBuffMng.getbonus_ability_hit_rate_percent * PERCENT_VALUE) + 1); }
     }
     private float calculation_evade_rate
     {
-        get { return CharAbility.GetAddAbility(eOPTION_LIST.ability_evade_rate) * ((PassiveBuffMng.getbonus_ability_evade_rate_percent * PERCENT_VALUE) + 1); }
+        get { return CharAbility.GetAddAbility.GetAbility(eOPTION_LIST.ability_evade_rate) * ((PassiveBuffMng.getbonus_ability_evade_rate_percent * PERCENT_VALUE) + 1); }
     }
     private float calculation_hp_regen
     {
-        get { return CharAbility.GetAddAbility(eOPTION_LIST.ability_hp_regen) * ((PassiveBuffMng.getbonus_ability_hp_regen_percent * PERCENT_VALUE) + 1); }
+        get { return CharAbility.GetAddAbility.GetAbility(eOPTION_LIST.ability_hp_regen) * ((PassiveBuffMng.getbonus_ability_hp_regen_percent * PERCENT_VALUE) + 1); }
     }
     private float calculation_sp_regen
     {
-        get { return CharAbility.GetAddAbility(eOPTION_LIST.ability_sp_regen) * ((PassiveBuffMng.getbonus_ability_sp_regen_percent * PERCENT_VALUE) + 1); }
+        get { return CharAbility.GetAddAbility.GetAbility(eOPTION_LIST.ability_sp_regen) * ((PassiveBuffMng.getbonus_ability_sp_regen_percent * PERCENT_VALUE) + 1); }
     }
     private float calculation_move_speed
     {
-        get { return CharAbility.GetAddAbility(eOPTION_LIST.ability_move_speed) * ((PassiveBuffMng.getbonus_ability_move_speed_percent * PERCENT_VALUE) + 1); }
+        get { return CharAbility.GetAddAbility.GetAbility(eOPTION_LIST.ability_move_speed) * ((PassiveBuffMng.getbonus_ability_move_speed_percent * PERCENT_VALUE) + 1); }
     }
     private float calculation_critical_hit_rate
     {
-        get { return CharAbility.GetAddAbility(eOPTION_LIST.ability_critical_hit_rate) * ((PassiveBuffMng.getbonus_ability_critical_hit_rate_percent * PERCENT_VALUE) + 1); }
+        get { return CharAbility.GetAddAbility.GetAbility(eOPTION_LIST.ability_critical_hit_rate) * ((PassiveBuffMng.getbonus_ability_critical_hit_rate_percent * PERCENT_VALUE) + 1); }
     }
     private float calculation_critical_evade_rate
     {
-        get { return CharAbility.GetAddAbility(eOPTION_LIST.ability_critical_evade_rate) * ((PassiveBuffMng.getbonus_ability_critical_evade_rate_percent * PERCENT_VALUE) + 1); }
+        get { return CharAbility.GetAddAbility.GetAbility(eOPTION_LIST.ability_critical_evade_rate) * ((PassiveBuffMng.getbonus_ability_critical_evade_rate_percent * PERCENT_VALUE) + 1); }
     }
 
     //최대 체력
