@@ -17,6 +17,7 @@ public partial class CharUnit
         ParticleEffectGripper gripper = ParticleContainer.Attach(fxInfo.path);
         if (gripper != null)
         {
+            gripper.IsAutoRelease = isAutoRelease;
             if (attach || fxInfo.attach_Bool)
                 gripper.SetParent(transform);
             gripper.SetPosition(GetPosition() + fxInfo.pos, false);

@@ -23,7 +23,7 @@ public class MonsterCtrlState_Attack : CharCtrlState_Attack
 	{
 		MonsterStatus status = OwnerStatus as MonsterStatus;
 		if (status != null)
-			status.SetSkillUsed((int)CurSkillNum, coolTime);
+			status.SetSkillUsed(CurSkillNum, coolTime);
 	}
 
 	//===============================================================

@@ -117,7 +117,7 @@ public class MonsterCtrlState_SkillSelect : CharCtrlState_TargetSelect
         {
             // At most one entry is ever added, so this returns that single skill.
             SkillNum selnum = skillnumList[Random.Range(0, skillnumList.Count)];
-            if (mStatus.IsSkillUse((int)selnum))
+            if (mStatus.IsSkillUse(selnum))
                 skillnum = selnum;
         }
 

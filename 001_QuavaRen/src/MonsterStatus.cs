@@ -14,7 +14,7 @@ public partial class MonsterStatus : CharStatus
     /// </summary>
     public List<Table_SKILL_ACTIVE> SkillInfoList { get; protected set; }
 
-    protected Dictionary<int, CoolTime> SkillCoolTimes = new Dictionary<int, CoolTime>();
+    protected Dictionary<SkillNum, CoolTime> SkillCoolTimes = new Dictionary<SkillNum, CoolTime>();
 
     public MonsterStatus()
     {
@@ -90,7 +90,7 @@ public partial class MonsterStatus : CharStatus
     /// <summary>
     /// A skill slot may be used when it has no cool time running.
     /// </summary>
-    public bool IsSkillUse(int skillNum)
+    public bool IsSkillUse(SkillNum skillNum)
     {
         CoolTime cool;
         if (SkillCoolTimes.TryGetValue(skillNum, out cool))
@@ -98,7 +98,7 @@ public partial class MonsterStatus : CharStatus
         return true;
     }
 
-    public void SetSkillUsed(int skillNum, float coolTime)
+    public void SetSkillUsed(SkillNum skillNum, float coolTime)
     {
         CoolTime cool;
         if (SkillCoolTimes.TryGetValue(skillNum, out cool))
