@@ -33,8 +33,6 @@ namespace Game.Tests
             Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_PORT, GameServer.Server.EntryPort.ToString());
             Application.HostSetDataPaths(null, m_Persistent);
             SceneManager.sceneLoaded += BuildScene;
-            EngineLoop.LogWriter = new StreamWriter("/tmp/dungeon/log.txt") { AutoFlush = true }; // DEBUG
-            Resources.HostRootFolder = "/work/wt/dungeon/001_QuavaRen/Resources"; // DEBUG
         }
 
         public void Dispose()
@@ -110,7 +108,7 @@ namespace Game.Tests
             // slot, blanks included); the server stand-in lists only the filled slots, so the
             // slot counts are set as a full list would set them.
             foreach (eINVENTORY inventory in new[] { eINVENTORY.INVEN_ITEM, eINVENTORY.INVEN_CARD })
-                VData.Instance.AvatarInvenMng.SetInvenCount(inventory, GameServer.Server.State.InventoryMax, VData.Instance.AvatarInvenMng.GetInvenMaxCount(inventory));
+                VData.Instance.AvatarInvenMng.SetInvenCount(inventory, Server(() => GameServer.Server.State.InventoryMax), VData.Instance.AvatarInvenMng.GetInvenMaxCount(inventory));
         }
 
         // D3: the chapter panel (ChapterInfoState's view) on the chapter, and its enter button
@@ -154,7 +152,7 @@ namespace Game.Tests
         /// <summary>
         /// D5: the chapter cleared (GameMain.ChapterClear, as DungeonState_Running's clear check
         /// calls it) reports the result with the gold picked up; the reply adds that gold and the
-        /// chapter's reward, the victory plays, and its town button heads back to the town.
+        /// chapter's reward, the victory screen opens, and its town button heads back to the town.
         /// </summary>
         [Fact]
         public void Clearing_a_chapter_reports_the_gold_and_heads_back_to_town()
@@ -171,8 +169,8 @@ namespace Game.Tests
             Assert.Equal(after, Gold(m_Hero));
             Assert.Equal(after, VData.Instance.Player.gold);
             Assert.Equal(1, Server(() => m_Hero.Chapters[Chapter]));
-            RunUntil(() => UIStateManager.Instance.GetCurState() is DungeonUI_ResultSucceed);
-            GameStateManager.SendEventMessage("GoLobby");
+            RunUntil(() => UIStateManager.Instance.GetCurState() is DungeonUI_ResultSucceed && GameObject.Find("Btn_Town") != null);
+            Assert.True(UICamera.Click(GameObject.Find("Btn_Town")));
             RunUntil(() => GameStateManager.Instance.GetCurrentState() is TownState_Ready);
         }
 
