@@ -55,11 +55,11 @@ namespace GameServer
 			info.m_action_point = hero.ActionPoint;
 			info.m_position = hero.Position;
 			info.m_dir = hero.Dir;
-			info.m_itemInventory = new List<CItemInfo>(hero.ItemInventory.Values);
-			info.m_itemStorage = new List<CItemInfo>(hero.ItemStorage.Values);
+			info.m_itemInventory = Slots(hero.ItemInventory, hero.ItemInventoryMax);
+			info.m_itemStorage = Slots(hero.ItemStorage, hero.ItemStorageMax);
 			info.m_itemEquip = new List<CItemInfo>(hero.ItemEquip.Values);
-			info.m_cardInventory = new List<CCardInfo>(hero.CardInventory.Values);
-			info.m_cardStorage = new List<CCardInfo>(hero.CardStorage.Values);
+			info.m_cardInventory = Slots(hero.CardInventory, hero.CardInventoryMax);
+			info.m_cardStorage = Slots(hero.CardStorage, hero.CardStorageMax);
 			info.m_cardEquip = new List<CCardInfo>(hero.CardEquip.Values);
 			info.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
 			info.m_guildID = hero.GuildID;
@@ -69,6 +69,15 @@ namespace GameServer
 			info.m_pvp_exp = hero.PvPExp;
 			info.m_pvp_rank_point = hero.PvPRankPoint;
 			return info;
+		}
+
+		// The client reads a store's length as its slot count (Battle_HeroInfo), so the empty slots go too.
+		static List<T> Slots<T>(IDictionary<int, T> held, int slots) where T : new()
+		{
+			List<T> list = new List<T>(held.Values);
+			while (list.Count < slots)
+				list.Add(new T());
+			return list;
 		}
 
 		public static CMyBattleHeroInfo ToMyBattleHeroInfo(Hero hero, CShortGuildInfo guild)
@@ -101,11 +110,11 @@ namespace GameServer
 			info.m_chargeTime = 0;
 			info.m_position = hero.Position;
 			info.m_dir = hero.Dir;
-			info.m_itemInventory = new List<CItemInfo>(hero.ItemInventory.Values);
-			info.m_itemStorage = new List<CItemInfo>(hero.ItemStorage.Values);
+			info.m_itemInventory = Slots(hero.ItemInventory, hero.ItemInventoryMax);
+			info.m_itemStorage = Slots(hero.ItemStorage, hero.ItemStorageMax);
 			info.m_itemEquip = new List<CItemInfo>(hero.ItemEquip.Values);
-			info.m_cardInventory = new List<CCardInfo>(hero.CardInventory.Values);
-			info.m_cardStorage = new List<CCardInfo>(hero.CardStorage.Values);
+			info.m_cardInventory = Slots(hero.CardInventory, hero.CardInventoryMax);
+			info.m_cardStorage = Slots(hero.CardStorage, hero.CardStorageMax);
 			info.m_cardEquip = new List<CCardInfo>(hero.CardEquip.Values);
 			info.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
 			info.m_itemInventoryTotalMax = hero.ItemInventoryMax;
