@@ -4,13 +4,14 @@ using QuavaRen;
 
 /// <summary>
 /// The local player's hero (VData.Player): an ActorData filled from the server's hero packets
-/// (setData), plus what only the player has: gold and cash, the action point and its charge timer,
-/// and the level/job/PvP setters the result handlers use.
+/// (setData), plus what only the player has: gold and cash (the account's, kept in VData.UserData,
+/// which the other handlers and the town's counters use too), the action point and its charge
+/// timer, and the level/job/PvP setters the result handlers use.
 /// </summary>
 public class PlayerData : ActorData
 {
-    public long gold { get; protected set; }
-    public int cash { get; protected set; }
+    public long gold { get { return Singleton<VData>.Instance.UserData.gold; } }
+    public int cash { get { return Singleton<VData>.Instance.UserData.gem; } }
 
     public int actionPoint { get; protected set; }
 
@@ -154,12 +155,12 @@ public class PlayerData : ActorData
     #region Setters
     public void setGold(long value)
     {
-        gold = value;
+        Singleton<VData>.Instance.UserData.setGold(value);
     }
 
     public void setCash(int value)
     {
-        cash = value;
+        Singleton<VData>.Instance.UserData.setGem(value);
     }
 
     public void setExp(long value)
