@@ -1,10 +1,8 @@
 // The start: does the engine's part for the game and no more (see the README): the server address
 // setting, the game server's stand-in, each scene's objects, frames, and the player's commands.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Threading;
-using Newtonsoft.Json;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -26,7 +24,6 @@ namespace Example
 			Screen.height = 720;
 			if (!GameServer.Server.Start())
 				return 1;
-			LoadAccounts();
 
 			SceneManager.sceneLoaded += (scene, mode) => BuildScene(scene.name);
 			SceneManager.LoadScene(GameConf.TitleSceneName);
@@ -45,30 +42,8 @@ namespace Example
 				Application.Quit();
 				EngineLoop.RunFrame();
 				GameServer.Server.Stop();
-				SaveAccounts();
 			}
 			return 0;
-		}
-
-		// The server stand-in keeps its state in memory; its accounts are kept here between runs, so a
-		// second run meets the account the first one made (created again in the same order, same index).
-		static string AccountsFile { get { return Path.Combine(Application.persistentDataPath, "ServerAccounts.json"); } }
-
-		static void LoadAccounts()
-		{
-			if (!File.Exists(AccountsFile))
-				return;
-			lock (GameServer.Server.Sync)
-				foreach (GameServer.Account saved in JsonConvert.DeserializeObject<List<GameServer.Account>>(File.ReadAllText(AccountsFile)))
-					if (GameServer.Server.State.FindAccount(saved.Index) == null)
-						GameServer.Server.State.CreateAccount(saved.ID, saved.Password, saved.DeviceID).DeviceServerID = saved.DeviceServerID;
-		}
-
-		static void SaveAccounts()
-		{
-			List<GameServer.Account> accounts = new List<GameServer.Account>(GameServer.Server.State.Accounts.Values);
-			accounts.Sort((a, b) => a.Index.CompareTo(b.Index));
-			File.WriteAllText(AccountsFile, JsonConvert.SerializeObject(accounts, Formatting.Indented));
 		}
 
 		// the scene's root objects as its views hold them (Resources/Scenes/<scene>/*.prefab.json)

@@ -1,7 +1,9 @@
 // Game server stand-in: the one entry (Server.Start/Stop) that opens the Entry, Lobby, Battle, Raid, PvP and Collect services on loopback.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
+using Newtonsoft.Json;
 
 namespace GameServer
 {
@@ -24,6 +26,7 @@ namespace GameServer
 		static readonly List<Service> s_services = new List<Service>();
 		static Thread s_pump;
 		static volatile bool s_running;
+		static string s_accountsFile;
 
 		public static ServerState State { get; private set; }
 		public static EntryService Entry { get; private set; }
@@ -44,11 +47,21 @@ namespace GameServer
 
 		/// <summary>
 		/// Listens on the entry port the game's settings name; returns once every service listens.
+		/// The accounts are kept between runs in the game's persistentDataPath (ServerAccounts.json):
+		/// read here, written by Stop; each is made again in the same order, so under the same index.
 		/// </summary>
 		public static bool Start()
 		{
 			BuildInfo info = BuildInfo.Load();
-			return Start(info.ServerPort);
+			if (!Start(info.ServerPort))
+				return false;
+			s_accountsFile = Path.Combine(UnityEngine.Application.persistentDataPath, "ServerAccounts.json");
+			if (File.Exists(s_accountsFile))
+				lock (Sync)
+					foreach (Account saved in JsonConvert.DeserializeObject<List<Account>>(File.ReadAllText(s_accountsFile)))
+						if (State.FindAccount(saved.Index) == null)
+							State.CreateAccount(saved.ID, saved.Password, saved.DeviceID).DeviceServerID = saved.DeviceServerID;
+			return true;
 		}
 
 		/// <summary>
@@ -105,6 +118,13 @@ namespace GameServer
 			lock (Sync)
 			{
 				StopServices();
+				if (s_accountsFile != null)
+				{
+					List<Account> accounts = new List<Account>(State.Accounts.Values);
+					accounts.Sort((a, b) => a.Index.CompareTo(b.Index));
+					File.WriteAllText(s_accountsFile, JsonConvert.SerializeObject(accounts, Formatting.Indented));
+					s_accountsFile = null;
+				}
 			}
 		}
 
