@@ -40,19 +40,25 @@ namespace Game.Tests
         }
 
         // a run of the game: the title scene's objects, as the engine loads the first scene
-        static void StartTitleScene()
+        internal static void StartTitleScene()
         {
             SceneManager.LoadScene(GameConf.TitleSceneName);
             EngineLoop.RunFrame();
-            foreach (string file in Directory.GetFiles(Path.Combine(Resources.HostRootFolder, "Scenes", GameConf.TitleSceneName), "*.prefab.json"))
+            BuildScene(GameConf.TitleSceneName);
+        }
+
+        // the scene's objects from its views, as example/ builds them
+        internal static void BuildScene(string name)
+        {
+            foreach (string file in Directory.GetFiles(Path.Combine(Resources.HostRootFolder, "Scenes", name), "*.prefab.json"))
             {
-                GameObject go = EngineLoop.BuildSceneFromView("Scenes/" + GameConf.TitleSceneName + "/" + Path.GetFileName(file).Replace(".prefab.json", ""));
+                GameObject go = EngineLoop.BuildSceneFromView("Scenes/" + name + "/" + Path.GetFileName(file).Replace(".prefab.json", ""));
                 if (go.name == "Main Camera")
                     Camera.MarkMain(go.GetComponent<Camera>());
             }
         }
 
-        static void RunUntil(Func<bool> done)
+        internal static void RunUntil(Func<bool> done)
         {
             Stopwatch clock = Stopwatch.StartNew();
             while (!done())
@@ -65,7 +71,7 @@ namespace Game.Tests
             Assert.Empty(EngineLoop.Exceptions);
         }
 
-        static string ServerName()
+        internal static string ServerName()
         {
             UILabel label = MonoSingleton<TitleMain>.Instance.Lb_ServerName;
             return label.gameObject.activeInHierarchy ? label.text : string.Empty;

@@ -1,0 +1,161 @@
+using Nettention.Proud;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The journey from the title into the town (start-and-jobs §1.3, steps 7–10; jobs A9, B2, B3,
+    /// C1) on the stand-ins, each test a fresh run as StartTests sets one up, driven by taps on the
+    /// views as the player makes them.
+    /// </summary>
+    [Collection("Engine")]
+    public class JourneyTests : System.IDisposable
+    {
+        readonly StartTests m_Run = new StartTests();
+
+        public JourneyTests()
+        {
+            SceneManager.sceneLoaded += BuildLaterScene;
+        }
+
+        public void Dispose()
+        {
+            SceneManager.sceneLoaded -= BuildLaterScene;
+            m_Run.Dispose();
+        }
+
+        // the later scenes' objects when the engine has loaded them (the title's are StartTitleScene's)
+        static void BuildLaterScene(Scene scene, LoadSceneMode mode)
+        {
+            if (scene.name != GameConf.TitleSceneName)
+                StartTests.BuildScene(scene.name);
+        }
+
+        static int Received(GameServer.Service service, string rmiName)
+        {
+            lock (GameServer.Server.Sync)
+                return service.Received.FindAll(n => n == rmiName).Count;
+        }
+
+        static UserData User { get { return VData.Instance.UserData; } }
+
+        static void Click(string path)
+        {
+            Assert.True(UICamera.Click(path), "can't click " + path);
+        }
+
+        // steps 1–9: the title, a tap to start, the lobby, and the character scene ready for input
+        static void EnterCharacterSelect()
+        {
+            StartTests.StartTitleScene();
+            StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
+            Click("Title/TitleMain/TouchToStart");
+            StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
+        }
+
+        static void CreateHero(string name)
+        {
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
+            Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", name));
+            Click("CharacterNameInputPopup(Clone)/Btn_Create");
+        }
+
+        /// <summary>
+        /// A9: the tap sends Entry REQ_Move_Server, the client moves to the lobby, whose credential
+        /// check is followed by the hero list the server pushes; the character scene opens on it.
+        /// </summary>
+        [Fact]
+        public void Tap_to_start_enters_the_lobby_with_the_pushed_hero_list()
+        {
+            StartTests.StartTitleScene();
+            StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
+            lock (GameServer.Server.Sync)
+                GameServer.Server.State.CreateHero(GameServer.Server.State.FindAccount(User.accountIndex), "Thea", (int)eREQUIREMENT_CLASS.THIEF, 2);
+
+            Click("Title/TitleMain/TouchToStart");
+            StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is CreatePlayerState_Running);
+
+            Assert.Equal(1, Received(GameServer.Server.Entry, "REQ_Move_Server"));
+            Assert.Equal(1, Received(GameServer.Server.Lobby, "REQ_CredentialCheck"));
+            Assert.True(User.IsHasHero(eREQUIREMENT_CLASS.THIEF));
+            Assert.Equal("Thea", User.getHasHero(eREQUIREMENT_CLASS.THIEF).name);
+            Assert.False(User.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN));
+        }
+
+        /// <summary>
+        /// B2: a hero made on the name popup (Lobby REQ_HeroCreate) is owned at once and is in the
+        /// next hero list the lobby sends; a name another hero has is refused on the popup.
+        /// </summary>
+        [Fact]
+        public void A_created_hero_is_in_the_next_hero_list_and_a_taken_name_is_refused()
+        {
+            EnterCharacterSelect();
+            lock (GameServer.Server.Sync)
+                GameServer.Server.State.CreateHero(GameServer.Server.State.CreateAccount("other", "pw", "device"), "Taken", (int)eREQUIREMENT_CLASS.THIEF, 1);
+
+            CreateHero("Taken");
+            StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Lb_Alert").GetComponent<UILabel>().enabled);
+            Assert.Equal(TableHelper.GetText(50208), UICamera.Find("CharacterNameInputPopup(Clone)/Lb_Alert").GetComponent<UILabel>().text);
+            Assert.False(User.IsCreateHero());
+            Click("CharacterNameInputPopup(Clone)/Btn_OK");
+            Click("CharacterNameInputPopup(Clone)/Btn_Close");
+
+            CreateHero("Alice");
+            StartTests.RunUntil(() => User.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN));
+            long index = User.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).index;
+            User.clearHasHero();
+            NetworkManager.Instance.Lobby.Proxy.REQ_HeroList(HostID.HostID_Server, RmiContext.ReliableSend);
+            StartTests.RunUntil(() => User.IsCreateHero());
+            Assert.Equal(index, User.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).index);
+            Assert.Equal("Alice", User.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).name);
+        }
+
+        /// <summary>
+        /// B3: "Start" on an owned hero selects it on the lobby, moves to the battle (town) server,
+        /// loads the hero and enters a room, then the town state follows.
+        /// </summary>
+        [Fact]
+        public void Playing_with_a_hero_reaches_the_town_with_the_player_and_its_room()
+        {
+            EnterCharacterSelect();
+            CreateHero("Alice");
+            StartTests.RunUntil(() => User.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is TownState_Running);
+
+            ActorData hero = User.getHasHero(eREQUIREMENT_CLASS.SWORDMAN);
+            Assert.Equal(hero.index, VData.Instance.Player.index);
+            Assert.Equal("Alice", VData.Instance.Player.name);
+            Assert.Equal(eREQUIREMENT_CLASS.SWORDMAN, VData.Instance.Player.pClass);
+            Assert.NotNull(User.roomInfo);
+            lock (GameServer.Server.Sync)
+                Assert.Equal(GameServer.Server.State.FindHero(hero.index).RoomID, User.roomInfo.m_roomID);
+            Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_HeroInfo"));
+        }
+
+        /// <summary>
+        /// C1: the town waits for the episode chain (NetworkManager.LoadEpisode = -1), then its UI
+        /// runs, the end of loading is sent and the HUD shows the player's goods.
+        /// </summary>
+        [Fact]
+        public void The_town_entry_sync_completes()
+        {
+            EnterCharacterSelect();
+            CreateHero("Alice");
+            StartTests.RunUntil(() => User.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received(GameServer.Server.Battle, "REQ_OtherHeroBlockList") == 1);
+
+            Assert.Equal(-1, NetworkManager.Instance.LoadEpisode);
+            Assert.NotEmpty(VData.Instance.EpisodeMng.EpisodeList);
+            Assert.Equal(1, Received(GameServer.Server.Battle, "NOTI_EndLoadingTown"));
+            Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_MissionList"));
+            Assert.Equal(VData.Instance.Player.gold.ToString("n0"), UICamera.Find("TownMainPanel(Clone)/Goods/Gold/Lb_Count").GetComponent<UILabel>().text);
+            Assert.Equal("Alice", UICamera.Find("TownMainPanel(Clone)/Profile/Lb_Name").GetComponent<UILabel>().text);
+        }
+    }
+}
