@@ -107,6 +107,15 @@ namespace GameServer
 
 		public IEnumerable<Session> AllSessions { get { return Sessions.Values; } }
 
+		/// <summary>
+		/// Drops every client's link, as a server going down does (take Server.Sync first).
+		/// </summary>
+		public void DropAll()
+		{
+			foreach (HostID remote in Net.GetClientHostIDs())
+				Net.CloseConnection(remote);
+		}
+
 		protected Session Get(HostID remote)
 		{
 			Session session;

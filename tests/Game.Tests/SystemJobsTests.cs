@@ -1,0 +1,116 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// System jobs (start-and-jobs §4 A10, A11, S1) through the game's own code: the title started
+    /// as StartTests starts it, against the game server's stand-in on free ports.
+    /// </summary>
+    [Collection("Engine")]
+    public class SystemJobsTests : IDisposable
+    {
+        readonly string m_Persistent = Path.Combine(Path.GetTempPath(), "QuavaRenSystemJobsTests", Guid.NewGuid().ToString("N"));
+
+        public SystemJobsTests()
+        {
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            typeof(LocalAppInfo).GetField("CurLocalAppInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            GameServer.Server.ResetState();
+            Assert.True(GameServer.Server.Start(0));
+            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_IP, "127.0.0.1");
+            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_PORT, GameServer.Server.EntryPort.ToString());
+            Application.HostSetDataPaths(null, m_Persistent);
+        }
+
+        public void Dispose()
+        {
+            EngineLoop.ResetWorld();
+            GameServer.Server.Stop();
+            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_PORT, null);
+            Application.HostSetDataPaths(null, null);
+            Directory.Delete(m_Persistent, true);
+        }
+
+        // the title scene up to the server name the lobby list gives (StartTests, steps 1–6)
+        static void StartTitleUntilLoggedIn()
+        {
+            SceneManager.LoadScene(GameConf.TitleSceneName);
+            EngineLoop.RunFrame();
+            foreach (string file in Directory.GetFiles(Path.Combine(Resources.HostRootFolder, "Scenes", GameConf.TitleSceneName), "*.prefab.json"))
+            {
+                GameObject go = EngineLoop.BuildSceneFromView("Scenes/" + GameConf.TitleSceneName + "/" + Path.GetFileName(file).Replace(".prefab.json", ""));
+                if (go.name == "Main Camera")
+                    Camera.MarkMain(go.GetComponent<Camera>());
+            }
+            RunUntil(() => MonoSingleton<TitleMain>.Instance.Lb_ServerName.gameObject.activeInHierarchy);
+        }
+
+        static void RunUntil(Func<bool> done)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(clock.ElapsedMilliseconds < 20000, "timed out");
+                Assert.Empty(EngineLoop.Exceptions);
+                EngineLoop.RunFrame();
+                System.Threading.Thread.Sleep(1);
+            }
+            Assert.Empty(EngineLoop.Exceptions);
+        }
+
+        static int Count(string rmiName)
+        {
+            lock (GameServer.Server.Sync)
+                return GameServer.Server.Entry.Received.FindAll(n => n == rmiName).Count;
+        }
+
+        /// <summary>
+        /// A11: the back key on the title with no popup open asks 99907; its OK runs
+        /// ApplicationManager.Quit, and on the application's quit NetworkManager closes the Entry
+        /// link with REQ_Logout.
+        /// </summary>
+        [Fact]
+        public void Quit_confirmation_on_the_title_logs_out_of_entry()
+        {
+            StartTitleUntilLoggedIn();
+
+            UIStateManager.Instance.OnBackKey();
+            AlertPopupState alert = Assert.IsType<AlertPopupState>(UIStateManager.Instance.GetCurState().Popup);
+            Assert.Contains("label \"" + TableHelper.GetText(99907) + "\"", UIScreen.Describe());
+
+            int logouts = Count("REQ_Logout");
+            Assert.True(UICamera.Click(alert.AlertPopup.transform.Find("Btn_Confirm").gameObject));
+            RunUntil(() => Count("REQ_Logout") == logouts + 1);
+            Assert.Null(UIStateManager.Instance.GetCurState().Popup);
+            Assert.True(EngineLoop.QuitRequested);
+            Assert.Null(NetworkManager.Instance.Entry);
+        }
+
+        /// <summary>
+        /// A10: the entry server drops the link; the link's leave handler calls
+        /// NetworkManager.TryReconnect("Entry"), which joins the same address again and, on the
+        /// join, runs the login again for the same account.
+        /// </summary>
+        [Fact]
+        public void Dropped_entry_link_reconnects_and_logs_in_again()
+        {
+            StartTitleUntilLoggedIn();
+            long accountIndex = VData.Instance.UserData.accountIndex;
+            int auths = Count("REQ_AccountAuthentication");
+            int creates = Count("REQ_CreateAccount_atServer");
+
+            lock (GameServer.Server.Sync)
+                GameServer.Server.Entry.DropAll();
+            RunUntil(() => Count("REQ_AccountAuthentication") == auths + 1 && NetworkManager.Instance.Entry != null && NetworkManager.Instance.Entry.IsConnect());
+
+            Assert.Equal(creates, Count("REQ_CreateAccount_atServer"));
+            Assert.Equal(accountIndex, VData.Instance.UserData.accountIndex);
+        }
+    }
+}
