@@ -67,6 +67,12 @@ public class Loginer
 	void SendAuthentication(NetState_Connect_Entry entry)
 	{
 		ApplicationManager app = MonoSingletonWithCreateDontDestory<ApplicationManager>.Instance;
+		// A guest account the server made since (RES_CreateAccount_atServer saved it) logs in again.
+		if (BindState == PlatformBindState.None && string.IsNullOrEmpty(FirstInfo) && app.LocalInfo.IsFirstLogin() == false)
+		{
+			FirstInfo = app.LocalInfo.UserID;
+			SecondInfo = app.LocalInfo.GetPassword();
+		}
 		if (BindState == PlatformBindState.Facebook || BindState == PlatformBindState.Google)
 		{
 			entry.Proxy.REQ_AccountAuthentication_platform(NetworkManager.HostSever, Nettention.Proud.RmiContext.ReliableSend,
