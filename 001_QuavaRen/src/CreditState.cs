@@ -51,6 +51,9 @@ public class CreditState : UISubState_Base
 
         switch (msg.Msg)
         {
+            case "ClosePopup":
+                SelfRemove();
+                break;
         }
     }
 

@@ -112,5 +112,38 @@ namespace Game.Tests
             Assert.Equal(creates, Count("REQ_CreateAccount_atServer"));
             Assert.Equal(accountIndex, VData.Instance.UserData.accountIndex);
         }
+            /// <summary>
+        /// S1: the options screen's "ClickCrew" opens CreditState, which builds the credits into
+        /// its CreditPanel (view shipped in its plainest form) as part headings and job/name lines;
+        /// the panel scrolls them up and, once the end has passed, closes itself ("ClosePopup").
+        /// </summary>
+        [Fact]
+        public void Credits_from_the_options_scroll_by_and_close()
+        {
+            EngineLoop.BuildSceneFromView("Scenes/TitleScene/UI Root");
+            UIStateManager.Instance.SetNextState(typeof(TownUI_Base));
+            EngineLoop.RunFrame();
+            UISubState_Base option = UIStateManager.Instance.GetCurState().AddPopup(typeof(GameOptionState));
+            EngineLoop.RunFrames(2);
+
+            UIStateManager.SendEventMessage("ClickCrew");
+            EngineLoop.RunFrame();
+            CreditState credits = Assert.IsType<CreditState>(option.Popup);
+            string screen = UIScreen.Describe();
+            Assert.Contains("label \"PRODUCTION DIRECTOR\"", screen);
+            Assert.Contains("label \"CHIEF PRODUCER\"", screen);
+            Assert.Contains("label \"JORDAN BLAKE\"", screen);
+            Assert.Contains("label \"OPERATION MANAGER\"", screen);
+            UIScrollView scroll = UICamera.Find("UI Root/Panel_NGUI2/CreditPanel(Clone)/ScrollView").GetComponent<UIScrollView>();
+            float start = scroll.transform.localPosition.y;
+            EngineLoop.RunFor(1f);
+            Assert.True(scroll.transform.localPosition.y > start);
+
+            EngineLoop.RunFor(60f);
+            Assert.NotSame(credits, option.Popup);
+            Assert.False(credits.IsActive);
+            Assert.Null(UICamera.Find("UI Root/Panel_NGUI2/CreditPanel(Clone)"));
+            Assert.Empty(EngineLoop.Exceptions);
+        }
     }
 }
