@@ -70,6 +70,47 @@ namespace Game.Tests
                 return GameServer.Server.Entry.Received.FindAll(n => n == rmiName).Count;
         }
 
+        // a player with a hero (made on the server stand-in, selected as the lobby selects it)
+        // whose Battle link joins and gets its hero info (the credential check, REQ_HeroInfo)
+        static GameServer.Hero JoinBattle()
+        {
+            StartTitleUntilLoggedIn();
+            GameServer.Hero hero;
+            lock (GameServer.Server.Sync)
+            {
+                GameServer.Account account = GameServer.Server.State.FindAccount(ApplicationManager.Instance.LocalInfo.UserID);
+                hero = GameServer.Server.State.CreateHero(account, "hero", 1, 1);
+                account.SelectedHero = hero.Index;
+            }
+            Assert.True(NetworkManager.Instance.ConnectBattle("127.0.0.1", GameServer.Server.BattlePort));
+            RunUntil(() => VData.Instance.Player != null && VData.Instance.Player.index == hero.Index);
+            return hero;
+        }
+
+        static int BattleCount(string rmiName)
+        {
+            lock (GameServer.Server.Sync)
+                return GameServer.Server.Battle.Received.FindAll(n => n == rmiName).Count;
+        }
+
+        /// <summary>
+        /// C12: REQ_ServerTime on the Battle link; Battle_ServerTime sets ServerTimeManager's clock
+        /// from the server's answer.
+        /// </summary>
+        [Fact]
+        public void Server_time_sets_the_server_clock()
+        {
+            JoinBattle();
+            Assert.False(MonoSingletonWithCreateDontDestory<ServerTimeManager>.IsValid());
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            NetworkManager.Instance.Battle.Proxy.REQ_ServerTime(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend);
+            RunUntil(() => MonoSingletonWithCreateDontDestory<ServerTimeManager>.IsValid());
+
+            Assert.Equal(1, BattleCount("REQ_ServerTime"));
+            DateTime now = ServerTimeManager.Instance.Now;
+            Assert.InRange(now, before, DateTime.Now.AddSeconds(1));
+        }
+
         /// <summary>
         /// A11: the back key on the title with no popup open asks 99907; its OK runs
         /// ApplicationManager.Quit, and on the application's quit NetworkManager closes the Entry
