@@ -112,6 +112,29 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// U1: DevCheatManager adds the DevConsole stand-in's Console and the cheat components,
+        /// which register their commands by name; "AddGold 500" sends REQ_AddGold through the
+        /// game's Battle proxy and Battle_AddGold sets the gold the server answers.
+        /// </summary>
+        [Fact]
+        public void Dev_console_AddGold_adds_gold_on_the_server()
+        {
+            GameServer.Hero hero = JoinBattle();
+            long gold;
+            lock (GameServer.Server.Sync)
+                gold = hero.Gold;
+            Assert.NotNull(DevCheatManager.Instance);
+            EngineLoop.RunFrames(2);
+            Assert.NotNull(DevCheatManager.GetCheat<CheatGoods>());
+
+            Assert.True(DevConsole.Console.RunCommand("AddGold 500"));
+            RunUntil(() => VData.Instance.UserData.gold == gold + 500);
+            Assert.Equal(1, BattleCount("REQ_AddGold"));
+            lock (GameServer.Server.Sync)
+                Assert.Equal(gold + 500, hero.Gold);
+        }
+
+        /// <summary>
         /// A11: the back key on the title with no popup open asks 99907; its OK runs
         /// ApplicationManager.Quit, and on the application's quit NetworkManager closes the Entry
         /// link with REQ_Logout.
