@@ -135,7 +135,33 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A11: the back key on the title with no popup open asks 99907; its OK runs
+        /// R1: TutorialManager.PlayTutorial(0) (what the hero info of a new hero runs) sets up the
+        /// shipped Table_TUTORIAL row (the skill tutorial) on its start page; the skip
+        /// button (OnSkip) makes the page send REQ_TutorialCheck, and Battle_TutorialCheck's
+        /// answer completes it on the server and in the client.
+        /// </summary>
+        [Fact]
+        public void Skipped_tutorial_is_completed_through_the_server()
+        {
+            GameServer.Hero hero = JoinBattle();
+            TutorialManager.Instance.PlayTutorial(0);
+            EngineLoop.RunFrames(2);
+            Assert.False(TutorialManager.Instance.IsPlaying);
+
+            TutorialManager.Instance.OnSkip();
+            Assert.True(TutorialManager.Instance.IsSkip);
+            RunUntil(() => TutorialManager.Instance.IsSkip == false);
+
+            Assert.Equal(1, BattleCount("REQ_TutorialCheck"));
+            lock (GameServer.Server.Sync)
+                Assert.Equal(1L, hero.TutorialIndex);
+            // no row after it: nothing is left to skip
+            TutorialManager.Instance.OnSkip();
+            Assert.False(TutorialManager.Instance.IsSkip);
+        }
+
+        /// <summary>
+        /// A11: the back key on the title with no popup open asks 99907; its confirm button runs
         /// ApplicationManager.Quit, and on the application's quit NetworkManager closes the Entry
         /// link with REQ_Logout.
         /// </summary>
