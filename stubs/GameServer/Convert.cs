@@ -55,11 +55,11 @@ namespace GameServer
 			info.m_action_point = hero.ActionPoint;
 			info.m_position = hero.Position;
 			info.m_dir = hero.Dir;
-			info.m_itemInventory = new List<CItemInfo>(hero.ItemInventory.Values);
-			info.m_itemStorage = new List<CItemInfo>(hero.ItemStorage.Values);
+			info.m_itemInventory = Slots(hero.ItemInventory, hero.ItemInventoryMax);
+			info.m_itemStorage = Slots(hero.ItemStorage, hero.ItemStorageMax);
 			info.m_itemEquip = new List<CItemInfo>(hero.ItemEquip.Values);
-			info.m_cardInventory = new List<CCardInfo>(hero.CardInventory.Values);
-			info.m_cardStorage = new List<CCardInfo>(hero.CardStorage.Values);
+			info.m_cardInventory = Slots(hero.CardInventory, hero.CardInventoryMax);
+			info.m_cardStorage = Slots(hero.CardStorage, hero.CardStorageMax);
 			info.m_cardEquip = new List<CCardInfo>(hero.CardEquip.Values);
 			info.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
 			info.m_guildID = hero.GuildID;
@@ -71,9 +71,28 @@ namespace GameServer
 			return info;
 		}
 
+		// The client reads a store's length as its slot count (Battle_HeroInfo), so the empty slots go too.
+		static List<T> Slots<T>(IDictionary<int, T> held, int slots) where T : new()
+		{
+			List<T> list = new List<T>(held.Values);
+			while (list.Count < slots)
+				list.Add(new T());
+			return list;
+		}
+
 		public static CMyBattleHeroInfo ToMyBattleHeroInfo(Hero hero, CShortGuildInfo guild)
 		{
-			CMyBattleHeroInfo info = new CMyBattleHeroInfo();
+			return ToMyBattleHeroInfo(hero, guild, new CMyBattleHeroInfo());
+		}
+
+		// the same as the chapter entry's CMyHeroInfo
+		public static CMyHeroInfo ToMyHeroInfo(Hero hero, CShortGuildInfo guild)
+		{
+			return (CMyHeroInfo)ToMyBattleHeroInfo(hero, guild, new CMyHeroInfo());
+		}
+
+		static CMyBattleHeroInfo ToMyBattleHeroInfo(Hero hero, CShortGuildInfo guild, CMyBattleHeroInfo info)
+		{
 			info.m_index = hero.Index;
 			info.m_accountIndex = hero.AccountIndex;
 			info.m_name = hero.Name;
@@ -91,11 +110,11 @@ namespace GameServer
 			info.m_chargeTime = 0;
 			info.m_position = hero.Position;
 			info.m_dir = hero.Dir;
-			info.m_itemInventory = new List<CItemInfo>(hero.ItemInventory.Values);
-			info.m_itemStorage = new List<CItemInfo>(hero.ItemStorage.Values);
+			info.m_itemInventory = Slots(hero.ItemInventory, hero.ItemInventoryMax);
+			info.m_itemStorage = Slots(hero.ItemStorage, hero.ItemStorageMax);
 			info.m_itemEquip = new List<CItemInfo>(hero.ItemEquip.Values);
-			info.m_cardInventory = new List<CCardInfo>(hero.CardInventory.Values);
-			info.m_cardStorage = new List<CCardInfo>(hero.CardStorage.Values);
+			info.m_cardInventory = Slots(hero.CardInventory, hero.CardInventoryMax);
+			info.m_cardStorage = Slots(hero.CardStorage, hero.CardStorageMax);
 			info.m_cardEquip = new List<CCardInfo>(hero.CardEquip.Values);
 			info.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
 			info.m_itemInventoryTotalMax = hero.ItemInventoryMax;
