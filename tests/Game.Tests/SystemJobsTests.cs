@@ -135,8 +135,8 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// R1: TutorialManager.PlayTutorial(0) (what the hero info of a new hero runs) sets up the
-        /// shipped Table_TUTORIAL row (the skill tutorial) on its start page; the skip
+        /// R1: the hero info of a new hero (tutorial 0) runs TutorialManager.PlayTutorial, which
+        /// sets up the shipped Table_TUTORIAL row (the skill tutorial) on its start page; the skip
         /// button (OnSkip) makes the page send REQ_TutorialCheck, and Battle_TutorialCheck's
         /// answer completes it on the server and in the client.
         /// </summary>
@@ -144,7 +144,6 @@ namespace Game.Tests
         public void Skipped_tutorial_is_completed_through_the_server()
         {
             GameServer.Hero hero = JoinBattle();
-            TutorialManager.Instance.PlayTutorial(0);
             EngineLoop.RunFrames(2);
             Assert.False(TutorialManager.Instance.IsPlaying);
 
