@@ -160,6 +160,24 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// A10 on the town's link: the battle server drops it; TryReconnect("Battle") joins again
+        /// and the join sends REQ_Reconnect_User, whose answer (Battle_Reconnect_User) keeps the
+        /// credential and ends the reconnect.
+        /// </summary>
+        [Fact]
+        public void Dropped_battle_link_resumes_with_reconnect_user()
+        {
+            GameServer.Hero hero = JoinBattle();
+            lock (GameServer.Server.Sync)
+                GameServer.Server.Battle.DropAll();
+            RunUntil(() => NetworkManager.Instance.IsReconnect);
+            RunUntil(() => BattleCount("REQ_Reconnect_User") == 1 && NetworkManager.Instance.IsReconnect == false);
+
+            Assert.True(NetworkManager.Instance.Battle.IsConnect());
+            Assert.Equal(hero.Index, VData.Instance.Player.index);
+        }
+
+        /// <summary>
         /// A11: the back key on the title with no popup open asks 99907; its confirm button runs
         /// ApplicationManager.Quit, and on the application's quit NetworkManager closes the Entry
         /// link with REQ_Logout.
