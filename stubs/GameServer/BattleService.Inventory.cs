@@ -103,7 +103,7 @@ namespace GameServer
 
 		/// <summary>
 		/// The price of extending an inventory by count slots: the Table_INVENTORY rows of its
-		/// type whose slot_Number follows the present size (gold, cash); missing rows cost nothing.
+		/// type whose slot_Number (from 1) follows the present size (gold, cash); missing rows cost nothing.
 		/// </summary>
 		int[] ExpandPrice(eINVENTORY_TYPE type, int current, int count)
 		{
@@ -117,7 +117,7 @@ namespace GameServer
 					if (Tables.EnumOf(pair.Value["inventory_Type"], eINVENTORY_TYPE.NONE) != type)
 						continue;
 					JToken slot = pair.Value["slot_Number"];
-					if (slot == null || slot.Type != JTokenType.Integer || slot.Value<int>() != current + i)
+					if (slot == null || slot.Type != JTokenType.Integer || slot.Value<int>() != current + i + 1)
 						continue;
 					ePRICE_TYPE priceType = Tables.EnumOf(pair.Value["price_Type"], ePRICE_TYPE.NONE);
 					JToken value = pair.Value["price_Value"];
@@ -146,7 +146,7 @@ namespace GameServer
 			return 0;
 		}
 
-		public int MaxExpandCount = 200;
+		public int MaxExpandCount = Convert.MaxSlots;
 
 		void BindInventory()
 		{
@@ -230,6 +230,10 @@ namespace GameServer
 				int max = target == ItemInventory.Inventory ? hero.ItemInventoryMax : target == ItemInventory.Storage ? hero.ItemStorageMax : int.MaxValue;
 				if (targetIndex < 0)
 					targetIndex = target == ItemInventory.Inventory ? hero.NextFreeSlot(hero.ItemInventory, max) : target == ItemInventory.Storage ? hero.NextFreeSlot(hero.ItemStorage, max) : -1;
+				// An item put on goes to the slot its table row names (the client sends -1).
+				JObject row = State.Tables.Row("Table_ITEM_INFO", item.m_templateID);
+				if (targetIndex < 0 && target == ItemInventory.Equip && row != null)
+					targetIndex = (int)Tables.EnumOf(row["equip_Slot"], eEQUIP_SLOT.NONE);
 				if (targetIndex < 0 || targetIndex >= max)
 					return Proxy.RES_ItemMove(remote, r, QuavaRen.ItemMove.InvalidTargetIndex, source, item, target, targets, hero.Gold, new List<CItemInfo>());
 				CItemInfo swapped;

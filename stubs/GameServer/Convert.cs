@@ -6,6 +6,27 @@ namespace GameServer
 {
 	public static class Convert
 	{
+		public static int MaxSlots = 200;
+
+		static List<T> Slots<T>(SortedDictionary<int, T> held, int count) where T : new()
+		{
+			List<T> list = new List<T>();
+			for (int i = 0; i < count; i++)
+			{
+				T slot;
+				if (!held.TryGetValue(i, out slot))
+				{
+					slot = new T();
+					if (slot is CItemInfo)
+						(slot as CItemInfo).m_index = i;
+					else if (slot is CCardInfo)
+						(slot as CCardInfo).m_index = i;
+				}
+				list.Add(slot);
+			}
+			return list;
+		}
+
 		public static CHeroInfo ToHeroInfo(Hero hero)
 		{
 			CHeroInfo info = new CHeroInfo();
@@ -91,17 +112,19 @@ namespace GameServer
 			info.m_chargeTime = 0;
 			info.m_position = hero.Position;
 			info.m_dir = hero.Dir;
-			info.m_itemInventory = new List<CItemInfo>(hero.ItemInventory.Values);
-			info.m_itemStorage = new List<CItemInfo>(hero.ItemStorage.Values);
+			// The client takes each inventory list's length as its slot count (an empty slot has
+			// template 0) and TotalMax as the most slots it can be extended to.
+			info.m_itemInventory = Slots(hero.ItemInventory, hero.ItemInventoryMax);
+			info.m_itemStorage = Slots(hero.ItemStorage, hero.ItemStorageMax);
 			info.m_itemEquip = new List<CItemInfo>(hero.ItemEquip.Values);
-			info.m_cardInventory = new List<CCardInfo>(hero.CardInventory.Values);
-			info.m_cardStorage = new List<CCardInfo>(hero.CardStorage.Values);
+			info.m_cardInventory = Slots(hero.CardInventory, hero.CardInventoryMax);
+			info.m_cardStorage = Slots(hero.CardStorage, hero.CardStorageMax);
 			info.m_cardEquip = new List<CCardInfo>(hero.CardEquip.Values);
 			info.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
-			info.m_itemInventoryTotalMax = hero.ItemInventoryMax;
-			info.m_itemStorageTotalMax = hero.ItemStorageMax;
-			info.m_cardInventoryTotalMax = hero.CardInventoryMax;
-			info.m_cardStorageTotalMax = hero.CardStorageMax;
+			info.m_itemInventoryTotalMax = MaxSlots;
+			info.m_itemStorageTotalMax = MaxSlots;
+			info.m_cardInventoryTotalMax = MaxSlots;
+			info.m_cardStorageTotalMax = MaxSlots;
 			info.m_guildID = hero.GuildID;
 			info.m_shortGuildInfo = guild ?? new CShortGuildInfo();
 			info.m_tutorialIndex = hero.TutorialIndex;
