@@ -156,6 +156,11 @@ namespace GameServer
 						if (item == null)
 							return false;
 						got.m_itemList.Add(item);
+						// What the mail held (the client shows it), beside the slot it went to.
+						CItemInfo held = new CItemInfo();
+						held.m_templateID = (int)mail.Item;
+						held.m_count = mail.Count;
+						got.m_mailI_itemList.Add(held);
 					}
 					break;
 			}

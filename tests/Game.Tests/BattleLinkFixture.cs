@@ -37,6 +37,8 @@ namespace Game.Tests
             TableManager.Instance.Init(true);
             RunUntil(() => TableManager.Instance.LoadingRatio >= 1f);
             VData.Instance.Init();
+            // The UI root the title scene placed and kept over scene loads (UIManager).
+            EngineLoop.BuildSceneFromView("Scenes/" + GameConf.TitleSceneName + "/UI Root");
             // The class's bare armour (the shipped tables hold no items).
             Rows<Table_PC_RACE>("{1:{index:1,code_Name:'PC_SWORDMAN',class_Type:'SWORDMAN',class_Can_Make:true,start_Level:1,"
                 + "nude_Pc_Armor_Head_Item:{index:100001},nude_Pc_Armor_Upper_Item:{index:100002},nude_Pc_Armor_Pants_Item:{index:100003},"

@@ -117,7 +117,7 @@ namespace Game.Tests
             Assert.Equal(0, VData.Instance.UserData.gem);
 
             InventoryNetProxy.SendPacket("REQ_ItemInventoryExpand", Server, Reliable, 1);
-            RunUntil(() => Logged("ItemInventoryExpand.NotEnoughGold"));
+            RunUntil(() => UIScreen.Describe().Contains("ItemInventoryExpand.NotEnoughGold"));
             Assert.Equal(52, VData.Instance.AvatarInvenMng.GetInvenCount(eINVENTORY.INVEN_ITEM));
             Assert.Equal(500, VData.Instance.UserData.gold);
         }
