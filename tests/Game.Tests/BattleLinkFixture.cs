@@ -24,6 +24,7 @@ namespace Game.Tests
         protected GameServer.Hero Hero;
         // The game's log: a handler's exception is caught by its stub and only logged there.
         static readonly StringWriter s_Log = new StringWriter();
+        readonly TextWriter m_EngineLog = EngineLoop.LogWriter;
 
         protected BattleLinkFixture()
         {
@@ -39,13 +40,6 @@ namespace Game.Tests
             VData.Instance.Init();
             // The UI root the title scene placed and kept over scene loads (UIManager).
             EngineLoop.BuildSceneFromView("Scenes/" + GameConf.TitleSceneName + "/UI Root");
-            // The class's bare armour (the shipped tables hold no items).
-            Rows<Table_PC_RACE>("{1:{index:1,code_Name:'PC_SWORDMAN',class_Type:'SWORDMAN',class_Can_Make:true,start_Level:1,"
-                + "nude_Pc_Armor_Head_Item:{index:100001},nude_Pc_Armor_Upper_Item:{index:100002},nude_Pc_Armor_Pants_Item:{index:100003},"
-                + "nude_Pc_Armor_Glove_Item:{index:100004},nude_Pc_Armor_Boots_Item:{index:100005}}}");
-            Rows<Table_ITEM_INFO>("{100001:{index:100001,main_Type:'EQUIP',equip_Type:'ARMOR',equip_Slot:'HEAD'},"
-                + "100002:{index:100002,main_Type:'EQUIP',equip_Type:'ARMOR',equip_Slot:'UPPER'},100003:{index:100003,main_Type:'EQUIP',equip_Type:'ARMOR',equip_Slot:'PANTS'},"
-                + "100004:{index:100004,main_Type:'EQUIP',equip_Type:'ARMOR',equip_Slot:'GLOVE'},100005:{index:100005,main_Type:'EQUIP',equip_Type:'ARMOR',equip_Slot:'BOOTS'}}");
         }
 
         /// <summary>
@@ -74,7 +68,7 @@ namespace Game.Tests
         public void Dispose()
         {
             EngineLoop.ResetWorld();
-            EngineLoop.LogWriter = Console.Out;
+            EngineLoop.LogWriter = m_EngineLog;
             GameServer.Server.Stop();
             Application.HostSetDataPaths(null, null);
             if (Directory.Exists(m_Persistent))
