@@ -40,6 +40,36 @@ namespace Game.Tests
             VData.Instance.Init();
             // The UI root the title scene placed and kept over scene loads (UIManager).
             EngineLoop.BuildSceneFromView("Scenes/" + GameConf.TitleSceneName + "/UI Root");
+            Screen.Events.Clear();
+            UIStateManager.Instance.SetNextState(typeof(Screen));
+        }
+
+        /// <summary>
+        /// The screen set a reply's UI events go to (UIStateManager's current state): it keeps
+        /// each event's name and parameters, and opens the alerts as the town's does.
+        /// </summary>
+        protected class Screen : UIState_Base
+        {
+            public static readonly List<KeyValuePair<string, object[]>> Events = new List<KeyValuePair<string, object[]>>();
+
+            public override void OnEvent(EventMessage msg)
+            {
+                base.OnEvent(msg);
+                EventMessageEx ex = msg as EventMessageEx;
+                Events.Add(new KeyValuePair<string, object[]>(msg.Msg, ex == null || ex.InParams == null ? new object[0] : (object[])ex.InParams.Clone()));
+                // as the town's screen set shows an alert
+                if (msg.Msg == "OpenAlertPopup")
+                    CloseAddPopup(typeof(AlertPopupState), typeof(AlertPopupState), ex.InParams);
+            }
+
+            /// <summary>
+            /// The parameters of the last such event, null before one came.
+            /// </summary>
+            public static object[] Got(string name)
+            {
+                KeyValuePair<string, object[]> last = Events.FindLast(e => e.Key == name);
+                return last.Key == null ? null : last.Value;
+            }
         }
 
         /// <summary>
