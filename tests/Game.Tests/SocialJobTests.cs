@@ -52,5 +52,37 @@ namespace Game.Tests
             Assert.Equal(new List<long> { anna.Index }, (List<long>)Screen.Got("ResFriendGift")[0]);
             Assert.Equal((int)eREWARD_TYPE.ACTION_POINT, OnServer(() => anna.Mails[0].ItemType));
         }
+
+        /// <summary>
+        /// The name check (taken, free), then the guild made: it costs DATA_CONFIG guild_Make_Cash
+        /// gems and the guild screens' manager holds it.
+        /// </summary>
+        [Fact]
+        public void F2_guild_name_check_and_make_costing_gems()
+        {
+            Join(hero =>
+            {
+                hero.Level = 10;
+                hero.Cash = 150;
+                GameServer.Guild taken = new GameServer.Guild();
+                taken.ID = GameServer.Server.State.NewGuildID();
+                taken.Name = "Taken";
+                GameServer.Server.State.Guilds.Add(taken.ID, taken);
+            });
+
+            Proxy.REQ_GuildNameOverlapCheck(Server, Reliable, "Taken");
+            RunUntil(() => Screen.Got("RES_GuildNameOverlapCheck") != null);
+            Assert.False((bool)Screen.Got("RES_GuildNameOverlapCheck")[0]);
+            Screen.Events.Clear();
+            Proxy.REQ_GuildNameOverlapCheck(Server, Reliable, "Ours");
+            RunUntil(() => Screen.Got("RES_GuildNameOverlapCheck") != null);
+            Assert.True((bool)Screen.Got("RES_GuildNameOverlapCheck")[0]);
+
+            Proxy.REQ_GuildMake(Server, Reliable, VData.Instance.Player.accountIndex, VData.Instance.Player.index, "Ours", "hello");
+            RunUntil(() => Screen.Got("RES_GuildMake") != null);
+            Assert.Equal(150 - VData.Instance.GlobalConfig.guild_Make_Cash, VData.Instance.UserData.gem);
+            Assert.Equal("Ours", MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildName);
+            Assert.Equal(VData.Instance.UserData.gem, OnServer(() => Hero.Cash));
+        }
     }
 }
