@@ -357,13 +357,14 @@ namespace GameServer
 					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.INVALID_HERO_ID, change);
 				CHeroSkillInfo skill = Skill(hero, skillGroupID);
 				change.m_prevskillinfo = Copy(skill);
-				int points = level - skill.m_skillLevel;
+				// The client sends the skill's present level (SkillEnchantInfoFrame); it goes up one.
+				int points = level + 1 - skill.m_skillLevel;
 				if (points <= 0)
 					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.MIN_LEVEL, SkillChange(hero, change, skill));
 				if (hero.SkillPoint < points)
 					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.NOT_ENOUGH_SKILLPOINT, SkillChange(hero, change, skill));
 				hero.SkillPoint -= points;
-				skill.m_skillLevel = level;
+				skill.m_skillLevel = level + 1;
 				return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.OK, SkillChange(hero, change, skill));
 			};
 
