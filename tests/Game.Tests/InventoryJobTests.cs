@@ -16,8 +16,8 @@ namespace Game.Tests
         public InventoryJobTests()
         {
             Rows<Table_ITEM_INFO>("{200001:{index:200001,main_Type:'EQUIP',equip_Type:'ARMOR',equip_Slot:'HEAD',sell_Bool:true,sell_Price:400},"
-                + "200002:{index:200002,main_Type:'EQUIP',equip_Type:'ARMOR',equip_Slot:'HEAD',sell_Bool:true,sell_Price:400},"
-                + "300001:{index:300001,main_Type:'ETC',stack_Bool:true,stack_Count:99,sell_Bool:true,sell_Price:50},"
+                + "200002:{index:200002,name_String:{index:1},main_Type:'EQUIP',equip_Type:'ARMOR',equip_Slot:'HEAD',sell_Bool:true,sell_Price:400},"
+                + "300001:{index:300001,name_String:{index:1},main_Type:'ETC',stack_Bool:true,stack_Count:99,sell_Bool:true,sell_Price:50},"
                 + "510001:{index:510001,main_Type:'CARD',card_Type:'WEAPON_CARD',sell_Bool:true,sell_Price:150}}");
         }
 
@@ -120,6 +120,55 @@ namespace Game.Tests
             RunUntil(() => UIScreen.Describe().Contains("ItemInventoryExpand.NotEnoughGold"));
             Assert.Equal(52, VData.Instance.AvatarInvenMng.GetInvenCount(eINVENTORY.INVEN_ITEM));
             Assert.Equal(500, VData.Instance.UserData.gold);
+        }
+
+        /// <summary>
+        /// Two cards fed to a third (CardUpgradePopup's request): the gold is paid, and the
+        /// upgrade screen gets the grown card and the materials to take out.
+        /// </summary>
+        [Fact]
+        public void L11_card_growth_pays_gold_and_grows_the_card()
+        {
+            Join(hero =>
+            {
+                hero.Gold = 1000;
+                for (int i = 0; i < 3; i++)
+                    GameServer.Server.Battle.AddCard(hero, 510001, 1);
+            });
+            GameServer.BattleService battle = GameServer.Server.Battle;
+
+            InventoryNetProxy.SendPacket("REQ_CardGrowth", Server, Reliable, CardInventory.Inventory, 0, new List<int> { 1, 2 });
+            RunUntil(() => Screen.Got("OnCallbackCardUpgrade") != null);
+
+            Assert.Equal(1000 - 2 * battle.CardGrowthGold, VData.Instance.UserData.gold);
+            object[] upgrade = Screen.Got("OnCallbackCardUpgrade");
+            CCardInfo grown = (CCardInfo)upgrade[2];
+            Assert.Equal(1 + 2 * battle.CardGrowthExp / battle.CardExpPerLevel, grown.m_level);
+            Assert.Equal(new List<int> { 1, 2 }, (List<int>)upgrade[3]);
+        }
+
+        /// <summary>
+        /// A recipe (Table_ITEM_CRAFT: 200 gold and 3 stones make a helmet), as ItemCraftState
+        /// sends it: the gold and stones are taken, the helmet is in both stores.
+        /// </summary>
+        [Fact]
+        public void M1_craft_takes_the_materials_and_gives_the_item()
+        {
+            Rows<Table_ITEM_CRAFT>("{8001:{index:8001,need_Point_Type:'GOLD',need_Point_Count:200,need_Item_Num:1,"
+                + "need_Item_List:[{need_Item_Codename:{index:300001},need_Item_Count:3}],result_Item_Info_Codename:{index:200002}}}");
+            Join(hero =>
+            {
+                hero.Gold = 500;
+                GameServer.Server.Battle.AddItem(hero, 300001, 5);
+            });
+
+            Proxy.REQ_ItemCraft(Server, Reliable, VData.Instance.Player.accountIndex, VData.Instance.Player.index, 8001, 1);
+            RunUntil(() => Screen.Got("RES_ItemCraft") != null);
+
+            Assert.Equal(300, VData.Instance.UserData.gold);
+            Assert.Equal(2, VData.Instance.AvatarInvenMng.GetInvenItem(0).ItemInfo.m_count);
+            Assert.Equal(200002, VData.Instance.AvatarInvenMng.GetInvenItem(1).ItemInfo.m_templateID);
+            Assert.Equal(2, Stored(eINVENTORY.INVEN_ITEM));
         }
     }
 }
