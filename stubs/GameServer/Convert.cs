@@ -8,6 +8,9 @@ namespace GameServer
 	{
 		public static int MaxSlots = 200;
 
+		// The client reads a store's length as its slot count (Battle_HeroInfo), so the empty slots
+		// go too, each with its own index (InvenStorage puts an entry in the place of one with the
+		// same index).
 		static List<T> Slots<T>(SortedDictionary<int, T> held, int count) where T : new()
 		{
 			List<T> list = new List<T>();
@@ -76,11 +79,11 @@ namespace GameServer
 			info.m_action_point = hero.ActionPoint;
 			info.m_position = hero.Position;
 			info.m_dir = hero.Dir;
-			info.m_itemInventory = new List<CItemInfo>(hero.ItemInventory.Values);
-			info.m_itemStorage = new List<CItemInfo>(hero.ItemStorage.Values);
+			info.m_itemInventory = Slots(hero.ItemInventory, hero.ItemInventoryMax);
+			info.m_itemStorage = Slots(hero.ItemStorage, hero.ItemStorageMax);
 			info.m_itemEquip = new List<CItemInfo>(hero.ItemEquip.Values);
-			info.m_cardInventory = new List<CCardInfo>(hero.CardInventory.Values);
-			info.m_cardStorage = new List<CCardInfo>(hero.CardStorage.Values);
+			info.m_cardInventory = Slots(hero.CardInventory, hero.CardInventoryMax);
+			info.m_cardStorage = Slots(hero.CardStorage, hero.CardStorageMax);
 			info.m_cardEquip = new List<CCardInfo>(hero.CardEquip.Values);
 			info.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
 			info.m_guildID = hero.GuildID;
@@ -91,6 +94,7 @@ namespace GameServer
 			info.m_pvp_rank_point = hero.PvPRankPoint;
 			return info;
 		}
+
 
 		public static CMyBattleHeroInfo ToMyBattleHeroInfo(Hero hero, CShortGuildInfo guild)
 		{
@@ -122,8 +126,7 @@ namespace GameServer
 			info.m_chargeTime = 0;
 			info.m_position = hero.Position;
 			info.m_dir = hero.Dir;
-			// The client takes each inventory list's length as its slot count (an empty slot has
-			// template 0) and TotalMax as the most slots it can be extended to.
+			// TotalMax: the most slots a store can be extended to (the client's ceiling).
 			info.m_itemInventory = Slots(hero.ItemInventory, hero.ItemInventoryMax);
 			info.m_itemStorage = Slots(hero.ItemStorage, hero.ItemStorageMax);
 			info.m_itemEquip = new List<CItemInfo>(hero.ItemEquip.Values);
