@@ -47,9 +47,6 @@ public class PlayerData : ActorData
         tutorialIndex = hero.m_tutorialIndex;
         setGold(hero.m_gold);
         setCash(hero.m_cash);
-        // The goods the town's labels and the shop, inventory and craft screens read.
-        Singleton<VData>.Instance.UserData.setGold(hero.m_gold);
-        Singleton<VData>.Instance.UserData.setGem(hero.m_cash);
         SetActionPointData(hero.m_action_point, hero.m_chargeTime, true);
     }
 
