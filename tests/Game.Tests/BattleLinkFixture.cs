@@ -178,16 +178,5 @@ namespace Game.Tests
         {
             return ((InvenStorage)VData.Instance.InvenMng.getAt((int)type)).count;
         }
-
-        /// <summary>
-        /// Frames until the server got the request, then a little longer for its answer to be
-        /// handled (for a refusal, which changes nothing to wait on).
-        /// </summary>
-        protected static void RunUntilAnswered(string rmiName)
-        {
-            RunUntil(() => OnServer(() => GameServer.Server.Battle.Received.Contains(rmiName)));
-            Stopwatch clock = Stopwatch.StartNew();
-            RunUntil(() => clock.ElapsedMilliseconds > 300);
-        }
     }
 }
