@@ -6,6 +6,30 @@ namespace GameServer
 {
 	public static class Convert
 	{
+		public static int MaxSlots = 200;
+
+		// The client reads a store's length as its slot count (Battle_HeroInfo), so the empty slots
+		// go too, each with its own index (InvenStorage puts an entry in the place of one with the
+		// same index).
+		static List<T> Slots<T>(SortedDictionary<int, T> held, int count) where T : new()
+		{
+			List<T> list = new List<T>();
+			for (int i = 0; i < count; i++)
+			{
+				T slot;
+				if (!held.TryGetValue(i, out slot))
+				{
+					slot = new T();
+					if (slot is CItemInfo)
+						(slot as CItemInfo).m_index = i;
+					else if (slot is CCardInfo)
+						(slot as CCardInfo).m_index = i;
+				}
+				list.Add(slot);
+			}
+			return list;
+		}
+
 		public static CHeroInfo ToHeroInfo(Hero hero)
 		{
 			CHeroInfo info = new CHeroInfo();
@@ -71,14 +95,6 @@ namespace GameServer
 			return info;
 		}
 
-		// The client reads a store's length as its slot count (Battle_HeroInfo), so the empty slots go too.
-		static List<T> Slots<T>(IDictionary<int, T> held, int slots) where T : new()
-		{
-			List<T> list = new List<T>(held.Values);
-			while (list.Count < slots)
-				list.Add(new T());
-			return list;
-		}
 
 		public static CMyBattleHeroInfo ToMyBattleHeroInfo(Hero hero, CShortGuildInfo guild)
 		{
@@ -110,6 +126,7 @@ namespace GameServer
 			info.m_chargeTime = 0;
 			info.m_position = hero.Position;
 			info.m_dir = hero.Dir;
+			// TotalMax: the most slots a store can be extended to (the client's ceiling).
 			info.m_itemInventory = Slots(hero.ItemInventory, hero.ItemInventoryMax);
 			info.m_itemStorage = Slots(hero.ItemStorage, hero.ItemStorageMax);
 			info.m_itemEquip = new List<CItemInfo>(hero.ItemEquip.Values);
@@ -117,10 +134,10 @@ namespace GameServer
 			info.m_cardStorage = Slots(hero.CardStorage, hero.CardStorageMax);
 			info.m_cardEquip = new List<CCardInfo>(hero.CardEquip.Values);
 			info.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
-			info.m_itemInventoryTotalMax = hero.ItemInventoryMax;
-			info.m_itemStorageTotalMax = hero.ItemStorageMax;
-			info.m_cardInventoryTotalMax = hero.CardInventoryMax;
-			info.m_cardStorageTotalMax = hero.CardStorageMax;
+			info.m_itemInventoryTotalMax = MaxSlots;
+			info.m_itemStorageTotalMax = MaxSlots;
+			info.m_cardInventoryTotalMax = MaxSlots;
+			info.m_cardStorageTotalMax = MaxSlots;
 			info.m_guildID = hero.GuildID;
 			info.m_shortGuildInfo = guild ?? new CShortGuildInfo();
 			info.m_tutorialIndex = hero.TutorialIndex;
