@@ -19,60 +19,24 @@ namespace Game.Tests
         const int Episode = 1001;
         const int Chapter = 100101;
 
-        readonly string m_Persistent = Path.Combine(Path.GetTempPath(), "QuavaRenDungeonTests", Guid.NewGuid().ToString("N"));
+        readonly StartTests m_Run = new StartTests();
         GameServer.Hero m_Hero;
 
         public DungeonTests()
         {
-            EngineLoop.ResetWorld();
-            VData.Instance.Clear();
-            typeof(LocalAppInfo).GetField("CurLocalAppInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-            GameServer.Server.ResetState();
-            Assert.True(GameServer.Server.Start(0));
-            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_IP, "127.0.0.1");
-            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_PORT, GameServer.Server.EntryPort.ToString());
-            Application.HostSetDataPaths(null, m_Persistent);
             SceneManager.sceneLoaded += BuildScene;
         }
 
         public void Dispose()
         {
             SceneManager.sceneLoaded -= BuildScene;
-            EngineLoop.ResetWorld();
-            GameServer.Server.Stop();
-            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_PORT, null);
-            Application.HostSetDataPaths(null, null);
-            if (Directory.Exists(m_Persistent))
-                Directory.Delete(m_Persistent, true);
+            m_Run.Dispose();
         }
 
         // the scene's objects from its views, as example/ builds them on sceneLoaded
         static void BuildScene(Scene scene, LoadSceneMode mode)
         {
-            string folder = Path.Combine(Resources.HostRootFolder, "Scenes", scene.name);
-            if (!Directory.Exists(folder))
-                return;
-            string[] views = Directory.GetFiles(folder, "*.prefab.json");
-            Array.Sort(views, StringComparer.Ordinal);
-            foreach (string file in views)
-            {
-                GameObject go = EngineLoop.BuildSceneFromView("Scenes/" + scene.name + "/" + Path.GetFileName(file).Replace(".prefab.json", ""));
-                if (go != null && go.name == "Main Camera")
-                    Camera.MarkMain(go.GetComponent<Camera>());
-            }
-        }
-
-        static void RunUntil(Func<bool> done)
-        {
-            Stopwatch clock = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(clock.ElapsedMilliseconds < 20000, "timed out");
-                Assert.Empty(EngineLoop.Exceptions);
-                EngineLoop.RunFrame();
-                System.Threading.Thread.Sleep(1);
-            }
-            Assert.Empty(EngineLoop.Exceptions);
+            StartTests.BuildScene(scene.name);
         }
 
         static T Server<T>(Func<T> read)
@@ -90,7 +54,7 @@ namespace Game.Tests
         {
             EngineLoop.BuildSceneFromView("Scenes/TitleScene/UI Root");
             TableManager.Instance.Init(true);
-            RunUntil(() => TableManager.Instance.LoadingRatio >= 1f);
+            StartTests.RunUntil(() => TableManager.Instance.LoadingRatio >= 1f);
             VData.Instance.Init();
             GameServer.Account account;
             lock (GameServer.Server.Sync)
@@ -103,7 +67,7 @@ namespace Game.Tests
             }
             VData.Instance.UserData.setAccountAuth(account.Index, account.Credential);
             NetworkManager.Instance.ConnectBattle(GameServer.Server.Address, GameServer.Server.BattlePort);
-            RunUntil(() => VData.Instance.UserData.roomInfo != null && VData.Instance.Player.index == m_Hero.Index);
+            StartTests.RunUntil(() => VData.Instance.UserData.roomInfo != null && VData.Instance.Player.index == m_Hero.Index);
             // Battle_HeroInfo takes each inventory list's length as its slot count (one entry a
             // slot, blanks included); the server stand-in lists only the filled slots, so the
             // slot counts are set as a full list would set them.
@@ -119,7 +83,7 @@ namespace Game.Tests
             chapter.Init(Episode, Chapter);
             chapter.OnEnterButtonClick();
             // the map, the chapter's sectors, the avatar and the HUD, then the loading screen goes
-            RunUntil(() => GameStateManager.Instance.GetCurrentState() is DungeonState_Running && GameUnitManager.Instance.Avatar != null
+            StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is DungeonState_Running && GameUnitManager.Instance.Avatar != null
                 && GameStateManager.Instance.Loading == null);
             EngineLoop.RunFrames(10);
             Assert.Empty(EngineLoop.Exceptions);
@@ -163,15 +127,15 @@ namespace Game.Tests
 
             GameUIManger.Instance.AddGold(30);
             GameMain.Instance.ChapterClear();
-            RunUntil(() => GameStateManager.Instance.GetCurrentState() is DungeonState_ResultSucceed);
+            StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is DungeonState_ResultSucceed);
 
             long after = before + 30 + TableManager.Get<Table_MAP_CHAPTER>(Chapter).reward_Money;
             Assert.Equal(after, Gold(m_Hero));
             Assert.Equal(after, VData.Instance.Player.gold);
             Assert.Equal(1, Server(() => m_Hero.Chapters[Chapter]));
-            RunUntil(() => UIStateManager.Instance.GetCurState() is DungeonUI_ResultSucceed && GameObject.Find("Btn_Town") != null);
+            StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is DungeonUI_ResultSucceed && GameObject.Find("Btn_Town") != null);
             Assert.True(UICamera.Click(GameObject.Find("Btn_Town")));
-            RunUntil(() => GameStateManager.Instance.GetCurrentState() is TownState_Ready);
+            StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is TownState_Ready);
         }
 
         /// <summary>
@@ -187,7 +151,7 @@ namespace Game.Tests
 
             GameUIManger.Instance.AddGold(30);
             GameStateManager.Instance.SetNextState(typeof(DungeonState_ResultFalied));
-            RunUntil(() => Server(() => m_Hero.PlayingChapter) == 0);
+            StartTests.RunUntil(() => Server(() => m_Hero.PlayingChapter) == 0);
 
             Assert.Equal(before + TableManager.Get<Table_MAP_CHAPTER>(Chapter).reward_Money, Gold(m_Hero));
         }

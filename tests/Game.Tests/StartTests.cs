@@ -50,10 +50,15 @@ namespace Game.Tests
         // the scene's objects from its views, as example/ builds them
         internal static void BuildScene(string name)
         {
-            foreach (string file in Directory.GetFiles(Path.Combine(Resources.HostRootFolder, "Scenes", name), "*.prefab.json"))
+            string folder = Path.Combine(Resources.HostRootFolder, "Scenes", name);
+            if (!Directory.Exists(folder))
+                return;
+            string[] views = Directory.GetFiles(folder, "*.prefab.json");
+            Array.Sort(views, StringComparer.Ordinal);
+            foreach (string file in views)
             {
                 GameObject go = EngineLoop.BuildSceneFromView("Scenes/" + name + "/" + Path.GetFileName(file).Replace(".prefab.json", ""));
-                if (go.name == "Main Camera")
+                if (go != null && go.name == "Main Camera")
                     Camera.MarkMain(go.GetComponent<Camera>());
             }
         }

@@ -14,54 +14,18 @@ namespace Game.Tests
     [Collection("Engine")]
     public class SystemJobsTests : IDisposable
     {
-        readonly string m_Persistent = Path.Combine(Path.GetTempPath(), "QuavaRenSystemJobsTests", Guid.NewGuid().ToString("N"));
-
-        public SystemJobsTests()
-        {
-            EngineLoop.ResetWorld();
-            VData.Instance.Clear();
-            typeof(LocalAppInfo).GetField("CurLocalAppInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-            GameServer.Server.ResetState();
-            Assert.True(GameServer.Server.Start(0));
-            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_IP, "127.0.0.1");
-            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_PORT, GameServer.Server.EntryPort.ToString());
-            Application.HostSetDataPaths(null, m_Persistent);
-        }
+        readonly StartTests m_Run = new StartTests();
 
         public void Dispose()
         {
-            EngineLoop.ResetWorld();
-            GameServer.Server.Stop();
-            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_PORT, null);
-            Application.HostSetDataPaths(null, null);
-            Directory.Delete(m_Persistent, true);
+            m_Run.Dispose();
         }
 
         // the title scene up to the server name the lobby list gives (StartTests, steps 1–6)
         static void StartTitleUntilLoggedIn()
         {
-            SceneManager.LoadScene(GameConf.TitleSceneName);
-            EngineLoop.RunFrame();
-            foreach (string file in Directory.GetFiles(Path.Combine(Resources.HostRootFolder, "Scenes", GameConf.TitleSceneName), "*.prefab.json"))
-            {
-                GameObject go = EngineLoop.BuildSceneFromView("Scenes/" + GameConf.TitleSceneName + "/" + Path.GetFileName(file).Replace(".prefab.json", ""));
-                if (go.name == "Main Camera")
-                    Camera.MarkMain(go.GetComponent<Camera>());
-            }
-            RunUntil(() => MonoSingleton<TitleMain>.Instance.Lb_ServerName.gameObject.activeInHierarchy);
-        }
-
-        static void RunUntil(Func<bool> done)
-        {
-            Stopwatch clock = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(clock.ElapsedMilliseconds < 20000, "timed out");
-                Assert.Empty(EngineLoop.Exceptions);
-                EngineLoop.RunFrame();
-                System.Threading.Thread.Sleep(1);
-            }
-            Assert.Empty(EngineLoop.Exceptions);
+            StartTests.StartTitleScene();
+            StartTests.RunUntil(() => MonoSingleton<TitleMain>.Instance.Lb_ServerName.gameObject.activeInHierarchy);
         }
 
         static int Count(string rmiName)
@@ -83,7 +47,7 @@ namespace Game.Tests
                 account.SelectedHero = hero.Index;
             }
             Assert.True(NetworkManager.Instance.ConnectBattle("127.0.0.1", GameServer.Server.BattlePort));
-            RunUntil(() => VData.Instance.Player != null && VData.Instance.Player.index == hero.Index);
+            StartTests.RunUntil(() => VData.Instance.Player != null && VData.Instance.Player.index == hero.Index);
             return hero;
         }
 
@@ -104,7 +68,7 @@ namespace Game.Tests
             Assert.False(MonoSingletonWithCreateDontDestory<ServerTimeManager>.IsValid());
             DateTime before = DateTime.Now.AddSeconds(-1);
             NetworkManager.Instance.Battle.Proxy.REQ_ServerTime(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend);
-            RunUntil(() => MonoSingletonWithCreateDontDestory<ServerTimeManager>.IsValid());
+            StartTests.RunUntil(() => MonoSingletonWithCreateDontDestory<ServerTimeManager>.IsValid());
 
             Assert.Equal(1, BattleCount("REQ_ServerTime"));
             DateTime now = ServerTimeManager.Instance.Now;
@@ -128,7 +92,7 @@ namespace Game.Tests
             Assert.NotNull(DevCheatManager.GetCheat<CheatGoods>());
 
             Assert.True(DevConsole.Console.RunCommand("AddGold 500"));
-            RunUntil(() => VData.Instance.UserData.gold == gold + 500);
+            StartTests.RunUntil(() => VData.Instance.UserData.gold == gold + 500);
             Assert.Equal(1, BattleCount("REQ_AddGold"));
             lock (GameServer.Server.Sync)
                 Assert.Equal(gold + 500, hero.Gold);
@@ -149,7 +113,7 @@ namespace Game.Tests
 
             TutorialManager.Instance.OnSkip();
             Assert.True(TutorialManager.Instance.IsSkip);
-            RunUntil(() => TutorialManager.Instance.IsSkip == false);
+            StartTests.RunUntil(() => TutorialManager.Instance.IsSkip == false);
 
             Assert.Equal(1, BattleCount("REQ_TutorialCheck"));
             lock (GameServer.Server.Sync)
@@ -170,8 +134,8 @@ namespace Game.Tests
             GameServer.Hero hero = JoinBattle();
             lock (GameServer.Server.Sync)
                 GameServer.Server.Battle.DropAll();
-            RunUntil(() => NetworkManager.Instance.IsReconnect);
-            RunUntil(() => BattleCount("REQ_Reconnect_User") == 1 && NetworkManager.Instance.IsReconnect == false);
+            StartTests.RunUntil(() => NetworkManager.Instance.IsReconnect);
+            StartTests.RunUntil(() => BattleCount("REQ_Reconnect_User") == 1 && NetworkManager.Instance.IsReconnect == false);
 
             Assert.True(NetworkManager.Instance.Battle.IsConnect());
             Assert.Equal(hero.Index, VData.Instance.Player.index);
@@ -193,7 +157,7 @@ namespace Game.Tests
 
             int logouts = Count("REQ_Logout");
             Assert.True(UICamera.Click(alert.AlertPopup.transform.Find("Btn_Confirm").gameObject));
-            RunUntil(() => Count("REQ_Logout") == logouts + 1);
+            StartTests.RunUntil(() => Count("REQ_Logout") == logouts + 1);
             Assert.Null(UIStateManager.Instance.GetCurState().Popup);
             Assert.True(EngineLoop.QuitRequested);
             Assert.Null(NetworkManager.Instance.Entry);
@@ -214,7 +178,7 @@ namespace Game.Tests
 
             lock (GameServer.Server.Sync)
                 GameServer.Server.Entry.DropAll();
-            RunUntil(() => Count("REQ_AccountAuthentication") == auths + 1 && NetworkManager.Instance.Entry != null && NetworkManager.Instance.Entry.IsConnect());
+            StartTests.RunUntil(() => Count("REQ_AccountAuthentication") == auths + 1 && NetworkManager.Instance.Entry != null && NetworkManager.Instance.Entry.IsConnect());
 
             Assert.Equal(creates, Count("REQ_CreateAccount_atServer"));
             Assert.Equal(accountIndex, VData.Instance.UserData.accountIndex);
