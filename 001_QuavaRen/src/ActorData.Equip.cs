@@ -33,14 +33,12 @@ public partial class ActorData
         }
     }
 
-    /// <summary>
-    /// The equipment needs the class row (its nude items), so an actor without a class yet (VData's
-    /// Player before the hero packet) gets it from setData.
-    /// </summary>
     partial void InitEquip()
     {
         skillMng = new SkillManager();
-        if (pcRaceIndex <= 0 || raceData == null)
+        // A blank actor has no class row yet, so no nude items to dress it in; SetEquipData
+        // makes the managers once the row is known.
+        if (raceData == null)
             return;
         equipMng = new EquipManager(this);
         cardMng = new CardManager(equipMng);

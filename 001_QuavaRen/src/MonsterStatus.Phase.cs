@@ -43,7 +43,7 @@ public partial class MonsterStatus
         set.target_Distance_Check_Value = ai.target_Distance_Check_Value;
         set.target_Distance_Less_Getskill = ai.target_Distance_Less_Getskill;
         set.target_Distance_Over_Getskill = ai.target_Distance_Over_Getskill;
-        // the phase groups are nested in the AI row (Table_PHASE_GROUP is no table of its own)
+        // The phases are nested in the AI row (Table_PHASE_GROUP is no table of its own).
         if (ai.phase != null)
             set.phase.AddRange(ai.phase);
         AISetInfo = set;

@@ -7,9 +7,6 @@ using QuavaRen;
 
 namespace GameServer
 {
-	// the packet enum, not the game's mission screen state of the same name in the global namespace
-	using MissionState = QuavaRen.MissionState;
-
 	public partial class BattleService
 	{
 		/// <summary>
@@ -223,6 +220,7 @@ namespace GameServer
 				hero.PlayingChapter = nChapterIndex;
 				hero.ChapterToken = State.NewPassword();
 				info.m_bEnter = 1;
+				info.m_myHeroInfo = Convert.ToMyHeroInfo(hero, ShortGuild(hero));
 				info.m_fullHeroInfo = BattleInfo(hero);
 				return Proxy.RES_EnterSingleChapter(remote, r, heroIndex, EnterChapterResult.OK, info, hero.ChapterToken);
 			};
@@ -299,11 +297,11 @@ namespace GameServer
 				CUserMission mission;
 				if (!hero.Missions.TryGetValue(missionID, out mission))
 					return Proxy.RES_RewardMission(remote, r, heroIndex, MissionRewardResult.INVALID_MISSION, missionID, Rewards(hero, RewardRoute.Mission));
-				if (mission.m_missionState == MissionState.REWARDED)
+				if (mission.m_missionState == QuavaRen.MissionState.REWARDED)
 					return Proxy.RES_RewardMission(remote, r, heroIndex, MissionRewardResult.ALREADY_GET, missionID, Rewards(hero, RewardRoute.Mission));
-				if (mission.m_missionState != MissionState.DONE)
+				if (mission.m_missionState != QuavaRen.MissionState.DONE)
 					return Proxy.RES_RewardMission(remote, r, heroIndex, MissionRewardResult.MISSION_ING, missionID, Rewards(hero, RewardRoute.Mission));
-				mission.m_missionState = MissionState.REWARDED;
+				mission.m_missionState = QuavaRen.MissionState.REWARDED;
 				JObject row = State.Tables.Row("Table_MISSION", missionID);
 				CRewardList rewards = row == null ? Rewards(hero, RewardRoute.Mission)
 					: Give(hero, RewardRoute.Mission, Tables.EnumOf(row["reward_Type"], eREWARD_TYPE.NONE), Tables.CodeIndex(row["reward_Codename"]), State.Tables.GetInt("Table_MISSION", missionID, "reward_Count", 0));
@@ -359,13 +357,14 @@ namespace GameServer
 					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.INVALID_HERO_ID, change);
 				CHeroSkillInfo skill = Skill(hero, skillGroupID);
 				change.m_prevskillinfo = Copy(skill);
-				int points = level - skill.m_skillLevel;
+				// The client sends the skill's present level (SkillEnchantInfoFrame); it goes up one.
+				int points = level + 1 - skill.m_skillLevel;
 				if (points <= 0)
 					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.MIN_LEVEL, SkillChange(hero, change, skill));
 				if (hero.SkillPoint < points)
 					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.NOT_ENOUGH_SKILLPOINT, SkillChange(hero, change, skill));
 				hero.SkillPoint -= points;
-				skill.m_skillLevel = level;
+				skill.m_skillLevel = level + 1;
 				return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.OK, SkillChange(hero, change, skill));
 			};
 
@@ -448,7 +447,7 @@ namespace GameServer
 					mission.m_condition = Tables.EnumOf(pair.Value["conditon"], eCONDITON.NONE);
 					mission.m_condition_count = 0;
 					mission.m_condition_count_max = State.Tables.GetInt("Table_MISSION", index, "condition_Count", 1);
-					mission.m_missionState = MissionState.ING;
+					mission.m_missionState = QuavaRen.MissionState.ING;
 					hero.Missions[index] = mission;
 				}
 			CUserMissionList list = new CUserMissionList();

@@ -6,6 +6,30 @@ namespace GameServer
 {
 	public static class Convert
 	{
+		public static int MaxSlots = 200;
+
+		// The client reads a store's length as its slot count (Battle_HeroInfo), so the empty slots
+		// go too, each with its own index (InvenStorage puts an entry in the place of one with the
+		// same index).
+		static List<T> Slots<T>(SortedDictionary<int, T> held, int count) where T : new()
+		{
+			List<T> list = new List<T>();
+			for (int i = 0; i < count; i++)
+			{
+				T slot;
+				if (!held.TryGetValue(i, out slot))
+				{
+					slot = new T();
+					if (slot is CItemInfo)
+						(slot as CItemInfo).m_index = i;
+					else if (slot is CCardInfo)
+						(slot as CCardInfo).m_index = i;
+				}
+				list.Add(slot);
+			}
+			return list;
+		}
+
 		public static CHeroInfo ToHeroInfo(Hero hero)
 		{
 			CHeroInfo info = new CHeroInfo();
@@ -55,11 +79,11 @@ namespace GameServer
 			info.m_action_point = hero.ActionPoint;
 			info.m_position = hero.Position;
 			info.m_dir = hero.Dir;
-			info.m_itemInventory = new List<CItemInfo>(hero.ItemInventory.Values);
-			info.m_itemStorage = new List<CItemInfo>(hero.ItemStorage.Values);
+			info.m_itemInventory = Slots(hero.ItemInventory, hero.ItemInventoryMax);
+			info.m_itemStorage = Slots(hero.ItemStorage, hero.ItemStorageMax);
 			info.m_itemEquip = new List<CItemInfo>(hero.ItemEquip.Values);
-			info.m_cardInventory = new List<CCardInfo>(hero.CardInventory.Values);
-			info.m_cardStorage = new List<CCardInfo>(hero.CardStorage.Values);
+			info.m_cardInventory = Slots(hero.CardInventory, hero.CardInventoryMax);
+			info.m_cardStorage = Slots(hero.CardStorage, hero.CardStorageMax);
 			info.m_cardEquip = new List<CCardInfo>(hero.CardEquip.Values);
 			info.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
 			info.m_guildID = hero.GuildID;
@@ -71,9 +95,20 @@ namespace GameServer
 			return info;
 		}
 
+
 		public static CMyBattleHeroInfo ToMyBattleHeroInfo(Hero hero, CShortGuildInfo guild)
 		{
-			CMyBattleHeroInfo info = new CMyBattleHeroInfo();
+			return ToMyBattleHeroInfo(hero, guild, new CMyBattleHeroInfo());
+		}
+
+		// the same as the chapter entry's CMyHeroInfo
+		public static CMyHeroInfo ToMyHeroInfo(Hero hero, CShortGuildInfo guild)
+		{
+			return (CMyHeroInfo)ToMyBattleHeroInfo(hero, guild, new CMyHeroInfo());
+		}
+
+		static CMyBattleHeroInfo ToMyBattleHeroInfo(Hero hero, CShortGuildInfo guild, CMyBattleHeroInfo info)
+		{
 			info.m_index = hero.Index;
 			info.m_accountIndex = hero.AccountIndex;
 			info.m_name = hero.Name;
@@ -91,17 +126,18 @@ namespace GameServer
 			info.m_chargeTime = 0;
 			info.m_position = hero.Position;
 			info.m_dir = hero.Dir;
-			info.m_itemInventory = new List<CItemInfo>(hero.ItemInventory.Values);
-			info.m_itemStorage = new List<CItemInfo>(hero.ItemStorage.Values);
+			// TotalMax: the most slots a store can be extended to (the client's ceiling).
+			info.m_itemInventory = Slots(hero.ItemInventory, hero.ItemInventoryMax);
+			info.m_itemStorage = Slots(hero.ItemStorage, hero.ItemStorageMax);
 			info.m_itemEquip = new List<CItemInfo>(hero.ItemEquip.Values);
-			info.m_cardInventory = new List<CCardInfo>(hero.CardInventory.Values);
-			info.m_cardStorage = new List<CCardInfo>(hero.CardStorage.Values);
+			info.m_cardInventory = Slots(hero.CardInventory, hero.CardInventoryMax);
+			info.m_cardStorage = Slots(hero.CardStorage, hero.CardStorageMax);
 			info.m_cardEquip = new List<CCardInfo>(hero.CardEquip.Values);
 			info.m_skillList = new List<CHeroSkillInfo>(hero.Skills);
-			info.m_itemInventoryTotalMax = hero.ItemInventoryMax;
-			info.m_itemStorageTotalMax = hero.ItemStorageMax;
-			info.m_cardInventoryTotalMax = hero.CardInventoryMax;
-			info.m_cardStorageTotalMax = hero.CardStorageMax;
+			info.m_itemInventoryTotalMax = MaxSlots;
+			info.m_itemStorageTotalMax = MaxSlots;
+			info.m_cardInventoryTotalMax = MaxSlots;
+			info.m_cardStorageTotalMax = MaxSlots;
 			info.m_guildID = hero.GuildID;
 			info.m_shortGuildInfo = guild ?? new CShortGuildInfo();
 			info.m_tutorialIndex = hero.TutorialIndex;

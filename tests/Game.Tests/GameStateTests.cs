@@ -22,11 +22,12 @@ namespace Game.Tests
         [Fact]
         public void PatchComplete_moves_the_title_on_and_starts_loading_the_character_scene()
         {
-            // The title scene's TitleMain under its root (TitleUI_Running holds the root), switched off
-            // so that its own start chain stays out of this test.
-            TitleMain main = new GameObject("TitleMain").AddComponent<TitleMain>();
-            main.transform.SetParent(new GameObject("Title").transform);
-            main.enabled = false;
+            // The title scene's TitleMain, under its root (TitleUI_Running holds that root); kept
+            // disabled so its Start does not run the whole title.
+            GameObject titleRoot = new GameObject("Title");
+            GameObject titleMain = new GameObject("TitleMain");
+            titleMain.transform.parent = titleRoot.transform;
+            titleMain.AddComponent<TitleMain>().enabled = false;
 
             // As TitleManager.Awake starts the title.
             MonoSingletonWithCreateDontDestory<GameStateManager>.Instance.SetNextState(typeof(TitleState_Ready));

@@ -19,14 +19,15 @@ namespace Game.Tests
 
         public StartTests()
         {
+            // Each test is a fresh process: a new world, a new VData, the local options read anew.
             EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            typeof(LocalAppInfo).GetField("CurLocalAppInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             GameServer.Server.ResetState();
             Assert.True(GameServer.Server.Start(0));
             Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_IP, "127.0.0.1");
             Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_PORT, GameServer.Server.EntryPort.ToString());
             Application.HostSetDataPaths(null, m_Persistent);
-            // a new run of the program: the local info it has in use is read again from the (fresh) folder
-            typeof(LocalAppInfo).GetField("CurLocalAppInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         }
 
         public void Dispose()
@@ -39,19 +40,30 @@ namespace Game.Tests
         }
 
         // a run of the game: the title scene's objects, as the engine loads the first scene
-        static void StartTitleScene()
+        internal static void StartTitleScene()
         {
             SceneManager.LoadScene(GameConf.TitleSceneName);
             EngineLoop.RunFrame();
-            foreach (string file in Directory.GetFiles(Path.Combine(Resources.HostRootFolder, "Scenes", GameConf.TitleSceneName), "*.prefab.json"))
+            BuildScene(GameConf.TitleSceneName);
+        }
+
+        // the scene's objects from its views, as example/ builds them
+        internal static void BuildScene(string name)
+        {
+            string folder = Path.Combine(Resources.HostRootFolder, "Scenes", name);
+            if (!Directory.Exists(folder))
+                return;
+            string[] views = Directory.GetFiles(folder, "*.prefab.json");
+            Array.Sort(views, StringComparer.Ordinal);
+            foreach (string file in views)
             {
-                GameObject go = EngineLoop.BuildSceneFromView("Scenes/" + GameConf.TitleSceneName + "/" + Path.GetFileName(file).Replace(".prefab.json", ""));
-                if (go.name == "Main Camera")
+                GameObject go = EngineLoop.BuildSceneFromView("Scenes/" + name + "/" + Path.GetFileName(file).Replace(".prefab.json", ""));
+                if (go != null && go.name == "Main Camera")
                     Camera.MarkMain(go.GetComponent<Camera>());
             }
         }
 
-        static void RunUntil(Func<bool> done)
+        internal static void RunUntil(Func<bool> done)
         {
             Stopwatch clock = Stopwatch.StartNew();
             while (!done())
@@ -64,7 +76,7 @@ namespace Game.Tests
             Assert.Empty(EngineLoop.Exceptions);
         }
 
-        static string ServerName()
+        internal static string ServerName()
         {
             UILabel label = MonoSingleton<TitleMain>.Instance.Lb_ServerName;
             return label.gameObject.activeInHierarchy ? label.text : string.Empty;
@@ -126,7 +138,9 @@ namespace Game.Tests
             RunUntil(() => ServerName().Length > 0);
             string userID = ApplicationManager.Instance.LocalInfo.UserID;
 
+            // A second run starts a fresh process: a new world and a new VData.
             EngineLoop.ResetWorld();
+            VData.Instance.Clear();
             StartTitleScene();
             RunUntil(() => ServerName().Length > 0);
 
