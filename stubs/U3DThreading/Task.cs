@@ -39,34 +39,35 @@ namespace U3D.Threading.Tasks
 		public void ContinueInMainThreadWith(Action<Task> continuation)
 		{
 			Task self = this;
-			MainThreadDispatcher.Ensure();
-			m_Task.ContinueWith(delegate { MainThreadDispatcher.Post(delegate { continuation(self); }); });
+			MainThreadDispatcher dispatcher = MainThreadDispatcher.Ensure();
+			m_Task.ContinueWith(delegate { dispatcher.Post(delegate { continuation(self); }); });
 		}
 	}
 
 	// U3D.Threading.Tasks stand-in: the hidden behaviour that runs posted work on the main thread, in its Update.
 	public sealed class MainThreadDispatcher : MonoBehaviour
 	{
-		// each action with the frame it was posted in
-		static readonly List<KeyValuePair<int, Action>> s_Queue = new List<KeyValuePair<int, Action>>();
+		// each action with the frame it was posted in; it dies with the dispatcher, as the engine's work dies with its world
+		readonly List<KeyValuePair<int, Action>> m_Queue = new List<KeyValuePair<int, Action>>();
 		static MainThreadDispatcher s_Instance;
 
 		// called on the main thread: the dispatcher is an engine object
-		internal static void Ensure()
+		internal static MainThreadDispatcher Ensure()
 		{
 			if (s_Instance != null)
-				return;
+				return s_Instance;
 			GameObject go = new GameObject("[MainThreadDispatcher]");
 			UnityEngine.Object.DontDestroyOnLoad(go);
 			s_Instance = go.AddComponent<MainThreadDispatcher>();
+			return s_Instance;
 		}
 
 		// any thread
-		internal static void Post(Action action)
+		internal void Post(Action action)
 		{
 			int frame = Time.frameCount;
-			lock (s_Queue)
-				s_Queue.Add(new KeyValuePair<int, Action>(frame, action));
+			lock (m_Queue)
+				m_Queue.Add(new KeyValuePair<int, Action>(frame, action));
 		}
 
 		// runs what was posted before this frame; what is posted during it waits for the next
@@ -74,14 +75,14 @@ namespace U3D.Threading.Tasks
 		{
 			int frame = Time.frameCount;
 			List<Action> work = new List<Action>();
-			lock (s_Queue)
+			lock (m_Queue)
 			{
-				for (int i = 0; i < s_Queue.Count; i++)
+				for (int i = 0; i < m_Queue.Count; i++)
 				{
-					if (s_Queue[i].Key == frame)
+					if (m_Queue[i].Key == frame)
 						continue;
-					work.Add(s_Queue[i].Value);
-					s_Queue.RemoveAt(i--);
+					work.Add(m_Queue[i].Value);
+					m_Queue.RemoveAt(i--);
 				}
 			}
 			foreach (Action action in work)
