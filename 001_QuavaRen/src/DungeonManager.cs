@@ -197,6 +197,7 @@ public class DungeonManager : MonoSingletonWithCreate<DungeonManager>
 		var avatar = MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar;
 		if (avatar != null)
 		{
+			avatar.AddCtrlState(typeof(CharCtrlState_Spawn));
 			if (isNetwork)
 			{
 				avatar.AddNetworkHostEvent();
@@ -226,6 +227,7 @@ public class DungeonManager : MonoSingletonWithCreate<DungeonManager>
 		{
 			unit.SetPosition(Vector3.forward * 5f);
 			unit.SetAuto(true);
+			unit.AddCtrlState(typeof(CharCtrlState_Spawn));
 			return unit;
 		}
 		return null;

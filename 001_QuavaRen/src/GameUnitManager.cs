@@ -139,6 +139,8 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
         Remove(key);
 
         GameObject go = new GameObject(key);
+        go.layer = GameConf.layer_Player;
+        go.AddComponent<CharacterController>();
         PlayerUnit unit = go.AddComponent<PlayerUnit>();
         bool isAvatar = AvatarInfo.IsAvatar(key);
         unit.SetAvatar(isAvatar);
@@ -179,7 +181,13 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
             }
         }
         if (unit == null)
-            unit = new GameObject(key).AddComponent<MonsterUnit>();
+        {
+            GameObject go = new GameObject(key);
+            go.layer = GameConf.layer_Monster;
+            go.AddComponent<CharacterController>();
+            go.AddComponent<Animator>();
+            unit = go.AddComponent<MonsterUnit>();
+        }
         unit.Init(key, mob);
         unit.SetAlive();
         if (!isCache)
