@@ -68,8 +68,9 @@ namespace GameServer
 				}
 				list.Add(info);
 			}
-			if (list.Count > 0 && cleared == list.Count)
-				state = EpisodeState.DONE;
+			// DONE is the full-star reward's open state: every chapter cleared with three stars.
+			if (list.Count > 0 && cleared == list.Count && list.TrueForAll(c => c.m_star_result >= 3))
+				state = hero.FullStarRewarded.Contains(episode) ? EpisodeState.REWARDED : EpisodeState.DONE;
 			else if (cleared > 0 || hero.EpisodeChapters.ContainsKey(episode))
 				state = EpisodeState.ING;
 			else
@@ -88,8 +89,7 @@ namespace GameServer
 		void OpenNextEpisodeIfCleared(Hero hero, int episode)
 		{
 			EpisodeState state;
-			ChapterList(hero, episode, out state);
-			if (state != EpisodeState.DONE)
+			if (!ChapterList(hero, episode, out state).TrueForAll(c => c.m_star_result > 0))
 				return;
 			JObject row = State.Tables.Row("Table_MAP_EPISODE", episode);
 			int next = row == null ? 0 : Tables.CodeIndex(row["after_Episode_Codename"]);
@@ -218,6 +218,7 @@ namespace GameServer
 				if (!known.Contains(nChapterIndex))
 					known.Add(nChapterIndex);
 				hero.PlayingChapter = nChapterIndex;
+				hero.ChapterEnterTime = DateTime.Now;
 				hero.ChapterToken = State.NewPassword();
 				info.m_bEnter = 1;
 				info.m_myHeroInfo = Convert.ToMyHeroInfo(hero, ShortGuild(hero));
@@ -240,7 +241,9 @@ namespace GameServer
 				hero.Gold += gold;
 				int stars;
 				hero.Chapters.TryGetValue(chapterID, out stars);
-				hero.Chapters[chapterID] = Math.Max(stars, 1);
+				int earned = ClearStars(chapterID, (DateTime.Now - hero.ChapterEnterTime).TotalSeconds);
+				hero.Chapters[chapterID] = Math.Max(stars, earned);
+				reward.m_star_result = earned;
 				reward.m_episodeID = episode;
 				reward.m_chapterID = chapterID;
 				reward.m_bClear = 1;
@@ -273,10 +276,11 @@ namespace GameServer
 					return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.INVALID_HERO_INDEX, episode, new CBattleHeroInfo());
 				EpisodeState state;
 				ChapterList(hero, episode, out state);
-				if (state != EpisodeState.DONE)
+				if (state != EpisodeState.DONE && state != EpisodeState.REWARDED)
 					return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.NOT_OPEN, episode, BattleInfo(hero));
-				if (!hero.FullStarRewarded.Add(episode))
+				if (state == EpisodeState.REWARDED || !hero.FullStarRewarded.Add(episode))
 					return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.ALREADY_GET, episode, BattleInfo(hero));
+				hero.Cash += State.Tables.GetInt("Table_MAP_EPISODE", episode, "perfect_Clear_Reward_Count", 0);
 				return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.OK, episode, BattleInfo(hero));
 			};
 

@@ -263,6 +263,7 @@ namespace GameServer
 		public readonly HashSet<int> FullStarRewarded = new HashSet<int>();
 		public int PlayingChapter;
 		public string ChapterToken;
+		public DateTime ChapterEnterTime;
 		public int StampCount;
 		public long RequestedGuild;
 		public string RequestedGuildDate;

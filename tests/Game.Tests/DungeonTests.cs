@@ -67,8 +67,9 @@ namespace Game.Tests
 			return go != null && go.activeInHierarchy;
 		}
 
-		// the title, a tap to start, a new hero on the name popup, and the town with its UI running
-		static void EnterTown()
+		// the title, a tap to start, a new hero on the name popup, and the town with its UI running (with
+		// the hero's earlier progress on the server, when given)
+		static void EnterTown(Action<GameServer.Hero> progress = null)
 		{
 			StartTests.StartTitleScene();
 			StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
@@ -79,6 +80,8 @@ namespace Game.Tests
 			Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "Alice"));
 			Click("CharacterNameInputPopup(Clone)/Btn_Create");
 			StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+			if (progress != null)
+				Progress(progress);
 			Click("Center/Btn_Center");
 			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && NetworkManager.Instance.LoadEpisode == -1
 				&& UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Acade") != null);
@@ -111,33 +114,135 @@ namespace Game.Tests
 			EngineLoop.RunFrames(10);
 		}
 
+		// the hero on the server as the player's earlier play left it (set before the town loads it)
+		static void Progress(Action<GameServer.Hero> change)
+		{
+			lock (GameServer.Server.Sync)
+				change(GameServer.Server.State.FindHero(VData.Instance.UserData.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).index));
+		}
+
+		/// <summary>
+		/// D1: Btn_Acade opens the world map on the scenario's page: the shipped episode is the
+		/// current one, the next is locked and its button opens nothing.
+		/// </summary>
 		[Fact]
-		public void Explore()
+		public void D1_the_world_map_shows_the_open_episode_and_the_next_locked()
+		{
+			EnterTown();
+			Click("TownSubPanel(Clone)/LeftPopup/Btn_Acade");
+			StartTests.RunUntil(() => Shown("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0"));
+
+			const string page = "WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/";
+			Assert.Equal("EP1\nEpisode 1", Label(page + "WBtn_0/LblName").text);
+			Assert.True(Shown(page + "WBtn_0/GoCurrent"));
+			Assert.False(Shown(page + "WBtn_0/GoLock"));
+			Assert.Equal("EP2\nEpisode 2", Label(page + "WBtn_1/LblName").text);
+			Assert.True(Shown(page + "WBtn_1/GoLock"));
+			Assert.Equal("World Map", Label("TownMainPanel(Clone)/WindowMode/Lb_Title").text);
+
+			Click(page + "WBtn_1");
+			EngineLoop.RunFrames(10);
+			Assert.Null(UICamera.Find("ChaptermapPanel(Clone)"));
+		}
+
+		/// <summary>
+		/// D2: the episode's chapter map shows its two chapters with the stars won; with every
+		/// chapter cleared on three stars the full-star reward opens and its gems come in once.
+		/// </summary>
+		[Fact]
+		public void D2_the_chapter_map_shows_the_stars_and_gives_the_full_star_reward_once()
+		{
+			EnterTown(hero =>
+			{
+				hero.OpenEpisodes.Add(Episode);
+				hero.Chapters[Chapter] = 3;
+				hero.Chapters[100102] = 3;
+			});
+			long gems = VData.Instance.UserData.gem;
+			OpenChapterMap();
+
+			const string page = "ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/";
+			Assert.Equal("Chapter 1", Label(page + "Chapter_1/LblStage").text);
+			Assert.Equal("Chapter 2", Label(page + "Chapter_2/LblStage").text);
+			Assert.False(Shown(page + "Chapter_3"));
+			Assert.True(Shown(page + "Chapter_2/SprStarBg/Star_3"));
+			Assert.Equal("6 / 30", Label("ChaptermapPanel(Clone)/LblStar").text);
+			Assert.False(Shown("ChaptermapPanel(Clone)/Btn_Reward/GoRewardOff"));
+
+			Click("ChaptermapPanel(Clone)/Btn_Reward");
+			StartTests.RunUntil(() => Shown("ChaptermapPanel(Clone)/Btn_Reward/GoComplete"));
+			Assert.Equal(gems + 50, VData.Instance.UserData.gem);
+			Assert.Equal(gems + 50, Server(() => Hero.Cash));
+			Assert.True(Shown("ChaptermapPanel(Clone)/Btn_Reward/GoRewardOff"));
+		}
+
+		/// <summary>
+		/// D3: a chapter's flag opens its panel (titles, power against the recommended, the enter
+		/// cost); Enter spends the AP on the server and in the HUD and loads the dungeon with the
+		/// avatar.
+		/// </summary>
+		[Fact]
+		public void D3_entering_a_chapter_spends_its_action_points_and_loads_the_dungeon()
+		{
+			EnterTown();
+			int before = VData.Instance.Player.actionPoint;
+			OpenChapterMap();
+			OpenChapter(1);
+
+			Assert.Equal("Episode 1 Chapter 1", Label("ChapterPanel(Clone)/LabelTitle").text);
+			Assert.Equal("Recommended attack", Label("ChapterPanel(Clone)/Power/Power_0/LabelTitle").text);
+			Assert.Equal("50", Label("ChapterPanel(Clone)/Power/Power_0/LabelValue").text);
+			Assert.Equal("x1", Label("ChapterPanel(Clone)/Btn_Enter/LabelEnterKeyCount").text);
+			Assert.False(Shown("ChapterPanel(Clone)/Btn_Enter/SpriteOff"));
+
+			EnterDungeon();
+			Assert.Equal(before - 1, Server(() => Hero.ActionPoint));
+			Assert.Equal(before - 1, VData.Instance.Player.actionPoint);
+			Assert.Equal(Chapter, VData.Instance.Dungeon.chapterIdx);
+			Assert.Equal("DungeonScene", SceneManager.GetActiveScene().name);
+			Assert.Equal("Episode 1 Chapter 1", Label("DungeonPanel(Clone)/GameUIManger/StageName/LabelStageName").text);
+		}
+
+		/// <summary>
+		/// D3's refusal: with fewer action points than the chapter costs, Enter asks to go to the
+		/// shop (90028) and nothing is sent.
+		/// </summary>
+		[Fact]
+		public void D3_too_few_action_points_are_refused_on_the_chapter_panel()
+		{
+			EnterTown(hero => hero.ActionPoint = 0);
+			OpenChapterMap();
+			OpenChapter(1);
+
+			Click("ChapterPanel(Clone)/Btn_Enter");
+			StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(TableHelper.GetText(90028), Label("AlertPopupPanel(Clone)/BasicPopup/Lb_Text").text);
+			Assert.Equal(0, Server(() => GameServer.Server.Battle.Received.FindAll(n => n == "REQ_EnterSingleChapter").Count));
+			Assert.IsType<TownState_Running>(GameStateManager.Instance.GetCurrentState());
+		}
+
+		/// <summary>
+		/// D4: walking out of the sector's start box starts the sector: its spawn group brings two
+		/// monster kinds and the chapter's timer runs on the HUD.
+		/// </summary>
+		[Fact]
+		public void D4_leaving_the_start_box_spawns_the_sector_and_starts_the_timer()
 		{
 			EnterTown();
 			OpenChapterMap();
 			OpenChapter(1);
 			EnterDungeon();
-			PlayerUnit avatar = GameUnitManager.Instance.Avatar;
-			string log = "avatar at " + avatar.transform.position + " valid " + TouchInputManager.IsValid() + " same " + (TouchInputManager.Instance == GameMain.Instance.GetTouchInputManager) + " input " + avatar.IsInput;
+			Assert.Equal("00:00", Label("DungeonPanel(Clone)/GameUIManger/ScenarioTime/LabelTimeScenario").text);
+			Assert.Equal("120 / 120", Label("DungeonPanel(Clone)/GameUIManger/PlayerInfo/label_hp").text);
+
 			Input.HostSetKey(KeyCode.UpArrow, true);
-			for (int i = 0; i < 90; i++)
-			{
-				EngineLoop.RunFrame();
-				if (i % 10 == 0) log += "; " + avatar.transform.position + " " + avatar.GetCurrentCtrlState() + " ab " + (avatar.Ability != null) + " sp " + CalculationHelper.final_moveSpeed(avatar) + " dir " + TouchInputManager.Instance.Dir;
-			}
+			StartTests.RunUntil(() => UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Length == 3);
 			Input.HostSetKey(KeyCode.UpArrow, false);
-			Click("DungeonPanel(Clone)/GameUIManger/Btn_Auto");
-			Click("DungeonPanel(Clone)/GameUIManger/Btn_Auto");
-			for (int i = 0; i < 1800; i++)
-			{
-				EngineLoop.RunFrame();
-				if (i % 120 == 0)
-					log += "\n" + avatar.transform.position + " hp " + avatar.Status.CurHp + " time " + Label("DungeonPanel(Clone)/GameUIManger/ScenarioTime/LabelTimeScenario").text
-						+ " gold " + Label("DungeonPanel(Clone)/GameUIManger/Gold/LabelGold").text
-						+ " mons " + string.Join(",", UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Cast<MonsterUnit>().Select(m => m.name + "@" + m.transform.position + ":" + m.Status.CurHp));
-			}
-			Assert.True(false, log + "\nexc " + string.Join("\n", EngineLoop.Exceptions));
+			EngineLoop.RunFor(2.5f);
+
+			MonsterUnit[] monsters = UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Cast<MonsterUnit>().ToArray();
+			Assert.Equal(new[] { 100001, 100002 }, monsters.Select(m => m.MobStatus.TableInfo.index).Distinct().OrderBy(i => i));
+			Assert.NotEqual("00:00", Label("DungeonPanel(Clone)/GameUIManger/ScenarioTime/LabelTimeScenario").text);
 		}
 	}
 }
