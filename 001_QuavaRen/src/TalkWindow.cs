@@ -133,6 +133,19 @@ public class TalkWindow : MonoBehaviour
 		SetActive(RewardBtn, isActive);
 	}
 
+	/// <summary>
+	/// The skip and next buttons' clicks go to the running cutscenes as their events.
+	/// </summary>
+	public void OnClickSkip()
+	{
+		CutsceneManager.SendEventMessage("ClickSkip");
+	}
+
+	public void OnClickNext()
+	{
+		CutsceneManager.SendEventMessage("ClickNext");
+	}
+
 	public void SetNextBtnText(int textIndex)
 	{
 		if (LblNextBtn != null)

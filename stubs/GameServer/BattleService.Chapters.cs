@@ -1,5 +1,9 @@
-// Game server stand-in: the scenario chapters' rules the answers need (stars of a clear).
+// Game server stand-in: the scenario chapters' rules the answers need (stars of a clear, the
+// episode quests the hero keeps).
 using System;
+using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
+using QuavaRen;
 
 namespace GameServer
 {
@@ -17,6 +21,75 @@ namespace GameServer
 				if (seconds < (clearTime + State.Tables.GetInt("Table_MAP_CLEAR_RANK", rank, "clear_Rank_Time_Over", 0)) * 0.01)
 					return rank;
 			return 1;
+		}
+
+		/// <summary>
+		/// Brings the hero's quests up to date with Table_QUEST for each open episode (in index
+		/// order, the episode's QUEST_EPISODE_CLEAR quest last, as the client takes the last as the
+		/// episode's total): a chapter-clear quest is DONE once its chapter is cleared, the total one
+		/// counts the others rewarded and is DONE when all are. Returns the quests that changed.
+		/// </summary>
+		List<CUserQuest> RefreshQuests(Hero hero)
+		{
+			List<CUserQuest> changed = new List<CUserQuest>();
+			JObject rows = State.Tables.Get("Table_QUEST");
+			if (rows == null)
+				return changed;
+			List<KeyValuePair<int, JToken>> sorted = new List<KeyValuePair<int, JToken>>();
+			foreach (KeyValuePair<string, JToken> pair in rows)
+			{
+				int index;
+				if (int.TryParse(pair.Key, out index))
+					sorted.Add(new KeyValuePair<int, JToken>(index, pair.Value));
+			}
+			sorted.Sort((a, b) => a.Key.CompareTo(b.Key));
+			foreach (KeyValuePair<int, JToken> pair in sorted)
+			{
+				int episode = Tables.CodeIndex(pair.Value["quest_Epsiode"]);
+				if (!hero.OpenEpisodes.Contains(episode))
+					continue;
+				eQUEST_CONDITON condition = Tables.EnumOf(pair.Value["quest_Conditon"], eQUEST_CONDITON.NONE);
+				CUserQuest quest;
+				if (!hero.Quests.TryGetValue(pair.Key, out quest))
+				{
+					quest = new CUserQuest();
+					quest.m_templateID = pair.Key;
+					quest.m_episodeID = episode;
+					quest.m_questCondition = condition;
+					quest.m_questState = UserQuestState.ING;
+					quest.m_questMax = Math.Max(1, State.Tables.GetInt("Table_QUEST", pair.Key, "quest_Condition_Count", 1));
+					hero.Quests[pair.Key] = quest;
+				}
+				if (quest.m_questState == UserQuestState.REWARDED)
+					continue;
+				int count = 0;
+				if (condition == eQUEST_CONDITON.QUEST_EPISODE_CLEAR)
+				{
+					int others = 0;
+					foreach (CUserQuest other in hero.Quests.Values)
+						if (other.m_episodeID == episode && other != quest)
+						{
+							others++;
+							if (other.m_questState == UserQuestState.REWARDED)
+								count++;
+						}
+					quest.m_questMax = Math.Max(1, others);
+				}
+				else
+				{
+					int stars;
+					if (hero.Chapters.TryGetValue(Tables.CodeIndex(pair.Value["quest_Condition_Chapter_Codename"]), out stars) && stars > 0)
+						count = quest.m_questMax;
+				}
+				UserQuestState state = count >= quest.m_questMax ? UserQuestState.DONE : UserQuestState.ING;
+				if (count != quest.m_questCount || state != quest.m_questState)
+				{
+					quest.m_questCount = Math.Min(count, quest.m_questMax);
+					quest.m_questState = state;
+					changed.Add(quest);
+				}
+			}
+			return changed;
 		}
 	}
 }

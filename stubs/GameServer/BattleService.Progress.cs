@@ -144,6 +144,8 @@ namespace GameServer
 				List<CUserQuest> quests = new List<CUserQuest>();
 				if (hero == null)
 					return Proxy.RES_EpisodeQuest(remote, r, heroIndex, QuestListResult.INVALID_HERO_INDEX, episodeID, quests);
+				IsEpisodeOpen(hero, episodeID);
+				RefreshQuests(hero);
 				foreach (CUserQuest quest in hero.Quests.Values)
 					if (quest.m_episodeID == episodeID)
 						quests.Add(quest);
@@ -156,6 +158,7 @@ namespace GameServer
 				List<CEpisodeQuestInfo> list = new List<CEpisodeQuestInfo>();
 				if (hero == null)
 					return Proxy.RES_EpisodeQuestList(remote, r, QuestListResult.INVALID_HERO_INDEX, list);
+				RefreshQuests(hero);
 				foreach (int episode in hero.OpenEpisodes)
 				{
 					CEpisodeQuestInfo info = new CEpisodeQuestInfo();
@@ -174,6 +177,7 @@ namespace GameServer
 				Hero hero = HeroOf(remote, "REQ_RewardQuest");
 				if (hero == null)
 					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.INVALID_HERO_INDEX, questID, new List<CUserQuest>(), Rewards(null, RewardRoute.Quest));
+				RefreshQuests(hero);
 				CUserQuest quest;
 				if (!hero.Quests.TryGetValue(questID, out quest))
 					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.NOT_OPEN, questID, new List<CUserQuest>(), Rewards(hero, RewardRoute.Quest));
@@ -182,9 +186,12 @@ namespace GameServer
 				if (quest.m_questState != UserQuestState.DONE)
 					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.QUEST_ING, questID, new List<CUserQuest>(), Rewards(hero, RewardRoute.Quest));
 				quest.m_questState = UserQuestState.REWARDED;
-				List<CUserQuest> changed = new List<CUserQuest>();
-				changed.Add(quest);
-				return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.OK, questID, changed, Rewards(hero, RewardRoute.Quest));
+				List<CUserQuest> changed = RefreshQuests(hero);
+				changed.Insert(0, quest);
+				JObject questRow = State.Tables.Row("Table_QUEST", questID);
+				CRewardList questReward = questRow == null ? Rewards(hero, RewardRoute.Quest)
+					: Give(hero, RewardRoute.Quest, Tables.EnumOf(questRow["reward_Type"], eREWARD_TYPE.NONE), Tables.CodeIndex(questRow["reward_Codename"]), State.Tables.GetInt("Table_QUEST", questID, "reward_Count", 0));
+				return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.OK, questID, changed, questReward);
 			};
 
 			Stub.REQ_EnterSingleChapter = (remote, ctx, heroIndex, nEpisodeIndex, nChapterIndex) =>
@@ -253,7 +260,7 @@ namespace GameServer
 				OpenNextEpisodeIfCleared(hero, episode);
 				EpisodeState state;
 				List<CChapterEnterInfo> chapters = ChapterList(hero, episode, out state);
-				return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.OK, reward, BattleInfo(hero), new List<CUserQuest>(), chapters, new List<CProbabilityEventInfo>());
+				return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.OK, reward, BattleInfo(hero), RefreshQuests(hero), chapters, new List<CProbabilityEventInfo>());
 			};
 
 			Stub.REQ_GetReward_Chapter_FirstClear = (remote, ctx, heroIndex, chapterID) =>

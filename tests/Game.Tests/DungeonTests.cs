@@ -110,7 +110,7 @@ namespace Game.Tests
 		{
 			Click("ChapterPanel(Clone)/Btn_Enter");
 			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is DungeonState_Running && GameUnitManager.Instance.Avatar != null
-				&& GameStateManager.Instance.Loading == null && Shown("DungeonPanel(Clone)/GameUIManger/Btn_Auto"));
+				&& GameStateManager.Instance.Loading == null && GameUIManger.IsValid());
 			EngineLoop.RunFrames(10);
 		}
 
@@ -196,6 +196,7 @@ namespace Game.Tests
 			Assert.False(Shown("ChapterPanel(Clone)/Btn_Enter/SpriteOff"));
 
 			EnterDungeon();
+			TalkThrough();
 			Assert.Equal(before - 1, Server(() => Hero.ActionPoint));
 			Assert.Equal(before - 1, VData.Instance.Player.actionPoint);
 			Assert.Equal(Chapter, VData.Instance.Dungeon.chapterIdx);
@@ -225,6 +226,19 @@ namespace Game.Tests
 		/// D4: walking out of the sector's start box starts the sector: its spawn group brings two
 		/// monster kinds and the chapter's timer runs on the HUD.
 		/// </summary>
+		// D10: the chapter's quest talk, line by line with Next, until the window closes
+		static void TalkThrough()
+		{
+			StartTests.RunUntil(() => Shown("TalkWindow(Clone)/NextBtn"));
+			while (UICamera.Find("TalkWindow(Clone)") != null)
+			{
+				if (Shown("TalkWindow(Clone)/NextBtn"))
+					Click("TalkWindow(Clone)/NextBtn");
+				EngineLoop.RunFrame();
+			}
+			StartTests.RunUntil(() => Shown("DungeonPanel(Clone)/GameUIManger/Btn_Auto"));
+		}
+
 		[Fact]
 		public void D4_leaving_the_start_box_spawns_the_sector_and_starts_the_timer()
 		{
@@ -232,6 +246,7 @@ namespace Game.Tests
 			OpenChapterMap();
 			OpenChapter(1);
 			EnterDungeon();
+			TalkThrough();
 			Assert.Equal("00:00", Label("DungeonPanel(Clone)/GameUIManger/ScenarioTime/LabelTimeScenario").text);
 			Assert.Equal("120 / 120", Label("DungeonPanel(Clone)/GameUIManger/PlayerInfo/label_hp").text);
 
@@ -243,6 +258,63 @@ namespace Game.Tests
 			MonsterUnit[] monsters = UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Cast<MonsterUnit>().ToArray();
 			Assert.Equal(new[] { 100001, 100002 }, monsters.Select(m => m.MobStatus.TableInfo.index).Distinct().OrderBy(i => i));
 			Assert.NotEqual("00:00", Label("DungeonPanel(Clone)/GameUIManger/ScenarioTime/LabelTimeScenario").text);
+		}
+
+		/// <summary>
+		/// D9: Btn_Quest shows the episode's two quests and its total; the quest whose chapter is
+		/// cleared is claimed (REQ_RewardQuest, answered from the quests the server keeps): its gold
+		/// comes in and it shows claimed; the other, not done, sends the player towards its chapter.
+		/// </summary>
+		[Fact]
+		public void D9_the_quest_panel_lists_the_episode_quests_and_claims_a_finished_one()
+		{
+			EnterTown(hero => hero.Chapters[Chapter] = 2);
+			long gold = VData.Instance.Player.gold;
+			Click("TownSubPanel(Clone)/LeftPopup/Btn_Quest");
+			StartTests.RunUntil(() => Shown("QuestPanel(Clone)/QuestContentFrame/Btn_Reward"));
+
+			const string list = "QuestPanel(Clone)/QuestListFrame/ScrollView/WrapContent/";
+			Assert.StartsWith("[FFC154FF]The Road Out", Label(list + "Item_1/LabelTitle").text);
+			Assert.StartsWith("[FFC154FF]The Old Gate", Label(list + "Item_2/LabelTitle").text);
+			Assert.False(Shown(list + "Item_3"));
+			Assert.Equal("0 / 2", Label("QuestPanel(Clone)/QuestStateFrame/LabelProgress").text);
+			Assert.Equal("Claim", Label("QuestPanel(Clone)/QuestContentFrame/Btn_Reward/LabelReward").text);
+
+			Click("QuestPanel(Clone)/QuestContentFrame/Btn_Reward");
+			StartTests.RunUntil(() => Label("QuestPanel(Clone)/QuestContentFrame/Btn_Reward/LabelReward").text == "Claimed");
+			Assert.Equal(gold + 200, VData.Instance.Player.gold);
+			Assert.Equal(gold + 200, Server(() => Hero.Gold));
+			Assert.Equal(QuavaRen.UserQuestState.REWARDED, Server(() => Hero.Quests[100101].m_questState));
+			Assert.Equal("1 / 2", Label("QuestPanel(Clone)/QuestStateFrame/LabelProgress").text);
+
+			Click(list + "Item_2");
+			EngineLoop.RunFrames(5);
+			Assert.Equal("Go", Label("QuestPanel(Clone)/QuestContentFrame/Btn_Reward/LabelReward").text);
+		}
+
+		/// <summary>
+		/// D10: entering the chapter of a quest with a talk plays it in the TalkWindow: Next shows the
+		/// next line with its speaker, and the last Next closes it and gives the HUD back.
+		/// </summary>
+		[Fact]
+		public void D10_the_quest_talk_plays_on_entering_its_chapter_and_next_goes_through_it()
+		{
+			EnterTown();
+			OpenChapterMap();
+			OpenChapter(1);
+			EnterDungeon();
+
+			StartTests.RunUntil(() => Shown("TalkWindow(Clone)/NextBtn") && Label("TalkWindow(Clone)/TextBg/LblText").text.EndsWith("!"));
+			Assert.Equal("Guide", Label("TalkWindow(Clone)/LeftChar/GoName/LblName").text);
+			Assert.Equal("The road out of town is full of monsters. Clear it for us!", Label("TalkWindow(Clone)/TextBg/LblText").text);
+			EngineLoop.RunFor(0.1f);
+			Click("TalkWindow(Clone)/NextBtn");
+			StartTests.RunUntil(() => Label("TalkWindow(Clone)/TextBg/LblText").text == "Leave it to me." && Shown("TalkWindow(Clone)/NextBtn"));
+			Assert.Equal("You", Label("TalkWindow(Clone)/RightChar/GoName/LblName").text);
+			EngineLoop.RunFor(0.1f);
+			Click("TalkWindow(Clone)/NextBtn");
+			StartTests.RunUntil(() => UICamera.Find("TalkWindow(Clone)") == null);
+			StartTests.RunUntil(() => Shown("DungeonPanel(Clone)/GameUIManger/Btn_Auto"));
 		}
 	}
 }
