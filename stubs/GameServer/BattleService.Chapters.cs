@@ -1,14 +1,64 @@
 // Game server stand-in: the scenario chapters' rules the answers need (stars of a clear, the
-// episode quests the hero keeps).
+// episode quests the hero keeps, the sweep of a three-star chapter with tickets).
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
+using Nettention.Proud;
 using QuavaRen;
 
 namespace GameServer
 {
 	public partial class BattleService
 	{
+		/// <summary>
+		/// The chapter clear ticket (AvatarInventory.GetEtcItemCount CHAPTER_CLEAR_TICKET).
+		/// </summary>
+		public const int ChapterClearTicket = 70020;
+
+		void BindChapters()
+		{
+			// The sweep: each run of a chapter cleared on three stars takes a ticket and the
+			// chapter's action points and gives its clear gold.
+			Stub.REQ_ResultSingleChapter_atOnce = (remote, ctx, heroIndex, episodeID, chapterID, clearCount) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_ResultSingleChapter_atOnce");
+				List<CRewardChapter> rewards = new List<CRewardChapter>();
+				if (hero == null)
+					return Proxy.RES_ResultSingleChapter_atOnce(remote, r, ChapterAtOnceResult.INVALID_HERO_INDEX, heroIndex, new CBattleHeroInfo(), rewards, new List<CUserQuest>(), new List<CProbabilityEventInfo>());
+				EpisodeState state;
+				CChapterEnterInfo chapter = ChapterList(hero, episodeID, out state).Find(c => c.m_templateID == chapterID);
+				if (chapter == null || clearCount <= 0)
+					return Proxy.RES_ResultSingleChapter_atOnce(remote, r, ChapterAtOnceResult.INVLAID_CHAPTER_INDEX, heroIndex, BattleInfo(hero), rewards, new List<CUserQuest>(), new List<CProbabilityEventInfo>());
+				if (chapter.m_star_result < 3)
+					return Proxy.RES_ResultSingleChapter_atOnce(remote, r, ChapterAtOnceResult.NOT_FULL_STAR, heroIndex, BattleInfo(hero), rewards, new List<CUserQuest>(), new List<CProbabilityEventInfo>());
+				int tickets = 0;
+				foreach (CItemInfo item in hero.ItemInventory.Values)
+					if (item.m_templateID == ChapterClearTicket)
+						tickets += Math.Max(1, item.m_count);
+				if (tickets < clearCount)
+					return Proxy.RES_ResultSingleChapter_atOnce(remote, r, ChapterAtOnceResult.NOT_ITEM_ENOUGH, heroIndex, BattleInfo(hero), rewards, new List<CUserQuest>(), new List<CProbabilityEventInfo>());
+				if (hero.ActionPoint < chapter.m_cost_action_point * clearCount)
+					return Proxy.RES_ResultSingleChapter_atOnce(remote, r, ChapterAtOnceResult.NOT_ACTIONPOINT_ENOUGH, heroIndex, BattleInfo(hero), rewards, new List<CUserQuest>(), new List<CProbabilityEventInfo>());
+				TakeItem(hero, ChapterClearTicket, clearCount, new List<CItemInfo>());
+				hero.ActionPoint -= chapter.m_cost_action_point * clearCount;
+				int gold = State.Tables.GetInt("Table_MAP_CHAPTER", chapterID, "reward_Money", 0);
+				for (int i = 0; i < clearCount; ++i)
+				{
+					CRewardChapter reward = new CRewardChapter();
+					reward.m_episodeID = episodeID;
+					reward.m_chapterID = chapterID;
+					reward.m_bClear = 1;
+					reward.m_star_result = 3;
+					reward.m_reward_Gold = gold;
+					reward.m_reward_ItemList = new List<CItemInfo>();
+					reward.m_first_reward_list = Rewards(hero, RewardRoute.Fail);
+					hero.Gold += gold;
+					rewards.Add(reward);
+				}
+				return Proxy.RES_ResultSingleChapter_atOnce(remote, r, ChapterAtOnceResult.OK, heroIndex, BattleInfo(hero), rewards, RefreshQuests(hero), new List<CProbabilityEventInfo>());
+			};
+		}
+
 		/// <summary>
 		/// The stars of a clear after the seconds played: three within the chapter's clear_Time plus
 		/// rank 3's clear_Rank_Time_Over (hundredths of a second), two within rank 2's, else one, as

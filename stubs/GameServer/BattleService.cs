@@ -34,6 +34,7 @@ namespace GameServer
 			BindSocial();
 			BindModes();
 			BindGrowth();
+			BindChapters();
 		}
 
 		protected override void OnLeave(HostID remote, ErrorInfo info)

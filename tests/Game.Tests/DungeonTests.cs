@@ -316,5 +316,61 @@ namespace Game.Tests
 			StartTests.RunUntil(() => UICamera.Find("TalkWindow(Clone)") == null);
 			StartTests.RunUntil(() => Shown("DungeonPanel(Clone)/GameUIManger/Btn_Auto"));
 		}
+
+		/// <summary>
+		/// D8: on a three-star chapter, the sweep popup counts the player's tickets; the five-run
+		/// sweep sends REQ_ResultSingleChapter_atOnce and the result screen lists the five runs'
+		/// gold, which comes in with five tickets and five runs' action points spent.
+		/// </summary>
+		[Fact]
+		public void D8_the_sweep_of_a_three_star_chapter_spends_tickets_and_shows_the_result()
+		{
+			EnterTown(hero =>
+			{
+				hero.OpenEpisodes.Add(Episode);
+				hero.Chapters[Chapter] = 3;
+				GameServer.Server.Battle.AddItem(hero, GameServer.BattleService.ChapterClearTicket, 6);
+			});
+			long gold = VData.Instance.Player.gold;
+			int actionPoint = VData.Instance.Player.actionPoint;
+			OpenChapterMap();
+			OpenChapter(1);
+			Assert.False(Shown("ChapterPanel(Clone)/Btn_BattlePass/SpriteOff"));
+
+			Click("ChapterPanel(Clone)/Btn_BattlePass");
+			StartTests.RunUntil(() => Shown("BattlePassSelectPopup(Clone)/Btn_PassFive"));
+			Assert.Equal("6", Label("BattlePassSelectPopup(Clone)/LblCount").text);
+			Assert.False(Shown("BattlePassSelectPopup(Clone)/Btn_PassFive/GoDim"));
+
+			Click("BattlePassSelectPopup(Clone)/Btn_PassFive");
+			StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Center"));
+			int runGold = TableManager.Get<Table_MAP_CHAPTER>(Chapter).reward_Money;
+			StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/RecordFrame/Gold/LabelValue"));
+			Assert.Equal((runGold * 5).ToString(), Label("VictoryPanel(Clone)/Basic/RecordFrame/Gold/LabelValue").text);
+			Assert.Equal(gold + runGold * 5, VData.Instance.Player.gold);
+			Assert.Equal(gold + runGold * 5, Server(() => Hero.Gold));
+			Assert.Equal(actionPoint - 5, VData.Instance.Player.actionPoint);
+			Assert.Equal(1, VData.Instance.AvatarInvenMng.GetEtcItemCount(eETC_TYPE.CHAPTER_CLEAR_TICKET));
+		}
+
+		/// <summary>
+		/// D8's refusal: without a ticket the sweep button asks to go to the shop (90028).
+		/// </summary>
+		[Fact]
+		public void D8_the_sweep_without_tickets_is_refused()
+		{
+			EnterTown(hero =>
+			{
+				hero.OpenEpisodes.Add(Episode);
+				hero.Chapters[Chapter] = 3;
+			});
+			OpenChapterMap();
+			OpenChapter(1);
+
+			Click("ChapterPanel(Clone)/Btn_BattlePass");
+			StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(TableHelper.GetText(90028), Label("AlertPopupPanel(Clone)/BasicPopup/Lb_Text").text);
+			Assert.Null(UICamera.Find("BattlePassSelectPopup(Clone)"));
+		}
 	}
 }
