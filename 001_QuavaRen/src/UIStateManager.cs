@@ -20,9 +20,9 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 		/// <summary>
 		/// Gets the state with its params set and lists it as running, before its OnEnter.
 		/// </summary>
-		public UIState_Base Prepare(Type type, object[] nextParams)
+		public UIStateSuper Prepare(Type type, object[] nextParams)
 		{
-			UIState_Base state = GetState(type) as UIState_Base;
+			UIStateSuper state = GetState(type) as UIStateSuper;
 			if (state == null)
 				return null;
 			state.SetParams(nextParams);
@@ -33,7 +33,11 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 
 	private StateMachine UIFSM;
 
-	private UIState_Base CurState;
+	/// <summary>
+	/// A UIState_Base, or a UISubState_Base set as the screen set (PvPUI_Ready, CollectUI_Ready: a
+	/// bare screen set with no views while the mode loads).
+	/// </summary>
+	private UIStateSuper CurState;
 
 	private class ChangeRequest
 	{
@@ -58,7 +62,7 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 	/// </summary>
 	public void SetNextState(Type type, params object[] nextParams)
 	{
-		if (type == null || !type.IsSubclassOf(typeof(UIState_Base)))
+		if (type == null || !type.IsSubclassOf(typeof(UIStateSuper)))
 		{
 			Debug.LogError(string.Format("Error : Not a UI state. = {0}", type));
 			return;
@@ -78,7 +82,7 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 				ChangeRequest request = ChangeRequests.Dequeue();
 				if (CurState != null)
 				{
-					UIState_Base prev = CurState;
+					UIStateSuper prev = CurState;
 					CurState = null;
 					UIFSM.SetRemoveStateImmediately(prev);
 				}
@@ -98,9 +102,12 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 		}
 	}
 
+	/// <summary>
+	/// The current screen set; null while a UISubState_Base stands as one.
+	/// </summary>
 	public UIState_Base GetCurState()
 	{
-		return CurState;
+		return CurState as UIState_Base;
 	}
 
 	/// <summary>
@@ -144,17 +151,20 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 	}
 
 	/// <summary>
-	/// The back key (Android back): closes the top popup of the current screen set. The host calls
-	/// it for its back-key input.
+	/// The back key (Android back, the engine's KeyCode.Escape): closes the top popup of the
+	/// current screen set. Update calls it when the key goes down.
 	/// </summary>
 	public void OnBackKey()
 	{
-		if (CurState != null)
-			CurState.OnBackKey();
+		UIState_Base cur = CurState as UIState_Base;
+		if (cur != null)
+			cur.OnBackKey();
 	}
 
 	void Update()
 	{
+		if (Input.GetKeyDown(KeyCode.Escape))
+			OnBackKey();
 		if (UIFSM != null)
 			UIFSM.Update();
 	}

@@ -12,9 +12,9 @@ using UnityEngine;
 /// - *Single*: an open popup of that type is brought to the top and gets SetOpen, else as above.
 /// - CloseAddPopup: closes the popups of one type below this state, then adds one.
 /// - Recursive*ParentPopup(n, ..): does the same on the state n parents up (0 = this state).
-/// A popup opens at once: SetParams, SetOpen, OnEnter. It closes at once: OnExit, and its own
-/// popups go with it. Events (UIStateManager.SendEventMessage) reach OnEvent of every state of
-/// the tree whose IsActive is true, parents before their popups.
+/// A popup opens at once: SetParams, OnEnter, SetOpen (which finds what OnEnter built). It
+/// closes at once: OnExit, and its own popups go with it. Events (UIStateManager.SendEventMessage)
+/// reach OnEvent of every state of the tree whose IsActive is true, parents before their popups.
 /// </summary>
 public abstract class UIStateSuper : FiniteState<UIStateManager>
 {
@@ -50,10 +50,10 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 			state.Parent = Container;
 			state.IsCoveredBySibling = false;
 			state.SetParams(nextParams);
-			state.SetOpen(nextParams);
 			CurrentStates.Add(state);
 			if (state.IsOnEnter)
 				state.OnEnter();
+			state.SetOpen(nextParams);
 			state.OnReset();
 			return state;
 		}

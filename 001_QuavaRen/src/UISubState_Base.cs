@@ -25,8 +25,8 @@ public class UISubState_Base : UIStateSuper
 	}
 
 	/// <summary>
-	/// Called on every opening right after SetParams (before OnEnter), and again with the new
-	/// params when an open popup of its type is asked for once more (Set/AddSinglePopup).
+	/// Called on every opening right after OnEnter, and again with the new params when an open
+	/// popup of its type is asked for once more (Set/AddSinglePopup).
 	/// </summary>
 	public virtual void SetOpen(params object[] stateParams)
 	{

@@ -41,13 +41,13 @@ namespace Game.Tests
 
         static UserData User { get { return VData.Instance.UserData; } }
 
-        static void Click(string path)
+        internal static void Click(string path)
         {
             Assert.True(UICamera.Click(path), "can't click " + path);
         }
 
         // steps 1–9: the title, a tap to start, the lobby, and the character scene ready for input
-        static void EnterCharacterSelect()
+        internal static void EnterCharacterSelect()
         {
             StartTests.StartTitleScene();
             StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
@@ -55,12 +55,22 @@ namespace Game.Tests
             StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
         }
 
-        static void CreateHero(string name)
+        internal static void CreateHero(string name)
         {
             Click("Center/Btn_Center");
             StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
             Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", name));
             Click("CharacterNameInputPopup(Clone)/Btn_Create");
+        }
+
+        // steps 1–10: a new player makes a swordman with this name and plays with it into the town
+        internal static void EnterTown(string name)
+        {
+            EnterCharacterSelect();
+            CreateHero(name);
+            StartTests.RunUntil(() => User.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received(GameServer.Server.Battle, "REQ_OtherHeroBlockList") == 1);
         }
 
         /// <summary>

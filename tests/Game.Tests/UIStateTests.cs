@@ -1,8 +1,63 @@
+using Game.Tests;
 using UnityEngine;
 using Xunit;
 
-public class UIStateTests
+[Collection("Engine")]
+public class UIStateTests : System.IDisposable
 {
+	readonly JourneyTests m_Run = new JourneyTests();
+
+	public void Dispose()
+	{
+		m_Run.Dispose();
+	}
+
+	static bool Shown(string path)
+	{
+		GameObject go = UICamera.Find(path);
+		return go != null && go.activeInHierarchy;
+	}
+
+	// the back key as the player presses it: down for a frame, then up
+	static void PressBackKey()
+	{
+		Input.HostSetKey(KeyCode.Escape, true);
+		EngineLoop.RunFrame();
+		Input.HostSetKey(KeyCode.Escape, false);
+		EngineLoop.RunFrame();
+	}
+
+	// A11: the back key with no popup open on the title asks whether to quit (99907).
+	[Fact]
+	public void Back_key_on_the_title_asks_to_quit()
+	{
+		StartTests.StartTitleScene();
+		StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
+
+		PressBackKey();
+
+		Assert.IsType<AlertPopupState>(UIStateManager.Instance.GetCurState().Popup);
+		Assert.Contains("AlertPopupPanel(Clone)/BasicPopup/Lb_Text  label \"" + TableHelper.GetText(99907) + "\"", UIScreen.Describe());
+		Assert.Empty(EngineLoop.Exceptions);
+	}
+
+	// A town screen opens in window mode; its return button closes it and shows the town again.
+	[Fact]
+	public void Return_button_takes_a_town_screen_back_to_the_town()
+	{
+		JourneyTests.EnterTown("Alice");
+		JourneyTests.Click("LeftPopup/Btn_Challenge");
+		StartTests.RunUntil(() => Shown("TownMainPanel(Clone)/WindowMode/Btn_Return"));
+		Assert.False(Shown("TownSubPanel(Clone)/Pad"));
+		Assert.Equal(TableHelper.GetText(50026), UICamera.Find("WindowMode/Lb_Title").GetComponent<UILabel>().text);
+
+		JourneyTests.Click("WindowMode/Btn_Return");
+		StartTests.RunUntil(() => Shown("TownSubPanel(Clone)/Pad"));
+		Assert.False(Shown("TownMainPanel(Clone)/WindowMode"));
+		Assert.IsType<TownSubState>(UIStateManager.Instance.GetCurState().Popup.Popup);
+	}
+
+
 	// The title's screen set entered through UIStateManager; UIManager opens the game's alert popup
 	// on it ("OpenAlertPopup"); while a locked effect plays the back key leaves it open, and the
 	// popup's "ClosePopupOk", sent with UIStateManager.SendEventMessage, closes it and runs its OK.

@@ -115,6 +115,7 @@ namespace UnityEngine
 	public enum KeyCode
 	{
 		None = 0,
+		Escape = 27,
 		Space = 32,
 		Alpha1 = 49,
 		Alpha2 = 50,
