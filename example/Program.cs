@@ -2,6 +2,7 @@
 // setting, the game server's stand-in, each scene's objects, frames, and the player's commands.
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -93,6 +94,44 @@ namespace Example
 				Frame();
 				Input.HostSetKey(key, false);
 				break;
+			case "hold":
+				// a key held down for so many game seconds (an arrow key walks the town's avatar)
+				string[] hold = rest.Split(' ');
+				float holdFor;
+				if (hold.Length != 2 || !Enum.TryParse(hold[0], true, out key) || !float.TryParse(hold[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out holdFor))
+				{
+					Console.WriteLine("hold <KeyCode> <seconds>");
+					break;
+				}
+				Input.HostSetKey(key, true);
+				for (float t = 0f; t < holdFor; t += EngineLoop.FrameDelta)
+					Frame();
+				Input.HostSetKey(key, false);
+				break;
+			case "touch":
+				// so many fingers land on the screen together for a frame, then lift
+				int fingers;
+				if (!int.TryParse(rest, out fingers) || fingers < 1)
+				{
+					Console.WriteLine("touch <fingers>");
+					break;
+				}
+				Touch[] touches = new Touch[fingers];
+				for (int i = 0; i < fingers; i++)
+					touches[i] = new Touch { fingerId = i, position = new Vector2(100f * (i + 1), 100f), phase = TouchPhase.Began };
+				Input.HostSetTouches(touches);
+				Frame();
+				for (int i = 0; i < fingers; i++)
+					touches[i].phase = TouchPhase.Ended;
+				Input.HostSetTouches(touches);
+				Frame();
+				Input.HostSetTouches();
+				break;
+			case "console":
+				// a line typed into the dev console (its command name, then its argument)
+				if (!DevConsole.Console.RunCommand(rest))
+					Console.WriteLine("no console command " + rest);
+				break;
 			case "wait":
 				float seconds;
 				if (float.TryParse(rest, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out seconds))
@@ -105,24 +144,30 @@ namespace Example
 			case "quit":
 				return false;
 			default:
-				Console.WriteLine("commands: click <path>, type <path> <text>, key <KeyCode>, wait <seconds>, screen, quit");
+				Console.WriteLine("commands: click <path>, type <path> <text>, key <KeyCode>, hold <KeyCode> <seconds>, touch <fingers>, console <line>, wait <seconds>, screen, quit");
 				break;
 			}
 			return !EngineLoop.QuitRequested;
 		}
 
-		// frames until the screen stands still (the game waits for the player)
+		// frames until the screen stands still (the game waits for the player); a ticking clock's
+		// text (mm:ss, hh:mm:ss) is no change
 		static void Settle()
 		{
-			string last = UIScreen.Describe();
+			string last = StillScreen();
 			float quiet = 0f;
 			for (float t = 0f; t < SettleMax && quiet < SettleQuiet && !EngineLoop.QuitRequested; t += EngineLoop.FrameDelta)
 			{
 				Frame();
-				string now = UIScreen.Describe();
+				string now = StillScreen();
 				quiet = now == last ? quiet + EngineLoop.FrameDelta : 0f;
 				last = now;
 			}
+		}
+
+		static string StillScreen()
+		{
+			return Regex.Replace(UIScreen.Describe(), @"\d+(:\d\d)+", "#:##");
 		}
 
 		// one frame, a moment for the server's replies, and the game's exceptions into the log
