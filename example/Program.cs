@@ -20,11 +20,20 @@ namespace Example
 		{
 			Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_IP, "127.0.0.1");
 			EngineLoop.LogWriter = Console.Error;
-			Application.HostSetDataPaths(null, Path.Combine(AppContext.BaseDirectory, "Persistent"));
+			// the server stand-in's state in Persistent, each player's client data (LocalAppInfo) in
+			// Persistent or, for a named player (example -- Bob), in Persistent/Bob
+			string persistent = Path.Combine(AppContext.BaseDirectory, "Persistent");
+			Directory.CreateDirectory(persistent);
+			Application.HostSetDataPaths(null, args.Length > 0 ? Path.Combine(persistent, args[0]) : persistent);
 			Screen.width = 1280;
 			Screen.height = 720;
-			if (!GameServer.Server.Start())
+			// a second player joins the server stand-in the first one runs
+			int port = BuildInfo.Load().ServerPort;
+			bool isServer = !IsListened(port);
+			if (isServer && !GameServer.Server.Start(port, Path.Combine(persistent, "ServerState.json")))
 				return 1;
+			if (!isServer)
+				Console.Error.WriteLine("example: the server stand-in on port " + port + " runs already; joining it");
 
 			SceneManager.sceneLoaded += (scene, mode) => BuildScene(scene.name);
 			SceneManager.LoadScene(GameConf.TitleSceneName);
@@ -42,9 +51,26 @@ namespace Example
 			{
 				Application.Quit();
 				EngineLoop.RunFrame();
-				GameServer.Server.Stop();
+				if (isServer)
+					GameServer.Server.Stop();
 			}
 			return 0;
+		}
+
+		static bool IsListened(int port)
+		{
+			try
+			{
+				using (System.Net.Sockets.TcpClient probe = new System.Net.Sockets.TcpClient())
+				{
+					probe.Connect(GameServer.Server.Address, port);
+					return true;
+				}
+			}
+			catch (System.Net.Sockets.SocketException)
+			{
+				return false;
+			}
 		}
 
 		// the scene's root objects as its views hold them (Resources/Scenes/<scene>/*.prefab.json)

@@ -26,7 +26,7 @@ namespace GameServer
 		static readonly List<Service> s_services = new List<Service>();
 		static Thread s_pump;
 		static volatile bool s_running;
-		static string s_accountsFile;
+		static string s_stateFile;
 
 		public static ServerState State { get; private set; }
 		public static EntryService Entry { get; private set; }
@@ -47,20 +47,27 @@ namespace GameServer
 
 		/// <summary>
 		/// Listens on the entry port the game's settings name; returns once every service listens.
-		/// The accounts are kept between runs in the game's persistentDataPath (ServerAccounts.json):
-		/// read here, written by Stop; each is made again in the same order, so under the same index.
+		/// The state (accounts, heroes, guilds, what they hold) is kept between runs in
+		/// ServerState.json in the game's persistentDataPath.
 		/// </summary>
 		public static bool Start()
 		{
-			BuildInfo info = BuildInfo.Load();
-			if (!Start(info.ServerPort))
-				return false;
-			s_accountsFile = Path.Combine(UnityEngine.Application.persistentDataPath, "ServerAccounts.json");
-			if (File.Exists(s_accountsFile))
+			return Start(BuildInfo.Load().ServerPort, Path.Combine(UnityEngine.Application.persistentDataPath, "ServerState.json"));
+		}
+
+		/// <summary>
+		/// Start(entryPort) on the state stateFile holds (read here when it is there, written by
+		/// Stop).
+		/// </summary>
+		public static bool Start(int entryPort, string stateFile)
+		{
+			Stop();
+			if (File.Exists(stateFile))
 				lock (Sync)
-					foreach (Account saved in JsonConvert.DeserializeObject<List<Account>>(File.ReadAllText(s_accountsFile)))
-						if (State.FindAccount(saved.Index) == null)
-							State.CreateAccount(saved.ID, saved.Password, saved.DeviceID).DeviceServerID = saved.DeviceServerID;
+					State = ServerState.Load(stateFile);
+			if (!Start(entryPort))
+				return false;
+			s_stateFile = stateFile;
 			return true;
 		}
 
@@ -118,12 +125,10 @@ namespace GameServer
 			lock (Sync)
 			{
 				StopServices();
-				if (s_accountsFile != null)
+				if (s_stateFile != null)
 				{
-					List<Account> accounts = new List<Account>(State.Accounts.Values);
-					accounts.Sort((a, b) => a.Index.CompareTo(b.Index));
-					File.WriteAllText(s_accountsFile, JsonConvert.SerializeObject(accounts, Formatting.Indented));
-					s_accountsFile = null;
+					State.Save(s_stateFile);
+					s_stateFile = null;
 				}
 			}
 		}

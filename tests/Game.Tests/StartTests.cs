@@ -128,6 +128,43 @@ namespace Game.Tests
             Assert.Equal(TableHelper.GetText(TableManager.Get<Table_SERVER_NAME>(1).server_Name.index), ServerName());
         }
 
+        // the server stand-in (re)started on free ports, on the state that file keeps
+        internal static void StartServer(string stateFile)
+        {
+            Assert.True(GameServer.Server.Start(0, stateFile));
+            Environment.SetEnvironmentVariable(BuildInfo.ENV_SERVER_PORT, GameServer.Server.EntryPort.ToString());
+        }
+
+        /// <summary>
+        /// A5/A6: the server stand-in keeps its state between runs: a hero made on the name popup
+        /// is on the character select of the next run, after the server stopped and started again.
+        /// </summary>
+        [Fact]
+        public void A_hero_made_before_the_server_restarts_is_on_the_next_character_select()
+        {
+            string stateFile = Path.Combine(m_Persistent, "ServerState.json");
+            StartServer(stateFile);
+            JourneyTests.EnterCharacterSelect();
+            JourneyTests.CreateHero("Alice");
+            RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN));
+            long index = VData.Instance.UserData.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).index;
+
+            // the program quits (the server writes its state) and starts again: a fresh server and client
+            EngineLoop.ResetWorld();
+            GameServer.Server.Stop();
+            GameServer.Server.ResetState();
+            VData.Instance.Clear();
+            StartServer(stateFile);
+            JourneyTests.EnterCharacterSelect();
+
+            Assert.True(VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN));
+            Assert.Equal(index, VData.Instance.UserData.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).index);
+            Assert.Contains("Class_Swordman/Lb_CharacterName  label \"Lv.1\\nAlice\"", UIScreen.Describe());
+            // the indices go on from the saved ones
+            lock (GameServer.Server.Sync)
+                Assert.Equal(index + 1, GameServer.Server.State.CreateHero(GameServer.Server.State.FindAccount(VData.Instance.UserData.accountIndex), "Bob", 2, 1).Index);
+        }
+
         /// <summary>
         /// Step 5 on a second run: the saved id and password log the same account in; no new account.
         /// </summary>
