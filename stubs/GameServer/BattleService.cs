@@ -325,7 +325,9 @@ namespace GameServer
 				Session session = Got(remote, "REQ_Logout");
 				if (session.Hero != null)
 					LeaveRoom(session);
-				return Proxy.RES_Logout(remote, r, Logout.OK);
+				// answered; the client may have closed its link already (it logs out as it quits)
+				Proxy.RES_Logout(remote, r, Logout.OK);
+				return true;
 			};
 
 			// Back to character select (Lobby) is always possible; a move to the Raid, PvP or

@@ -222,7 +222,9 @@ namespace GameServer
 				Session session = Got(remote, "REQ_Logout");
 				if (session.Hero != null)
 					Leave(session.Hero);
-				return Proxy.RES_Logout(remote, r, Logout.OK);
+				// answered; the client may have closed its link already (it logs out as it quits)
+				Proxy.RES_Logout(remote, r, Logout.OK);
+				return true;
 			};
 		}
 	}

@@ -120,7 +120,9 @@ namespace GameServer
 			Stub.REQ_Logout = (remote, ctx) =>
 			{
 				Got(remote, "REQ_Logout");
-				return Proxy.RES_Logout(remote, r, Logout.OK);
+				// answered; the client may have closed its link already (it logs out as it quits)
+				Proxy.RES_Logout(remote, r, Logout.OK);
+				return true;
 			};
 
 			Stub.REQ_PatchJson = (remote, ctx) =>

@@ -308,6 +308,8 @@ namespace Nettention.Proud
 					break;
 				Post(() => DeliverToStubs(remote.ID, data, remote.HostTag));
 			}
+			// the client closed it (or it broke): this end closes too
+			link.Close();
 
 			lock (m_lock)
 			{
