@@ -167,5 +167,46 @@ namespace Game.Tests
             Assert.Equal(VData.Instance.Player.gold.ToString("n0"), UICamera.Find("TownMainPanel(Clone)/Goods/Gold/Lb_Count").GetComponent<UILabel>().text);
             Assert.Equal("Alice", UICamera.Find("TownMainPanel(Clone)/Profile/Lb_Name").GetComponent<UILabel>().text);
         }
+
+        /// <summary>
+        /// A second player in the same town (a second client's Battle link on the server stand-in,
+        /// on the game's own proxy and stub, as a second example joins it): each is told of the
+        /// other's hero, and the first player's town makes the second one's unit.
+        /// </summary>
+        [Fact]
+        public void Two_players_in_one_town_see_each_other()
+        {
+            EnterTown("Alice");
+            long alice = VData.Instance.Player.index;
+            long accountIndex, credential, bob;
+            lock (GameServer.Server.Sync)
+            {
+                GameServer.Account account = GameServer.Server.State.CreateAccount("bob", "pw", "device2");
+                account.Credential = credential = GameServer.Server.State.NewCredential();
+                accountIndex = account.Index;
+                account.SelectedHero = bob = GameServer.Server.State.CreateHero(account, "Bob", (int)eREQUIREMENT_CLASS.THIEF, 1).Index;
+            }
+
+            Nettention.Proud.NetClient net = new Nettention.Proud.NetClient();
+            BATTLE_C2S.Proxy proxy = new BATTLE_C2S.Proxy();
+            BATTLE_S2C.Stub stub = new BATTLE_S2C.Stub();
+            System.Collections.Generic.List<long> seen = new System.Collections.Generic.List<long>();
+            stub.NOTI_HeroList_Add = (remote, ctx, hero) => { seen.Add(hero.m_index); return true; };
+            net.AttachProxy(proxy);
+            net.AttachStub(stub);
+            bool joined = false;
+            net.JoinServerCompleteHandler = (info, reply) => joined = info.errorType == Nettention.Proud.ErrorType.ErrorType_Ok;
+            Assert.True(net.Connect(new Nettention.Proud.NetConnectionParam { serverIP = "127.0.0.1", serverPort = GameServer.Server.BattlePort }));
+            StartTests.RunUntil(() => { net.FrameMove(); return joined; });
+            Nettention.Proud.HostID server = Nettention.Proud.HostID.HostID_Server;
+            proxy.REQ_CredentialCheck(server, Nettention.Proud.RmiContext.ReliableSend, accountIndex, credential);
+            proxy.REQ_QuickEnterRoom(server, Nettention.Proud.RmiContext.ReliableSend);
+            proxy.NOTI_EndLoadingTown(server, Nettention.Proud.RmiContext.ReliableSend);
+            StartTests.RunUntil(() => { net.FrameMove(); return seen.Contains(alice) && VData.Instance.ActorMng.getActor(bob) != null; });
+
+            Assert.Equal("Bob", VData.Instance.ActorMng.getActor(bob).name);
+            Assert.NotNull(GameUnitManager.Instance.FindUnit(bob.ToString()));
+            net.Disconnect();
+        }
     }
 }
