@@ -452,7 +452,10 @@ namespace GameServer
 					hero.ItemEquip.Remove(equip_slot);
 					left = Empty(equip_slot);
 				}
-				return Proxy.RES_UsePotion(remote, r, UseItemResult.OK, heroIndex, left, 0, 0, new List<CItemInfo>());
+				// The row's main value heals HP or SP (the client adds it and caps it at the maximum).
+				eOPTION_LIST heal = Tables.EnumOf(State.Tables.Row("Table_ITEM_INFO", templateID)?["main_Value_Type"], eOPTION_LIST.ability_hp);
+				int amount = State.Tables.GetInt("Table_ITEM_INFO", templateID, "main_Value", 0);
+				return Proxy.RES_UsePotion(remote, r, UseItemResult.OK, heroIndex, left, heal == eOPTION_LIST.heal_hp ? amount : 0, heal == eOPTION_LIST.heal_sp ? amount : 0, new List<CItemInfo>());
 			};
 		}
 	}

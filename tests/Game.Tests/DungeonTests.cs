@@ -372,5 +372,38 @@ namespace Game.Tests
 			Assert.Equal(TableHelper.GetText(90028), Label("AlertPopupPanel(Clone)/BasicPopup/Lb_Text").text);
 			Assert.Null(UICamera.Find("BattlePassSelectPopup(Clone)"));
 		}
+
+		/// <summary>
+		/// D11: a potion in the first expand slot shows in the dungeon with its count; a press sends
+		/// REQ_UsePotion, whose answer uses one up on the server and in the slot and starts its cool
+		/// time.
+		/// </summary>
+		[Fact]
+		public void D11_a_potion_in_the_expand_slot_is_used_in_the_dungeon()
+		{
+			const int Potion = 60001;
+			EnterTown(hero =>
+			{
+				QuavaRen.CItemInfo potion = new QuavaRen.CItemInfo();
+				potion.m_index = (int)eEQUIP_SLOT.EXPEND_1;
+				potion.m_templateID = Potion;
+				potion.m_count = 3;
+				hero.ItemEquip[potion.m_index] = potion;
+			});
+			OpenChapterMap();
+			OpenChapter(1);
+			EnterDungeon();
+			TalkThrough();
+
+			const string slot = "DungeonPanel(Clone)/GameUIManger/Expand_1/";
+			Assert.Equal("3", Label(slot + "label_cnt").text);
+			Assert.False(Shown("DungeonPanel(Clone)/GameUIManger/Expand_2"));
+
+			Assert.True(UICamera.Click(slot + "spr_bg"));
+			StartTests.RunUntil(() => VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.EXPEND_1).Count == 2);
+			Assert.Equal(2, Server(() => Hero.ItemEquip[(int)eEQUIP_SLOT.EXPEND_1].m_count));
+			Assert.True(GameUnitManager.Instance.Avatar.PcStatus.GetRemainCoolTime(eEQUIP_SLOT.EXPEND_1) > 0);
+			Assert.Equal(GameUnitManager.Instance.Avatar.Status.MaxHp, GameUnitManager.Instance.Avatar.Status.CurHp);
+		}
 	}
 }
