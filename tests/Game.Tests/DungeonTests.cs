@@ -177,8 +177,8 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D3: a chapter's flag opens its panel (titles, power against the recommended, the enter
-		/// cost); Enter spends the AP on the server and in the HUD and loads the dungeon with the
+		/// D3: a chapter's flag opens its panel (titles, power against the recommended, the first
+		/// clear's rewards, the monsters, the enter cost); Enter spends the AP on the server and in the HUD and loads the dungeon with the
 		/// avatar.
 		/// </summary>
 		[Fact]
@@ -192,6 +192,9 @@ namespace Game.Tests
 			Assert.Equal("Episode 1 Chapter 1", Label("ChapterPanel(Clone)/LabelTitle").text);
 			Assert.Equal("Recommended attack", Label("ChapterPanel(Clone)/Power/Power_0/LabelTitle").text);
 			Assert.Equal("50", Label("ChapterPanel(Clone)/Power/Power_0/LabelValue").text);
+			Assert.Equal("500", Label("ChapterPanel(Clone)/FirstClear/Offset_1/IconSlot(Clone)/LabelCount").text);
+			Assert.Equal("3", Label("ChapterPanel(Clone)/FirstClear/Offset_2/IconSlot(Clone)/LabelCount").text);
+			Assert.Equal(2, UICamera.Find("ChapterPanel(Clone)/Monster/ScrollView").GetComponentsInChildren<ChapterMonsterSlot>().Length);
 			Assert.Equal("x1", Label("ChapterPanel(Clone)/Btn_Enter/LabelEnterKeyCount").text);
 			Assert.False(Shown("ChapterPanel(Clone)/Btn_Enter/SpriteOff"));
 
