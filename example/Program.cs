@@ -26,7 +26,7 @@ namespace Example
 				return 1;
 
 			SceneManager.sceneLoaded += (scene, mode) => BuildScene(scene.name);
-			SceneManager.LoadScene(GameConf.TitleSceneName);
+			SceneManager.LoadScene(GameConf.OpenSceneName);
 			try
 			{
 				string line;

@@ -93,7 +93,8 @@ public class OpeningUI_Running : OpeningUI_Base
 	}
 
 	/// <summary>
-	/// Outside bundle mode nothing is patched, and PatchComplete is not sent from here.
+	/// Outside bundle mode there is no file list to load; the patch still runs (nothing to
+	/// download) and ends with the start button.
 	/// </summary>
 	protected IEnumerator CheckPatchInfo()
 	{
@@ -101,8 +102,8 @@ public class OpeningUI_Running : OpeningUI_Base
 		if (MonoSingletonWithCreateDontDestory<ResManager>.Instance.IsBundleMode)
 		{
 			yield return MonoSingletonWithCreateDontDestory<ResManager>.Instance.StartCoroutine(MonoSingletonWithCreateDontDestory<ResManager>.Instance.StartPatchInfoLoad());
-			yield return OpeningObj.StartCoroutine(PatchProcessing());
 		}
+		yield return OpeningObj.StartCoroutine(PatchProcessing());
 	}
 
 	protected void StartPatch()

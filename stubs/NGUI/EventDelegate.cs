@@ -1,11 +1,25 @@
 // NGUI stand-in: EventDelegate, the callback lists that buttons, inputs, bars and tweens fire.
 using System.Collections.Generic;
+using System.Reflection;
 
+[System.Serializable]
 public class EventDelegate
 {
 	public delegate void Callback();
 
 	Callback mCallback;
+
+	// the form a view sets, as the library's inspector does: a method by name on a target, called
+	// with its parameters' objects
+	[UnityEngine.SerializeField] UnityEngine.MonoBehaviour mTarget;
+	[UnityEngine.SerializeField] string mMethodName;
+	[UnityEngine.SerializeField] Parameter[] mParameters;
+
+	[System.Serializable]
+	public class Parameter
+	{
+		public UnityEngine.Object obj;
+	}
 
 	public EventDelegate() { }
 
@@ -22,7 +36,7 @@ public class EventDelegate
 		get
 		{
 			if (mCallback == null)
-				return false;
+				return mTarget != null && !string.IsNullOrEmpty(mMethodName);
 			UnityEngine.Object target = mCallback.Target as UnityEngine.Object;
 			return !(mCallback.Target is UnityEngine.Object) || target != null;
 		}
@@ -32,6 +46,14 @@ public class EventDelegate
 	{
 		if (!isValid)
 			return false;
+		if (mCallback == null)
+		{
+			object[] args = new object[mParameters == null ? 0 : mParameters.Length];
+			for (int i = 0; i < args.Length; ++i)
+				args[i] = mParameters[i] == null ? null : mParameters[i].obj;
+			mTarget.GetType().GetMethod(mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(mTarget, args);
+			return true;
+		}
 		mCallback();
 		return true;
 	}

@@ -1,0 +1,113 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The start's jobs (issue 22) from the program's first scene, the opening, as example/ starts
+    /// it: each scene's objects built when it loads, a fresh run as StartTests sets one up.
+    /// </summary>
+    [Collection("Engine")]
+    public class StartJobsTests : System.IDisposable
+    {
+        readonly StartTests m_Run = new StartTests();
+
+        public StartJobsTests()
+        {
+            SceneManager.sceneLoaded += BuildScene;
+        }
+
+        public void Dispose()
+        {
+            SceneManager.sceneLoaded -= BuildScene;
+            m_Run.Dispose();
+        }
+
+        static void BuildScene(Scene scene, LoadSceneMode mode)
+        {
+            StartTests.BuildScene(scene.name);
+        }
+
+        static void Click(string path)
+        {
+            Assert.True(UICamera.Click(path), "can't click " + path);
+        }
+
+        static bool Shown(string path)
+        {
+            GameObject go = UICamera.Find(path);
+            return go != null && go.activeInHierarchy;
+        }
+
+        static string Text(string path)
+        {
+            return UICamera.Find(path).GetComponent<UILabel>().text;
+        }
+
+        // the program's first scene, up to the opening's market check answered
+        static void StartOpening()
+        {
+            SceneManager.LoadScene(GameConf.OpenSceneName);
+            StartTests.RunUntil(() => Shown("AlertPopup/OKBtn"));
+        }
+
+        // the opening's start button, on to the title with the server's name shown
+        static void EnterTitle()
+        {
+            StartOpening();
+            Click("AlertPopup/OKBtn");
+            if (Shown("UserAgreementsPopup(Clone)/BtnConfirm"))
+            {
+                Click("SprCheckBg_1");
+                Click("SprCheckBg_2");
+                Click("BtnConfirm");
+            }
+            StartTests.RunUntil(() => Shown("OpeningMain/StartBtn"));
+            Click("OpeningMain/StartBtn");
+            StartTests.RunUntil(() => UICamera.Find("Title/TitleMain") != null && StartTests.ServerName().Length > 0);
+        }
+
+        /// <summary>
+        /// A12: the opening shows the download notice and, on a first run, the terms; both ticks
+        /// lift the dim, confirming keeps the agreement in LocalAppInfo; the clips play and Skip
+        /// moves to the next; the start button goes to the title, which logs in.
+        /// </summary>
+        [Fact]
+        public void The_opening_takes_the_terms_plays_the_clips_and_starts_the_title()
+        {
+            StartOpening();
+            Assert.IsType<OpeningUI_Running>(UIStateManager.Instance.GetCurState());
+            Assert.Equal(TableHelper.GetAPKText(120), Text("AlertPopup/Lb_Desc"));
+            Assert.True(Shown("UserAgreementsPopup(Clone)/BtnConfirm/SprBtnDim"));
+
+            Click("AlertPopup/OKBtn");
+            Click("SprCheckBg_1");
+            Assert.True(Shown("SprCheckBg_1/SprCheck_1"));
+            Assert.True(Shown("BtnConfirm/SprBtnDim"));
+            Click("SprCheckBg_2");
+            Assert.False(Shown("BtnConfirm/SprBtnDim"));
+            Click("BtnConfirm");
+            StartTests.RunUntil(() => !Shown("UserAgreementsPopup(Clone)/BtnConfirm"));
+            Assert.True(LocalAppInfo.GetCurLocalAppInfo().IsAgreements);
+
+            StartTests.RunUntil(() => Shown("OpeningMain/StartBtn") && Shown("OpeningMain/Clip_1(Clone)"));
+            Assert.Equal("Skip", Text("OpeningMain/SkipBtn/Lb_Skip"));
+            Click("OpeningMain/SkipBtn");
+            StartTests.RunUntil(() => Shown("OpeningMain/Clip_2(Clone)"));
+            Assert.False(Shown("OpeningMain/Clip_1(Clone)"));
+
+            Click("OpeningMain/StartBtn");
+            StartTests.RunUntil(() => UICamera.Find("Title/TitleMain") != null && StartTests.ServerName().Length > 0);
+            Assert.Null(UICamera.Find("OpeningMain"));
+            Assert.IsType<TitleState_Running>(GameStateManager.Instance.GetCurrentState());
+
+            // the next run keeps the agreement: no terms again
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            StartOpening();
+            EngineLoop.RunFrames(3);
+            Assert.Null(UICamera.Find("UserAgreementsPopup(Clone)"));
+        }
+    }
+}
