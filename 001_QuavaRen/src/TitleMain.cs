@@ -282,10 +282,7 @@ public class TitleMain : MonoSingleton<TitleMain>
             yield return null;
         }
 
-        LoginBtns.SetActive(false);
-
-        col_tts.enabled = true;
-        StartCoroutine(CorStartTouchToStartSound());
+        OnTouchToScreen();
 
         SetActiveServerSelect(true);
         RenewalServerName();

@@ -85,7 +85,8 @@ namespace GameServer
 			{
 				Session session = Got(remote, "REQ_LobbyList");
 				List<CLobbyInfo> lobbies = new List<CLobbyInfo>();
-				lobbies.Add(LobbyInfo(session.Account));
+				lobbies.Add(LobbyInfo(session.Account, LobbyIndex));
+				lobbies.Add(LobbyInfo(session.Account, LobbyIndex + 1));
 				return Proxy.RES_LobbyList(remote, r, lobbies);
 			};
 
@@ -130,13 +131,14 @@ namespace GameServer
 			};
 		}
 
-		CLobbyInfo LobbyInfo(Account account)
+		// two servers to pick from, both served by the one Lobby service (the heroes are the account's); the first is recommended
+		CLobbyInfo LobbyInfo(Account account, int index)
 		{
 			CLobbyInfo info = new CLobbyInfo();
-			info.m_index = LobbyIndex;
+			info.m_index = index;
 			info.m_status = 0;
 			info.m_charCount = account == null ? 0 : account.Heroes.Count;
-			info.m_recommendOrder = 0;
+			info.m_recommendOrder = index == LobbyIndex ? 1 : 0;
 			info.m_address = new NamedAddrPort();
 			info.m_address.addr = Server.Address;
 			info.m_address.port = Server.LobbyPort;

@@ -109,5 +109,49 @@ namespace Game.Tests
             EngineLoop.RunFrames(3);
             Assert.Null(UICamera.Find("UserAgreementsPopup(Clone)"));
         }
+
+        /// <summary>
+        /// A1: once the server name is shown, the title shows the "touch to start" prompt, which
+        /// fades in.
+        /// </summary>
+        [Fact]
+        public void The_title_shows_the_touch_to_start_prompt_with_the_server_name()
+        {
+            EnterTitle();
+            Assert.True(Shown("Title/TitleMain/TouchToStart/Spr_TouchToStart"));
+            UISprite prompt = UICamera.Find("Spr_TouchToStart").GetComponent<UISprite>();
+            StartTests.RunUntil(() => prompt.alpha >= 1f);
+        }
+
+        /// <summary>
+        /// A8: the server button opens the picker with the two servers the Entry server lists;
+        /// picking the second names it on the title, entering goes to the lobby and the choice is
+        /// kept for the next run.
+        /// </summary>
+        [Fact]
+        public void The_server_picker_lists_both_servers_and_keeps_the_second()
+        {
+            EnterTitle();
+            Assert.Equal("Server 1", StartTests.ServerName());
+            Click("Title/TitleMain/ServerSelectBtn");
+            StartTests.RunUntil(() => Shown("ServerSelectPopup(Clone)/Btn_Enter"));
+            Assert.Equal("Server 1", Text("WrapContent/Line_0/Item_0/Lb_ServerName"));
+            Assert.Equal("Server 2", Text("WrapContent/Line_0/Item_1/Lb_ServerName"));
+            Assert.False(Shown("WrapContent/Line_1"));
+            Assert.True(Shown("WrapContent/Line_0/Item_0/Spr_Select"));
+
+            Click("WrapContent/Line_0/Item_1");
+            Assert.Equal("Server 2", StartTests.ServerName());
+            Assert.True(Shown("WrapContent/Line_0/Item_1/Spr_Select"));
+            Assert.False(Shown("WrapContent/Line_0/Item_0/Spr_Select"));
+            Click("ServerSelectPopup(Clone)/Btn_Enter");
+            StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is CreatePlayerState_Running);
+            Assert.Equal(2, LocalAppInfo.GetCurLocalAppInfo().ServerSelectIndex);
+
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            EnterTitle();
+            Assert.Equal("Server 2", StartTests.ServerName());
+        }
     }
 }
