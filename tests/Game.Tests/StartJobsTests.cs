@@ -153,5 +153,52 @@ namespace Game.Tests
             EnterTitle();
             Assert.Equal("Server 2", StartTests.ServerName());
         }
+
+        // the title's tap to start, on to the character scene ready for input
+        static void EnterCharacterSelect()
+        {
+            EnterTitle();
+            Click("Title/TitleMain/TouchToStart");
+            StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
+        }
+
+        /// <summary>
+        /// B notes: each class and weapon set shows its own active skills on the character select.
+        /// </summary>
+        [Fact]
+        public void Each_class_shows_its_own_skills_on_the_character_select()
+        {
+            EnterCharacterSelect();
+            Assert.Equal("Shield Bash", Text("Left/Lb_SkillName"));
+
+            Click("Left/Class_Thief");
+            StartTests.RunUntil(() => Text("Left/Lb_SkillName") == "Rake");
+            Click("Left/Weapon2");
+            Assert.Equal("Stab", Text("Left/Lb_SkillName"));
+            Click("Left/ActiveSkill5");
+            Assert.Equal("Assassinate", Text("Left/Lb_SkillName"));
+            Click("Left/ActiveSkill3");
+            Assert.Equal("Poison Blade", Text("Left/Lb_SkillName"));
+            Assert.Equal("Coats the blades with poison.", Text("Left/Lb_SkillDesc"));
+        }
+
+        /// <summary>
+        /// B notes: a name holding a banned word is refused on the name popup with the ban alert,
+        /// and the field is cleared; nothing goes to the server.
+        /// </summary>
+        [Fact]
+        public void A_name_with_a_banned_word_is_refused()
+        {
+            EnterCharacterSelect();
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
+            Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "xadminx"));
+            Click("CharacterNameInputPopup(Clone)/Btn_Create");
+            StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal(TableHelper.GetText(50233), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal(string.Empty, UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name").GetComponent<UIInput>().value);
+            lock (GameServer.Server.Sync)
+                Assert.DoesNotContain("REQ_HeroCreate", GameServer.Server.Lobby.Received);
+        }
     }
 }
