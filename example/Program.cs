@@ -24,6 +24,7 @@ namespace Example
 			Screen.height = 720;
 			if (!GameServer.Server.Start())
 				return 1;
+			Environment.SetEnvironmentVariable(BuildInfo.ENV_WEB_ADDRESS, GameServer.WebServer.Address);
 
 			SceneManager.sceneLoaded += (scene, mode) => BuildScene(scene.name);
 			SceneManager.LoadScene(GameConf.OpenSceneName);

@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 /// The build's addresses and version, read from the settings file shipped with the game
 /// (Resources/Settings/BuildInfo.json). Environment variables override it:
 /// QUAVAREN_BUILDINFO names another settings file, QUAVAREN_SERVER_IP and QUAVAREN_SERVER_PORT
-/// replace the entry server's address. Without any setting the entry server is 127.0.0.1.
+/// replace the entry server's address, QUAVAREN_WEB_ADDRESS (host:port) the web servers'. Without any setting the entry server is 127.0.0.1.
 /// </summary>
 public class BuildInfo
 {
@@ -15,6 +15,7 @@ public class BuildInfo
 	public const string ENV_FILE = "QUAVAREN_BUILDINFO";
 	public const string ENV_SERVER_IP = "QUAVAREN_SERVER_IP";
 	public const string ENV_SERVER_PORT = "QUAVAREN_SERVER_PORT";
+	public const string ENV_WEB_ADDRESS = "QUAVAREN_WEB_ADDRESS";
 
 	/// <summary>
 	/// The entry server, where the login starts.
@@ -84,6 +85,22 @@ public class BuildInfo
 		if (int.TryParse(Environment.GetEnvironmentVariable(ENV_SERVER_PORT), out port))
 			info.ServerPort = port;
 
+		// the web servers (patch, front web) at another host:port, each URL keeping its path
+		string web = Environment.GetEnvironmentVariable(ENV_WEB_ADDRESS);
+		if (!string.IsNullOrEmpty(web))
+		{
+			info.PatchDownURL = WithAddress(info.PatchDownURL, web);
+			info.FrontWebServerURL = WithAddress(info.FrontWebServerURL, web);
+		}
+
 		return info;
+	}
+
+	static string WithAddress(string url, string address)
+	{
+		Uri uri;
+		if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
+			return url;
+		return uri.Scheme + "://" + address + uri.PathAndQuery;
 	}
 }

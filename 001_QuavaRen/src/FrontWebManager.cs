@@ -1,11 +1,13 @@
-// Front web server stand-in: there is no web server here, so the config request comes back empty and the title goes on as it does for a null config.
+// Front web server: asks BuildInfo.FrontWebServerURL for its config over the engine's WWW; a failed request leaves no market config, and the title goes on as it does for a missing config.
 using System.Collections;
 using FrontWebServer.Table;
+using Newtonsoft.Json;
+using UnityEngine;
 
 /// <summary>
-/// Asks the front web server (BuildInfo.FrontWebServerURL) for its settings before the login.
-/// There is no web server here, so the request comes back empty: GetMarketConfig gives null and
-/// the title goes on as it does for a missing config.
+/// Asks the front web server (BuildInfo.FrontWebServerURL) for its settings before the login: the
+/// market's build version and status, and whether this device is an admin's. When the request
+/// fails, GetMarketConfig gives null and the title goes on as it does for a missing config.
 /// </summary>
 public class FrontWebManager : MonoSingletonWithCreate<FrontWebManager>
 {
@@ -13,8 +15,21 @@ public class FrontWebManager : MonoSingletonWithCreate<FrontWebManager>
 
     public IEnumerator ReqFrontWebConfig()
     {
-        FrontWebServerConfig = new WebTableFrontWebServerConfig();
-        yield return null;
+        WWW www = new WWW(MonoSingletonWithCreateDontDestory<ApplicationManager>.Instance.BuildInfo.FrontWebServerURL);
+        yield return www;
+
+        FrontWebServerConfig = null;
+        if (string.IsNullOrEmpty(www.error))
+        {
+            FrontWebServerConfig = JsonConvert.DeserializeObject<WebTableFrontWebServerConfig>(www.text);
+        }
+        else
+        {
+            Debug.LogWarning("FrontWebManager : " + www.error);
+        }
+        if (FrontWebServerConfig == null)
+            FrontWebServerConfig = new WebTableFrontWebServerConfig();
+        www.Dispose();
     }
 
     public WebTableMarketConfig GetMarketConfig()

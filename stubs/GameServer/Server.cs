@@ -99,6 +99,7 @@ namespace GameServer
 					}
 				}
 			}
+			WebServer.Start();
 			s_running = true;
 			Thread pump = new Thread(Pump);
 			pump.IsBackground = true;
@@ -115,6 +116,7 @@ namespace GameServer
 			s_pump = null;
 			if (pump != null && pump != Thread.CurrentThread)
 				pump.Join(2000);
+			WebServer.Stop();
 			lock (Sync)
 			{
 				StopServices();

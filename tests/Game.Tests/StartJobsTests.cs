@@ -16,12 +16,22 @@ namespace Game.Tests
         public StartJobsTests()
         {
             SceneManager.sceneLoaded += BuildScene;
+            System.Environment.SetEnvironmentVariable(BuildInfo.ENV_WEB_ADDRESS, GameServer.WebServer.Address);
         }
 
         public void Dispose()
         {
             SceneManager.sceneLoaded -= BuildScene;
+            System.Environment.SetEnvironmentVariable(BuildInfo.ENV_WEB_ADDRESS, null);
             m_Run.Dispose();
+        }
+
+        // the front web server's settings file, as a user edits it
+        static void SetMarket(string inspectStatus, string apkVersion)
+        {
+            System.IO.Directory.CreateDirectory(Application.persistentDataPath);
+            System.IO.File.WriteAllText(GameServer.WebServer.ConfigFile, "{ \"isAdmin\": false, \"marketConfig\": { \"apkVersion\": \"" + apkVersion
+                + "\", \"apkMarketURL\": \"http://127.0.0.1/market/\", \"inspectStatus\": \"" + inspectStatus + "\", \"inspectMessage\": \"Back at noon.\" } }");
         }
 
         static void BuildScene(Scene scene, LoadSceneMode mode)
@@ -199,6 +209,31 @@ namespace Game.Tests
             Assert.Equal(string.Empty, UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name").GetComponent<UIInput>().value);
             lock (GameServer.Server.Sync)
                 Assert.DoesNotContain("REQ_HeroCreate", GameServer.Server.Lobby.Received);
+        }
+
+        /// <summary>
+        /// A2: the front web server's config comes over HTTP. Closed, the opening offers only a
+        /// restart or quit and no terms; a newer build on the market stops the title (when it runs
+        /// the check itself) with the global alert, before any login.
+        /// </summary>
+        [Fact]
+        public void The_market_check_stops_a_closed_server_and_an_old_build()
+        {
+            SetMarket("Close", "1");
+            StartOpening();
+            Assert.Equal(TableHelper.GetAPKText(858), Text("AlertPopup/Lb_Desc"));
+            Assert.True(Shown("AlertPopup/CancleBtn"));
+            EngineLoop.RunFrames(3);
+            Assert.Null(UICamera.Find("UserAgreementsPopup(Clone)"));
+
+            EngineLoop.ResetWorld();
+            SetMarket("Open", "2");
+            StartTests.StartTitleScene();
+            StartTests.RunUntil(() => Shown("GlobalAlertPopup(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal(TableHelper.GetAPKText((int)APK_STRING_INDEX.VERSION), Text("GlobalAlertPopup(Clone)/BasicPopup/Lb_Text"));
+            EngineLoop.RunFrames(30);
+            lock (GameServer.Server.Sync)
+                Assert.Empty(GameServer.Server.Entry.Received);
         }
     }
 }
