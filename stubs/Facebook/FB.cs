@@ -1,5 +1,6 @@
-// Facebook SDK stand-in (Facebook.Unity): FB, AccessToken and the login result; there is no Facebook here, so login always fails.
+// Facebook SDK stand-in (Facebook.Unity): FB, AccessToken and the login result; there is no Facebook here, so login always fails. Init completes on a later frame, through the SDK's own game object, as the SDK does.
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace Facebook.Unity
 {
@@ -34,11 +35,25 @@ namespace Facebook.Unity
 		// never true
 		public static bool IsLoggedIn { get { return false; } }
 
-		// initialisation itself completes at once (the game is never hidden)
+		// initialisation completes in the next frame (the game is never hidden)
 		public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity = null)
 		{
-			if (onInitComplete != null)
-				onInitComplete();
+			GameObject go = new GameObject("UnityFacebookSDKPlugin");
+			Object.DontDestroyOnLoad(go);
+			go.AddComponent<InitCallback>().OnInitComplete = onInitComplete;
+		}
+
+		// the SDK's game object: calls back in its first Update, then goes
+		sealed class InitCallback : MonoBehaviour
+		{
+			internal InitDelegate OnInitComplete;
+
+			void Update()
+			{
+				Destroy(gameObject);
+				if (OnInitComplete != null)
+					OnInitComplete();
+			}
 		}
 
 		// the callback gets a result with an error
