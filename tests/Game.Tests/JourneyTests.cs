@@ -41,13 +41,13 @@ namespace Game.Tests
 
         static UserData User { get { return VData.Instance.UserData; } }
 
-        static void Click(string path)
+        internal static void Click(string path)
         {
             Assert.True(UICamera.Click(path), "can't click " + path);
         }
 
         // steps 1–9: the title, a tap to start, the lobby, and the character scene ready for input
-        static void EnterCharacterSelect()
+        internal static void EnterCharacterSelect()
         {
             StartTests.StartTitleScene();
             StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
@@ -55,12 +55,22 @@ namespace Game.Tests
             StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
         }
 
-        static void CreateHero(string name)
+        internal static void CreateHero(string name)
         {
             Click("Center/Btn_Center");
             StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
             Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", name));
             Click("CharacterNameInputPopup(Clone)/Btn_Create");
+        }
+
+        // steps 1–10: a new player makes a swordman with this name and plays with it into the town
+        internal static void EnterTown(string name)
+        {
+            EnterCharacterSelect();
+            CreateHero(name);
+            StartTests.RunUntil(() => User.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received(GameServer.Server.Battle, "REQ_OtherHeroBlockList") == 1);
         }
 
         /// <summary>
@@ -156,6 +166,47 @@ namespace Game.Tests
             Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_MissionList"));
             Assert.Equal(VData.Instance.Player.gold.ToString("n0"), UICamera.Find("TownMainPanel(Clone)/Goods/Gold/Lb_Count").GetComponent<UILabel>().text);
             Assert.Equal("Alice", UICamera.Find("TownMainPanel(Clone)/Profile/Lb_Name").GetComponent<UILabel>().text);
+        }
+
+        /// <summary>
+        /// A second player in the same town (a second client's Battle link on the server stand-in,
+        /// on the game's own proxy and stub, as a second example joins it): each is told of the
+        /// other's hero, and the first player's town makes the second one's unit.
+        /// </summary>
+        [Fact]
+        public void Two_players_in_one_town_see_each_other()
+        {
+            EnterTown("Alice");
+            long alice = VData.Instance.Player.index;
+            long accountIndex, credential, bob;
+            lock (GameServer.Server.Sync)
+            {
+                GameServer.Account account = GameServer.Server.State.CreateAccount("bob", "pw", "device2");
+                account.Credential = credential = GameServer.Server.State.NewCredential();
+                accountIndex = account.Index;
+                account.SelectedHero = bob = GameServer.Server.State.CreateHero(account, "Bob", (int)eREQUIREMENT_CLASS.THIEF, 1).Index;
+            }
+
+            Nettention.Proud.NetClient net = new Nettention.Proud.NetClient();
+            BATTLE_C2S.Proxy proxy = new BATTLE_C2S.Proxy();
+            BATTLE_S2C.Stub stub = new BATTLE_S2C.Stub();
+            System.Collections.Generic.List<long> seen = new System.Collections.Generic.List<long>();
+            stub.NOTI_HeroList_Add = (remote, ctx, hero) => { seen.Add(hero.m_index); return true; };
+            net.AttachProxy(proxy);
+            net.AttachStub(stub);
+            bool joined = false;
+            net.JoinServerCompleteHandler = (info, reply) => joined = info.errorType == Nettention.Proud.ErrorType.ErrorType_Ok;
+            Assert.True(net.Connect(new Nettention.Proud.NetConnectionParam { serverIP = "127.0.0.1", serverPort = GameServer.Server.BattlePort }));
+            StartTests.RunUntil(() => { net.FrameMove(); return joined; });
+            Nettention.Proud.HostID server = Nettention.Proud.HostID.HostID_Server;
+            proxy.REQ_CredentialCheck(server, Nettention.Proud.RmiContext.ReliableSend, accountIndex, credential);
+            proxy.REQ_QuickEnterRoom(server, Nettention.Proud.RmiContext.ReliableSend);
+            proxy.NOTI_EndLoadingTown(server, Nettention.Proud.RmiContext.ReliableSend);
+            StartTests.RunUntil(() => { net.FrameMove(); return seen.Contains(alice) && VData.Instance.ActorMng.getActor(bob) != null; });
+
+            Assert.Equal("Bob", VData.Instance.ActorMng.getActor(bob).name);
+            Assert.NotNull(GameUnitManager.Instance.FindUnit(bob.ToString()));
+            net.Disconnect();
         }
     }
 }
