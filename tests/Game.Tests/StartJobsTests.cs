@@ -235,5 +235,25 @@ namespace Game.Tests
             lock (GameServer.Server.Sync)
                 Assert.Empty(GameServer.Server.Entry.Received);
         }
+
+        /// <summary>
+        /// A11: the back key on the title asks whether to quit; yes quits, and the quit logs out of
+        /// the Entry link.
+        /// </summary>
+        [Fact]
+        public void The_back_key_on_the_title_quits_and_logs_out()
+        {
+            EnterTitle();
+            Input.HostSetKey(KeyCode.Escape, true);
+            EngineLoop.RunFrame();
+            Input.HostSetKey(KeyCode.Escape, false);
+            StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/Btn_Confirm"));
+            Assert.Equal(TableHelper.GetText(99907), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            Assert.True(EngineLoop.QuitRequested);
+            EngineLoop.RunFrame();
+            StartTests.RunUntil(() => { lock (GameServer.Server.Sync) return GameServer.Server.Entry.Received.Contains("REQ_Logout"); });
+        }
     }
 }
