@@ -255,5 +255,52 @@ namespace Game.Tests
             EngineLoop.RunFrame();
             StartTests.RunUntil(() => { lock (GameServer.Server.Sync) return GameServer.Server.Entry.Received.Contains("REQ_Logout"); });
         }
+
+        // a hero made on the name popup and played: the town ready for input, its entry notice opened
+        static void EnterTown()
+        {
+            EnterCharacterSelect();
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
+            Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "Alice"));
+            Click("CharacterNameInputPopup(Clone)/Btn_Create");
+            StartTests.RunUntil(() => VData.Instance.UserData.IsCreateHero() && !UIManager.getinstance.IsNetworkBlock);
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && !UIManager.getinstance.IsNetworkBlock
+                && WebviewManager.Instance.IsCompleteTownInitWebview);
+        }
+
+        /// <summary>
+        /// A7: the options' info tab shows the Google and Facebook bind buttons; a bind asks first,
+        /// then goes to the sign-in, which fails: nothing is sent to the server, the block goes and
+        /// the buttons still offer the link.
+        /// </summary>
+        [Fact]
+        public void A_bind_on_the_options_info_tab_fails_at_the_sign_in()
+        {
+            EnterTown();
+            Click("Menu/Btn_Option");
+            StartTests.RunUntil(() => Shown("GameOptionPopupPanel(Clone)/InfoTab"));
+            Click("GameOptionPopupPanel(Clone)/InfoTab");
+            Assert.Equal(TableHelper.GetText(10121), Text("InfoFrame/Btn_Google/Lb_Google"));
+            Assert.Equal(TableHelper.GetText(10122), Text("InfoFrame/Btn_Facebook/Lb_Facebook"));
+
+            foreach (string bind in new[] { "InfoFrame/Btn_Google", "InfoFrame/Btn_Facebook" })
+            {
+                Click(bind);
+                StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/Btn_Confirm"));
+                Assert.Equal(TableHelper.GetText(2215), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+                Click("AlertPopupPanel(Clone)/Btn_Confirm");
+                StartTests.RunUntil(() => !Shown("AlertPopupPanel(Clone)/Btn_Confirm"));
+                EngineLoop.RunFrames(5);
+                Assert.False(UIManager.getinstance.IsNetworkBlock);
+            }
+            Assert.Equal(TableHelper.GetText(10121), Text("InfoFrame/Btn_Google/Lb_Google"));
+            Assert.Equal(TableHelper.GetText(10122), Text("InfoFrame/Btn_Facebook/Lb_Facebook"));
+            Assert.Equal(0, LocalAppInfo.GetCurLocalAppInfo().IsGoogleLogin);
+            Assert.Equal(0, LocalAppInfo.GetCurLocalAppInfo().IsFacebookLogin);
+            lock (GameServer.Server.Sync)
+                Assert.DoesNotContain("REQ_SdkConnect", GameServer.Server.Battle.Received);
+        }
     }
 }
