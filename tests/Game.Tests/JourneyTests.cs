@@ -47,7 +47,7 @@ namespace Game.Tests
         }
 
         // steps 1–9: the title, a tap to start, the lobby, and the character scene ready for input
-        static void EnterCharacterSelect()
+        internal static void EnterCharacterSelect()
         {
             StartTests.StartTitleScene();
             StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
@@ -55,7 +55,7 @@ namespace Game.Tests
             StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
         }
 
-        static void CreateHero(string name)
+        internal static void CreateHero(string name)
         {
             Click("Center/Btn_Center");
             StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);

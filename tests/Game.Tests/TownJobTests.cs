@@ -1,0 +1,79 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Town jobs (C3–C12) from the program's start: the journey into the town, then the town's
+    /// buttons, against the server stand-in.
+    /// </summary>
+    [Collection("Engine")]
+    public class TownJobTests : System.IDisposable
+    {
+        readonly StartTests m_Run = new StartTests();
+
+        public TownJobTests()
+        {
+            SceneManager.sceneLoaded += BuildLaterScene;
+        }
+
+        public void Dispose()
+        {
+            SceneManager.sceneLoaded -= BuildLaterScene;
+            m_Run.Dispose();
+        }
+
+        static void BuildLaterScene(Scene scene, LoadSceneMode mode)
+        {
+            if (scene.name != GameConf.TitleSceneName)
+                StartTests.BuildScene(scene.name);
+        }
+
+        static int Received(GameServer.Service service, string rmiName)
+        {
+            lock (GameServer.Server.Sync)
+                return service.Received.FindAll(n => n == rmiName).Count;
+        }
+
+        static void Click(string path)
+        {
+            Assert.True(UICamera.Click(path), "can't click " + path);
+        }
+
+        static GameObject Find(string path)
+        {
+            return UICamera.Find(path);
+        }
+
+        // the journey: a new hero made and played, the town running with its entry notice up
+        static void EnterTown()
+        {
+            JourneyTests.EnterCharacterSelect();
+            JourneyTests.CreateHero("Alice");
+            StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => Find("WebviewPopupPanel(Clone)/Btn_Close") != null);
+        }
+
+        /// <summary>
+        /// C6/C8: the town opens its notice by itself; the web view loads nothing (its failure
+        /// path drops it), the close goes on with the entry queue to the attendance check, and
+        /// Btn_Notice opens the same popup again.
+        /// </summary>
+        [Fact]
+        public void C6_entry_notice_closes_on_to_the_attendance_check_and_Btn_Notice_opens_it_again()
+        {
+            EnterTown();
+            // the web view's failed load removes it (WebviewManager.OnLoadComplete)
+            StartTests.RunUntil(() => MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.transform.childCount == 0);
+
+            Click("WebviewPopupPanel(Clone)/Btn_Close");
+            StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_AttendanceStampCheck") == 1);
+            Assert.Null(Find("WebviewPopupPanel(Clone)"));
+
+            Click("TownSubPanel(Clone)/LeftPopup/Btn_Notice");
+            StartTests.RunUntil(() => Find("WebviewPopupPanel(Clone)/Btn_Close") != null);
+        }
+    }
+}
