@@ -75,5 +75,26 @@ namespace Game.Tests
             Click("TownSubPanel(Clone)/LeftPopup/Btn_Notice");
             StartTests.RunUntil(() => Find("WebviewPopupPanel(Clone)/Btn_Close") != null);
         }
+        /// <summary>
+        /// C4: Btn_Emoticon opens the frame with the hero class's emoticons (Table_EMOTICON); one
+        /// picked plays over the hero, goes to the server and closes the frame.
+        /// </summary>
+        [Fact]
+        public void C4_an_emoticon_picked_from_the_frame_plays_over_the_hero_and_goes_to_the_server()
+        {
+            EnterTown();
+            Click("WebviewPopupPanel(Clone)/Btn_Close");
+            Click("TownSubPanel(Clone)/Btn_Emoticon");
+            StartTests.RunUntil(() => Find("TownSubPanel(Clone)/EmoticonPopup") != null);
+            Assert.Equal("emoticon_greeting", Find("EmoticonPopup/Emoticon_1").GetComponent<UISprite>().spriteName);
+            Assert.Equal("emoticon_laugh", Find("EmoticonPopup/Emoticon_2").GetComponent<UISprite>().spriteName);
+            Assert.Null(Find("EmoticonPopup/Emoticon_3"));
+
+            Click("EmoticonPopup/Emoticon_2");
+            StartTests.RunUntil(() => Received(GameServer.Server.Battle, "NOTI_EmothionIcon") == 1);
+            Assert.Null(Find("TownSubPanel(Clone)/EmoticonPopup"));
+            Assert.Contains("sprite emoticon_laugh", UIScreen.Describe());
+            Assert.True(MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar.IsCurrentCtrlState(typeof(PlayerCtrlState_Emotion)));
+        }
     }
 }
