@@ -210,7 +210,8 @@ namespace GameServer
 								Proxy.NOTI_HeroList_Add(remote, r, BattleInfo(hero));
 						}
 				}
-				return Proxy.NOTI_HeroList_End(remote, r);
+				Proxy.NOTI_HeroList_End(remote, r);
+				return SendTownNotices(remote);
 			};
 
 			Stub.NOTI_EndLoadingDungeon = (remote, ctx) =>
@@ -412,7 +413,7 @@ namespace GameServer
 			Stub.REQ_EventBannerInfo = (remote, ctx, accountIndex) =>
 			{
 				Got(remote, "REQ_EventBannerInfo");
-				return Proxy.RES_EventBannerInfo(remote, r, new List<CEventBannerInfo>(), EventBannerInfoResult.OK);
+				return Proxy.RES_EventBannerInfo(remote, r, State.Banners, EventBannerInfoResult.OK);
 			};
 
 			Stub.REQ_ProbabilityEventInfo = (remote, ctx, accountIndex, heroindex, ui_id) =>

@@ -96,5 +96,46 @@ namespace Game.Tests
             Assert.Contains("sprite emoticon_laugh", UIScreen.Describe());
             Assert.True(MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar.IsCurrentCtrlState(typeof(PlayerCtrlState_Emotion)));
         }
+        /// <summary>
+        /// C7: the two banners the server holds show on BannerFrame, one point each; the first
+        /// tap opens the notice (its eUI_ID), after five seconds the second banner is up and its
+        /// tap asks for the mail list.
+        /// </summary>
+        [Fact]
+        public void C7_the_servers_banners_rotate_and_a_tap_goes_where_the_banner_sends_it()
+        {
+            EnterTown();
+            Click("WebviewPopupPanel(Clone)/Btn_Close");
+            StartTests.RunUntil(() => Find("TownSubPanel(Clone)/BannerFrame/Tex_Banner_1") != null);
+            Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_EventBannerInfo"));
+            UIGrid points = Find("BannerFrame/Grid_Point").GetComponent<UIGrid>();
+            Assert.Equal(2, points.transform.childCount);
+            Assert.Equal("event_listpoint_002", points.transform.GetChild(0).GetComponent<UISprite>().spriteName);
+
+            Click("BannerFrame/Tex_Banner_1");
+            StartTests.RunUntil(() => Find("WebviewPopupPanel(Clone)/Btn_Close") != null);
+            Click("WebviewPopupPanel(Clone)/Btn_Close");
+
+            StartTests.RunUntil(() => points.transform.GetChild(1).GetComponent<UISprite>().spriteName == "event_listpoint_002");
+            Assert.Equal("event_listpoint_001", points.transform.GetChild(0).GetComponent<UISprite>().spriteName);
+            Click("BannerFrame/Tex_Banner_1");
+            StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_GetMailList") == 1);
+        }
+
+        /// <summary>
+        /// C9: the signboard notice the server's settings hold comes on town entry and shows on
+        /// the SignBoard view.
+        /// </summary>
+        [Fact]
+        public void C9_the_servers_signboard_notice_shows_on_town_entry()
+        {
+            EnterTown();
+            StartTests.RunUntil(() => Find("SignBoard(Clone)/LabelContent") != null);
+            string text;
+            lock (GameServer.Server.Sync)
+                text = GameServer.Server.State.Signboards[0];
+            Assert.Equal(text, Find("SignBoard(Clone)/LabelContent").GetComponent<UILabel>().text);
+            StartTests.RunUntil(() => Find("SignBoard(Clone)").GetComponent<UIPanel>().alpha == 1f);
+        }
     }
 }
