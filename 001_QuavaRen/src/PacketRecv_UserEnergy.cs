@@ -13,8 +13,9 @@ public class Battle_NOTI_ChargeActionPoint : Battle_Base
 	)
 	{
 		// The server's current total and time to the next charge overwrite local state. Nothing is
-		// added to the local total here.
+		// added to the local total here; the screens showing it refresh.
 		VData.Instance.Player.SetActionPointData(curPoint, chargeTick);
+		UIStateManager.SendEventMessage("NotiChargeActionPoint");
 		
 		return true;
 	}

@@ -444,6 +444,7 @@ namespace GameServer
 		/// </summary>
 		protected override void Tick(DateTime now)
 		{
+			ChargeActionPoints(now);
 			for (int i = 0; i < State.Matching.Count; i++)
 			{
 				MatchEntry a = State.Matching[i];

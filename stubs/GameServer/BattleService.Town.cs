@@ -1,4 +1,5 @@
-// Game server stand-in: the Battle service's town pushes (the operator's signboard notices on town entry).
+// Game server stand-in: the Battle service's town pushes (the operator's signboard notices on town entry, action points coming back over time).
+using System;
 using Nettention.Proud;
 using QuavaRen;
 
@@ -19,6 +20,39 @@ namespace GameServer
 				Proxy.NOTI_Signboard(remote, r, signboard);
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// Each hero in the town below its maximum gets an action point back every
+		/// ActionPointRecoverySeconds, pushed with the time to the next one; the countdown is
+		/// pushed when it starts.
+		/// </summary>
+		void ChargeActionPoints(DateTime now)
+		{
+			foreach (Session session in Sessions.Values)
+			{
+				Hero hero = session.Hero;
+				if (hero == null)
+					continue;
+				int max = State.MaxActionPoint(hero);
+				if (hero.ActionPoint >= max)
+				{
+					hero.ActionPointChargeAt = default(DateTime);
+					continue;
+				}
+				int charge = 0;
+				if (hero.ActionPointChargeAt == default(DateTime))
+					hero.ActionPointChargeAt = now.AddSeconds(State.ActionPointRecoverySeconds);
+				else if (now >= hero.ActionPointChargeAt)
+				{
+					charge = 1;
+					hero.ActionPoint += charge;
+					hero.ActionPointChargeAt = hero.ActionPoint < max ? hero.ActionPointChargeAt.AddSeconds(State.ActionPointRecoverySeconds) : default(DateTime);
+				}
+				else
+					continue;
+				Proxy.NOTI_ChargeActionPoint(session.Remote, r, charge, hero.ActionPoint, hero.ActionPointChargeSeconds(now));
+			}
 		}
 	}
 }

@@ -123,7 +123,7 @@ namespace GameServer
 			info.m_gold = hero.Gold;
 			info.m_cash = hero.Cash;
 			info.m_action_point = hero.ActionPoint;
-			info.m_chargeTime = 0;
+			info.m_chargeTime = hero.ActionPointChargeSeconds(System.DateTime.Now);
 			info.m_position = hero.Position;
 			info.m_dir = hero.Dir;
 			// TotalMax: the most slots a store can be extended to (the client's ceiling).

@@ -1,4 +1,5 @@
 // Game server stand-in: the town's operator settings (event banners, the signboard and rolling notices sent on town entry).
+using System;
 using System.Collections.Generic;
 using QuavaRen;
 
@@ -23,6 +24,22 @@ namespace GameServer
 			"Welcome to the town. Server maintenance is on Thursday at 6:00.",
 		};
 
+		/// <summary>
+		/// Seconds for one action point to come back below the level's maximum (as DATA_CONFIG's
+		/// action_Point_Recovery_Time).
+		/// </summary>
+		public int ActionPointRecoverySeconds = 300;
+
+		/// <summary>
+		/// The most action points the hero's level holds (its class's level row).
+		/// </summary>
+		public int MaxActionPoint(Hero hero)
+		{
+			string table = hero.TemplateID == (int)eREQUIREMENT_CLASS.MAGICIAN ? "Table_LV_MAGICIAN"
+				: hero.TemplateID == (int)eREQUIREMENT_CLASS.THIEF ? "Table_LV_THIEF" : "Table_LV_SWORD_MAN";
+			return Tables.GetInt(table, hero.Level, "max_Ap_Point", StartActionPoint);
+		}
+
 		static CEventBannerInfo Banner(int id, string title, string image, int order, int uiID)
 		{
 			CEventBannerInfo banner = new CEventBannerInfo();
@@ -33,6 +50,22 @@ namespace GameServer
 			banner.m_see_order = order;
 			banner.m_ui_id = uiID;
 			return banner;
+		}
+	}
+
+	public partial class Hero
+	{
+		/// <summary>
+		/// When the next action point comes back (default while the hero is full).
+		/// </summary>
+		public DateTime ActionPointChargeAt;
+
+		/// <summary>
+		/// Whole seconds to the next action point (0 while full).
+		/// </summary>
+		public int ActionPointChargeSeconds(DateTime now)
+		{
+			return ActionPointChargeAt > now ? (int)Math.Ceiling((ActionPointChargeAt - now).TotalSeconds) : 0;
 		}
 	}
 }

@@ -200,7 +200,7 @@ namespace GameServer
 		public long SelectedHero;
 	}
 
-	public class Hero
+	public partial class Hero
 	{
 		public long Index;
 		public long AccountIndex;

@@ -137,5 +137,26 @@ namespace Game.Tests
             Assert.Equal(text, Find("SignBoard(Clone)/LabelContent").GetComponent<UILabel>().text);
             StartTests.RunUntil(() => Find("SignBoard(Clone)").GetComponent<UIPanel>().alpha == 1f);
         }
+        /// <summary>
+        /// C10: action points spent (on the server, as a chapter entry spends them) come back
+        /// over time: the server pushes each one and the town's Lb_Count goes up.
+        /// </summary>
+        [Fact]
+        public void C10_spent_action_points_come_back_and_the_town_shows_them()
+        {
+            EnterTown();
+            Click("WebviewPopupPanel(Clone)/Btn_Close");
+            UILabel count = Find("TownMainPanel(Clone)/Goods/ActionPoint/Lb_Count").GetComponent<UILabel>();
+            Assert.Equal("100/100", count.text);
+            lock (GameServer.Server.Sync)
+            {
+                GameServer.Server.State.ActionPointRecoverySeconds = 1;
+                GameServer.Server.State.FindHero(VData.Instance.Player.index).ActionPoint = 97;
+            }
+
+            StartTests.RunUntil(() => count.text == "98/100");
+            StartTests.RunUntil(() => count.text == "99/100");
+            Assert.Equal(99, VData.Instance.Player.actionPoint);
+        }
     }
 }
