@@ -1,5 +1,6 @@
-// Game server stand-in: the Battle service's town pushes (the operator's signboard notices on town entry, action points coming back over time).
+// Game server stand-in: the Battle service's town answers and pushes (the operator's signboard notices on town entry, action points coming back over time, the hero's premiums and daily packages).
 using System;
+using System.Collections.Generic;
 using Nettention.Proud;
 using QuavaRen;
 
@@ -53,6 +54,46 @@ namespace GameServer
 					continue;
 				Proxy.NOTI_ChargeActionPoint(session.Remote, r, charge, hero.ActionPoint, hero.ActionPointChargeSeconds(now));
 			}
+		}
+
+		/// <summary>
+		/// The hero's monthly premiums still running, with the seconds they have left.
+		/// </summary>
+		List<CMonthlyPremiumInfo> PremiumInfos(Hero hero)
+		{
+			List<CMonthlyPremiumInfo> list = new List<CMonthlyPremiumInfo>();
+			DateTime now = DateTime.Now;
+			if (hero != null)
+				foreach (OwnedPass pass in hero.Premiums)
+					if (pass.End > now)
+					{
+						CMonthlyPremiumInfo info = new CMonthlyPremiumInfo();
+						info.m_premiumID = pass.ID;
+						info.m_endTime = pass.End.ToString("yyyy-MM-dd HH:mm:ss");
+						info.m_remainTimeSec = (pass.End - now).TotalSeconds;
+						list.Add(info);
+					}
+			return list;
+		}
+
+		/// <summary>
+		/// The hero's daily packages still running, with the seconds they have left.
+		/// </summary>
+		List<CFixedAmountPackInfo> PackageInfos(Hero hero)
+		{
+			List<CFixedAmountPackInfo> list = new List<CFixedAmountPackInfo>();
+			DateTime now = DateTime.Now;
+			if (hero != null)
+				foreach (OwnedPass pass in hero.Packages)
+					if (pass.End > now)
+					{
+						CFixedAmountPackInfo info = new CFixedAmountPackInfo();
+						info.m_packageID = pass.ID;
+						info.m_endTime = pass.End.ToString("yyyy-MM-dd HH:mm:ss");
+						info.m_remainTimeSec = (pass.End - now).TotalSeconds;
+						list.Add(info);
+					}
+			return list;
 		}
 	}
 }

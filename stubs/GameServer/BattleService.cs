@@ -399,14 +399,14 @@ namespace GameServer
 			Stub.REQ_MonthlyPremiumInfo = (remote, ctx, accountIndex, heroIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_MonthlyPremiumInfo");
-				return Proxy.RES_MonthlyPremiumInfo(remote, r, new List<CMonthlyPremiumInfo>(), Rewards(hero, RewardRoute.Shop),
+				return Proxy.RES_MonthlyPremiumInfo(remote, r, PremiumInfos(hero), Rewards(hero, RewardRoute.Shop),
 					hero == null ? MonthlyPremiumInfoResult.INVALID_HERO : MonthlyPremiumInfoResult.OK);
 			};
 
 			Stub.REQ_FixedAmountPackageInfo = (remote, ctx, accountIndex, heroIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_FixedAmountPackageInfo");
-				return Proxy.RES_FixedAmountPackageInfo(remote, r, new List<CFixedAmountPackInfo>(), Rewards(hero, RewardRoute.Shop),
+				return Proxy.RES_FixedAmountPackageInfo(remote, r, PackageInfos(hero), Rewards(hero, RewardRoute.Shop),
 					hero == null ? FixedAmountPackageInfoResult.INVALID_HERO : FixedAmountPackageInfoResult.OK);
 			};
 

@@ -61,11 +61,27 @@ namespace GameServer
 		public DateTime ActionPointChargeAt;
 
 		/// <summary>
+		/// The monthly premiums (Table_PREMIUM) and daily packages (Table_DAILY_PACKAGE) the hero
+		/// has bought, each until its end.
+		/// </summary>
+		public readonly List<OwnedPass> Premiums = new List<OwnedPass>();
+		public readonly List<OwnedPass> Packages = new List<OwnedPass>();
+
+		/// <summary>
 		/// Whole seconds to the next action point (0 while full).
 		/// </summary>
 		public int ActionPointChargeSeconds(DateTime now)
 		{
 			return ActionPointChargeAt > now ? (int)Math.Ceiling((ActionPointChargeAt - now).TotalSeconds) : 0;
 		}
+	}
+
+	/// <summary>
+	/// A bought premium or package: its table index and when it ends.
+	/// </summary>
+	public class OwnedPass
+	{
+		public long ID;
+		public DateTime End;
 	}
 }

@@ -46,12 +46,16 @@ namespace Game.Tests
             return UICamera.Find(path);
         }
 
-        // the journey: a new hero made and played, the town running with its entry notice up
-        static void EnterTown()
+        // the journey: a new hero made (what it holds on the server set up) and played, the town
+        // running with its entry notice up
+        static void EnterTown(System.Action<GameServer.Hero> onServer = null)
         {
             JourneyTests.EnterCharacterSelect();
             JourneyTests.CreateHero("Alice");
             StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+            if (onServer != null)
+                lock (GameServer.Server.Sync)
+                    onServer(GameServer.Server.State.FindHero(VData.Instance.UserData.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).index));
             Click("Center/Btn_Center");
             StartTests.RunUntil(() => Find("WebviewPopupPanel(Clone)/Btn_Close") != null);
         }
@@ -157,6 +161,30 @@ namespace Game.Tests
             StartTests.RunUntil(() => count.text == "98/100");
             StartTests.RunUntil(() => count.text == "99/100");
             Assert.Equal(99, VData.Instance.Player.actionPoint);
+        }
+        /// <summary>
+        /// C11: a monthly premium and a daily package the hero has bought show as two icons on
+        /// PremiumFrame, the premium with its buff; a tap on it opens its stat frame.
+        /// </summary>
+        [Fact]
+        public void C11_bought_premium_and_package_show_their_icons_and_the_premiums_buff()
+        {
+            EnterTown(hero =>
+            {
+                hero.Premiums.Add(new GameServer.OwnedPass { ID = 1, End = System.DateTime.Now.AddDays(30) });
+                hero.Packages.Add(new GameServer.OwnedPass { ID = 1, End = System.DateTime.Now.AddDays(2) });
+            });
+            Click("WebviewPopupPanel(Clone)/Btn_Close");
+            StartTests.RunUntil(() => Find("PremiumFrame/PremiumIcon(Clone)") != null);
+            Assert.Equal("icon_buf_atk_001", Find("PremiumFrame/PremiumIcon").GetComponent<UISprite>().spriteName);
+            Assert.Equal("ATK\n+5%", Find("PremiumFrame/PremiumIcon/Lb_Stat").GetComponent<UILabel>().text);
+            Assert.Equal("icon_buf_cash_001", Find("PremiumFrame/PremiumIcon(Clone)").GetComponent<UISprite>().spriteName);
+
+            Click("PremiumFrame/PremiumIcon");
+            StartTests.RunUntil(() => Find("PremiumFrame/Stat/Lb_Time") != null && Find("PremiumFrame/Stat/Lb_Time").GetComponent<UILabel>().text != "");
+            Assert.Equal("Monthly Premium", Find("PremiumFrame/Stat/Lb_Title").GetComponent<UILabel>().text);
+            Assert.Equal("29d", Find("PremiumFrame/Stat/Lb_Time").GetComponent<UILabel>().text);
+            Assert.Equal("Gold x1000 every day\nAttack +5%\n1 free card draws", Find("PremiumFrame/Stat/Lb_Desc").GetComponent<UILabel>().text);
         }
     }
 }
