@@ -186,5 +186,20 @@ namespace Game.Tests
             Assert.Equal("29d", Find("PremiumFrame/Stat/Lb_Time").GetComponent<UILabel>().text);
             Assert.Equal("Gold x1000 every day\nAttack +5%\n1 free card draws", Find("PremiumFrame/Stat/Lb_Desc").GetComponent<UILabel>().text);
         }
+        /// <summary>
+        /// C5: with two new mails waiting, the town's mail button shows its "new" badge (the
+        /// friend badge stays off without a friend request).
+        /// </summary>
+        [Fact]
+        public void C5_new_mail_lights_the_mail_badge()
+        {
+            EnterTown(hero =>
+            {
+                GameServer.Server.State.SendMail(hero, (int)eREWARD_TYPE.GOLD, 0, 500, "gold", "");
+                GameServer.Server.State.SendMail(hero, (int)eREWARD_TYPE.CASH, 0, 20, "gems", "");
+            });
+            StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_NewIcon") >= 1 && Find("TownMainPanel(Clone)/Menu/Btn_Mail/Spr_New") != null);
+            Assert.Null(Find("TownSubPanel(Clone)/LeftPopup/Btn_Friend/Spr_New"));
+        }
     }
 }
