@@ -34,6 +34,14 @@ public class CharCtrlState_Run : CharCtrlState
 	{
 		base.OnEnter();
 		RunStateCommand(estateCode.RUN, false);
+
+		// The avatar hosting its moves tells the server the run starts.
+		PlayerUnit pc = Owner as PlayerUnit;
+		if (!IsMovingPos && pc != null && pc.IsHostNetwork())
+		{
+			pc.SetMoveDirection(CharCtrlState_Manual.GetPadDirection(Owner));
+			pc.NtRunSender.StartMove();
+		}
 	}
 
 	//===============================================================
@@ -41,6 +49,10 @@ public class CharCtrlState_Run : CharCtrlState
 	{
 		base.OnExit();
 		Owner.SetMoveVelocity(Vector3.zero);
+
+		PlayerUnit pc = Owner as PlayerUnit;
+		if (pc != null && pc.IsHostNetwork())
+			pc.NtRunSender.EndMove();
 	}
 
 	//===============================================================
@@ -84,9 +96,8 @@ public class CharCtrlState_Run : CharCtrlState
 			return;
 		}
 
-		Owner.SetMoveDirection(padDir);
-		Owner.SetMoveVelocity(padDir * speed);
-		Owner.SetRotation(padDir);
+		// The pad's direction as a move input (its sender hears of the turn).
+		Owner.AddEvent(typeof(MoveDirEvent), padDir, padDir * speed, typeof(CharUnitState_Command), estateCode.RUN);
 		MoveUnit(padDir * speed * Owner.DeltaTime());
 	}
 }

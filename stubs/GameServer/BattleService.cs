@@ -227,9 +227,10 @@ namespace GameServer
 					return true;
 				hero.Position = stop ? current_pos : next_pos;
 				hero.Dir = ratation;
+				// the room's heroes, the mover too: its sender checks each move's echo
 				List<HostID> others = Others(hero);
-				if (others.Count > 0)
-					Proxy.NOTI_HeroMove(others.ToArray(), r, hero.Index, stop, current_pos, next_pos, ratation, velocity);
+				others.Add(remote);
+				Proxy.NOTI_HeroMove(others.ToArray(), r, hero.Index, stop, current_pos, next_pos, ratation, velocity);
 				return true;
 			};
 

@@ -201,5 +201,36 @@ namespace Game.Tests
             StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_NewIcon") >= 1 && Find("TownMainPanel(Clone)/Menu/Btn_Mail/Spr_New") != null);
             Assert.Null(Find("TownSubPanel(Clone)/LeftPopup/Btn_Friend/Spr_New"));
         }
+        /// <summary>
+        /// C3: a held arrow key walks the avatar (its control goes from standing by to running),
+        /// the run goes to the server (REQ_HeroMove, ending with a stop) and the server keeps
+        /// where the hero stopped.
+        /// </summary>
+        [Fact]
+        public void C3_a_held_key_walks_the_avatar_and_the_server_hears_of_it()
+        {
+            EnterTown();
+            Click("WebviewPopupPanel(Clone)/Btn_Close");
+            PlayerUnit avatar = MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar;
+            StartTests.RunUntil(() => avatar.IsCurrentCtrlState(typeof(CharCtrlState_Manual)));
+            Vector3 start = avatar.GetPosition();
+
+            Input.HostSetKey(KeyCode.UpArrow, true);
+            StartTests.RunUntil(() => avatar.IsCurrentCtrlState(typeof(CharCtrlState_Run)) && Vector3.Distance(start, avatar.GetPosition()) > 3f);
+            Assert.True(Received(GameServer.Server.Battle, "REQ_HeroMove") >= 2);
+            Input.HostSetKey(KeyCode.UpArrow, false);
+            StartTests.RunUntil(() => avatar.IsCurrentCtrlState(typeof(CharCtrlState_Manual)));
+            Vector3 stop = avatar.GetPosition();
+
+            StartTests.RunUntil(() => OnServerPosition() == stop);
+            EngineLoop.RunFrames(30);
+            Assert.Equal(stop, avatar.GetPosition());
+        }
+
+        static Vector3 OnServerPosition()
+        {
+            lock (GameServer.Server.Sync)
+                return GameServer.Server.State.FindHero(VData.Instance.Player.index).Position;
+        }
     }
 }
