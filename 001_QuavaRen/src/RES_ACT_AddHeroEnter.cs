@@ -127,6 +127,7 @@ public class Battle_NOTI_EnterHero : Battle_Base
         {
             player.SetPosition(ad.position);
             player.AddNetworkGuestEvent();
+            player.Status.InitHUD(player);
         }
     }
 }

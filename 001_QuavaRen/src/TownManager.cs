@@ -72,6 +72,8 @@ public class TownManager : MonoSingletonWithCreate<TownManager>
         {
             if (isNetwork)
                 avatar.AddNetworkHostEvent();
+            // The town's heroes carry their name tags.
+            avatar.Status.InitHUD(avatar);
 
             // Camera setup needs TownSubManager, which may not exist yet while the town UI is
             // still loading, so this polls once per frame.

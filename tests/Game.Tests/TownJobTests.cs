@@ -202,7 +202,8 @@ namespace Game.Tests
             Assert.Null(Find("TownSubPanel(Clone)/LeftPopup/Btn_Friend/Spr_New"));
         }
         /// <summary>
-        /// C3: a held arrow key walks the avatar (its control goes from standing by to running),
+        /// C3: the avatar carries its name tag; a held arrow key walks it (its control goes from
+        /// standing by to running),
         /// the run goes to the server (REQ_HeroMove, ending with a stop) and the server keeps
         /// where the hero stopped.
         /// </summary>
@@ -214,6 +215,8 @@ namespace Game.Tests
             PlayerUnit avatar = MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar;
             StartTests.RunUntil(() => avatar.IsCurrentCtrlState(typeof(CharCtrlState_Manual)));
             Vector3 start = avatar.GetPosition();
+            GameObject tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(avatar.Actor.index).GoNameTag;
+            Assert.Equal("Alice", tag.transform.Find("Down/Lb_HeroName").GetComponent<UILabel>().text);
 
             Input.HostSetKey(KeyCode.UpArrow, true);
             StartTests.RunUntil(() => avatar.IsCurrentCtrlState(typeof(CharCtrlState_Run)) && Vector3.Distance(start, avatar.GetPosition()) > 3f);
