@@ -144,7 +144,7 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
         unit.SetAvatar(isAvatar);
         unit.Init(key, actor, async);
         // A new unit stands by first; Ready hands it on by its mode (input, AI or the server).
-        unit.AddCtrlState(typeof(CharCtrlState_Ready));
+        unit.AddCtrlStateImmediately(typeof(CharCtrlState_Ready));
         Units[key] = unit;
         if (isAvatar)
             Avatar = unit;

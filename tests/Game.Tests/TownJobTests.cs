@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Nettention.Proud;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -234,6 +236,88 @@ namespace Game.Tests
         {
             lock (GameServer.Server.Sync)
                 return GameServer.Server.State.FindHero(VData.Instance.Player.index).Position;
+        }
+        /// <summary>
+        /// A second player's game as far as the town's Battle link goes: signed in on the server
+        /// stand-in as its own hero, entering a town room, hearing the room's moves and emoticons.
+        /// </summary>
+        sealed class SecondPlayer : System.IDisposable
+        {
+            readonly NetClient m_Client = new NetClient();
+            public readonly BATTLE_C2S.Proxy Proxy = new BATTLE_C2S.Proxy();
+            readonly BATTLE_S2C.Stub m_Stub = new BATTLE_S2C.Stub();
+            public readonly List<long> MovesHeard = new List<long>();
+            public readonly List<int> EmoticonsHeard = new List<int>();
+            bool m_SignedIn;
+            public GameServer.Hero Hero;
+
+            public SecondPlayer(string name, int roomID)
+            {
+                lock (GameServer.Server.Sync)
+                {
+                    GameServer.Account account = GameServer.Server.State.CreateAccount(name, "pw", name);
+                    Hero = GameServer.Server.State.CreateHero(account, name, (int)eREQUIREMENT_CLASS.THIEF, 1);
+                    account.SelectedHero = Hero.Index;
+                    account.Credential = GameServer.Server.State.NewCredential();
+                }
+                m_Stub.RES_CredentialCheck = (remote, ctx, result) => { m_SignedIn = result == QuavaRen.AccountAuth.OK; return true; };
+                m_Stub.NOTI_HeroMove = (remote, ctx, hero, stop, pos, next, dir, vel) => { MovesHeard.Add(hero); return true; };
+                m_Stub.NOTI_EmothionIcon = (remote, ctx, hero, index) => { EmoticonsHeard.Add(index); return true; };
+                m_Client.AttachProxy(Proxy);
+                m_Client.AttachStub(m_Stub);
+                NetConnectionParam param = new NetConnectionParam();
+                param.serverIP = "127.0.0.1";
+                param.serverPort = GameServer.Server.BattlePort;
+                Assert.True(m_Client.Connect(param));
+                RunUntil(() => m_Client.HasServerConnection());
+                Proxy.REQ_CredentialCheck(HostID.HostID_Server, RmiContext.ReliableSend, Hero.AccountIndex, GameServer.Server.State.FindAccount(Hero.AccountIndex).Credential);
+                RunUntil(() => m_SignedIn);
+                Proxy.REQ_EnterRoom(HostID.HostID_Server, RmiContext.ReliableSend, roomID);
+            }
+
+            // the game's frames and this player's link
+            public void RunUntil(System.Func<bool> done)
+            {
+                StartTests.RunUntil(() => { m_Client.FrameMove(); return done(); });
+            }
+
+            public void Dispose()
+            {
+                m_Client.Disconnect();
+            }
+        }
+
+        /// <summary>
+        /// C3/C4 with a second player in the room: its hero shows in the town with its name tag
+        /// and runs where its moves go; the player's own walk and emoticon reach the second one.
+        /// </summary>
+        [Fact]
+        public void C3_a_second_player_walks_in_the_town_and_sees_the_players_walk_and_emoticon()
+        {
+            EnterTown();
+            Click("WebviewPopupPanel(Clone)/Btn_Close");
+            using (SecondPlayer bob = new SecondPlayer("Bob", VData.Instance.UserData.roomInfo.m_roomID))
+            {
+                GameUnitManager units = MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance;
+                bob.RunUntil(() => units.FindUnit(bob.Hero.Index) != null);
+                CharUnit bobUnit = (CharUnit)units.FindUnit(bob.Hero.Index);
+                GameObject tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(bob.Hero.Index).GoNameTag;
+                Assert.Equal("Bob", tag.transform.Find("Down/Lb_HeroName").GetComponent<UILabel>().text);
+
+                Vector3 from = bobUnit.GetPosition(), to = from + Vector3.forward * 2f;
+                bob.Proxy.REQ_HeroMove(HostID.HostID_Server, RmiContext.ReliableSend, false, from, to, Vector3.forward, Vector3.forward * 5f);
+                bob.RunUntil(() => bobUnit.IsCurrentCtrlState(typeof(CharCtrlState_Run)));
+                bob.RunUntil(() => Vector3.Distance(bobUnit.GetPosition(), to) < 0.1f);
+                bob.Proxy.REQ_HeroMove(HostID.HostID_Server, RmiContext.ReliableSend, true, to, to, Vector3.forward, Vector3.zero);
+                bob.RunUntil(() => !bobUnit.IsCurrentCtrlState(typeof(CharCtrlState_Run)));
+
+                Input.HostSetKey(KeyCode.RightArrow, true);
+                bob.RunUntil(() => bob.MovesHeard.Contains(VData.Instance.Player.index));
+                Input.HostSetKey(KeyCode.RightArrow, false);
+                Click("TownSubPanel(Clone)/Btn_Emoticon");
+                Click("EmoticonPopup/Emoticon_1");
+                bob.RunUntil(() => bob.EmoticonsHeard.Contains(1));
+            }
         }
     }
 }
