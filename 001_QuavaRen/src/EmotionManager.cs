@@ -236,8 +236,8 @@ public class EmotionManager : MonoSingletonWithCreate<EmotionManager>
 			emoticonSprite = data.EmoticonObj.AddComponent<UISprite>();
 
 			// The atlas is taken from the first UISprite under the popup, so the popup must
-			// contain one.
-			emoticonSprite.atlas = EmotionPopup.GetComponentInChildren<UISprite>().atlas;
+			// contain one (it may be closed when another hero emotes).
+			emoticonSprite.atlas = EmotionPopup.GetComponentInChildren<UISprite>(true).atlas;
 			emoticonSprite.pivot = UIWidget.Pivot.Bottom;
 
             data.EmoticonObj.transform.parent = UIManager.getinstance.PanelNGUI1.transform;

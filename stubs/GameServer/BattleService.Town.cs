@@ -9,7 +9,7 @@ namespace GameServer
 	public partial class BattleService
 	{
 		/// <summary>
-		/// The signboard notices the settings hold, to a hero that has entered the town.
+		/// The signboard and rolling notices the settings hold, to a hero that has entered the town.
 		/// </summary>
 		bool SendTownNotices(HostID remote)
 		{
@@ -20,6 +20,8 @@ namespace GameServer
 				signboard.m_contents = State.Signboards[i];
 				Proxy.NOTI_Signboard(remote, r, signboard);
 			}
+			foreach (CRollingNotice notice in State.RollingNotices)
+				Proxy.NOTI_RollingNotice(remote, r, notice);
 			return true;
 		}
 

@@ -1,4 +1,4 @@
-// Game server stand-in: the town's operator settings (event banners, the signboard and rolling notices sent on town entry).
+// Game server stand-in: the town's operator settings (event banners, the signboard and rolling notices sent on town entry, the action point recovery) and the hero's premiums.
 using System;
 using System.Collections.Generic;
 using QuavaRen;
@@ -38,6 +38,24 @@ namespace GameServer
 			string table = hero.TemplateID == (int)eREQUIREMENT_CLASS.MAGICIAN ? "Table_LV_MAGICIAN"
 				: hero.TemplateID == (int)eREQUIREMENT_CLASS.THIEF ? "Table_LV_THIEF" : "Table_LV_SWORD_MAN";
 			return Tables.GetInt(table, hero.Level, "max_Ap_Point", StartActionPoint);
+		}
+
+		/// <summary>
+		/// The rolling notices (a hero's card find) sent to a hero entering the town.
+		/// </summary>
+		public readonly List<CRollingNotice> RollingNotices = new List<CRollingNotice>
+		{
+			RollingNotice("Mia", (int)eROLLING_NOTICE_FROM.EVENT, 890001),
+		};
+
+		static CRollingNotice RollingNotice(string heroName, int fromCode, int cardTemplateID)
+		{
+			CRollingNotice notice = new CRollingNotice();
+			notice.m_heroname = heroName;
+			notice.m_fromcode = fromCode;
+			notice.m_cardinfo.m_templateID = cardTemplateID;
+			notice.m_cardinfo.m_level = 1;
+			return notice;
 		}
 
 		static CEventBannerInfo Banner(int id, string title, string image, int order, int uiID)

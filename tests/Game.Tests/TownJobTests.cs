@@ -129,11 +129,12 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C9: the signboard notice the server's settings hold comes on town entry and shows on
-        /// the SignBoard view.
+        /// C9: the signboard and rolling notices the server's settings hold come on town entry
+        /// and show on the SignBoard and RollingNotice views (a hero's card find, its rarity and
+        /// card name).
         /// </summary>
         [Fact]
-        public void C9_the_servers_signboard_notice_shows_on_town_entry()
+        public void C9_the_servers_signboard_and_rolling_notices_show_on_town_entry()
         {
             EnterTown();
             StartTests.RunUntil(() => Find("SignBoard(Clone)/LabelContent") != null);
@@ -142,6 +143,12 @@ namespace Game.Tests
                 text = GameServer.Server.State.Signboards[0];
             Assert.Equal(text, Find("SignBoard(Clone)/LabelContent").GetComponent<UILabel>().text);
             StartTests.RunUntil(() => Find("SignBoard(Clone)").GetComponent<UIPanel>().alpha == 1f);
+
+            StartTests.RunUntil(() => Find("RollingNotice(Clone)/LabelContent") != null);
+            string notice = Find("RollingNotice(Clone)/LabelContent").GetComponent<UILabel>().text;
+            Assert.Contains("[url=hero]Mia[/url]", notice);
+            Assert.Contains("Rare", notice);
+            Assert.Contains("Festival Card", notice);
         }
         /// <summary>
         /// C10: action points spent (on the server, as a chapter entry spends them) come back
@@ -289,7 +296,8 @@ namespace Game.Tests
 
         /// <summary>
         /// C3/C4 with a second player in the room: its hero shows in the town with its name tag
-        /// and runs where its moves go; the player's own walk and emoticon reach the second one.
+        /// and runs where its moves go, and its emoticon plays over it; the player's own walk and
+        /// emoticon reach the second one.
         /// </summary>
         [Fact]
         public void C3_a_second_player_walks_in_the_town_and_sees_the_players_walk_and_emoticon()
@@ -301,6 +309,7 @@ namespace Game.Tests
                 GameUnitManager units = MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance;
                 bob.RunUntil(() => units.FindUnit(bob.Hero.Index) != null);
                 CharUnit bobUnit = (CharUnit)units.FindUnit(bob.Hero.Index);
+                bob.RunUntil(() => bobUnit.IsNetwork() && bobUnit.IsCurrentCtrlState(typeof(CharCtrlState_Manual)));
                 GameObject tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(bob.Hero.Index).GoNameTag;
                 Assert.Equal("Bob", tag.transform.Find("Down/Lb_HeroName").GetComponent<UILabel>().text);
 
@@ -317,6 +326,11 @@ namespace Game.Tests
                 Click("TownSubPanel(Clone)/Btn_Emoticon");
                 Click("EmoticonPopup/Emoticon_1");
                 bob.RunUntil(() => bob.EmoticonsHeard.Contains(1));
+
+                // Bob's own emoticon (his class's row) plays over his hero
+                bob.Proxy.NOTI_EmothionIcon(HostID.HostID_Server, RmiContext.ReliableSend, bob.Hero.Index, 3);
+                bob.RunUntil(() => bobUnit.IsCurrentCtrlState(typeof(PlayerCtrlState_Emotion)));
+                Assert.Contains("sprite emoticon_bye", UIScreen.Describe());
             }
         }
     }
