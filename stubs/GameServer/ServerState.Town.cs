@@ -1,6 +1,7 @@
 // Game server stand-in: the town's operator settings (event banners, the signboard and rolling notices sent on town entry, the action point recovery) and the hero's premiums.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 using QuavaRen;
 
 namespace GameServer
@@ -8,9 +9,11 @@ namespace GameServer
 	public partial class ServerState
 	{
 		/// <summary>
-		/// The event banners the town shows, each with the screen (eUI_ID) a tap goes to.
+		/// The event banners the town shows, each with the screen (eUI_ID) a tap goes to (these
+		/// settings are kept as saved, not added to the defaults).
 		/// </summary>
-		public readonly List<CEventBannerInfo> Banners = new List<CEventBannerInfo>
+		[JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
+		public List<CEventBannerInfo> Banners = new List<CEventBannerInfo>
 		{
 			Banner(1, "Notice", "banner_notice.png", 1, 19),
 			Banner(2, "Mail", "banner_mail.png", 2, 18),
@@ -19,7 +22,8 @@ namespace GameServer
 		/// <summary>
 		/// The operator's signboard notices, sent to a hero entering the town.
 		/// </summary>
-		public readonly List<string> Signboards = new List<string>
+		[JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
+		public List<string> Signboards = new List<string>
 		{
 			"Welcome to the town. Server maintenance is on Thursday at 6:00.",
 		};
@@ -43,7 +47,8 @@ namespace GameServer
 		/// <summary>
 		/// The rolling notices (a hero's card find) sent to a hero entering the town.
 		/// </summary>
-		public readonly List<CRollingNotice> RollingNotices = new List<CRollingNotice>
+		[JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
+		public List<CRollingNotice> RollingNotices = new List<CRollingNotice>
 		{
 			RollingNotice("Mia", (int)eROLLING_NOTICE_FROM.EVENT, 890001),
 		};
