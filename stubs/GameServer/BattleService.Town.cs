@@ -1,0 +1,101 @@
+// Game server stand-in: the Battle service's town answers and pushes (the operator's signboard notices on town entry, action points coming back over time, the hero's premiums and daily packages).
+using System;
+using System.Collections.Generic;
+using Nettention.Proud;
+using QuavaRen;
+
+namespace GameServer
+{
+	public partial class BattleService
+	{
+		/// <summary>
+		/// The signboard and rolling notices the settings hold, to a hero that has entered the town.
+		/// </summary>
+		bool SendTownNotices(HostID remote)
+		{
+			for (int i = 0; i < State.Signboards.Count; ++i)
+			{
+				CSignboard signboard = new CSignboard();
+				signboard.m_index = i + 1;
+				signboard.m_contents = State.Signboards[i];
+				Proxy.NOTI_Signboard(remote, r, signboard);
+			}
+			foreach (CRollingNotice notice in State.RollingNotices)
+				Proxy.NOTI_RollingNotice(remote, r, notice);
+			return true;
+		}
+
+		/// <summary>
+		/// Each hero in the town below its maximum gets an action point back every
+		/// ActionPointRecoverySeconds, pushed with the time to the next one; the countdown is
+		/// pushed when it starts.
+		/// </summary>
+		void ChargeActionPoints(DateTime now)
+		{
+			foreach (Session session in Sessions.Values)
+			{
+				Hero hero = session.Hero;
+				if (hero == null)
+					continue;
+				int max = State.MaxActionPoint(hero);
+				if (hero.ActionPoint >= max)
+				{
+					hero.ActionPointChargeAt = default(DateTime);
+					continue;
+				}
+				int charge = 0;
+				if (hero.ActionPointChargeAt == default(DateTime))
+					hero.ActionPointChargeAt = now.AddSeconds(State.ActionPointRecoverySeconds);
+				else if (now >= hero.ActionPointChargeAt)
+				{
+					charge = 1;
+					hero.ActionPoint += charge;
+					hero.ActionPointChargeAt = hero.ActionPoint < max ? hero.ActionPointChargeAt.AddSeconds(State.ActionPointRecoverySeconds) : default(DateTime);
+				}
+				else
+					continue;
+				Proxy.NOTI_ChargeActionPoint(session.Remote, r, charge, hero.ActionPoint, hero.ActionPointChargeSeconds(now));
+			}
+		}
+
+		/// <summary>
+		/// The hero's monthly premiums still running, with the seconds they have left.
+		/// </summary>
+		List<CMonthlyPremiumInfo> PremiumInfos(Hero hero)
+		{
+			List<CMonthlyPremiumInfo> list = new List<CMonthlyPremiumInfo>();
+			DateTime now = DateTime.Now;
+			if (hero != null)
+				foreach (OwnedPass pass in hero.Premiums)
+					if (pass.End > now)
+					{
+						CMonthlyPremiumInfo info = new CMonthlyPremiumInfo();
+						info.m_premiumID = pass.ID;
+						info.m_endTime = pass.End.ToString("yyyy-MM-dd HH:mm:ss");
+						info.m_remainTimeSec = (pass.End - now).TotalSeconds;
+						list.Add(info);
+					}
+			return list;
+		}
+
+		/// <summary>
+		/// The hero's daily packages still running, with the seconds they have left.
+		/// </summary>
+		List<CFixedAmountPackInfo> PackageInfos(Hero hero)
+		{
+			List<CFixedAmountPackInfo> list = new List<CFixedAmountPackInfo>();
+			DateTime now = DateTime.Now;
+			if (hero != null)
+				foreach (OwnedPass pass in hero.Packages)
+					if (pass.End > now)
+					{
+						CFixedAmountPackInfo info = new CFixedAmountPackInfo();
+						info.m_packageID = pass.ID;
+						info.m_endTime = pass.End.ToString("yyyy-MM-dd HH:mm:ss");
+						info.m_remainTimeSec = (pass.End - now).TotalSeconds;
+						list.Add(info);
+					}
+			return list;
+		}
+	}
+}
