@@ -68,8 +68,9 @@ namespace GameServer
 				}
 				list.Add(info);
 			}
-			if (list.Count > 0 && cleared == list.Count)
-				state = EpisodeState.DONE;
+			// DONE is the full-star reward's open state: every chapter cleared with three stars.
+			if (list.Count > 0 && cleared == list.Count && list.TrueForAll(c => c.m_star_result >= 3))
+				state = hero.FullStarRewarded.Contains(episode) ? EpisodeState.REWARDED : EpisodeState.DONE;
 			else if (cleared > 0 || hero.EpisodeChapters.ContainsKey(episode))
 				state = EpisodeState.ING;
 			else
@@ -88,8 +89,7 @@ namespace GameServer
 		void OpenNextEpisodeIfCleared(Hero hero, int episode)
 		{
 			EpisodeState state;
-			ChapterList(hero, episode, out state);
-			if (state != EpisodeState.DONE)
+			if (!ChapterList(hero, episode, out state).TrueForAll(c => c.m_star_result > 0))
 				return;
 			JObject row = State.Tables.Row("Table_MAP_EPISODE", episode);
 			int next = row == null ? 0 : Tables.CodeIndex(row["after_Episode_Codename"]);
@@ -144,6 +144,8 @@ namespace GameServer
 				List<CUserQuest> quests = new List<CUserQuest>();
 				if (hero == null)
 					return Proxy.RES_EpisodeQuest(remote, r, heroIndex, QuestListResult.INVALID_HERO_INDEX, episodeID, quests);
+				IsEpisodeOpen(hero, episodeID);
+				RefreshQuests(hero);
 				foreach (CUserQuest quest in hero.Quests.Values)
 					if (quest.m_episodeID == episodeID)
 						quests.Add(quest);
@@ -156,6 +158,7 @@ namespace GameServer
 				List<CEpisodeQuestInfo> list = new List<CEpisodeQuestInfo>();
 				if (hero == null)
 					return Proxy.RES_EpisodeQuestList(remote, r, QuestListResult.INVALID_HERO_INDEX, list);
+				RefreshQuests(hero);
 				foreach (int episode in hero.OpenEpisodes)
 				{
 					CEpisodeQuestInfo info = new CEpisodeQuestInfo();
@@ -174,6 +177,7 @@ namespace GameServer
 				Hero hero = HeroOf(remote, "REQ_RewardQuest");
 				if (hero == null)
 					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.INVALID_HERO_INDEX, questID, new List<CUserQuest>(), Rewards(null, RewardRoute.Quest));
+				RefreshQuests(hero);
 				CUserQuest quest;
 				if (!hero.Quests.TryGetValue(questID, out quest))
 					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.NOT_OPEN, questID, new List<CUserQuest>(), Rewards(hero, RewardRoute.Quest));
@@ -182,9 +186,12 @@ namespace GameServer
 				if (quest.m_questState != UserQuestState.DONE)
 					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.QUEST_ING, questID, new List<CUserQuest>(), Rewards(hero, RewardRoute.Quest));
 				quest.m_questState = UserQuestState.REWARDED;
-				List<CUserQuest> changed = new List<CUserQuest>();
-				changed.Add(quest);
-				return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.OK, questID, changed, Rewards(hero, RewardRoute.Quest));
+				List<CUserQuest> changed = RefreshQuests(hero);
+				changed.Insert(0, quest);
+				JObject questRow = State.Tables.Row("Table_QUEST", questID);
+				CRewardList questReward = questRow == null ? Rewards(hero, RewardRoute.Quest)
+					: Give(hero, RewardRoute.Quest, Tables.EnumOf(questRow["reward_Type"], eREWARD_TYPE.NONE), Tables.CodeIndex(questRow["reward_Codename"]), State.Tables.GetInt("Table_QUEST", questID, "reward_Count", 0));
+				return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.OK, questID, changed, questReward);
 			};
 
 			Stub.REQ_EnterSingleChapter = (remote, ctx, heroIndex, nEpisodeIndex, nChapterIndex) =>
@@ -218,6 +225,7 @@ namespace GameServer
 				if (!known.Contains(nChapterIndex))
 					known.Add(nChapterIndex);
 				hero.PlayingChapter = nChapterIndex;
+				hero.ChapterEnterTime = DateTime.Now;
 				hero.ChapterToken = State.NewPassword();
 				info.m_bEnter = 1;
 				info.m_myHeroInfo = Convert.ToMyHeroInfo(hero, ShortGuild(hero));
@@ -240,7 +248,9 @@ namespace GameServer
 				hero.Gold += gold;
 				int stars;
 				hero.Chapters.TryGetValue(chapterID, out stars);
-				hero.Chapters[chapterID] = Math.Max(stars, 1);
+				int earned = ClearStars(chapterID, (DateTime.Now - hero.ChapterEnterTime).TotalSeconds);
+				hero.Chapters[chapterID] = Math.Max(stars, earned);
+				reward.m_star_result = earned;
 				reward.m_episodeID = episode;
 				reward.m_chapterID = chapterID;
 				reward.m_bClear = 1;
@@ -250,7 +260,7 @@ namespace GameServer
 				OpenNextEpisodeIfCleared(hero, episode);
 				EpisodeState state;
 				List<CChapterEnterInfo> chapters = ChapterList(hero, episode, out state);
-				return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.OK, reward, BattleInfo(hero), new List<CUserQuest>(), chapters, new List<CProbabilityEventInfo>());
+				return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.OK, reward, BattleInfo(hero), RefreshQuests(hero), chapters, new List<CProbabilityEventInfo>());
 			};
 
 			Stub.REQ_GetReward_Chapter_FirstClear = (remote, ctx, heroIndex, chapterID) =>
@@ -273,10 +283,11 @@ namespace GameServer
 					return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.INVALID_HERO_INDEX, episode, new CBattleHeroInfo());
 				EpisodeState state;
 				ChapterList(hero, episode, out state);
-				if (state != EpisodeState.DONE)
+				if (state != EpisodeState.DONE && state != EpisodeState.REWARDED)
 					return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.NOT_OPEN, episode, BattleInfo(hero));
-				if (!hero.FullStarRewarded.Add(episode))
+				if (state == EpisodeState.REWARDED || !hero.FullStarRewarded.Add(episode))
 					return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.ALREADY_GET, episode, BattleInfo(hero));
+				hero.Cash += State.Tables.GetInt("Table_MAP_EPISODE", episode, "perfect_Clear_Reward_Count", 0);
 				return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.OK, episode, BattleInfo(hero));
 			};
 
