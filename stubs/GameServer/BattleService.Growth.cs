@@ -467,7 +467,7 @@ namespace GameServer
 
 			// A tower's stages are played in order: stage 1, or the one after the last cleared.
 			// Table_TOWER_OF_CHALLENGE (when it has the row) names the level range and the entry
-			// item, taken at stage 1.
+			// item, taken at stage 1 once the free tries are used.
 			Stub.REQ_ChallengeStageStart = (remote, ctx, accountIndex, heroIndex, templateID, stage) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_ChallengeStageStart");
@@ -488,7 +488,9 @@ namespace GameServer
 						return Proxy.RES_ChallengeStageStart(remote, r, accountIndex, heroIndex, ChallengeStageStartResult.NOT_ALLOW_LEVEL, challenge ?? new CUserChallenge(), used);
 					int item = Tables.CodeIndex(row["enter_Item_Codename"]);
 					int count = IntOf(row, "enter_Item_Num", 0);
-					if (stage == 1 && item != 0 && count > 0)
+					if (stage == 1 && FreeChallenges(hero) > 0)
+						hero.ChallengeFreeUsed++;
+					else if (stage == 1 && item != 0 && count > 0)
 					{
 						if (CountItem(hero, item) < count)
 							return Proxy.RES_ChallengeStageStart(remote, r, accountIndex, heroIndex, ChallengeStageStartResult.NOT_ENOUGH_STAGE_ITEM, challenge ?? new CUserChallenge(), used);

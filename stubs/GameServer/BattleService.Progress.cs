@@ -427,7 +427,7 @@ namespace GameServer
 			{
 				Hero hero = HeroOf(remote, "REQ_ChallengeList");
 				return Proxy.RES_ChallengeList(remote, r, accountIndex, heroIndex, hero == null ? ChallengeListResult.INVALID_HERO : ChallengeListResult.OK,
-					hero == null ? new List<CUserChallenge>() : new List<CUserChallenge>(hero.Challenges.Values), State.Tables.GetInt("Table_DATA_CONFIG", 100, "tower_Of_Challenge_Free", 1), 0);
+					hero == null ? new List<CUserChallenge>() : ChallengeList(hero), hero == null ? 0 : FreeChallenges(hero), 0);
 			};
 		}
 

@@ -290,6 +290,10 @@ namespace GameServer
 		/// The challenge tower stage being played (template → progress).
 		/// </summary>
 		public readonly Dictionary<int, CUserChallenge> Challenges = new Dictionary<int, CUserChallenge>();
+		/// <summary>
+		/// The free challenge tower tries used.
+		/// </summary>
+		public int ChallengeFreeUsed;
 		public long GuildTotalDonate;
 		public long GuildWeekDonate;
 		public DateTime LastGuildDonate;
