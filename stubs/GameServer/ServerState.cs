@@ -231,7 +231,7 @@ namespace GameServer
 		public readonly List<CHeroSkillInfo> Skills = new List<CHeroSkillInfo>();
 		public long GuildID;
 		public long TutorialIndex;
-		public int PvPGrade;
+		public int PvPGrade = 1;
 		public int PvPExp;
 		public long PvPRankPoint;
 		public int PvPEnterPoint = 5;
