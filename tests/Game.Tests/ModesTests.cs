@@ -167,5 +167,78 @@ namespace Game.Tests
 			Assert.Equal("Equip a weapon first.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
 			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_ChallengeStageStart"));
 		}
+
+		static void OpenPvPLobby()
+		{
+			OpenChallengeMenu();
+			Click("ChallengeMapPanel(Clone)/ChallengButtonPvp");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
+		}
+
+		/// <summary>
+		/// E3/E5: the PvP button asks the hero's ranking info; the lobby shows the record, the grade
+		/// (Table_PVP_GRADE row 1) and its gauge, the ranked games' ticket costs; the grade info lists
+		/// both grades and the rank reward popup the weekly rewards and the season reset tiers.
+		/// </summary>
+		[Fact]
+		public void PvP_lobby_shows_record_grade_and_its_help_popups()
+		{
+			EnterTown(false);
+			OpenPvPLobby();
+
+			Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_PvP_MyRankingInfo"));
+			Assert.Equal("Bronze", Text("PvPLobbyPanel(Clone)/InfoFrame/GradeIcon/LabelName1"));
+			Assert.Equal("0/100", Text("PvPLobbyPanel(Clone)/InfoFrame/ProgressGauge/LabelGauge"));
+			Assert.Equal("1v1 0W 0L", Text("PvPLobbyPanel(Clone)/InfoFrame/LabelRecodeOneToOne"));
+			Assert.Equal("x1", Text("PvPLobbyPanel(Clone)/InfoFrame/BtnRankOneToOne/LabelOneToOneEnterPoint"));
+
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnGradeHelp");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyGradeInfoPopup(Clone)/Grade2/LabelName") != null);
+			Assert.Equal("Silver", Text("PvPLobbyGradeInfoPopup(Clone)/Grade2/LabelName"));
+			Assert.Equal("100", Text("PvPLobbyGradeInfoPopup(Clone)/Grade2/LabelPoint"));
+
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnRankRewardHelp");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyRankRewardPopup(Clone)/WeeklyFrame/Offset2/RankItem(Clone)/LabelRank") != null);
+			Assert.Equal("1st place", Text("PvPLobbyRankRewardPopup(Clone)/WeeklyFrame/Offset1/RankItem(Clone)/LabelRank"));
+			Assert.Equal("x100", Text("PvPLobbyRankRewardPopup(Clone)/WeeklyFrame/Offset1/RankItem(Clone)/RewardPoint1/LabelPoint"));
+			Click("PvPLobbyRankRewardPopup(Clone)/TabReset");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyRankRewardPopup(Clone)/ResetFrame/Offset2/ResetItem(Clone)/LabelLeftScore") != null);
+			Assert.Equal("1000 pts~1999 pts", Text("PvPLobbyRankRewardPopup(Clone)/ResetFrame/Offset2/ResetItem(Clone)/LabelLeftScore"));
+		}
+
+		/// <summary>
+		/// E5: this week's ranking (55 ranked heroes on the server) shows 50 a page; the next page
+		/// starts at 51 and has no page after it; last week's tab asks that week, which the server
+		/// keeps no ranking for, and shows the empty ranker.
+		/// </summary>
+		[Fact]
+		public void Ranking_frame_pages_the_ranks_and_shows_last_week()
+		{
+			lock (GameServer.Server.Sync)
+			{
+				GameServer.Account other = GameServer.Server.State.CreateAccount("ranked", "pw", "device");
+				for (int i = 1; i <= 55; i++)
+					GameServer.Server.State.CreateHero(other, "Ranked" + i, 1, 1).PvPRankPoint = 1000 - i;
+			}
+			EnterTown(false);
+			OpenPvPLobby();
+			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange").Length > 0);
+			Assert.Equal("1 ~ 50", Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange"));
+			Assert.Equal("Ranked1", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+			Assert.Equal("999 pts", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelPoint"));
+			Assert.NotNull(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/BtnPrevPage/GoPrevPageDim"));
+			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/BtnNextPage/GoNextPageDim"));
+
+			Click("PvPLobbyPanel(Clone)/RankFrame/BtnNextPage");
+			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange") == "51 ~ 100");
+			Assert.Equal("Ranked51", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+			Assert.NotNull(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/BtnNextPage/GoNextPageDim"));
+			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/GoEmptyRanker"));
+
+			Click("PvPLobbyPanel(Clone)/RankFrame/TabPrevWeekRank");
+			StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_PvpRankingList") == 2 && Idle()
+				&& UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/GoEmptyRanker") != null);
+			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+		}
 	}
 }
