@@ -1088,11 +1088,11 @@ public class GameUIManger : MonoSingleton<GameUIManger>
 		case ControlType.AutoBattle: AutoBtnEffect = ResManager.LoadAndInstantiate("Effect", string.Format("UI/FX_UI_auto{0}", 1)); break;
 		}
 
-		if (MonoSingleton<UIResolutionMng>.IsValid())
-			ParticleUtility.ScaleByTransform(AutoBtnEffect.transform, MonoSingleton<UIResolutionMng>.Instance.ResolutionRatio, true);
-
 		if (null == AutoBtnEffect)
 			return;
+
+		if (MonoSingleton<UIResolutionMng>.IsValid())
+			ParticleUtility.ScaleByTransform(AutoBtnEffect.transform, MonoSingleton<UIResolutionMng>.Instance.ResolutionRatio, true);
 
 		AutoBtnEffect.transform.SetParent(SpriteAutoButton.transform, false);
 		AutoBtnEffect.transform.localScale = Vector3.one;

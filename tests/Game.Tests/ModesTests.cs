@@ -240,5 +240,36 @@ namespace Game.Tests
 				&& UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/GoEmptyRanker") != null);
 			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
 		}
+
+		/// <summary>
+		/// E3: a friendly 1v1 match from the lobby: the server pairs the lone player with its
+		/// stand-in opponent, the client moves to the PvP server, loads the match with both heroes
+		/// on its score board, and when the match clock runs out (no winner) shows the result with
+		/// the rematch offer; the stand-in turns the rematch down.
+		/// </summary>
+		[Fact]
+		public void Friendly_match_loads_fights_and_offers_a_rematch()
+		{
+			GameServer.Server.PvP.PlayTimeSeconds = 1;
+			EnterTown(true);
+			OpenPvPLobby();
+
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnFriendlyOneToOne");
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is PvPState_Running && UICamera.Find("ScoreBoard/Frame1vs1/LblHeroNameEnemy") != null
+				&& Text("ScoreBoard/Frame1vs1/LblHeroNameEnemy").Length > 0);
+			Assert.Equal("Alice", Text("ScoreBoard/Frame1vs1/LblHeroNameAlly"));
+			Assert.Equal(Text("ScoreBoard/Frame1vs1/LblHeroNameEnemy"), Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));
+			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
+
+			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm") != null);
+			Assert.Equal("Defeat", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Lb_TitleOutline"));
+			Assert.Equal("Rematch", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm/Lb_Confirm"));
+			Assert.Equal("Leave", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Cancel/Lb_Cancel"));
+
+			Click("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm");
+			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
+			Assert.Equal("The opponent declined the rematch.", Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP1_PlayAgainRequest"));
+		}
 	}
 }
