@@ -58,14 +58,8 @@ namespace Game.Tests
 		// The title, a new hero "Alice" (given a weapon on the server when armed), and the town.
 		static GameServer.Hero EnterTown(bool armed)
 		{
-			StartTests.StartTitleScene();
-			StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
-			Click("Title/TitleMain/TouchToStart");
-			StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && Idle());
-			Click("Center/Btn_Center");
-			StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
-			Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "Alice"));
-			Click("CharacterNameInputPopup(Clone)/Btn_Create");
+			JourneyTests.EnterCharacterSelect();
+			JourneyTests.CreateHero("Alice");
 			StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && Idle());
 			GameServer.Hero hero;
 			lock (GameServer.Server.Sync)
@@ -102,7 +96,8 @@ namespace Game.Tests
 
 		/// <summary>
 		/// The challenge menu: the town's challenge button opens it with raid, tower and PvP (the
-		/// collection dungeon hidden) and names the mode in the town's title.
+		/// collection dungeon hidden) and names the mode in the town's title; the town's return
+		/// button closes it back to the town.
 		/// </summary>
 		[Fact]
 		public void Challenge_menu_offers_raid_tower_and_pvp()
@@ -115,6 +110,10 @@ namespace Game.Tests
 			Assert.Equal("PvP", Text("ChallengeMapPanel(Clone)/ChallengButtonPvp/LabelButton"));
 			Assert.Null(UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonCollect"));
 			Assert.Equal("Challenge", Text("TownMainPanel(Clone)/WindowMode/Lb_Title"));
+
+			Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+			StartTests.RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)") == null);
+			Assert.NotNull(UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Challenge"));
 		}
 
 		/// <summary>
