@@ -231,7 +231,7 @@ namespace GameServer
 		public readonly List<CHeroSkillInfo> Skills = new List<CHeroSkillInfo>();
 		public long GuildID;
 		public long TutorialIndex;
-		public int PvPGrade;
+		public int PvPGrade = 1;
 		public int PvPExp;
 		public long PvPRankPoint;
 		public int PvPEnterPoint = 5;
@@ -291,6 +291,10 @@ namespace GameServer
 		/// The challenge tower stage being played (template → progress).
 		/// </summary>
 		public readonly Dictionary<int, CUserChallenge> Challenges = new Dictionary<int, CUserChallenge>();
+		/// <summary>
+		/// The free challenge tower tries used.
+		/// </summary>
+		public int ChallengeFreeUsed;
 		public long GuildTotalDonate;
 		public long GuildWeekDonate;
 		public DateTime LastGuildDonate;
