@@ -38,9 +38,10 @@ namespace GameServer
 			info.m_class = friend.TemplateID;
 			info.m_job = friend.Job;
 			info.m_jobLevel = friend.JobLevel;
-			info.m_lastConnectionTime = Now();
+			info.m_lastConnectionTime = friend.LastLogout.ToString("yyyy-MM-dd HH:mm:ss");
 			Session session = SessionOf(friend.Index);
 			info.m_isLogin = session != null;
+			info.m_checkSec = (int)(DateTime.Now - friend.LastLogout).TotalSeconds;
 			info.m_serverMode = session != null ? (int)ServerMode.ServerMode_Battle : 0;
 			info.m_connectAddr = new NamedAddrPort();
 			info.m_connectAddr.addr = Server.Address;
@@ -63,8 +64,9 @@ namespace GameServer
 			info.m_class = other.TemplateID;
 			info.m_job = other.Job;
 			info.m_jobLevel = other.JobLevel;
-			info.m_lastConnectionTime = Now();
+			info.m_lastConnectionTime = other.LastLogout.ToString("yyyy-MM-dd HH:mm:ss");
 			info.m_isLogin = SessionOf(other.Index) != null;
+			info.m_checkSec = (int)(DateTime.Now - other.LastLogout).TotalSeconds;
 			return info;
 		}
 

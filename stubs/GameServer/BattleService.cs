@@ -42,6 +42,7 @@ namespace GameServer
 			if (session != null && session.Hero != null)
 			{
 				LeaveRoom(session);
+				session.Hero.LastLogout = DateTime.Now;
 				State.Matching.RemoveAll(m => m.Hero == session.Hero.Index && !m.OnPvPLink);
 			}
 			base.OnLeave(remote, info);

@@ -245,6 +245,10 @@ namespace GameServer
 		public readonly List<long> Blocks = new List<long>();
 		public readonly HashSet<long> GiftSentToday = new HashSet<long>();
 		/// <summary>
+		/// When the hero last left the town (the server's clock); a new hero counts from its making.
+		/// </summary>
+		public DateTime LastLogout = DateTime.Now;
+		/// <summary>
 		/// The episodes open to this hero, by the table's episode index, in the order they opened.
 		/// </summary>
 		public readonly List<int> OpenEpisodes = new List<int>();

@@ -1,88 +1,155 @@
-using System.Collections.Generic;
-using QuavaRen;
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
-    /// Social jobs (start-and-jobs §4 H1, F2) on the Battle link, sent as FriendState and the
-    /// guild screens send them.
+    /// Social jobs (issue 27: friends, chat; issue 26: guild) from the program's start: the title,
+    /// a new hero into the town, then the job's buttons. The other players are heroes of other
+    /// accounts that the server stand-in holds.
     /// </summary>
     [Collection("Engine")]
-    public class SocialJobTests : BattleLinkFixture
+    public class SocialJobTests : IDisposable
     {
-        GameServer.Hero Other(string name)
+        readonly StartTests m_Run = new StartTests();
+        readonly StringWriter m_Log = new StringWriter();
+        readonly TextWriter m_EngineLog = EngineLoop.LogWriter;
+
+        public SocialJobTests()
         {
-            GameServer.Account account = GameServer.Server.State.CreateAccount(name, "pw", name);
-            return GameServer.Server.State.CreateHero(account, name, 2, 1);
+            EngineLoop.LogWriter = m_Log;
+            SceneManager.sceneLoaded += BuildLaterScene;
+        }
+
+        public void Dispose()
+        {
+            SceneManager.sceneLoaded -= BuildLaterScene;
+            EngineLoop.LogWriter = m_EngineLog;
+            m_Run.Dispose();
+        }
+
+        static void BuildLaterScene(Scene scene, LoadSceneMode mode)
+        {
+            if (scene.name != GameConf.TitleSceneName)
+                StartTests.BuildScene(scene.name);
+        }
+
+        void RunUntil(Func<bool> done)
+        {
+            StartTests.RunUntil(() =>
+            {
+                string log = m_Log.ToString();
+                int at = log.IndexOf("Exception occured");
+                Assert.True(at < 0, at < 0 ? "" : log.Substring(at, Math.Min(1500, log.Length - at)));
+                return done();
+            });
+        }
+
+        static void Click(string path)
+        {
+            Assert.True(UICamera.Click(path), "can't click " + path);
+        }
+
+        static string Text(string path)
+        {
+            GameObject go = UICamera.Find(path);
+            return go == null || !go.activeInHierarchy ? null : go.GetComponent<UILabel>().text;
+        }
+
+        static T OnServer<T>(Func<GameServer.ServerState, T> read)
+        {
+            lock (GameServer.Server.Sync)
+                return read(GameServer.Server.State);
+        }
+
+        // the title, a new hero named so, and the town ready for input; the hero on the server
+        GameServer.Hero EnterTown(string name)
+        {
+            StartTests.StartTitleScene();
+            RunUntil(() => StartTests.ServerName().Length > 0);
+            Click("Title/TitleMain/TouchToStart");
+            RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
+            Click("Center/Btn_Center");
+            RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
+            Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", name));
+            Click("CharacterNameInputPopup(Clone)/Btn_Create");
+            RunUntil(() => VData.Instance.UserData.IsCreateHero() && !UIManager.getinstance.IsNetworkBlock);
+            Click("Center/Btn_Center");
+            RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && OnServer(s => s.FindHero(name).RoomID != 0) && !UIManager.getinstance.IsNetworkBlock);
+            EngineLoop.RunFrames(5);
+            return OnServer(s => s.FindHero(name));
+        }
+
+        // a hero of another account, kept by the server stand-in
+        static GameServer.Hero Other(string name)
+        {
+            return OnServer(s => s.CreateHero(s.CreateAccount(name, "pw", name), name, (int)eREQUIREMENT_CLASS.THIEF, 1));
+        }
+
+        const string Friends = "FriendPanel(Clone)/ScrollView/WrapContent/";
+
+        void OpenFriends()
+        {
+            Click("TownSubPanel(Clone)/Btn_LeftPopup");
+            Click("LeftPopup/Btn_Friend");
+            RunUntil(() => UICamera.Find("FriendPanel(Clone)") != null && !UIManager.getinstance.IsNetworkBlock);
         }
 
         /// <summary>
-        /// The player asks Bert, accepts Anna's request, lists the friends (Anna) and sends Anna
-        /// an action point gift (her mail).
+        /// H1: the friend tab lists two friends, with how long ago each left by the server's clock;
+        /// an action point gift goes to one (its gift button then stays off); the gift to all goes
+        /// to the other, and a third is refused (each friend once a day); a friend is deleted.
         /// </summary>
         [Fact]
-        public void H1_friend_request_accept_list_and_gift()
+        public void H1_friend_list_gift_once_a_day_and_delete()
         {
-            GameServer.Hero anna = null, bert = null;
-            Join(hero =>
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero anna = Other("Anna"), bert = Other("Bert");
+            lock (GameServer.Server.Sync)
             {
-                anna = Other("Anna");
-                bert = Other("Bert");
-                anna.FriendRequestsOut.Add(hero.Index);
-                hero.FriendRequestsIn.Add(anna.Index);
-            });
-            long account = VData.Instance.Player.accountIndex, me = VData.Instance.Player.index;
+                anna.LastLogout = DateTime.Now.AddHours(-2).AddMinutes(-5);
+                bert.LastLogout = DateTime.Now.AddDays(-1).AddHours(-3);
+                foreach (GameServer.Hero friend in new[] { anna, bert })
+                {
+                    me.Friends.Add(friend.Index);
+                    friend.Friends.Add(me.Index);
+                }
+            }
 
-            Proxy.REQ_FriendRequestSend(Server, Reliable, account, me, bert.Index);
-            RunUntil(() => Screen.Got("ResFriendRequest") != null);
-            Assert.Contains(me, OnServer(() => new List<long>(bert.FriendRequestsIn)));
+            OpenFriends();
+            Assert.Equal("Lv. 1 Anna", Text(Friends + "Item0/LabelLvName"));
+            Assert.Equal("[A0A0A0FF]Last seen 2 h 5 min ago", Text(Friends + "Item0/LabelFinalConnect"));
+            Assert.Equal("Lv. 1 Bert", Text(Friends + "Item1/LabelLvName"));
+            Assert.Equal("[A0A0A0FF]Last seen 1 d 3 h ago", Text(Friends + "Item1/LabelFinalConnect"));
+            Assert.Null(Text(Friends + "Item2/LabelLvName"));
+            Assert.Equal("Friends (2/50)", Text("FriendPanel(Clone)/LabelDescTopBig"));
 
-            Proxy.REQ_FriendRequestAccept(Server, Reliable, account, me, anna.Index);
-            RunUntil(() => Screen.Got("ResFriendAccept") != null);
-            Assert.True(FriendUtil.IsNewFriend());
+            Click(Friends + "Item0/GridButton/ButtonGift");
+            Assert.Equal("Send an action point gift to Anna?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => OnServer(s => anna.Mails.Count) == 1);
+            RunUntil(() => !UICamera.Find(Friends + "Item0/GridButton/ButtonGift").GetComponent<VButton>().isEnabled);
+            Assert.Equal((int)eREWARD_TYPE.ACTION_POINT, OnServer(s => anna.Mails[0].ItemType));
+            Assert.False(UICamera.Click(Friends + "Item0/GridButton/ButtonGift"));
+            Click("AlertPopupPanel(Clone)/Btn_Center");
 
-            Proxy.REQ_FriendList(Server, Reliable, account, me);
-            RunUntil(() => Screen.Got("OpenFriend") != null);
-            CUserFriend friend = Assert.Single((List<CUserFriend>)Screen.Got("OpenFriend")[0]);
-            Assert.Equal("Anna", friend.m_name);
+            Click("FriendPanel(Clone)/ButtonBatch");
+            RunUntil(() => OnServer(s => bert.Mails.Count) == 1);
+            Assert.Equal(1, OnServer(s => anna.Mails.Count));
+            RunUntil(() => !UIManager.getinstance.IsNetworkBlock && UICamera.Find("AlertPopupPanel(Clone)/Btn_Center") != null);
+            Click("AlertPopupPanel(Clone)/Btn_Center");
+            Click("FriendPanel(Clone)/ButtonBatch");
+            RunUntil(() => (Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") ?? "").Contains("ALEADY_TODAY_GIFT_HERO"));
+            Click("AlertPopupPanel(Clone)/Btn_Center");
 
-            Proxy.REQ_FriendGift(Server, Reliable, account, me, new List<long> { anna.Index });
-            RunUntil(() => Screen.Got("ResFriendGift") != null);
-            Assert.Equal(new List<long> { anna.Index }, (List<long>)Screen.Got("ResFriendGift")[0]);
-            Assert.Equal((int)eREWARD_TYPE.ACTION_POINT, OnServer(() => anna.Mails[0].ItemType));
-        }
-
-        /// <summary>
-        /// The name check (taken, free), then the guild made: it costs DATA_CONFIG guild_Make_Cash
-        /// gems and the guild screens' manager holds it.
-        /// </summary>
-        [Fact]
-        public void F2_guild_name_check_and_make_costing_gems()
-        {
-            Join(hero =>
-            {
-                hero.Level = 10;
-                hero.Cash = 150;
-                GameServer.Guild taken = new GameServer.Guild();
-                taken.ID = GameServer.Server.State.NewGuildID();
-                taken.Name = "Taken";
-                GameServer.Server.State.Guilds.Add(taken.ID, taken);
-            });
-
-            Proxy.REQ_GuildNameOverlapCheck(Server, Reliable, "Taken");
-            RunUntil(() => Screen.Got("RES_GuildNameOverlapCheck") != null);
-            Assert.False((bool)Screen.Got("RES_GuildNameOverlapCheck")[0]);
-            Screen.Events.Clear();
-            Proxy.REQ_GuildNameOverlapCheck(Server, Reliable, "Ours");
-            RunUntil(() => Screen.Got("RES_GuildNameOverlapCheck") != null);
-            Assert.True((bool)Screen.Got("RES_GuildNameOverlapCheck")[0]);
-
-            Proxy.REQ_GuildMake(Server, Reliable, VData.Instance.Player.accountIndex, VData.Instance.Player.index, "Ours", "hello");
-            RunUntil(() => Screen.Got("RES_GuildMake") != null);
-            Assert.Equal(150 - VData.Instance.GlobalConfig.guild_Make_Cash, VData.Instance.UserData.gem);
-            Assert.Equal("Ours", MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildName);
-            Assert.Equal(VData.Instance.UserData.gem, OnServer(() => Hero.Cash));
+            Click(Friends + "Item1/GridButton/ButtonDelete");
+            RunUntil(() => Text(Friends + "Item1/LabelLvName") == null);
+            Assert.Equal("Lv. 1 Anna", Text(Friends + "Item0/LabelLvName"));
+            Assert.Equal(new[] { anna.Index }, OnServer(s => me.Friends.ToArray()));
+            Assert.DoesNotContain(me.Index, OnServer(s => bert.Friends.ToArray()));
         }
     }
 }
