@@ -151,5 +151,74 @@ namespace Game.Tests
             Assert.Equal(new[] { anna.Index }, OnServer(s => me.Friends.ToArray()));
             Assert.DoesNotContain(me.Index, OnServer(s => bert.Friends.ToArray()));
         }
+
+        static int Received(string rmiName)
+        {
+            lock (GameServer.Server.Sync)
+                return GameServer.Server.Battle.Received.FindAll(n => n == rmiName).Count;
+        }
+
+        static string[] Rows()
+        {
+            string[] rows = new string[4];
+            for (int i = 0; i < rows.Length; i++)
+                rows[i] = Text(Friends + "Item" + i + "/LabelLvName");
+            return Array.FindAll(rows, r => r != null);
+        }
+
+        /// <summary>
+        /// H2: an empty search sends nothing; a search by name finds the hero and a request goes
+        /// to it; suggestions list the other heroes; the sent request is cancelled; of two requests
+        /// received one is accepted (a friend on both sides) and one denied.
+        /// </summary>
+        [Fact]
+        public void H2_search_suggest_request_cancel_accept_and_deny()
+        {
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero anna = Other("Anna"), bert = Other("Bert"), carl = Other("Carl");
+            lock (GameServer.Server.Sync)
+                foreach (GameServer.Hero other in new[] { anna, bert })
+                {
+                    other.FriendRequestsOut.Add(me.Index);
+                    me.FriendRequestsIn.Add(other.Index);
+                }
+            OpenFriends();
+
+            Click("FriendPanel(Clone)/Tabs/TapSearch");
+            RunUntil(() => UICamera.Find("FriendPanel(Clone)/InputSearch") != null);
+            Click("FriendPanel(Clone)/ButtonBatch");
+            EngineLoop.RunFrames(5);
+            Assert.Equal(0, Received("REQ_FriendRequestSearch"));
+            Assert.True(UICamera.Type("FriendPanel(Clone)/InputSearch", "Carl"));
+            Click("FriendPanel(Clone)/ButtonBatch");
+            RunUntil(() => Rows().Length == 1);
+            Assert.Equal("Lv. 1 Carl", Rows()[0]);
+            Click(Friends + "Item0/GridButton/ButtonRequest");
+            RunUntil(() => Rows().Length == 0);
+            Assert.Contains(me.Index, OnServer(s => carl.FriendRequestsIn.ToArray()));
+
+            Click("FriendPanel(Clone)/Tabs/TapRecommend");
+            RunUntil(() => Rows().Length == 2);
+            Assert.Equal(new[] { "Lv. 1 Anna", "Lv. 1 Bert" }, Rows());
+
+            Click("FriendPanel(Clone)/Tabs/TapRequest");
+            RunUntil(() => Rows().Length == 1 && Rows()[0] == "Lv. 1 Carl");
+            Click(Friends + "Item0/GridButton/ButtonDelete");
+            RunUntil(() => Rows().Length == 0);
+            Assert.Empty(OnServer(s => carl.FriendRequestsIn.ToArray()));
+
+            Click("FriendPanel(Clone)/Tabs/TapAccept");
+            RunUntil(() => Rows().Length == 2);
+            Click(Friends + "Item0/GridButton/ButtonAccept");
+            RunUntil(() => Rows().Length == 1);
+            Click(Friends + "Item0/GridButton/ButtonDelete");
+            RunUntil(() => Rows().Length == 0);
+            Assert.Equal(new[] { anna.Index }, OnServer(s => me.Friends.ToArray()));
+            Assert.Equal(new[] { me.Index }, OnServer(s => anna.Friends.ToArray()));
+            Assert.Empty(OnServer(s => bert.FriendRequestsOut.ToArray()));
+
+            Click("FriendPanel(Clone)/Tabs/TapFriend");
+            RunUntil(() => Rows().Length == 1 && Rows()[0] == "Lv. 1 Anna");
+        }
     }
 }
