@@ -78,7 +78,8 @@ namespace Game.Tests
             Click("CharacterNameInputPopup(Clone)/Btn_Create");
             RunUntil(() => VData.Instance.UserData.IsCreateHero() && !UIManager.getinstance.IsNetworkBlock);
             Click("Center/Btn_Center");
-            RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && OnServer(s => s.FindHero(name).RoomID != 0) && !UIManager.getinstance.IsNetworkBlock);
+            // the town's opening popups (the day's notice) close what is open: they come first
+            RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.IsCompleteTownInitWebview && !UIManager.getinstance.IsNetworkBlock);
             EngineLoop.RunFrames(5);
             return OnServer(s => s.FindHero(name));
         }
@@ -219,6 +220,121 @@ namespace Game.Tests
 
             Click("FriendPanel(Clone)/Tabs/TapFriend");
             RunUntil(() => Rows().Length == 1 && Rows()[0] == "Lv. 1 Anna");
+        }
+
+        /// <summary>
+        /// Another player's Battle link on the server stand-in (a second client of the game's own
+        /// proxy and stub): signed in as the hero of its account, in the town room; it keeps the
+        /// chat lines and whispers that reach it.
+        /// </summary>
+        sealed class OtherLink : IDisposable
+        {
+            readonly Nettention.Proud.NetClient m_Net = new Nettention.Proud.NetClient();
+            public readonly BATTLE_C2S.Proxy Proxy = new BATTLE_C2S.Proxy();
+            readonly BATTLE_S2C.Stub m_Stub = new BATTLE_S2C.Stub();
+            public readonly System.Collections.Generic.List<string> Heard = new System.Collections.Generic.List<string>();
+            bool m_InRoom;
+
+            public OtherLink(GameServer.Hero hero)
+            {
+                long account, credential;
+                lock (GameServer.Server.Sync)
+                {
+                    GameServer.Account a = GameServer.Server.State.FindAccount(hero.AccountIndex);
+                    a.Credential = credential = GameServer.Server.State.NewCredential();
+                    a.SelectedHero = hero.Index;
+                    account = a.Index;
+                }
+                m_Stub.RES_CredentialCheck = (remote, ctx, result) => Proxy.REQ_QuickEnterRoom(remote, ctx);
+                m_Stub.RES_QuickEnterRoom = (remote, ctx, result, room) => m_InRoom = true;
+                m_Stub.RES_ChatAll = (remote, ctx, from, type, text) => { Heard.Add(type + " " + from.m_name + ": " + text); return true; };
+                m_Stub.NOTI_Wisper = (remote, ctx, info, msg) => { Heard.Add("Whisper " + info.send_heroName + ": " + msg); return true; };
+                m_Net.JoinServerCompleteHandler = (info, reply) => Proxy.REQ_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, account, credential);
+                m_Net.AttachProxy(Proxy);
+                m_Net.AttachStub(m_Stub);
+                Nettention.Proud.NetConnectionParam param = new Nettention.Proud.NetConnectionParam();
+                param.serverIP = GameServer.Server.Address;
+                param.serverPort = (ushort)GameServer.Server.BattlePort;
+                Assert.True(m_Net.Connect(param));
+            }
+
+            public bool InRoom { get { m_Net.FrameMove(); return m_InRoom; } }
+
+            public void Pump()
+            {
+                m_Net.FrameMove();
+            }
+
+            public void Dispose()
+            {
+                m_Net.Disconnect();
+            }
+        }
+
+        // the other player joins the town; the player's town shows its hero
+        OtherLink Join(GameServer.Hero hero)
+        {
+            OtherLink link = new OtherLink(hero);
+            RunUntil(() => link.InRoom && MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.FindUnit(hero.Index) != null);
+            return link;
+        }
+
+        static string[] ChatLines()
+        {
+            System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+            GameObject panel = UICamera.Find("ChatPanel(Clone)/ScrollView");
+            foreach (ChatMsg msg in panel.GetComponentsInChildren<ChatMsg>(false))
+                lines.Add(msg.LabelHeader.text + " " + msg.LabelMessage.text);
+            return lines.ToArray();
+        }
+
+        /// <summary>
+        /// H5: an empty line is refused; a line in the normal tab reaches the other players in the
+        /// town and shows in the panel; the other player's line shows in the panel; a whisper from the friend's row reaches only the named player.
+        /// </summary>
+        [Fact]
+        public void H5_chat_reaches_the_town_and_a_whisper_only_its_player()
+        {
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero bert = Other("Bert"), carl = Other("Carl");
+            lock (GameServer.Server.Sync)
+            {
+                me.Friends.Add(bert.Index);
+                bert.Friends.Add(me.Index);
+            }
+            using (OtherLink bertLink = Join(bert))
+            using (OtherLink carlLink = Join(carl))
+            {
+                Click("TownMainPanel(Clone)/Menu/Btn_Chat");
+                RunUntil(() => UICamera.Find("ChatPanel(Clone)/InputNormal/Input") != null);
+                Click("ChatPanel(Clone)/InputNormal/Btn_Send");
+                RunUntil(() => Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") == "Type a message.");
+                Click("AlertPopupPanel(Clone)/Btn_Center");
+                Assert.Equal(0, Received("REQ_Chat"));
+
+                Assert.True(UICamera.Type("ChatPanel(Clone)/InputNormal/Input", "hello"));
+                Click("ChatPanel(Clone)/InputNormal/Btn_Send");
+                RunUntil(() => { bertLink.Pump(); carlLink.Pump(); return bertLink.Heard.Count == 1 && carlLink.Heard.Count == 1 && ChatLines().Length == 1; });
+                Assert.Equal("Normal Alice: hello", bertLink.Heard[0]);
+                Assert.Equal(new[] { "[Alice] hello" }, ChatLines());
+
+                bertLink.Proxy.REQ_Chat(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, QuavaRen.ChatType.Normal, "hi Alice");
+                RunUntil(() => ChatLines().Length == 2);
+                Assert.Equal("[Bert] hi Alice", ChatLines()[0]);
+
+                Click("ChatPanel(Clone)/Btn_Close");
+                RunUntil(() => UICamera.Find("ChatPanel(Clone)") == null);
+                OpenFriends();
+                Click(Friends + "Item0/GridButton/ButtonWhisper");
+                RunUntil(() => UICamera.Find("ChatPanel(Clone)/InputWhisper/Input") != null);
+                Assert.Equal("Bert", UICamera.Find("ChatPanel(Clone)/InputWhisper/InputTo").GetComponent<UIInput>().value);
+                Assert.True(UICamera.Type("ChatPanel(Clone)/InputWhisper/Input", "psst"));
+                Click("ChatPanel(Clone)/InputWhisper/Btn_Send");
+                RunUntil(() => { bertLink.Pump(); carlLink.Pump(); return bertLink.Heard.Count == 3 && ChatLines().Length == 1; });
+                Assert.Equal("Whisper Alice: psst", bertLink.Heard[2]);
+                Assert.Equal(2, carlLink.Heard.Count);
+                Assert.Equal(new[] { "[Alice] psst" }, ChatLines());
+            }
         }
     }
 }
