@@ -336,5 +336,66 @@ namespace Game.Tests
                 Assert.Equal(new[] { "[Alice] psst" }, ChatLines());
             }
         }
+
+        static void Say(OtherLink link, string text)
+        {
+            link.Proxy.REQ_Chat(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, QuavaRen.ChatType.Normal, text);
+        }
+
+        // a button of the social popup, by its text
+        static void ClickExplore(string text)
+        {
+            RunUntilStatic(() => UICamera.Find("FriendExplore(Clone)/Grid") != null);
+            foreach (VButton button in UICamera.Find("FriendExplore(Clone)/Grid").GetComponentsInChildren<VButton>(false))
+                if (button.GetComponentInChildren<UILabel>().text == text)
+                {
+                    Assert.True(UICamera.Click(button.gameObject));
+                    return;
+                }
+            Assert.Fail("no button " + text);
+        }
+
+        static void RunUntilStatic(Func<bool> done)
+        {
+            StartTests.RunUntil(done);
+        }
+
+        /// <summary>
+        /// H3: a tap on the other player's chat line opens the social popup; Block blocks it (its
+        /// next line is filtered); the block tab lists it and Unblock lets its lines in again.
+        /// </summary>
+        [Fact]
+        public void H3_block_from_chat_filters_its_lines_and_unblock_from_the_block_tab()
+        {
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero bert = Other("Bert");
+            using (OtherLink bertLink = Join(bert))
+            {
+                Click("TownMainPanel(Clone)/Menu/Btn_Chat");
+                RunUntil(() => UICamera.Find("ChatPanel(Clone)/InputNormal/Input") != null);
+                Say(bertLink, "hi");
+                RunUntil(() => ChatLines().Length == 1);
+                Assert.True(UICamera.Click(UICamera.Find("ChatPanel(Clone)/ScrollView").GetComponentInChildren<ChatMsg>(false).gameObject));
+                ClickExplore("Block");
+                RunUntil(() => OnServer(s => me.Blocks.Contains(bert.Index)) && Received("REQ_OtherHeroBlockList") == 2);
+                Say(bertLink, "still there?");
+                Assert.True(UICamera.Type("ChatPanel(Clone)/InputNormal/Input", "bye"));
+                Click("ChatPanel(Clone)/InputNormal/Btn_Send");
+                RunUntil(() => ChatLines().Length == 2);
+                Assert.Equal(new[] { "[Alice] bye", "[Bert] hi" }, ChatLines());
+                Click("ChatPanel(Clone)/Btn_Close");
+
+                OpenFriends();
+                Click("FriendPanel(Clone)/Tabs/TapBlock");
+                RunUntil(() => Rows().Length == 1);
+                Assert.Equal("Lv. 1 Bert", Rows()[0]);
+                Click(Friends + "Item0/GridButton/ButtonBlockClear");
+                RunUntil(() => OnServer(s => me.Blocks.Count) == 0 && Received("REQ_OtherHeroBlockList") == 4);
+                Say(bertLink, "back");
+                Click("TownMainPanel(Clone)/Menu/Btn_Chat");
+                RunUntil(() => UICamera.Find("ChatPanel(Clone)") != null && ChatLines().Length == 3);
+                Assert.Equal("[Bert] back", ChatLines()[0]);
+            }
+        }
     }
 }
