@@ -397,5 +397,40 @@ namespace Game.Tests
                 Assert.Equal("[Bert] back", ChatLines()[0]);
             }
         }
+
+        /// <summary>
+        /// H4: a friend's Info opens the friend information panel with the other hero's name,
+        /// level, stats and equipment.
+        /// </summary>
+        [Fact]
+        public void H4_a_friends_info_shows_the_other_hero()
+        {
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero bert = Other("Bert");
+            lock (GameServer.Server.Sync)
+            {
+                bert.Level = 3;
+                QuavaRen.CItemInfo weapon = new QuavaRen.CItemInfo();
+                weapon.m_index = (int)eEQUIP_SLOT.WEAPON;
+                weapon.m_templateID = 1101;
+                weapon.m_count = 1;
+                bert.ItemEquip[weapon.m_index] = weapon;
+                me.Friends.Add(bert.Index);
+                bert.Friends.Add(me.Index);
+            }
+            using (OtherLink bertLink = Join(bert))
+            {
+                OpenFriends();
+                Click(Friends + "Item0/GridButton/ButtonInfomation");
+                RunUntil(() => UICamera.Find("FriendInfomationPanel(Clone)") != null);
+                const string info = "FriendInfomationPanel(Clone)/EquipFrame/InfoFrame/";
+                Assert.Equal("Lv.3 Bert", Text(info + "LabelName"));
+                Assert.NotEqual("", Text(info + "LabelATK"));
+                Assert.NotEqual("", Text(info + "LabelHP"));
+                // its weapon in the weapon slot (enchant +0); the head slot empty
+                Assert.Equal("+0", Text("FriendInfomationPanel(Clone)/EquipFrame/SlotFrame/Slot0/LblVal"));
+                Assert.Equal("", Text("FriendInfomationPanel(Clone)/EquipFrame/SlotFrame/Slot1/LblVal"));
+            }
+        }
     }
 }
