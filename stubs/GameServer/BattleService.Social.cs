@@ -398,6 +398,7 @@ namespace GameServer
 			};
 
 			BindGuild();
+			BindInvite();
 		}
 
 		void BindGuild()

@@ -16,7 +16,7 @@ namespace GameServer
 	/// REQ_TownServerAddress and REQ_Move_Server back to Battle. The fight itself (monsters,
 	/// hits, rewards) is a game rule and is not played here.
 	/// </summary>
-	public class RaidService : Service
+	public partial class RaidService : Service
 	{
 		public readonly RAID_C2S.Stub Stub = new RAID_C2S.Stub();
 		public readonly RAID_S2C.Proxy Proxy = new RAID_S2C.Proxy();
@@ -437,6 +437,8 @@ namespace GameServer
 				hero.IsPvPInviteReceive = isPvPInviteReceive;
 				return Proxy.RES_OptionChange(remote, r, OptionChangeResult.OK, isRaidInviteReceive, isPvPInviteReceive);
 			};
+
+			BindInvite();
 		}
 	}
 }

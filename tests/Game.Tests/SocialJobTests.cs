@@ -432,5 +432,39 @@ namespace Game.Tests
                 Assert.Equal("", Text("FriendInfomationPanel(Clone)/EquipFrame/SlotFrame/Slot1/LblVal"));
             }
         }
+
+        /// <summary>
+        /// H6: the other player in a 3:3 waiting room invites the player: the invite toast shows
+        /// its name; Deny sends the refusal and closes it; a second invite, accepted, asks to enter
+        /// that room.
+        /// </summary>
+        [Fact]
+        public void H6_a_3v3_room_invite_shows_the_toast_deny_and_accept()
+        {
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero bert = Other("Bert");
+            int roomID;
+            lock (GameServer.Server.Sync)
+            {
+                GameServer.WaitingRoom room = GameServer.Server.State.NewWaitingRoom("three", false);
+                room.Owner = bert.Index;
+                room.Slots[0] = bert.Index;
+                bert.PvP3WaitingRoom = roomID = room.ID;
+            }
+            using (OtherLink bertLink = Join(bert))
+            {
+                bertLink.Proxy.REQ_PvP3_WaitingRoomInvite(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, bert.AccountIndex, bert.Index, me.Index);
+                RunUntil(() => Text("InviteNotiPopup(Clone)/FrameNoti/LabelName") == "Bert");
+                Click("InviteNotiPopup(Clone)/FrameNoti/Btn_Deny");
+                RunUntil(() => Received("REQ_InviteDeny") == 1);
+                Assert.Null(UICamera.Find("InviteNotiPopup(Clone)/FrameNoti/LabelName"));
+
+                bertLink.Proxy.REQ_PvP3_WaitingRoomInvite(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, bert.AccountIndex, bert.Index, me.Index);
+                RunUntil(() => Text("InviteNotiPopup(Clone)/FrameNoti/LabelName") == "Bert");
+                Click("InviteNotiPopup(Clone)/FrameNoti/Btn_Accept");
+                RunUntil(() => Received("REQ_PvP3_WaitingRoomEntrance") == 1);
+                Assert.Equal(roomID, VData.Instance.PvP.RoomID);
+            }
+        }
     }
 }
