@@ -68,18 +68,9 @@ namespace Game.Tests
         // the title, a new hero named so, and the town ready for input; the hero on the server
         GameServer.Hero EnterTown(string name)
         {
-            StartTests.StartTitleScene();
-            RunUntil(() => StartTests.ServerName().Length > 0);
-            Click("Title/TitleMain/TouchToStart");
-            RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
-            Click("Center/Btn_Center");
-            RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
-            Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", name));
-            Click("CharacterNameInputPopup(Clone)/Btn_Create");
-            RunUntil(() => VData.Instance.UserData.IsCreateHero() && !UIManager.getinstance.IsNetworkBlock);
-            Click("Center/Btn_Center");
+            JourneyTests.EnterTown(name);
             // the town's opening popups (the day's notice) close what is open: they come first
-            RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.IsCompleteTownInitWebview && !UIManager.getinstance.IsNetworkBlock);
+            RunUntil(() => MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.IsCompleteTownInitWebview && !UIManager.getinstance.IsNetworkBlock);
             EngineLoop.RunFrames(5);
             return OnServer(s => s.FindHero(name));
         }
