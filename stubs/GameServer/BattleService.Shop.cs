@@ -112,8 +112,7 @@ namespace GameServer
 		{
 			CMailInfo info = new CMailInfo();
 			info.m_mailId = mail.ID;
-			info.m_itemType = mail.ItemType;
-			info.m_item = mail.Item;
+			MailKind(mail, info);
 			info.m_count = mail.Count;
 			info.m_title = mail.Title;
 			info.m_text = mail.Text;
@@ -215,6 +214,8 @@ namespace GameServer
 				hero.Gold -= price;
 			else if (priceType == ePRICE_TYPE.CASH)
 				hero.Cash -= price;
+			if (product == ePRODUCT_TYPE.PACKAGE_ITEM)
+				return BuyPackage(hero, shopTemplateID, row, codename, count, info);
 			info.m_rewardList = Give(hero, RewardRoute.Shop, rewardType, codename, count);
 			info.m_cardList = new List<CCardInfo>(info.m_rewardList.m_lstChangedCard);
 			hero.BoughtShopItems.Add(shopTemplateID);

@@ -1,0 +1,66 @@
+// Game server stand-in: the Battle service's package purchases (sent to the mailbox) and mails in the client's terms (ePRODUCT_TYPE).
+using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
+using QuavaRen;
+
+namespace GameServer
+{
+	public partial class BattleService
+	{
+		/// <summary>
+		/// A package product goes to the mailbox (the client's purchase effect says so for
+		/// packages): one mail with what it holds, titled with the product's name.
+		/// </summary>
+		ShopBuyResult BuyPackage(Hero hero, long shopTemplateID, JObject row, int codename, int count, CShopBuyInfo info)
+		{
+			State.SendMail(hero, (int)eREWARD_TYPE.ITEM, codename, count, (string)row["product_Name_String"] ?? string.Empty, "Shop purchase");
+			info.m_rewardList = Rewards(hero, RewardRoute.Shop);
+			CRewardData data = new CRewardData();
+			data.m_reward_Type = eREWARD_TYPE.ITEM;
+			data.m_reward_Codename_Index = codename;
+			data.m_reward_Count = count;
+			data.m_bSendMail = true;
+			info.m_rewardList.m_lstReward.Add(data);
+			info.m_cardList = new List<CCardInfo>();
+			hero.BoughtShopItems.Add(shopTemplateID);
+			return ShopBuyResult.OK;
+		}
+
+		/// <summary>
+		/// A mail's kind as the client reads it (ePRODUCT_TYPE): goods are a POINT_ITEM whose item
+		/// is the Table_ITEM_POINT row of that point type, items and cards an EQUIP_ITEM with their
+		/// template.
+		/// </summary>
+		void MailKind(Mail mail, CMailInfo info)
+		{
+			ePOINT_TYPE point = ePOINT_TYPE.NONE;
+			switch ((eREWARD_TYPE)mail.ItemType)
+			{
+				case eREWARD_TYPE.GOLD: point = ePOINT_TYPE.GOLD; break;
+				case eREWARD_TYPE.CASH: point = ePOINT_TYPE.CASH; break;
+				case eREWARD_TYPE.ACTION_POINT: point = ePOINT_TYPE.ACTION_POINT; break;
+				case eREWARD_TYPE.RANK_POINT: point = ePOINT_TYPE.PVP_RP; break;
+			}
+			if (point == ePOINT_TYPE.NONE)
+			{
+				info.m_itemType = (int)ePRODUCT_TYPE.EQUIP_ITEM;
+				info.m_item = mail.Item;
+				return;
+			}
+			info.m_itemType = (int)ePRODUCT_TYPE.POINT_ITEM;
+			info.m_item = 0;
+			JObject rows = State.Tables.Get("Table_ITEM_POINT");
+			if (rows == null)
+				return;
+			foreach (KeyValuePair<string, JToken> pair in rows)
+			{
+				long index;
+				if (long.TryParse(pair.Key, out index) && Tables.EnumOf(pair.Value["point_Type"], ePOINT_TYPE.NONE) == point)
+				{
+					info.m_item = index;
+					return;
+				}
+			}
+		}
+	}
+}
