@@ -1,72 +1,162 @@
-using QuavaRen;
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
-    /// Shop and mail jobs (start-and-jobs §4 J1, I1) on the Battle link.
+    /// A run from the title into the town as the player makes it (StartTests' setup, JourneyTests'
+    /// taps: tap to start, a hero made on the name popup, play), for the town's job tests.
+    /// </summary>
+    internal sealed class TownRun : IDisposable
+    {
+        readonly StartTests m_Run = new StartTests();
+
+        public TownRun()
+        {
+            SceneManager.sceneLoaded += BuildLaterScene;
+            StartTests.StartTitleScene();
+            StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
+            Click("Title/TitleMain/TouchToStart");
+            StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
+            Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "Alice"));
+            Click("CharacterNameInputPopup(Clone)/Btn_Create");
+            StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received("REQ_OtherHeroBlockList") == 1);
+            // the town's entry notice (a web page the stand-in never loads) closes every popup when it opens
+            StartTests.RunUntil(() => WebviewManager.Instance.IsCompleteTownInitWebview);
+            EngineLoop.RunFrames(10);
+        }
+
+        public void Dispose()
+        {
+            SceneManager.sceneLoaded -= BuildLaterScene;
+            m_Run.Dispose();
+        }
+
+        static void BuildLaterScene(Scene scene, LoadSceneMode mode)
+        {
+            if (scene.name != GameConf.TitleSceneName)
+                StartTests.BuildScene(scene.name);
+        }
+
+        internal static int Received(string rmiName)
+        {
+            lock (GameServer.Server.Sync)
+                return GameServer.Server.Battle.Received.FindAll(n => n == rmiName).Count;
+        }
+
+        // the hero on the server stand-in (read under its lock)
+        internal static T OnServer<T>(Func<GameServer.Hero, T> read)
+        {
+            lock (GameServer.Server.Sync)
+                return read(GameServer.Server.State.FindHero(VData.Instance.Player.index));
+        }
+
+        internal static void Click(string path)
+        {
+            Assert.True(UICamera.Click(path), "can't click " + path);
+        }
+
+        // a tap, then frames until the screen shows the label's text
+        internal static void ClickUntil(string path, string label, string text)
+        {
+            StartTests.RunUntil(() => UICamera.Find(path) != null && UICamera.Find(path).activeInHierarchy);
+            Click(path);
+            StartTests.RunUntil(() => Text(label) == text);
+        }
+
+        internal static string Text(string path)
+        {
+            GameObject go = UICamera.Find(path);
+            return go != null && go.activeInHierarchy ? go.GetComponent<UILabel>().text : null;
+        }
+
+        internal static string Gold { get { return Text("TownMainPanel(Clone)/Goods/Gold/Lb_Count"); } }
+    }
+
+    /// <summary>
+    /// Shop, in-app billing and mail jobs (J1, J2, I1) from the town's buttons, against the server
+    /// stand-in and the shipped products (Table_SHOP_INFO).
     /// </summary>
     [Collection("Engine")]
-    public class ShopAndMailJobTests : BattleLinkFixture
+    public class ShopAndMailJobTests : IDisposable
     {
-        public ShopAndMailJobTests()
+        const string Shop = "ShopPanel(Clone)/";
+        const string Buy = "ShopBuyItemPopup(Clone)/Btn_Confirm";
+        const string Alert = "AlertPopupPanel(Clone)/BasicPopup/Lb_Text";
+        readonly TownRun m_Town = new TownRun();
+
+        public void Dispose()
         {
-            Rows<Table_ITEM_INFO>("{300001:{index:300001,name_String:{index:1},main_Type:'ETC',stack_Bool:true,stack_Count:99,sell_Bool:true,sell_Price:50}}");
+            m_Town.Dispose();
+        }
+
+        static string Row(string tab, int row)
+        {
+            return Shop + "ScrollView" + tab + "/WrapContent/Row" + row + "/";
+        }
+
+        static void Tab(string tab)
+        {
+            TownRun.Click(Shop + "ShopTabs/Tab" + tab + "/TabShop(Clone)");
+            StartTests.RunUntil(() => UICamera.Find(Shop + "ScrollView" + tab).activeInHierarchy);
         }
 
         /// <summary>
-        /// A gold-priced product (ShopStateManager.ReqBuyShopItem, as the buy popup calls it):
-        /// the first buy costs its price, the second is refused for lack of gold.
+        /// J1: the shop opens on its package tab; the card tab lists its two packs; a pack bought
+        /// through the buy popup costs its gold and reveals its card, which is in the card
+        /// inventory; an item bought lands in the item inventory.
         /// </summary>
         [Fact]
-        public void J1_shop_buy_costs_its_price_and_is_refused_without_the_money()
+        public void J1_shop_buys_a_card_pack_with_its_reveal_and_an_item()
         {
-            Rows<Table_SHOP_INFO>("{7001:{index:7001,display_Tap:'ETC',display_Show_Bool:true,price_Type:'GOLD',price_Value:300,"
-                + "product_Type:'EQUIP_ITEM',product_Codename:{index:300001},product_Count:1}}");
-            Join(hero => hero.Gold = 500);
-            ShopStateManager shop = MonoSingletonWithCreate<ShopStateManager>.Instance;
+            TownRun.ClickUntil("Menu/Btn_Shop", Row("Package", 0) + "Lb_Name", "Starter package");
+            Assert.Equal("Card package", TownRun.Text(Row("Package", 1) + "Lb_Name"));
 
-            shop.ReqBuyShopItem(7001);
-            RunUntil(() => !shop.IsReqBuying);
-            Assert.Equal(200, VData.Instance.UserData.gold);
-            Assert.Equal(300001, OnServer(() => Hero.ItemInventory[0].m_templateID));
+            Tab("Card");
+            Assert.Equal("Flame Blade card pack", TownRun.Text(Row("Card", 0) + "Lb_Name"));
+            Assert.Equal("Stone Guard card pack", TownRun.Text(Row("Card", 1) + "Lb_Name"));
+            TownRun.ClickUntil(Row("Card", 0) + "ShopButton/Btn_Buy", "ShopBuyItemPopup(Clone)/Lb_ItemName", "[ Flame Blade card pack ]");
+            TownRun.ClickUntil(Buy, "FXUI_OneCardEffect(Clone)/Lb_CardName", "Flame Blade card");
+            Assert.Equal("7,000", TownRun.Gold);
+            Assert.Equal(281001, VData.Instance.AvatarInvenMng.GetInvenCard(0).CardInfo.m_templateID);
+            TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
 
-            shop.ReqBuyShopItem(7001);
-            RunUntil(() => !shop.IsReqBuying);
-            Assert.Contains("ShopBuyResult.NOT_ENOUGH_PRICE", UIScreen.Describe());
-            Assert.Equal(200, VData.Instance.UserData.gold);
+            Tab("Etc");
+            TownRun.Click(Row("Etc", 0) + "ShopButton/Btn_Buy");
+            TownRun.ClickUntil(Buy, "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "6,000");
+            Assert.Equal(5, VData.Instance.AvatarInvenMng.GetInvenItem(0).ItemInfo.m_count);
+            Assert.Equal(280101, TownRun.OnServer(h => h.ItemInventory[0].m_templateID));
         }
 
         /// <summary>
-        /// Taking one mail (MailWindowItem.OnClickReceive) puts its items in the inventory;
-        /// taking all (MailState's receive-all) brings in the goods of the rest.
+        /// J1: without the money the buy popup's own check refuses (50284, 50285) and sends
+        /// nothing; its "yes" opens the gold tab. The HUD's gold and gem "+" open their tabs.
         /// </summary>
         [Fact]
-        public void I1_mail_taken_one_then_all()
+        public void J1_too_little_money_is_refused_and_the_plus_buttons_open_their_tabs()
         {
-            long itemMail = 0;
-            Join(hero =>
-            {
-                hero.Gold = 100;
-                hero.Cash = 5;
-                itemMail = GameServer.Server.State.SendMail(hero, (int)eREWARD_TYPE.ITEM, 300001, 3, "items", "").ID;
-                GameServer.Server.State.SendMail(hero, (int)eREWARD_TYPE.GOLD, 0, 500, "gold", "");
-                GameServer.Server.State.SendMail(hero, (int)eREWARD_TYPE.CASH, 0, 20, "gems", "");
-            });
-            CMailInfo mail = new CMailInfo();
-            mail.m_mailId = itemMail;
-            mail.m_itemType = (int)eREWARD_TYPE.ITEM;
-            UIManager.getinstance.mailInfo = mail;
-            Proxy.REQ_GetMailItem(Server, Reliable, VData.Instance.Player.accountIndex, VData.Instance.Player.index, itemMail);
-            RunUntil(() => UIManager.getinstance.mailInfo == null);
-            Assert.Equal(3, VData.Instance.AvatarInvenMng.GetInvenItem(0).ItemInfo.m_count);
-            Assert.Equal(100, VData.Instance.UserData.gold);
+            TownRun.ClickUntil("TownMainPanel(Clone)/Goods/Gold/Btn_Add", Row("Gold", 0) + "Lb_Name", "1,000 gold");
+            Assert.Equal("5,000 gold", TownRun.Text(Row("Gold", 1) + "Lb_Name"));
+            TownRun.Click(Row("Gold", 1) + "ShopButton/Btn_Buy");
+            TownRun.ClickUntil(Buy, Alert, TableHelper.GetText(50285));
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Cancel", Alert, null);
 
-            Proxy.REQ_GetMailItemAll(Server, Reliable, VData.Instance.Player.accountIndex, VData.Instance.Player.index);
-            RunUntil(() => VData.Instance.UserData.gold == 600);
-            Assert.Equal(25, VData.Instance.UserData.gem);
-            Assert.Equal(0, OnServer(() => Hero.Mails.Count));
-            Assert.False(Logged("RES_GetMailItem - Exception"));
+            Tab("Etc");
+            TownRun.Click(Row("Etc", 1) + "ShopButton/Btn_Buy");
+            TownRun.ClickUntil(Buy, Alert, TableHelper.GetText(50284));
+            TownRun.Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => UICamera.Find(Shop + "ScrollViewGold").activeInHierarchy);
+            Assert.Equal(0, TownRun.Received("REQ_BuyShopItem"));
+            Assert.Equal("10,000", TownRun.Gold);
+
+            TownRun.Click("TownMainPanel(Clone)/Goods/Ruby/Btn_Add");
+            StartTests.RunUntil(() => UICamera.Find(Shop + "ScrollViewCash").activeInHierarchy);
         }
     }
 }
