@@ -285,7 +285,7 @@ namespace GameServer
 				if (hero == null)
 					return Proxy.RES_GetMailItemAll(remote, r, accountIndex, heroIndex, MailItemResult.INVALID_HERO_INDEX, got);
 				bool full = false;
-				foreach (Mail mail in new List<Mail>(hero.Mails))
+				foreach (Mail mail in hero.Mails.FindAll(IsGoodsMail))
 					if (!Receive(hero, mail, got))
 						full = true;
 				return Proxy.RES_GetMailItemAll(remote, r, accountIndex, heroIndex, full ? MailItemResult.INVENTORY_FULL : MailItemResult.OK, MailResult(hero, got));

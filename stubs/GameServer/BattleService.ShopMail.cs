@@ -8,6 +8,15 @@ namespace GameServer
 	public partial class BattleService
 	{
 		/// <summary>
+		/// Mails that "receive all" takes: the goods (the client's goods tab offers it and takes
+		/// only their totals); items and cards are taken one by one.
+		/// </summary>
+		static bool IsGoodsMail(Mail mail)
+		{
+			return mail.ItemType != (int)eREWARD_TYPE.ITEM;
+		}
+
+		/// <summary>
 		/// A package product goes to the mailbox (the client's purchase effect says so for
 		/// packages): one mail with what it holds, titled with the product's name.
 		/// </summary>
@@ -52,14 +61,13 @@ namespace GameServer
 			JObject rows = State.Tables.Get("Table_ITEM_POINT");
 			if (rows == null)
 				return;
+			// the row of one unit: the client shows the mail's count times the row's point_Value
 			foreach (KeyValuePair<string, JToken> pair in rows)
 			{
 				long index;
-				if (long.TryParse(pair.Key, out index) && Tables.EnumOf(pair.Value["point_Type"], ePOINT_TYPE.NONE) == point)
-				{
+				if (long.TryParse(pair.Key, out index) && Tables.EnumOf(pair.Value["point_Type"], ePOINT_TYPE.NONE) == point
+					&& (info.m_item == 0 || (int?)pair.Value["point_Value"] == 1))
 					info.m_item = index;
-					return;
-				}
 			}
 		}
 	}

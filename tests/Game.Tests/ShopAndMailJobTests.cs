@@ -158,5 +158,59 @@ namespace Game.Tests
             TownRun.Click("TownMainPanel(Clone)/Goods/Ruby/Btn_Add");
             StartTests.RunUntil(() => UICamera.Find(Shop + "ScrollViewCash").activeInHierarchy);
         }
+        static string MailRow(int row)
+        {
+            return "MailPanel(Clone)/ScrollView/WrapContent/Row" + row + "/";
+        }
+
+        /// <summary>
+        /// I1: the two packages bought in the shop go to the mailbox (the badge lights); with a
+        /// friend's gift and a reward the server holds, the goods and items tabs list two mails
+        /// each, in the client's terms (ePRODUCT_TYPE); one item mail is taken into the item
+        /// inventory, the card mail reveals its card, "take all" takes the goods; leaving the
+        /// mailbox clears the badge.
+        /// </summary>
+        [Fact]
+        public void I1_mails_got_through_play_are_taken_one_then_all()
+        {
+            lock (GameServer.Server.Sync)
+            {
+                GameServer.Hero hero = GameServer.Server.State.FindHero(VData.Instance.Player.index);
+                GameServer.Server.State.SendMail(hero, (int)eREWARD_TYPE.ACTION_POINT, 0, 10, "Bob", string.Empty);
+                GameServer.Server.State.SendMail(hero, (int)eREWARD_TYPE.GOLD, 0, 500, "Mission reward", string.Empty);
+            }
+            TownRun.ClickUntil("Menu/Btn_Shop", Row("Package", 0) + "Lb_Name", "Starter package");
+            for (int row = 0; row < 2; row++)
+            {
+                TownRun.Click(Row("Package", row) + "ShopButton/Btn_Buy");
+                TownRun.ClickUntil(Buy, "FXUI_BuyEffect(Clone)/Lb_GotoMail", TableHelper.GetText(50270));
+                StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
+            }
+            StartTests.RunUntil(() => UICamera.Find("TownMainPanel(Clone)/Menu/Btn_Mail/Spr_New").activeInHierarchy);
+            GameObject badge = UICamera.Find("TownMainPanel(Clone)/Menu/Btn_Mail/Spr_New");
+
+            TownRun.ClickUntil("Menu/Btn_Mail", MailRow(0) + "Lb_Title", "Bob");
+            Assert.Equal("10 " + TableHelper.GetText(20000), TownRun.Text(MailRow(0) + "Lb_Desc"));
+            Assert.Equal("500 " + TableHelper.GetText(20001), TownRun.Text(MailRow(1) + "Lb_Desc"));
+            TownRun.ClickUntil("MailPanel(Clone)/TabItems", MailRow(0) + "Lb_Title", "Starter package");
+            Assert.Equal("10 " + TableHelper.GetItemText(28010), TownRun.Text(MailRow(0) + "Lb_Desc"));
+            Assert.Equal("Card package", TownRun.Text(MailRow(1) + "Lb_Title"));
+
+            TownRun.ClickUntil(MailRow(0) + "Btn_Receive", MailRow(0) + "Lb_Title", "Card package");
+            Assert.Equal(10, VData.Instance.AvatarInvenMng.GetInvenItem(0).ItemInfo.m_count);
+            Assert.Null(TownRun.Text(MailRow(1) + "Lb_Title"));
+            TownRun.ClickUntil(MailRow(0) + "Btn_Receive", "FXUI_OneCardEffect(Clone)/Lb_CardName", TableHelper.GetItemText(28102));
+            Assert.Equal(281002, VData.Instance.AvatarInvenMng.GetInvenCard(0).CardInfo.m_templateID);
+            TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
+
+            TownRun.ClickUntil("MailPanel(Clone)/TabGoods", MailRow(0) + "Lb_Title", "Bob");
+            TownRun.ClickUntil("MailPanel(Clone)/Btn_ReceiveAll", MailRow(0) + "Lb_Title", null);
+            StartTests.RunUntil(() => TownRun.Gold == "8,500");
+            Assert.Equal(110, VData.Instance.Player.actionPoint);
+            Assert.Equal(0, TownRun.OnServer(h => h.Mails.Count));
+
+            TownRun.Click("Menu/Btn_Shop");
+            StartTests.RunUntil(() => !badge.activeSelf);
+        }
     }
 }
