@@ -158,6 +158,22 @@ namespace Game.Tests
             TownRun.Click("TownMainPanel(Clone)/Goods/Ruby/Btn_Add");
             StartTests.RunUntil(() => UICamera.Find(Shop + "ScrollViewCash").activeInHierarchy);
         }
+        /// <summary>
+        /// J2: the cash tab lists the money products the store sells (REQ_GetShopInfoByBilling on
+        /// the Battle link); buying one is refused on the shop's own check (4504), nothing is
+        /// sent, and the billing stand-in still answers unpaid.
+        /// </summary>
+        [Fact]
+        public void J2_a_money_product_is_refused_and_stays_unpaid()
+        {
+            TownRun.ClickUntil("TownMainPanel(Clone)/Goods/Ruby/Btn_Add", Row("Cash", 0) + "Lb_Name", "100 gems");
+            Assert.Equal("550 gems", TownRun.Text(Row("Cash", 1) + "Lb_Name"));
+            TownRun.ClickUntil(Row("Cash", 0) + "ShopButton/Btn_Buy", Alert, TableHelper.GetText(4504));
+            Assert.Null(UICamera.Find("ShopBuyItemPopup(Clone)"));
+            Assert.Equal(0, TownRun.Received("REQ_BuyShopItem"));
+            Assert.Equal(100, VData.Instance.UserData.gem);
+        }
+
         static string MailRow(int row)
         {
             return "MailPanel(Clone)/ScrollView/WrapContent/Row" + row + "/";
