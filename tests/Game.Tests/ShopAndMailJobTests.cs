@@ -6,8 +6,8 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// A run from the title into the town as the player makes it (StartTests' setup, JourneyTests'
-    /// taps: tap to start, a hero made on the name popup, play), for the town's job tests.
+    /// A run from the title into the town as the player makes it (StartTests' setup,
+    /// JourneyTests.EnterTown), settled past the town's entry notice, for the town's job tests.
     /// </summary>
     internal sealed class TownRun : IDisposable
     {
@@ -16,17 +16,7 @@ namespace Game.Tests
         public TownRun()
         {
             SceneManager.sceneLoaded += BuildLaterScene;
-            StartTests.StartTitleScene();
-            StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
-            Click("Title/TitleMain/TouchToStart");
-            StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
-            Click("Center/Btn_Center");
-            StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
-            Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "Alice"));
-            Click("CharacterNameInputPopup(Clone)/Btn_Create");
-            StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
-            Click("Center/Btn_Center");
-            StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received("REQ_OtherHeroBlockList") == 1);
+            JourneyTests.EnterTown("Alice");
             // the town's entry notice (a web page the stand-in never loads) closes every popup when it opens
             StartTests.RunUntil(() => WebviewManager.Instance.IsCompleteTownInitWebview);
             EngineLoop.RunFrames(10);
@@ -225,7 +215,7 @@ namespace Game.Tests
             Assert.Equal(110, VData.Instance.Player.actionPoint);
             Assert.Equal(0, TownRun.OnServer(h => h.Mails.Count));
 
-            TownRun.Click("Menu/Btn_Shop");
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
             StartTests.RunUntil(() => !badge.activeSelf);
         }
     }
