@@ -363,6 +363,12 @@ namespace GameServer
 					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.MIN_LEVEL, SkillChange(hero, change, skill));
 				if (hero.SkillPoint < points)
 					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.NOT_ENOUGH_SKILLPOINT, SkillChange(hero, change, skill));
+				// the present level's row names the gold of the step up (SkillEnchantInfoFrame's PrevSkillData)
+				JObject row = State.SkillRow(skillGroupID, skill.m_skillLevel);
+				int gold = row == null ? 0 : row.Value<int?>("need_Upgrade_Gold") ?? 0;
+				if (hero.Gold < gold)
+					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.NOT_ENOUGH_GOLD, SkillChange(hero, change, skill));
+				hero.Gold -= gold;
 				hero.SkillPoint -= points;
 				skill.m_skillLevel = level + 1;
 				return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.OK, SkillChange(hero, change, skill));
@@ -380,8 +386,9 @@ namespace GameServer
 				if (hero.Cash < cost)
 					return Proxy.RES_SkillReset(remote, r, accountIndex, heroIndex, SkillChangeResult.NOT_ENOUGH_CASH, SkillChange(hero, change, skill));
 				hero.Cash -= cost;
-				hero.SkillPoint += skill.m_skillLevel;
-				skill.m_skillLevel = 0;
+				// back to level 1, where the class opens it (SkillEnchantFrame resets from level 2 up)
+				hero.SkillPoint += Math.Max(0, skill.m_skillLevel - 1);
+				skill.m_skillLevel = 1;
 				return Proxy.RES_SkillReset(remote, r, accountIndex, heroIndex, SkillChangeResult.OK, SkillChange(hero, change, skill));
 			};
 

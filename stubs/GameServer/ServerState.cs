@@ -113,6 +113,7 @@ namespace GameServer
 			hero.ItemStorageMax = StorageMax;
 			hero.CardInventoryMax = InventoryMax;
 			hero.CardStorageMax = StorageMax;
+			GiveLevelSkills(hero, 1, hero.Level);
 			Heroes.Add(hero.Index, hero);
 			account.Heroes.Add(hero.Index);
 			return hero;

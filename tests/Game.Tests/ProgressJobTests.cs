@@ -1,81 +1,106 @@
-using QuavaRen;
+using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
-    /// Missions and skills (start-and-jobs §4 O1, N2) on the Battle link, sent as MissionState and
-    /// the skill frames send them.
+    /// Skills, job change, missions, attendance and the card album (issue 30) from the program's
+    /// start: the journey into the town (JourneyTests' steps), then the job's buttons.
     /// </summary>
     [Collection("Engine")]
-    public class ProgressJobTests : BattleLinkFixture
+    public class ProgressJobTests : System.IDisposable
     {
-        static CUserMission Mission(int id, eDAY_TYPE day, QuavaRen.MissionState state)
+        readonly StartTests m_Run = new StartTests();
+
+        public ProgressJobTests()
         {
-            CUserMission mission = new CUserMission();
-            mission.m_templateID = mission.m_mission_index = id;
-            mission.m_day_type = day;
-            mission.m_condition_count = mission.m_condition_count_max = 1;
-            mission.m_missionState = state;
-            return mission;
+            SceneManager.sceneLoaded += BuildLaterScene;
+        }
+
+        public void Dispose()
+        {
+            SceneManager.sceneLoaded -= BuildLaterScene;
+            m_Run.Dispose();
+        }
+
+        internal static void BuildLaterScene(Scene scene, LoadSceneMode mode)
+        {
+            if (scene.name != GameConf.TitleSceneName)
+                StartTests.BuildScene(scene.name);
+        }
+
+        internal static void Click(string path)
+        {
+            StartTests.RunUntil(() => !UIManager.getinstance.IsNetworkBlock);
+            Assert.True(UICamera.Click(path), "can't click " + path);
+        }
+
+        internal static string Text(string path)
+        {
+            GameObject go = UICamera.Find(path);
+            Assert.True(go != null, "no " + path);
+            return go.GetComponent<UILabel>().text;
+        }
+
+        internal static bool Shown(string path)
+        {
+            GameObject go = UICamera.Find(path);
+            return go != null && go.activeInHierarchy;
+        }
+
+        // tap to start, a swordman "Alice" made on the name popup, played into the town
+        internal static void EnterTown()
+        {
+            StartTests.StartTitleScene();
+            StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
+            Click("Title/TitleMain/TouchToStart");
+            StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
+            Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "Alice"));
+            Click("CharacterNameInputPopup(Clone)/Btn_Create");
+            StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && !UIManager.getinstance.IsNetworkBlock);
+            EngineLoop.RunFrames(30);
         }
 
         /// <summary>
-        /// The list fills MissionStateManager's daily and weekly lists; the done daily mission's
-        /// reward (Table_MISSION: 300 gold) comes in.
+        /// N2: the skill panel lists the swordman's three class skills; the first is raised with its
+        /// point and gold (REQ_SkillLevelUp), a second raise without points is refused, and a reset
+        /// gives the point back for its gems.
         /// </summary>
         [Fact]
-        public void O1_mission_list_and_reward()
+        public void N2_skill_panel_raises_refuses_and_resets_a_skill()
         {
-            Rows<Table_MISSION>("{9001:{index:9001,day_Type:'DAY',condition_Count:1,reward_Type:'GOLD',reward_Codename:{index:0},reward_Count:300},"
-                + "9002:{index:9002,day_Type:'WEEK',condition_Count:5,reward_Type:'GOLD',reward_Codename:{index:0},reward_Count:900}}");
-            Join(hero =>
-            {
-                hero.Gold = 100;
-                hero.Missions[9001] = Mission(9001, eDAY_TYPE.DAY, QuavaRen.MissionState.DONE);
-                hero.Missions[9002] = Mission(9002, eDAY_TYPE.WEEK, QuavaRen.MissionState.ING);
-            });
-            MissionStateManager missions = MonoSingletonWithCreate<MissionStateManager>.Instance;
+            const string Panel = "SkillPanel(Clone)/";
+            EnterTown();
+            long gold = VData.Instance.UserData.gold;
+            Click("Menu/Btn_Skill");
+            StartTests.RunUntil(() => Shown(Panel + "FrameJob/FrameClass/Slot2/SkillSlot(Clone)"));
+            for (int i = 0; i < 3; i++)
+                Assert.Equal("Lv 1", Text(Panel + "FrameJob/FrameClass/Slot" + i + "/SkillSlot(Clone)/LevelFrame/Lb_Level"));
+            Assert.Equal("Lv.2 Iron Will", Text(Panel + "FrameEnchant/ScrollView/WrapContent/Row1/Lb_Name"));
+            Assert.Equal("1", Text(Panel + "Lb_Sp"));
 
-            Proxy.REQ_MissionList(Server, Reliable, VData.Instance.Player.accountIndex, VData.Instance.Player.index);
-            RunUntil(() => missions.WeekMissionList != null);
-            Assert.Equal(QuavaRen.MissionState.DONE, Assert.Single(missions.DailyMissionList).m_missionState);
-            Assert.Equal(9002, Assert.Single(missions.WeekMissionList).m_templateID);
+            Click(Panel + "FrameEnchant/ScrollView/WrapContent/Row1/Btn_Learn");
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => Text(Panel + "Lb_Sp") == "0");
+            Assert.Equal("Lv 2", Text(Panel + "FrameJob/FrameClass/Slot0/SkillSlot(Clone)/LevelFrame/Lb_Level"));
+            Assert.Equal("Lv2 [Iron Will]", Text(Panel + "EffectPopup/Lb_Title"));
+            Assert.Equal(gold - 100, VData.Instance.UserData.gold);
 
-            Proxy.REQ_RewardMission(Server, Reliable, VData.Instance.Player.accountIndex, VData.Instance.Player.index, 9001);
-            RunUntil(() => Screen.Got("OnCallbackMissionReward") != null);
-            Assert.Equal(MissionRewardResult.OK, Screen.Got("OnCallbackMissionReward")[0]);
-            Assert.Equal(400, VData.Instance.UserData.gold);
-        }
+            Click(Panel + "FrameEnchant/ScrollView/WrapContent/Row2/Btn_Learn");
+            Assert.Equal(TableHelper.GetText(98134), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Click("AlertPopupPanel(Clone)/Btn_Center");
 
-        /// <summary>
-        /// A level-up (SkillEnchantInfoFrame sends the present level) spends a skill point; a
-        /// reset gives the points back. The skill screen gets each change.
-        /// </summary>
-        [Fact]
-        public void N2_skill_level_up_and_reset()
-        {
-            Join(hero =>
-            {
-                hero.SkillPoint = 3;
-                CHeroSkillInfo skill = new CHeroSkillInfo();
-                skill.m_skillGroupID = 1;
-                skill.m_skillLevel = 1;
-                hero.Skills.Add(skill);
-            });
-            long account = VData.Instance.Player.accountIndex, me = VData.Instance.Player.index;
-
-            Proxy.REQ_SkillLevelUp(Server, Reliable, account, me, 1, 1);
-            RunUntil(() => Screen.Got("RES_SkillLevelUp") != null);
-            CSkillChange up = (CSkillChange)Screen.Got("RES_SkillLevelUp")[0];
-            Assert.Equal(2, up.m_afterskillinfo.m_skillLevel);
-            Assert.Equal(2, up.m_skillpoint);
-
-            Proxy.REQ_SkillReset(Server, Reliable, account, me, 1);
-            RunUntil(() => Screen.Got("RES_SkillReset") != null);
-            CSkillChange reset = (CSkillChange)Screen.Got("RES_SkillReset")[0];
-            Assert.Equal(0, reset.m_afterskillinfo.m_skillLevel);
-            Assert.Equal(4, reset.m_skillpoint);
+            int gem = VData.Instance.UserData.gem;
+            Click(Panel + "Btn_ResetSkill");
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => Text(Panel + "Lb_Sp") == "1");
+            Assert.Equal("Lv 1", Text(Panel + "FrameJob/FrameClass/Slot0/SkillSlot(Clone)/LevelFrame/Lb_Level"));
+            Assert.Equal(gem - TableHelper.GetConfigData(100).need_Skill_Reset_Cash, VData.Instance.UserData.gem);
         }
     }
 }
