@@ -452,9 +452,11 @@ namespace GameServer
 					mission.m_mission_index = index;
 					mission.m_day_type = Tables.EnumOf(pair.Value["day_Type"], eDAY_TYPE.DAY);
 					mission.m_condition = Tables.EnumOf(pair.Value["conditon"], eCONDITON.NONE);
-					mission.m_condition_count = 0;
 					mission.m_condition_count_max = State.Tables.GetInt("Table_MISSION", index, "condition_Count", 1);
-					mission.m_missionState = QuavaRen.MissionState.ING;
+					// the hero asking for its list has entered the game
+					bool entered = mission.m_condition == eCONDITON.ENTER_GAME;
+					mission.m_condition_count = entered ? mission.m_condition_count_max : 0;
+					mission.m_missionState = entered ? QuavaRen.MissionState.DONE : QuavaRen.MissionState.ING;
 					hero.Missions[index] = mission;
 				}
 			CUserMissionList list = new CUserMissionList();

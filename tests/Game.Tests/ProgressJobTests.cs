@@ -102,5 +102,35 @@ namespace Game.Tests
             Assert.Equal("Lv 1", Text(Panel + "FrameJob/FrameClass/Slot0/SkillSlot(Clone)/LevelFrame/Lb_Level"));
             Assert.Equal(gem - TableHelper.GetConfigData(100).need_Skill_Reset_Cash, VData.Instance.UserData.gem);
         }
+
+        /// <summary>
+        /// O1: the daily and weekly tabs list the shipped missions; the entered-the-game mission is
+        /// done, and its claim (REQ_RewardMission) gives its gold with the reward effect and marks
+        /// it claimed.
+        /// </summary>
+        [Fact]
+        public void O1_missions_list_daily_and_weekly_and_a_done_one_is_claimed()
+        {
+            const string Rows = "MissionPanel(Clone)/ScrollView/WrapContent/";
+            EnterTown();
+            long gold = VData.Instance.UserData.gold;
+            Click("LeftPopup/Btn_Mission");
+            StartTests.RunUntil(() => Shown(Rows + "Row1"));
+            Assert.Equal("Daily greeting", Text(Rows + "Row0/Lb_Title"));
+            Assert.Equal("Claim", Text(Rows + "Row0/Btn_Reward/Lb_Reward"));
+            Assert.Equal("Chapter runner", Text(Rows + "Row1/Lb_Title"));
+            Assert.Equal("0 / 3", Text(Rows + "Row1/Progress/Lb_Gauge"));
+
+            Click(Rows + "Row0/Btn_Reward");
+            StartTests.RunUntil(() => Shown("FXUI_MailToItem(Clone)"));
+            // a claimed mission goes to the end of the list
+            StartTests.RunUntil(() => Text(Rows + "Row1/Btn_Reward/Lb_Reward") == "Claimed");
+            Assert.Equal("Daily greeting", Text(Rows + "Row1/Lb_Title"));
+            Assert.Equal(gold + 300, VData.Instance.UserData.gold);
+
+            Click("MissionPanel(Clone)/Tab_Week");
+            StartTests.RunUntil(() => Text(Rows + "Row0/Lb_Title") == "Weekly visit");
+            Assert.Equal("Card trainer", Text(Rows + "Row1/Lb_Title"));
+        }
     }
 }
