@@ -311,13 +311,25 @@ namespace GameServer
 			Stub.REQ_EventMissionList = (remote, ctx, accountIndex, heroIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_EventMissionList");
-				return Proxy.RES_EventMissionList(remote, r, heroIndex, hero == null ? UserEventMissionResult.INVALID_HERO_INDEX : UserEventMissionResult.OK, new List<CUserEventMission>());
+				return Proxy.RES_EventMissionList(remote, r, heroIndex, hero == null ? UserEventMissionResult.INVALID_HERO_INDEX : UserEventMissionResult.OK,
+					hero == null ? new List<CUserEventMission>() : new List<CUserEventMission>(State.EventMissionsOf(hero)));
 			};
 
 			Stub.REQ_EventMissionReward = (remote, ctx, accountIndex, heroIndex, index) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_EventMissionReward");
-				return Proxy.RES_EventMissionReward(remote, r, heroIndex, hero == null ? MissionRewardResult.INVALID_HERO_INDEX : MissionRewardResult.INVALID_MISSION, index, Rewards(hero, RewardRoute.Mission));
+				if (hero == null)
+					return Proxy.RES_EventMissionReward(remote, r, heroIndex, MissionRewardResult.INVALID_HERO_INDEX, index, Rewards(null, RewardRoute.Mission));
+				CUserEventMission mission = State.EventMissionsOf(hero).Find(m => m.m_index == index);
+				if (mission == null)
+					return Proxy.RES_EventMissionReward(remote, r, heroIndex, MissionRewardResult.INVALID_MISSION, index, Rewards(hero, RewardRoute.Mission));
+				if (mission.m_status == (int)QuavaRen.MissionState.REWARDED)
+					return Proxy.RES_EventMissionReward(remote, r, heroIndex, MissionRewardResult.ALREADY_GET, index, Rewards(hero, RewardRoute.Mission));
+				if (mission.m_status != (int)QuavaRen.MissionState.DONE)
+					return Proxy.RES_EventMissionReward(remote, r, heroIndex, MissionRewardResult.MISSION_ING, index, Rewards(hero, RewardRoute.Mission));
+				mission.m_status = (int)QuavaRen.MissionState.REWARDED;
+				return Proxy.RES_EventMissionReward(remote, r, heroIndex, MissionRewardResult.OK, index,
+					Give(hero, RewardRoute.Mission, (eREWARD_TYPE)mission.m_rewardType, mission.m_rewardIndex, mission.m_rewardCount));
 			};
 
 			Stub.REQ_TutorialCheck = (remote, ctx, tutorialIndex, isSkip) =>

@@ -1,11 +1,63 @@
 // Game server stand-in: a hero's class skills and skill points, from its class's level table.
+using System;
+using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using QuavaRen;
 
 namespace GameServer
 {
+	public partial class Hero
+	{
+		/// <summary>The hero's progress in the server's running event missions (by m_index).</summary>
+		public readonly List<CUserEventMission> EventMissions = new List<CUserEventMission>();
+	}
+
 	public partial class ServerState
 	{
+		/// <summary>
+		/// The event missions the server runs this week (set by its operators): an entered-the-game
+		/// one and a chapter one. m_status follows MissionState (ING 2, DONE 3, REWARDED 4).
+		/// </summary>
+		public readonly List<CUserEventMission> EventMissionPlan = new List<CUserEventMission>
+		{
+			EventMission(1, "Welcome week: enter the game", eCONDITON.ENTER_GAME, 1, eREWARD_TYPE.CASH, 20),
+			EventMission(2, "Welcome week: clear chapters", eCONDITON.CHAPTER_CLEAR_COUNT, 5, eREWARD_TYPE.GOLD, 1000),
+		};
+
+		static CUserEventMission EventMission(long index, string title, eCONDITON condition, int limit, eREWARD_TYPE rewardType, int rewardCount)
+		{
+			CUserEventMission mission = new CUserEventMission();
+			mission.m_index = index;
+			mission.m_missionIndex = (int)index;
+			mission.m_title = title;
+			mission.m_condition = (int)condition;
+			mission.m_limitValue = limit;
+			mission.m_status = (int)QuavaRen.MissionState.ING;
+			mission.m_rewardType = (int)rewardType;
+			mission.m_rewardCount = rewardCount;
+			mission.m_startDate = DateTime.Today.ToString("yyyy-MM-dd");
+			mission.m_endDate = DateTime.Today.AddDays(7).ToString("yyyy-MM-dd");
+			return mission;
+		}
+
+		/// <summary>The hero's copy of each running event mission; one asked for by a hero in the game has its enter-the-game count.</summary>
+		public List<CUserEventMission> EventMissionsOf(Hero hero)
+		{
+			foreach (CUserEventMission plan in EventMissionPlan)
+			{
+				if (hero.EventMissions.Exists(m => m.m_index == plan.m_index))
+					continue;
+				CUserEventMission mission = EventMission(plan.m_index, plan.m_title, (eCONDITON)plan.m_condition, plan.m_limitValue, (eREWARD_TYPE)plan.m_rewardType, plan.m_rewardCount);
+				mission.m_heroIndex = hero.Index;
+				if (mission.m_condition == (int)eCONDITON.ENTER_GAME)
+				{
+					mission.m_currentValue = mission.m_limitValue;
+					mission.m_status = (int)QuavaRen.MissionState.DONE;
+				}
+				hero.EventMissions.Add(mission);
+			}
+			return hero.EventMissions;
+		}
 		/// <summary>
 		/// Each level row the hero has reached (Table_LV_SWORD_MAN, _MAGICIAN or _THIEF by the
 		/// class of its PC_RACE row) gives its get_Skill_Point and opens its open_Skill_Codename

@@ -201,7 +201,7 @@ namespace GameServer
 		public long SelectedHero;
 	}
 
-	public class Hero
+	public partial class Hero
 	{
 		public long Index;
 		public long AccountIndex;

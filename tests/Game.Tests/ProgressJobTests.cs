@@ -104,9 +104,9 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// O1: the daily and weekly tabs list the shipped missions; the entered-the-game mission is
+        /// O1: the daily, weekly and event tabs list the shipped missions; the entered-the-game mission is
         /// done, and its claim (REQ_RewardMission) gives its gold with the reward effect and marks
-        /// it claimed.
+        /// it claimed; so does the event's.
         /// </summary>
         [Fact]
         public void O1_missions_list_daily_and_weekly_and_a_done_one_is_claimed()
@@ -131,6 +131,14 @@ namespace Game.Tests
             Click("MissionPanel(Clone)/Tab_Week");
             StartTests.RunUntil(() => Text(Rows + "Row0/Lb_Title") == "Weekly visit");
             Assert.Equal("Card trainer", Text(Rows + "Row1/Lb_Title"));
+
+            int gem = VData.Instance.UserData.gem;
+            Click("MissionPanel(Clone)/Tab_Event");
+            StartTests.RunUntil(() => Text(Rows + "Row0/Lb_Title") == "Welcome week: enter the game");
+            Assert.Equal("Welcome week: clear chapters", Text(Rows + "Row1/Lb_Title"));
+            Click(Rows + "Row0/Btn_Reward");
+            StartTests.RunUntil(() => Text(Rows + "Row1/Btn_Reward/Lb_Reward") == "Claimed");
+            Assert.Equal(gem + 20, VData.Instance.UserData.gem);
         }
     }
 }
