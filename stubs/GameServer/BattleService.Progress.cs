@@ -351,7 +351,13 @@ namespace GameServer
 				if (hero.LastStampDate == today)
 					return Proxy.RES_AttendanceStampCheck(remote, r, accountIndex, heroIndex, AttendanceStampCheckResult.ALREADY_STAMP, stamp);
 				hero.LastStampDate = today;
-				hero.StampCount++;
+				// the stamps run through Table_STAMP's days and start again; each day's reward goes to the mailbox
+				int days = State.Tables.Get("Table_STAMP") == null ? 0 : State.Tables.Get("Table_STAMP").Count;
+				hero.StampCount = days > 0 ? hero.StampCount % days + 1 : hero.StampCount + 1;
+				JObject day = State.Tables.Row("Table_STAMP", hero.StampCount);
+				if (day != null)
+					State.SendMail(hero, (int)Tables.EnumOf(day["reward_Type"], eREWARD_TYPE.NONE), Tables.CodeIndex(day["reward_Codename"]),
+						State.Tables.GetInt("Table_STAMP", hero.StampCount, "reward_Count", 0), "Attendance", "Day " + hero.StampCount + " reward");
 				return Proxy.RES_AttendanceStampCheck(remote, r, accountIndex, heroIndex, AttendanceStampCheckResult.OK, Stamp(hero, StampType.NORMAL));
 			};
 

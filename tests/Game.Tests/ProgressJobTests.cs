@@ -36,6 +36,12 @@ namespace Game.Tests
             Assert.True(UICamera.Click(path), "can't click " + path);
         }
 
+        internal static int Received(string rmiName)
+        {
+            lock (GameServer.Server.Sync)
+                return GameServer.Server.Battle.Received.FindAll(n => n == rmiName).Count;
+        }
+
         internal static string Text(string path)
         {
             GameObject go = UICamera.Find(path);
@@ -139,6 +145,42 @@ namespace Game.Tests
             Click(Rows + "Row0/Btn_Reward");
             StartTests.RunUntil(() => Text(Rows + "Row1/Btn_Reward/Lb_Reward") == "Claimed");
             Assert.Equal(gem + 20, VData.Instance.UserData.gem);
+        }
+
+        /// <summary>
+        /// O2: the first check of the day (the entry popups' or the attendance button's) stamps day 1,
+        /// whose reward goes to the mailbox, and shows the week's stamps; closing lets the entry
+        /// popups go on (the event stamp check); the button's second check the same day shows
+        /// day 1 taken and gives nothing more.
+        /// </summary>
+        [Fact]
+        public void O2_attendance_stamps_today_once_and_closing_lets_the_entry_popups_go_on()
+        {
+            const string Popup = "AttendancePopup(Clone)/";
+            EnterTown();
+            if (!Shown("AttendancePopup(Clone)"))
+                Click("LeftPopup/Btn_Attend");
+            StartTests.RunUntil(() => Shown(Popup + "Stamps/Stamp7/AttendanceItem7Day(Clone)"));
+            Assert.Equal("1 Day", Text(Popup + "Lb_Day"));
+            Assert.Equal("Day 1", Text(Popup + "Stamps/Stamp1/AttendanceItem(Clone)/Lb_Day"));
+            Assert.Equal("x500", Text(Popup + "Stamps/Stamp1/AttendanceItem(Clone)/Lb_Count"));
+            Assert.True(Shown(Popup + "Stamps/Stamp1/AttendanceItem(Clone)/Spr_Complete"));
+            Assert.False(Shown(Popup + "Stamps/Stamp2/AttendanceItem(Clone)/Spr_Complete"));
+            StartTests.RunUntil(() => Shown("FXUI_MailToItem(Clone)"));
+            GameServer.Hero hero;
+            lock (GameServer.Server.Sync)
+                hero = GameServer.Server.State.FindHero(VData.Instance.Player.index);
+            Assert.Equal(500, Assert.Single(hero.Mails).Count);
+            EngineLoop.RunFor(3f);
+
+            int eventChecks = Received("REQ_AttendanceEventStampCheck");
+            Click(Popup + "Btn_Close");
+            StartTests.RunUntil(() => !Shown("AttendancePopup(Clone)") && Received("REQ_AttendanceEventStampCheck") > eventChecks);
+
+            Click("LeftPopup/Btn_Attend");
+            StartTests.RunUntil(() => Shown(Popup + "Stamps/Stamp1/AttendanceItem(Clone)/Spr_Complete"));
+            Assert.False(Shown(Popup + "Stamps/Stamp2/AttendanceItem(Clone)/Spr_Complete"));
+            Assert.Single(hero.Mails);
         }
     }
 }
