@@ -54,9 +54,9 @@ public class GameInfoFrame : MonoBehaviour
         if (UserText != null)
             UserText.text = TableHelper.GetText(10103);
 
-        // Account ID starts blank here.
+        // The player's account number, as the server knows it.
         if (UserID != null)
-                UserID.text = string.Empty;
+                UserID.text = Singleton<VData>.Instance.UserData.accountIndex.ToString();
 
         if (VersionText != null)
             VersionText.text = TableHelper.GetText(10104);

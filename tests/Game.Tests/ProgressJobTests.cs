@@ -55,17 +55,20 @@ namespace Game.Tests
             return go != null && go.activeInHierarchy;
         }
 
-        // tap to start, a swordman "Alice" made on the name popup, played into the town
-        internal static void EnterTown()
+        // tap to start, a swordman "Alice" made on the name popup (or the one made before), played into the town
+        internal static void EnterTown(bool newHero = true)
         {
             StartTests.StartTitleScene();
             StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
             Click("Title/TitleMain/TouchToStart");
             StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
-            Click("Center/Btn_Center");
-            StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
-            Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "Alice"));
-            Click("CharacterNameInputPopup(Clone)/Btn_Create");
+            if (newHero)
+            {
+                Click("Center/Btn_Center");
+                StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
+                Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "Alice"));
+                Click("CharacterNameInputPopup(Clone)/Btn_Create");
+            }
             StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
             Click("Center/Btn_Center");
             StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && !UIManager.getinstance.IsNetworkBlock);

@@ -16,8 +16,14 @@ namespace Game.Tests
     {
         readonly StartTests m_Run = new StartTests();
 
+        public SystemJobsTests()
+        {
+            SceneManager.sceneLoaded += ProgressJobTests.BuildLaterScene;
+        }
+
         public void Dispose()
         {
+            SceneManager.sceneLoaded -= ProgressJobTests.BuildLaterScene;
             m_Run.Dispose();
         }
 
@@ -183,6 +189,55 @@ namespace Game.Tests
             Assert.Equal(creates, Count("REQ_CreateAccount_atServer"));
             Assert.Equal(accountIndex, VData.Instance.UserData.accountIndex);
         }
+        static bool Checked(string path)
+        {
+            return UICamera.Find(path).GetComponent<UISprite>().enabled;
+        }
+
+        /// <summary>
+        /// Q1: the options popup shows each line with its texts; music off, raid invites off
+        /// (REQ_OptionChange), the highest frame rate and the near camera are kept (LocalAppInfo,
+        /// the server's hero) and shown again after a restart; the popup closes.
+        /// </summary>
+        [Fact]
+        public void Q1_options_are_kept_across_a_restart_and_the_popup_closes()
+        {
+            const string Frame = "GameOptionPopupPanel(Clone)/OptionFrame/";
+            ProgressJobTests.EnterTown();
+            ProgressJobTests.Click("Menu/Btn_Option");
+            StartTests.RunUntil(() => ProgressJobTests.Shown(Frame + "TownCameraFov"));
+            Assert.Equal("Auto lock", ProgressJobTests.Text(Frame + "AutoLock/Lb_Name"));
+            Assert.Equal("Raid invites", ProgressJobTests.Text(Frame + "RaidInvite/Lb_Name"));
+            Assert.Equal("Off", ProgressJobTests.Text(Frame + "PvPInvite/Btn_1/Lb_Active"));
+            Assert.Equal("High", ProgressJobTests.Text(Frame + "FrameDegree/Btn_2/Lb_Active"));
+            Assert.True(Checked(Frame + "BGM/Btn_0/Spr_Check"));
+            Assert.True(Checked(Frame + "RaidInvite/Btn_0/Spr_Check"));
+
+            ProgressJobTests.Click(Frame + "BGM/Btn_1");
+            ProgressJobTests.Click(Frame + "RaidInvite/Btn_1");
+            ProgressJobTests.Click(Frame + "FrameDegree/Btn_2");
+            ProgressJobTests.Click(Frame + "TownCameraFov/Btn_0");
+            StartTests.RunUntil(() => ProgressJobTests.Received("REQ_OptionChange") == 1);
+            Assert.True(Checked(Frame + "BGM/Btn_1/Spr_Check"));
+            ProgressJobTests.Click("GameOptionPopupPanel(Clone)/Btn_Close");
+            StartTests.RunUntil(() => UICamera.Find("GameOptionPopupPanel(Clone)") == null);
+
+            // a second run: a new world, the options read again from the saved LocalAppInfo
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            typeof(LocalAppInfo).GetField("CurLocalAppInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            ProgressJobTests.EnterTown(false);
+            ProgressJobTests.Click("Menu/Btn_Option");
+            StartTests.RunUntil(() => ProgressJobTests.Shown(Frame + "TownCameraFov"));
+            Assert.True(Checked(Frame + "BGM/Btn_1/Spr_Check"));
+            Assert.False(Checked(Frame + "BGM/Btn_0/Spr_Check"));
+            Assert.True(Checked(Frame + "RaidInvite/Btn_1/Spr_Check"));
+            Assert.True(Checked(Frame + "PvPInvite/Btn_0/Spr_Check"));
+            Assert.True(Checked(Frame + "FrameDegree/Btn_2/Spr_Check"));
+            Assert.True(Checked(Frame + "TownCameraFov/Btn_0/Spr_Check"));
+            Assert.False(Checked(Frame + "TownCameraFov/Btn_1/Spr_Check"));
+        }
+
             /// <summary>
         /// S1: the options screen's "ClickCrew" opens CreditState, which builds the credits into
         /// its CreditPanel (view shipped in its plainest form) as part headings and job/name lines;
