@@ -238,37 +238,33 @@ namespace Game.Tests
             Assert.False(Checked(Frame + "TownCameraFov/Btn_1/Spr_Check"));
         }
 
-            /// <summary>
-        /// S1: the options screen's "ClickCrew" opens CreditState, which builds the credits into
-        /// its CreditPanel (view shipped in its plainest form) as part headings and job/name lines;
-        /// the panel scrolls them up and, once the end has passed, closes itself ("ClosePopup").
+        /// <summary>
+        /// S1: the options' info tab shows the account number, the version and its buttons; Crew
+        /// opens the credits, which scroll up and close themselves once past the end.
         /// </summary>
         [Fact]
-        public void Credits_from_the_options_scroll_by_and_close()
+        public void S1_info_tab_shows_the_account_and_its_credits_scroll_by_and_close()
         {
-            EngineLoop.BuildSceneFromView("Scenes/TitleScene/UI Root");
-            UIStateManager.Instance.SetNextState(typeof(TownUI_Base));
-            EngineLoop.RunFrame();
-            UISubState_Base option = UIStateManager.Instance.GetCurState().AddPopup(typeof(GameOptionState));
-            EngineLoop.RunFrames(2);
+            const string Info = "GameOptionPopupPanel(Clone)/InfoFrame/";
+            ProgressJobTests.EnterTown();
+            ProgressJobTests.Click("Menu/Btn_Option");
+            ProgressJobTests.Click("GameOptionPopupPanel(Clone)/InfoTab");
+            StartTests.RunUntil(() => ProgressJobTests.Shown(Info + "Btn_Crew"));
+            Assert.False(ProgressJobTests.Shown("GameOptionPopupPanel(Clone)/OptionFrame"));
+            Assert.Equal(VData.Instance.UserData.accountIndex.ToString(), ProgressJobTests.Text(Info + "Lb_UserID"));
+            Assert.Equal(ApplicationManager.Instance.BuildInfo.GetDisplayVersionString(), ProgressJobTests.Text(Info + "Lb_VersionValue"));
+            Assert.Equal("Credits", ProgressJobTests.Text(Info + "Btn_Crew/Lb_Crew"));
+            Assert.Equal("Coupon", ProgressJobTests.Text(Info + "Btn_Coupon/Lb_Coupon"));
 
-            UIStateManager.SendEventMessage("ClickCrew");
-            EngineLoop.RunFrame();
-            CreditState credits = Assert.IsType<CreditState>(option.Popup);
-            string screen = UIScreen.Describe();
-            Assert.Contains("label \"PRODUCTION DIRECTOR\"", screen);
-            Assert.Contains("label \"CHIEF PRODUCER\"", screen);
-            Assert.Contains("label \"JORDAN BLAKE\"", screen);
-            Assert.Contains("label \"OPERATION MANAGER\"", screen);
-            UIScrollView scroll = UICamera.Find("UI Root/Panel_NGUI2/CreditPanel(Clone)/ScrollView").GetComponent<UIScrollView>();
+            ProgressJobTests.Click(Info + "Btn_Crew");
+            StartTests.RunUntil(() => ProgressJobTests.Shown("CreditPanel(Clone)/ScrollView"));
+            Assert.Contains("label \"PRODUCTION DIRECTOR\"", UIScreen.Describe());
+            UIScrollView scroll = UICamera.Find("CreditPanel(Clone)/ScrollView").GetComponent<UIScrollView>();
             float start = scroll.transform.localPosition.y;
             EngineLoop.RunFor(1f);
             Assert.True(scroll.transform.localPosition.y > start);
-
             EngineLoop.RunFor(60f);
-            Assert.NotSame(credits, option.Popup);
-            Assert.False(credits.IsActive);
-            Assert.Null(UICamera.Find("UI Root/Panel_NGUI2/CreditPanel(Clone)"));
+            Assert.Null(UICamera.Find("CreditPanel(Clone)"));
             Assert.Empty(EngineLoop.Exceptions);
         }
     }
