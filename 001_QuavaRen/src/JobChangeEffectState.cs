@@ -22,6 +22,8 @@ public class JobChangeEffectState : UISubState_Base
 
 	public override void OnEnter()
 	{
+		base.OnEnter();
+
 		// The prefab is loaded and the sound played only on the first enter. Later enters reuse
 		// the object.
 		if (StateObj == null)

@@ -427,6 +427,14 @@ namespace GameServer
 					return Proxy.RES_JobChange(remote, r, accountIndex, heroIndex, JobChangeResult.INVALID_HERO_ID, change);
 				if (hero.Job == job_type && hero.JobLevel >= job_level)
 					return Proxy.RES_JobChange(remote, r, accountIndex, heroIndex, JobChangeResult.ALREADY_JOB, JobChange(hero));
+				// the first job's price is the class row's, a higher one its job_Grade entry's (JobSkillFrame shows the same)
+				JObject race = State.Tables.Row("Table_PC_RACE", hero.TemplateID);
+				JArray grades = race == null ? null : race["job_Grade"] as JArray;
+				int price = job_level <= 1 ? State.Tables.GetInt("Table_PC_RACE", hero.TemplateID, "need_Job_Upgrade_Cash_Count", 0)
+					: grades != null && job_level - 2 < grades.Count ? grades[job_level - 2].Value<int?>("need_Job_Level_Upgrade_Cash_Count") ?? 0 : 0;
+				if (hero.Cash < price)
+					return Proxy.RES_JobChange(remote, r, accountIndex, heroIndex, JobChangeResult.NOT_ENOUGH_CASH, JobChange(hero));
+				hero.Cash -= price;
 				hero.Job = job_type;
 				hero.JobLevel = job_level;
 				return Proxy.RES_JobChange(remote, r, accountIndex, heroIndex, JobChangeResult.OK, JobChange(hero));

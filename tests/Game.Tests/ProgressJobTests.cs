@@ -30,8 +30,10 @@ namespace Game.Tests
                 StartTests.BuildScene(scene.name);
         }
 
+        // a tap comes in a later frame than the one before (objects destroyed in that frame are gone)
         internal static void Click(string path)
         {
+            EngineLoop.RunFrame();
             StartTests.RunUntil(() => !UIManager.getinstance.IsNetworkBlock);
             Assert.True(UICamera.Click(path), "can't click " + path);
         }
@@ -56,7 +58,7 @@ namespace Game.Tests
         }
 
         // tap to start, a swordman "Alice" made on the name popup (or the one made before), played into the town
-        internal static void EnterTown(bool newHero = true)
+        internal static void EnterTown(bool newHero = true, System.Action<GameServer.Hero> beforePlay = null)
         {
             StartTests.StartTitleScene();
             StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
@@ -70,6 +72,9 @@ namespace Game.Tests
                 Click("CharacterNameInputPopup(Clone)/Btn_Create");
             }
             StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+            if (beforePlay != null)
+                lock (GameServer.Server.Sync)
+                    beforePlay(GameServer.Server.State.FindHero(VData.Instance.UserData.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).index));
             Click("Center/Btn_Center");
             StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && !UIManager.getinstance.IsNetworkBlock);
             EngineLoop.RunFrames(30);
@@ -184,6 +189,43 @@ namespace Game.Tests
             StartTests.RunUntil(() => Shown(Popup + "Stamps/Stamp1/AttendanceItem(Clone)/Spr_Complete"));
             Assert.False(Shown(Popup + "Stamps/Stamp2/AttendanceItem(Clone)/Spr_Complete"));
             Assert.Single(hero.Mails);
+        }
+
+        /// <summary>
+        /// N1: at the job level (Table_PC_RACE need_Job_Upgrade_Pc_Level) the skill panel's change
+        /// button takes the job of the tab for its gems (REQ_JobChange), plays the job-change
+        /// effect and shows the job; the same button then resets it for its price (REQ_JobReset).
+        /// </summary>
+        [Fact]
+        public void N1_job_change_from_the_skill_panel_and_its_reset()
+        {
+            const string Job = "SkillPanel(Clone)/FrameJob/";
+            EnterTown(true, hero => hero.Level = 5);
+            int gem = VData.Instance.UserData.gem;
+            Click("Menu/Btn_Skill");
+            StartTests.RunUntil(() => Shown(Job + "Btn_Change"));
+            Assert.Equal("Change Job", Text(Job + "Btn_Change/Lb_Change"));
+            Assert.Equal("30", Text(Job + "Btn_Change/Lb_Price"));
+            Assert.False(Shown(Job + "Btn_Change/Spr_Off"));
+
+            Click(Job + "Btn_Change");
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => Shown("FXUI_JobChangeEffect(Clone)/UIFrame/OffsetJobName/Lb_Name"));
+            Assert.Equal("Knight", Text("FXUI_JobChangeEffect(Clone)/UIFrame/OffsetJobName/Lb_Name"));
+            Assert.Equal(eREQUIREMENT_JOB.KNIGHT, VData.Instance.Player.Job);
+            Assert.Equal(gem - 30, VData.Instance.UserData.gem);
+            Click("FXUI_JobChangeEffect(Clone)");
+            Click("FXUI_JobChangeEffect(Clone)/UIFrame/Btn_Confirm");
+            StartTests.RunUntil(() => UICamera.Find("FXUI_JobChangeEffect(Clone)") == null);
+            Assert.Equal("Reset Job", Text(Job + "Btn_Change/Lb_Change"));
+            Assert.Equal("50", Text(Job + "Btn_Change/Lb_Price"));
+
+            Click(Job + "Btn_Change");
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => VData.Instance.Player.Job == eREQUIREMENT_JOB.NONE && Shown("AlertPopupPanel(Clone)"));
+            Assert.Equal(TableHelper.GetText(98157), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal(gem - 80, VData.Instance.UserData.gem);
+            Assert.Equal("Change Job", Text(Job + "Btn_Change/Lb_Change"));
         }
     }
 }
