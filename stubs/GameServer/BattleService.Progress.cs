@@ -364,7 +364,31 @@ namespace GameServer
 			Stub.REQ_AttendanceEventStampCheck = (remote, ctx, accountIndex, heroIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_AttendanceEventStampCheck");
-				return Proxy.RES_AttendanceEventStampCheck(remote, r, accountIndex, heroIndex, AttendanceEventStampCheckResult.NOT_EVENT_STAMP, Stamp(hero, StampType.EVENT));
+				// the server runs the first Table_EVENT_STAMP row, a day's stamp a day, this week
+				JObject events = State.Tables.Get("Table_EVENT_STAMP");
+				JObject running = null;
+				if (events != null)
+					foreach (KeyValuePair<string, JToken> pair in events)
+						if (running == null || (int)pair.Value["index"] < (int)running["index"])
+							running = pair.Value as JObject;
+				JArray days = running == null ? null : running["stamp_Group"] as JArray;
+				string today = DateTime.Now.ToString("yyyy-MM-dd");
+				if (hero == null || days == null || days.Count == 0 || hero.EventStampCount >= days.Count || hero.LastEventStampDate == today)
+					return Proxy.RES_AttendanceEventStampCheck(remote, r, accountIndex, heroIndex, AttendanceEventStampCheckResult.NOT_EVENT_STAMP, Stamp(hero, StampType.EVENT));
+				hero.LastEventStampDate = today;
+				JToken day = days[hero.EventStampCount++];
+				State.SendMail(hero, (int)Tables.EnumOf(day["reward_Type"], eREWARD_TYPE.NONE), Tables.CodeIndex(day["reward_Codename"]),
+					day.Value<int?>("reward_Count") ?? 0, "Event attendance", "Day " + hero.EventStampCount + " reward");
+				CUserAttendanceStamp stamp = Stamp(hero, StampType.EVENT);
+				stamp.m_templateID = (int)running["index"];
+				stamp.m_stampCount = hero.EventStampCount;
+				stamp.m_eventEndDate = DateTime.Today.AddDays(7).ToString("yyyy-MM-dd");
+				bool[] stamped = new bool[7];
+				for (int i = 0; i < hero.EventStampCount && i < 7; i++)
+					stamped[i] = true;
+				stamp.m_isReward1 = stamped[0]; stamp.m_isReward2 = stamped[1]; stamp.m_isReward3 = stamped[2]; stamp.m_isReward4 = stamped[3];
+				stamp.m_isReward5 = stamped[4]; stamp.m_isReward6 = stamped[5]; stamp.m_isReward7 = stamped[6];
+				return Proxy.RES_AttendanceEventStampCheck(remote, r, accountIndex, heroIndex, AttendanceEventStampCheckResult.OK, stamp);
 			};
 
 			Stub.REQ_SkillLevelUp = (remote, ctx, accountIndex, heroIndex, skillGroupID, level) =>

@@ -10,6 +10,9 @@ namespace GameServer
 	{
 		/// <summary>The hero's progress in the server's running event missions (by m_index).</summary>
 		public readonly List<CUserEventMission> EventMissions = new List<CUserEventMission>();
+		/// <summary>Days stamped in the running stamp event, and the last day stamped (yyyy-MM-dd).</summary>
+		public int EventStampCount;
+		public string LastEventStampDate;
 	}
 
 	public partial class ServerState

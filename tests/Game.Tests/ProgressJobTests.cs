@@ -178,7 +178,8 @@ namespace Game.Tests
             GameServer.Hero hero;
             lock (GameServer.Server.Sync)
                 hero = GameServer.Server.State.FindHero(VData.Instance.Player.index);
-            Assert.Equal(500, Assert.Single(hero.Mails).Count);
+            lock (GameServer.Server.Sync)
+                Assert.Single(hero.Mails, m => m.Count == 500);
             EngineLoop.RunFor(3f);
 
             int eventChecks = Received("REQ_AttendanceEventStampCheck");
@@ -188,7 +189,8 @@ namespace Game.Tests
             Click("LeftPopup/Btn_Attend");
             StartTests.RunUntil(() => Shown(Popup + "Stamps/Stamp1/AttendanceItem(Clone)/Spr_Complete"));
             Assert.False(Shown(Popup + "Stamps/Stamp2/AttendanceItem(Clone)/Spr_Complete"));
-            Assert.Single(hero.Mails);
+            lock (GameServer.Server.Sync)
+                Assert.Single(hero.Mails, m => m.Count == 500);
         }
 
         /// <summary>
@@ -226,6 +228,40 @@ namespace Game.Tests
             Assert.Equal(TableHelper.GetText(98157), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
             Assert.Equal(gem - 80, VData.Instance.UserData.gem);
             Assert.Equal("Change Job", Text(Job + "Btn_Change/Lb_Change"));
+        }
+
+        /// <summary>
+        /// O3: the entry popups (after the notice and the attendance) check the running stamp event
+        /// (Table_EVENT_STAMP's first row); its popup shows the week's rewards with day 1 stamped,
+        /// whose reward goes to the mailbox, and closes.
+        /// </summary>
+        [Fact]
+        public void O3_the_entry_popups_stamp_the_running_event()
+        {
+            const string Popup = "AttendanceEventPopup(Clone)/";
+            EnterTown();
+            // without the entry notice's close, the queue goes on when the attendance popup closes
+            if (!Shown("AttendanceEventPopup(Clone)"))
+            {
+                if (!Shown("AttendancePopup(Clone)"))
+                    Click("LeftPopup/Btn_Attend");
+                StartTests.RunUntil(() => Shown("AttendancePopup(Clone)"));
+                EngineLoop.RunFor(3f);
+                Click("AttendancePopup(Clone)/Btn_Close");
+            }
+            StartTests.RunUntil(() => Shown(Popup + "Items/Day7"));
+            Assert.Equal("Welcome Event", Text(Popup + "Lb_Title"));
+            Assert.Equal("1 Day", Text(Popup + "Lb_Day"));
+            Assert.StartsWith("Ends : ", Text(Popup + "Lb_Timer"));
+            Assert.Equal("x1,000", Text(Popup + "Items/Day1/Lb_Count"));
+            Assert.True(Shown(Popup + "Items/Day1/Spr_Complete"));
+            Assert.False(Shown(Popup + "Items/Day2/Spr_Complete"));
+            StartTests.RunUntil(() => Shown("FXUI_MailToItem(Clone)"));
+            lock (GameServer.Server.Sync)
+                Assert.Contains(GameServer.Server.State.FindHero(VData.Instance.Player.index).Mails, m => m.Count == 1000);
+            EngineLoop.RunFor(3f);
+            Click(Popup + "Btn_Close");
+            StartTests.RunUntil(() => !Shown("AttendanceEventPopup(Clone)"));
         }
     }
 }
