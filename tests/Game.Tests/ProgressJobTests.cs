@@ -60,17 +60,9 @@ namespace Game.Tests
         // tap to start, a swordman "Alice" made on the name popup (or the one made before), played into the town
         internal static void EnterTown(bool newHero = true, System.Action<GameServer.Hero> beforePlay = null)
         {
-            StartTests.StartTitleScene();
-            StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
-            Click("Title/TitleMain/TouchToStart");
-            StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
+            JourneyTests.EnterCharacterSelect();
             if (newHero)
-            {
-                Click("Center/Btn_Center");
-                StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
-                Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "Alice"));
-                Click("CharacterNameInputPopup(Clone)/Btn_Create");
-            }
+                JourneyTests.CreateHero("Alice");
             StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
             if (beforePlay != null)
                 lock (GameServer.Server.Sync)
