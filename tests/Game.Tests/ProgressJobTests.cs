@@ -1,81 +1,259 @@
-using QuavaRen;
+using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
-    /// Missions and skills (start-and-jobs §4 O1, N2) on the Battle link, sent as MissionState and
-    /// the skill frames send them.
+    /// Skills, job change, missions, attendance and the card album (issue 30) from the program's
+    /// start: the journey into the town (JourneyTests' steps), then the job's buttons.
     /// </summary>
     [Collection("Engine")]
-    public class ProgressJobTests : BattleLinkFixture
+    public class ProgressJobTests : System.IDisposable
     {
-        static CUserMission Mission(int id, eDAY_TYPE day, QuavaRen.MissionState state)
+        readonly StartTests m_Run = new StartTests();
+
+        public ProgressJobTests()
         {
-            CUserMission mission = new CUserMission();
-            mission.m_templateID = mission.m_mission_index = id;
-            mission.m_day_type = day;
-            mission.m_condition_count = mission.m_condition_count_max = 1;
-            mission.m_missionState = state;
-            return mission;
+            SceneManager.sceneLoaded += BuildLaterScene;
+        }
+
+        public void Dispose()
+        {
+            SceneManager.sceneLoaded -= BuildLaterScene;
+            m_Run.Dispose();
+        }
+
+        internal static void BuildLaterScene(Scene scene, LoadSceneMode mode)
+        {
+            if (scene.name != GameConf.TitleSceneName)
+                StartTests.BuildScene(scene.name);
+        }
+
+        // a tap comes in a later frame than the one before (objects destroyed in that frame are gone)
+        internal static void Click(string path)
+        {
+            EngineLoop.RunFrame();
+            StartTests.RunUntil(() => !UIManager.getinstance.IsNetworkBlock);
+            Assert.True(UICamera.Click(path), "can't click " + path);
+        }
+
+        internal static int Received(string rmiName)
+        {
+            lock (GameServer.Server.Sync)
+                return GameServer.Server.Battle.Received.FindAll(n => n == rmiName).Count;
+        }
+
+        internal static string Text(string path)
+        {
+            GameObject go = UICamera.Find(path);
+            Assert.True(go != null, "no " + path);
+            return go.GetComponent<UILabel>().text;
+        }
+
+        internal static bool Shown(string path)
+        {
+            GameObject go = UICamera.Find(path);
+            return go != null && go.activeInHierarchy;
+        }
+
+        // tap to start, a swordman "Alice" made on the name popup (or the one made before), played into the town
+        internal static void EnterTown(bool newHero = true, System.Action<GameServer.Hero> beforePlay = null)
+        {
+            JourneyTests.EnterCharacterSelect();
+            if (newHero)
+                JourneyTests.CreateHero("Alice");
+            StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+            if (beforePlay != null)
+                lock (GameServer.Server.Sync)
+                    beforePlay(GameServer.Server.State.FindHero(VData.Instance.UserData.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).index));
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && !UIManager.getinstance.IsNetworkBlock);
+            EngineLoop.RunFrames(30);
         }
 
         /// <summary>
-        /// The list fills MissionStateManager's daily and weekly lists; the done daily mission's
-        /// reward (Table_MISSION: 300 gold) comes in.
+        /// N2: the skill panel lists the swordman's three class skills; the first is raised with its
+        /// point and gold (REQ_SkillLevelUp), a second raise without points is refused, and a reset
+        /// gives the point back for its gems.
         /// </summary>
         [Fact]
-        public void O1_mission_list_and_reward()
+        public void N2_skill_panel_raises_refuses_and_resets_a_skill()
         {
-            Rows<Table_MISSION>("{9001:{index:9001,day_Type:'DAY',condition_Count:1,reward_Type:'GOLD',reward_Codename:{index:0},reward_Count:300},"
-                + "9002:{index:9002,day_Type:'WEEK',condition_Count:5,reward_Type:'GOLD',reward_Codename:{index:0},reward_Count:900}}");
-            Join(hero =>
-            {
-                hero.Gold = 100;
-                hero.Missions[9001] = Mission(9001, eDAY_TYPE.DAY, QuavaRen.MissionState.DONE);
-                hero.Missions[9002] = Mission(9002, eDAY_TYPE.WEEK, QuavaRen.MissionState.ING);
-            });
-            MissionStateManager missions = MonoSingletonWithCreate<MissionStateManager>.Instance;
+            const string Panel = "SkillPanel(Clone)/";
+            EnterTown();
+            long gold = VData.Instance.UserData.gold;
+            Click("Menu/Btn_Skill");
+            StartTests.RunUntil(() => Shown(Panel + "FrameJob/FrameClass/Slot2/SkillSlot(Clone)"));
+            for (int i = 0; i < 3; i++)
+                Assert.Equal("Lv 1", Text(Panel + "FrameJob/FrameClass/Slot" + i + "/SkillSlot(Clone)/LevelFrame/Lb_Level"));
+            Assert.Equal("Lv.2 Iron Will", Text(Panel + "FrameEnchant/ScrollView/WrapContent/Row1/Lb_Name"));
+            Assert.Equal("1", Text(Panel + "Lb_Sp"));
 
-            Proxy.REQ_MissionList(Server, Reliable, VData.Instance.Player.accountIndex, VData.Instance.Player.index);
-            RunUntil(() => missions.WeekMissionList != null);
-            Assert.Equal(QuavaRen.MissionState.DONE, Assert.Single(missions.DailyMissionList).m_missionState);
-            Assert.Equal(9002, Assert.Single(missions.WeekMissionList).m_templateID);
+            Click(Panel + "FrameEnchant/ScrollView/WrapContent/Row1/Btn_Learn");
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => Text(Panel + "Lb_Sp") == "0");
+            Assert.Equal("Lv 2", Text(Panel + "FrameJob/FrameClass/Slot0/SkillSlot(Clone)/LevelFrame/Lb_Level"));
+            Assert.Equal("Lv2 [Iron Will]", Text(Panel + "EffectPopup/Lb_Title"));
+            Assert.Equal(gold - 100, VData.Instance.UserData.gold);
 
-            Proxy.REQ_RewardMission(Server, Reliable, VData.Instance.Player.accountIndex, VData.Instance.Player.index, 9001);
-            RunUntil(() => Screen.Got("OnCallbackMissionReward") != null);
-            Assert.Equal(MissionRewardResult.OK, Screen.Got("OnCallbackMissionReward")[0]);
-            Assert.Equal(400, VData.Instance.UserData.gold);
+            Click(Panel + "FrameEnchant/ScrollView/WrapContent/Row2/Btn_Learn");
+            Assert.Equal(TableHelper.GetText(98134), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Click("AlertPopupPanel(Clone)/Btn_Center");
+
+            int gem = VData.Instance.UserData.gem;
+            Click(Panel + "Btn_ResetSkill");
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => Text(Panel + "Lb_Sp") == "1");
+            Assert.Equal("Lv 1", Text(Panel + "FrameJob/FrameClass/Slot0/SkillSlot(Clone)/LevelFrame/Lb_Level"));
+            Assert.Equal(gem - TableHelper.GetConfigData(100).need_Skill_Reset_Cash, VData.Instance.UserData.gem);
         }
 
         /// <summary>
-        /// A level-up (SkillEnchantInfoFrame sends the present level) spends a skill point; a
-        /// reset gives the points back. The skill screen gets each change.
+        /// O1: the daily, weekly and event tabs list the shipped missions; the entered-the-game mission is
+        /// done, and its claim (REQ_RewardMission) gives its gold with the reward effect and marks
+        /// it claimed; so does the event's.
         /// </summary>
         [Fact]
-        public void N2_skill_level_up_and_reset()
+        public void O1_missions_list_daily_and_weekly_and_a_done_one_is_claimed()
         {
-            Join(hero =>
+            const string Rows = "MissionPanel(Clone)/ScrollView/WrapContent/";
+            EnterTown();
+            long gold = VData.Instance.UserData.gold;
+            Click("LeftPopup/Btn_Mission");
+            StartTests.RunUntil(() => Shown(Rows + "Row1"));
+            Assert.Equal("Daily greeting", Text(Rows + "Row0/Lb_Title"));
+            Assert.Equal("Claim", Text(Rows + "Row0/Btn_Reward/Lb_Reward"));
+            Assert.Equal("Chapter runner", Text(Rows + "Row1/Lb_Title"));
+            Assert.Equal("0 / 3", Text(Rows + "Row1/Progress/Lb_Gauge"));
+
+            Click(Rows + "Row0/Btn_Reward");
+            StartTests.RunUntil(() => Shown("FXUI_MailToItem(Clone)"));
+            // a claimed mission goes to the end of the list
+            StartTests.RunUntil(() => Text(Rows + "Row1/Btn_Reward/Lb_Reward") == "Claimed");
+            Assert.Equal("Daily greeting", Text(Rows + "Row1/Lb_Title"));
+            Assert.Equal(gold + 300, VData.Instance.UserData.gold);
+
+            Click("MissionPanel(Clone)/Tab_Week");
+            StartTests.RunUntil(() => Text(Rows + "Row0/Lb_Title") == "Weekly visit");
+            Assert.Equal("Card trainer", Text(Rows + "Row1/Lb_Title"));
+
+            int gem = VData.Instance.UserData.gem;
+            Click("MissionPanel(Clone)/Tab_Event");
+            StartTests.RunUntil(() => Text(Rows + "Row0/Lb_Title") == "Welcome week: enter the game");
+            Assert.Equal("Welcome week: clear chapters", Text(Rows + "Row1/Lb_Title"));
+            Click(Rows + "Row0/Btn_Reward");
+            StartTests.RunUntil(() => Text(Rows + "Row1/Btn_Reward/Lb_Reward") == "Claimed");
+            Assert.Equal(gem + 20, VData.Instance.UserData.gem);
+        }
+
+        /// <summary>
+        /// O2: the first check of the day (the entry popups' or the attendance button's) stamps day 1,
+        /// whose reward goes to the mailbox, and shows the week's stamps; closing lets the entry
+        /// popups go on (the event stamp check); the button's second check the same day shows
+        /// day 1 taken and gives nothing more.
+        /// </summary>
+        [Fact]
+        public void O2_attendance_stamps_today_once_and_closing_lets_the_entry_popups_go_on()
+        {
+            const string Popup = "AttendancePopup(Clone)/";
+            EnterTown();
+            if (!Shown("AttendancePopup(Clone)"))
+                Click("LeftPopup/Btn_Attend");
+            StartTests.RunUntil(() => Shown(Popup + "Stamps/Stamp7/AttendanceItem7Day(Clone)"));
+            Assert.Equal("1 Day", Text(Popup + "Lb_Day"));
+            Assert.Equal("Day 1", Text(Popup + "Stamps/Stamp1/AttendanceItem(Clone)/Lb_Day"));
+            Assert.Equal("x500", Text(Popup + "Stamps/Stamp1/AttendanceItem(Clone)/Lb_Count"));
+            Assert.True(Shown(Popup + "Stamps/Stamp1/AttendanceItem(Clone)/Spr_Complete"));
+            Assert.False(Shown(Popup + "Stamps/Stamp2/AttendanceItem(Clone)/Spr_Complete"));
+            StartTests.RunUntil(() => Shown("FXUI_MailToItem(Clone)"));
+            GameServer.Hero hero;
+            lock (GameServer.Server.Sync)
+                hero = GameServer.Server.State.FindHero(VData.Instance.Player.index);
+            lock (GameServer.Server.Sync)
+                Assert.Single(hero.Mails, m => m.Count == 500);
+            EngineLoop.RunFor(3f);
+
+            int eventChecks = Received("REQ_AttendanceEventStampCheck");
+            Click(Popup + "Btn_Close");
+            StartTests.RunUntil(() => !Shown("AttendancePopup(Clone)") && Received("REQ_AttendanceEventStampCheck") > eventChecks);
+
+            Click("LeftPopup/Btn_Attend");
+            StartTests.RunUntil(() => Shown(Popup + "Stamps/Stamp1/AttendanceItem(Clone)/Spr_Complete"));
+            Assert.False(Shown(Popup + "Stamps/Stamp2/AttendanceItem(Clone)/Spr_Complete"));
+            lock (GameServer.Server.Sync)
+                Assert.Single(hero.Mails, m => m.Count == 500);
+        }
+
+        /// <summary>
+        /// N1: at the job level (Table_PC_RACE need_Job_Upgrade_Pc_Level) the skill panel's change
+        /// button takes the job of the tab for its gems (REQ_JobChange), plays the job-change
+        /// effect and shows the job; the same button then resets it for its price (REQ_JobReset).
+        /// </summary>
+        [Fact]
+        public void N1_job_change_from_the_skill_panel_and_its_reset()
+        {
+            const string Job = "SkillPanel(Clone)/FrameJob/";
+            EnterTown(true, hero => hero.Level = 5);
+            int gem = VData.Instance.UserData.gem;
+            Click("Menu/Btn_Skill");
+            StartTests.RunUntil(() => Shown(Job + "Btn_Change"));
+            Assert.Equal("Change Job", Text(Job + "Btn_Change/Lb_Change"));
+            Assert.Equal("30", Text(Job + "Btn_Change/Lb_Price"));
+            Assert.False(Shown(Job + "Btn_Change/Spr_Off"));
+
+            Click(Job + "Btn_Change");
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => Shown("FXUI_JobChangeEffect(Clone)/UIFrame/OffsetJobName/Lb_Name"));
+            Assert.Equal("Knight", Text("FXUI_JobChangeEffect(Clone)/UIFrame/OffsetJobName/Lb_Name"));
+            Assert.Equal(eREQUIREMENT_JOB.KNIGHT, VData.Instance.Player.Job);
+            Assert.Equal(gem - 30, VData.Instance.UserData.gem);
+            Click("FXUI_JobChangeEffect(Clone)");
+            Click("FXUI_JobChangeEffect(Clone)/UIFrame/Btn_Confirm");
+            StartTests.RunUntil(() => UICamera.Find("FXUI_JobChangeEffect(Clone)") == null);
+            Assert.Equal("Reset Job", Text(Job + "Btn_Change/Lb_Change"));
+            Assert.Equal("50", Text(Job + "Btn_Change/Lb_Price"));
+
+            Click(Job + "Btn_Change");
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => VData.Instance.Player.Job == eREQUIREMENT_JOB.NONE && Shown("AlertPopupPanel(Clone)"));
+            Assert.Equal(TableHelper.GetText(98157), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal(gem - 80, VData.Instance.UserData.gem);
+            Assert.Equal("Change Job", Text(Job + "Btn_Change/Lb_Change"));
+        }
+
+        /// <summary>
+        /// O3: the entry popups (after the notice and the attendance) check the running stamp event
+        /// (Table_EVENT_STAMP's first row); its popup shows the week's rewards with day 1 stamped,
+        /// whose reward goes to the mailbox, and closes.
+        /// </summary>
+        [Fact]
+        public void O3_the_entry_popups_stamp_the_running_event()
+        {
+            const string Popup = "AttendanceEventPopup(Clone)/";
+            EnterTown();
+            // without the entry notice's close, the queue goes on when the attendance popup closes
+            if (!Shown("AttendanceEventPopup(Clone)"))
             {
-                hero.SkillPoint = 3;
-                CHeroSkillInfo skill = new CHeroSkillInfo();
-                skill.m_skillGroupID = 1;
-                skill.m_skillLevel = 1;
-                hero.Skills.Add(skill);
-            });
-            long account = VData.Instance.Player.accountIndex, me = VData.Instance.Player.index;
-
-            Proxy.REQ_SkillLevelUp(Server, Reliable, account, me, 1, 1);
-            RunUntil(() => Screen.Got("RES_SkillLevelUp") != null);
-            CSkillChange up = (CSkillChange)Screen.Got("RES_SkillLevelUp")[0];
-            Assert.Equal(2, up.m_afterskillinfo.m_skillLevel);
-            Assert.Equal(2, up.m_skillpoint);
-
-            Proxy.REQ_SkillReset(Server, Reliable, account, me, 1);
-            RunUntil(() => Screen.Got("RES_SkillReset") != null);
-            CSkillChange reset = (CSkillChange)Screen.Got("RES_SkillReset")[0];
-            Assert.Equal(0, reset.m_afterskillinfo.m_skillLevel);
-            Assert.Equal(4, reset.m_skillpoint);
+                if (!Shown("AttendancePopup(Clone)"))
+                    Click("LeftPopup/Btn_Attend");
+                StartTests.RunUntil(() => Shown("AttendancePopup(Clone)"));
+                EngineLoop.RunFor(3f);
+                Click("AttendancePopup(Clone)/Btn_Close");
+            }
+            StartTests.RunUntil(() => Shown(Popup + "Items/Day7"));
+            Assert.Equal("Welcome Event", Text(Popup + "Lb_Title"));
+            Assert.Equal("1 Day", Text(Popup + "Lb_Day"));
+            Assert.StartsWith("Ends : ", Text(Popup + "Lb_Timer"));
+            Assert.Equal("x1,000", Text(Popup + "Items/Day1/Lb_Count"));
+            Assert.True(Shown(Popup + "Items/Day1/Spr_Complete"));
+            Assert.False(Shown(Popup + "Items/Day2/Spr_Complete"));
+            StartTests.RunUntil(() => Shown("FXUI_MailToItem(Clone)"));
+            lock (GameServer.Server.Sync)
+                Assert.Contains(GameServer.Server.State.FindHero(VData.Instance.Player.index).Mails, m => m.Count == 1000);
+            EngineLoop.RunFor(3f);
+            Click(Popup + "Btn_Close");
+            StartTests.RunUntil(() => !Shown("AttendanceEventPopup(Clone)"));
         }
     }
 }
