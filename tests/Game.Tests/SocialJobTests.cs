@@ -113,9 +113,9 @@ namespace Game.Tests
 
             OpenFriends();
             Assert.Equal("Lv. 1 Anna", Text(Friends + "Item0/LabelLvName"));
-            Assert.Equal("[A0A0A0FF]Last seen 2 h 5 min ago", Text(Friends + "Item0/LabelFinalConnect"));
+            Assert.Equal("[A0A0A0FF]Last seen 2h 5m ago", Text(Friends + "Item0/LabelFinalConnect"));
             Assert.Equal("Lv. 1 Bert", Text(Friends + "Item1/LabelLvName"));
-            Assert.Equal("[A0A0A0FF]Last seen 1 d 3 h ago", Text(Friends + "Item1/LabelFinalConnect"));
+            Assert.Equal("[A0A0A0FF]Last seen 1d 3h ago", Text(Friends + "Item1/LabelFinalConnect"));
             Assert.Null(Text(Friends + "Item2/LabelLvName"));
             Assert.Equal("Friends (2/50)", Text("FriendPanel(Clone)/LabelDescTopBig"));
 
