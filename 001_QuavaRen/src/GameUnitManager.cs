@@ -145,6 +145,8 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
         bool isAvatar = AvatarInfo.IsAvatar(key);
         unit.SetAvatar(isAvatar);
         unit.Init(key, actor, async);
+        // A new unit stands by first; Ready hands it on by its mode (input, AI or the server).
+        unit.AddCtrlStateImmediately(typeof(CharCtrlState_Ready));
         Units[key] = unit;
         if (isAvatar)
             Avatar = unit;
