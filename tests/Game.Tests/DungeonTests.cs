@@ -71,14 +71,8 @@ namespace Game.Tests
 		// the hero's earlier progress on the server, when given)
 		static void EnterTown(Action<GameServer.Hero> progress = null)
 		{
-			StartTests.StartTitleScene();
-			StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
-			Click("Title/TitleMain/TouchToStart");
-			StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
-			Click("Center/Btn_Center");
-			StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
-			Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "Alice"));
-			Click("CharacterNameInputPopup(Clone)/Btn_Create");
+			JourneyTests.EnterCharacterSelect();
+			JourneyTests.CreateHero("Alice");
 			StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
 			if (progress != null)
 				Progress(progress);
