@@ -52,6 +52,9 @@ namespace GameServer
 					return Proxy.RES_AccountAuthentication(remote, r, AccountAuth.NotFoundInfo, 0, 0, PlatformBindState.None, string.Empty);
 				if (account.Password != password)
 					return Proxy.RES_AccountAuthentication(remote, r, AccountAuth.InvalidCredential, 0, 0, PlatformBindState.None, string.Empty);
+				// a second login of an account still logged in kicks the first; the client asks again
+				if (KickFirstLogin(account, remote))
+					return Proxy.RES_AccountAuthentication(remote, r, AccountAuth.Login_User_Kickout, 0, 0, PlatformBindState.None, string.Empty);
 				account.Credential = State.NewCredential();
 				session.Account = account;
 				return Proxy.RES_AccountAuthentication(remote, r, AccountAuth.OK, account.Index, account.Credential, PlatformBindState.None, string.Empty);

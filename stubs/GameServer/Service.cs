@@ -10,7 +10,7 @@ namespace GameServer
 	/// (requests in) and S2C proxy attached (answers out). A session per joined client remembers
 	/// its account and hero once the credential check has passed.
 	/// </summary>
-	public abstract class Service
+	public abstract partial class Service
 	{
 		public readonly string Name;
 		public ServerState State;

@@ -302,5 +302,42 @@ namespace Game.Tests
             lock (GameServer.Server.Sync)
                 Assert.DoesNotContain("REQ_SdkConnect", GameServer.Server.Battle.Received);
         }
+
+        /// <summary>
+        /// A10: a second login of the same account (another device: a second client on the Entry
+        /// server stand-in) gets Login_User_Kickout, and its retry gets in; the first client's links
+        /// are closed by the server and its reconnect is refused (the code's unexpected-error alert).
+        /// </summary>
+        [Fact]
+        public void A_second_login_of_the_account_kicks_the_first()
+        {
+            EnterTown();
+            LocalAppInfo info = LocalAppInfo.GetCurLocalAppInfo();
+            string id = info.UserID, password = info.GetPassword();
+
+            Nettention.Proud.NetClient net = new Nettention.Proud.NetClient();
+            ENTRY_C2S.Proxy proxy = new ENTRY_C2S.Proxy();
+            ENTRY_S2C.Stub stub = new ENTRY_S2C.Stub();
+            System.Collections.Generic.List<QuavaRen.AccountAuth> answers = new System.Collections.Generic.List<QuavaRen.AccountAuth>();
+            stub.RES_AccountAuthentication = (remote, ctx, result, accountIndex, credential, type, blockEndTime) => { answers.Add(result); return true; };
+            net.AttachProxy(proxy);
+            net.AttachStub(stub);
+            bool joined = false;
+            net.JoinServerCompleteHandler = (join, reply) => joined = join.errorType == Nettention.Proud.ErrorType.ErrorType_Ok;
+            Assert.True(net.Connect(new Nettention.Proud.NetConnectionParam { serverIP = "127.0.0.1", serverPort = GameServer.Server.EntryPort }));
+            StartTests.RunUntil(() => { net.FrameMove(); return joined; });
+            Nettention.Proud.HostID server = Nettention.Proud.HostID.HostID_Server;
+            proxy.REQ_AccountAuthentication(server, Nettention.Proud.RmiContext.ReliableSend, id, password, 0);
+            StartTests.RunUntil(() => { net.FrameMove(); return answers.Count == 1; });
+            Assert.Equal(QuavaRen.AccountAuth.Login_User_Kickout, answers[0]);
+
+            // the first client's link is cut; its reconnect on the old credential is refused
+            StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Contains("Not_Reconnect", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            proxy.REQ_AccountAuthentication(server, Nettention.Proud.RmiContext.ReliableSend, id, password, 0);
+            StartTests.RunUntil(() => { net.FrameMove(); return answers.Count == 2; });
+            Assert.Equal(QuavaRen.AccountAuth.OK, answers[1]);
+            net.Disconnect();
+        }
     }
 }
