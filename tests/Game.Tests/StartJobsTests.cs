@@ -23,6 +23,7 @@ namespace Game.Tests
         {
             SceneManager.sceneLoaded -= BuildScene;
             System.Environment.SetEnvironmentVariable(BuildInfo.ENV_WEB_ADDRESS, null);
+            GameServer.WebServer.PatchFolder = null;
             m_Run.Dispose();
         }
 
@@ -338,6 +339,80 @@ namespace Game.Tests
             StartTests.RunUntil(() => { net.FrameMove(); return answers.Count == 2; });
             Assert.Equal(QuavaRen.AccountAuth.OK, answers[1]);
             net.Disconnect();
+        }
+
+        static uint Crc(byte[] data)
+        {
+            uint crc = 0xFFFFFFFF;
+            foreach (byte b in data)
+            {
+                crc ^= b;
+                for (int k = 0; k < 8; k++)
+                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
+            }
+            return ~crc;
+        }
+
+        // the patch server's folder: each bundle with its version, and the file list naming them
+        static void Serve(string folder, int gameVersion, params (string name, int version, string content)[] bundles)
+        {
+            System.IO.Directory.CreateDirectory(folder);
+            System.Text.StringBuilder list = new System.Text.StringBuilder("{ \"GameVersion\": " + gameVersion + ", \"Bundles\": [");
+            foreach (var b in bundles)
+            {
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(b.content);
+                System.IO.File.WriteAllBytes(System.IO.Path.Combine(folder, b.name), bytes);
+                list.Append((list[list.Length - 1] == '[' ? " " : ", ") + "{ \"Name\": \"" + b.name + "\", \"Version\": " + b.version + ", \"CRC\": " + Crc(bytes) + " }");
+            }
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, GameConf.PatchFileName_Android), list + " ] }");
+            GameServer.WebServer.PatchFolder = folder;
+        }
+
+        static AssetBundleManager Patch()
+        {
+            ResManager res = ResManager.Instance;
+            res.Init(true);
+            bool listed = false;
+            res.StartCoroutine(Listed(res, () => listed = true));
+            StartTests.RunUntil(() => listed);
+            res.StartCoroutine(res.StartPatch());
+            StartTests.RunUntil(() => res.IsPatchComplete);
+            return res.AssetBundleMgr;
+        }
+
+        static System.Collections.IEnumerator Listed(ResManager res, System.Action done)
+        {
+            yield return res.StartCoroutine(res.StartPatchInfoLoad());
+            done();
+        }
+
+        /// <summary>
+        /// A3: ResManager's patch in bundle mode against the patch server's folder: the bundles not
+        /// yet here are downloaded into persistentDataPath and noted in the local versions; the next
+        /// patch fetches only the bundle whose version went up; a downloaded bundle is given out.
+        /// </summary>
+        [Fact]
+        public void The_patch_downloads_the_bundles_that_changed()
+        {
+            ApplicationManager.Instance.Init();
+            string folder = System.IO.Path.Combine(Application.persistentDataPath, "served");
+            string bundles = System.IO.Path.Combine(Application.persistentDataPath, "Bundles");
+            Serve(folder, 1, ("ui.unity3d", 1, "ui one"), ("table.unity3d", 1, "table one"));
+            AssetBundleManager patch = Patch();
+            Assert.Equal(2, patch.PatchFileCount);
+            Assert.Equal(2, patch.CheckFileCount);
+            Assert.Equal(1f, patch.TotalProgress());
+            Assert.Equal("ui one", System.IO.File.ReadAllText(System.IO.Path.Combine(bundles, "ui.unity3d")));
+            Assert.NotNull(patch.GetAssetBunldle("ui.unity3d"));
+            Assert.Null(patch.GetAssetBunldle("map.unity3d"));
+
+            EngineLoop.ResetWorld();
+            ApplicationManager.Instance.Init();
+            Serve(folder, 2, ("ui.unity3d", 2, "ui two"), ("table.unity3d", 1, "table one"));
+            patch = Patch();
+            Assert.Equal(1, patch.PatchFileCount);
+            Assert.Equal("ui two", System.IO.File.ReadAllText(System.IO.Path.Combine(bundles, "ui.unity3d")));
+            Assert.Contains("\"ui.unity3d\": 2", System.IO.File.ReadAllText(System.IO.Path.Combine(Application.persistentDataPath, StorageInfo.BundlesVersionFileName)));
         }
     }
 }
