@@ -68,8 +68,9 @@ namespace GameServer
 				}
 				list.Add(info);
 			}
-			if (list.Count > 0 && cleared == list.Count)
-				state = EpisodeState.DONE;
+			// DONE is the full-star reward's open state: every chapter cleared with three stars.
+			if (list.Count > 0 && cleared == list.Count && list.TrueForAll(c => c.m_star_result >= 3))
+				state = hero.FullStarRewarded.Contains(episode) ? EpisodeState.REWARDED : EpisodeState.DONE;
 			else if (cleared > 0 || hero.EpisodeChapters.ContainsKey(episode))
 				state = EpisodeState.ING;
 			else
@@ -88,8 +89,7 @@ namespace GameServer
 		void OpenNextEpisodeIfCleared(Hero hero, int episode)
 		{
 			EpisodeState state;
-			ChapterList(hero, episode, out state);
-			if (state != EpisodeState.DONE)
+			if (!ChapterList(hero, episode, out state).TrueForAll(c => c.m_star_result > 0))
 				return;
 			JObject row = State.Tables.Row("Table_MAP_EPISODE", episode);
 			int next = row == null ? 0 : Tables.CodeIndex(row["after_Episode_Codename"]);
@@ -144,6 +144,8 @@ namespace GameServer
 				List<CUserQuest> quests = new List<CUserQuest>();
 				if (hero == null)
 					return Proxy.RES_EpisodeQuest(remote, r, heroIndex, QuestListResult.INVALID_HERO_INDEX, episodeID, quests);
+				IsEpisodeOpen(hero, episodeID);
+				RefreshQuests(hero);
 				foreach (CUserQuest quest in hero.Quests.Values)
 					if (quest.m_episodeID == episodeID)
 						quests.Add(quest);
@@ -156,6 +158,7 @@ namespace GameServer
 				List<CEpisodeQuestInfo> list = new List<CEpisodeQuestInfo>();
 				if (hero == null)
 					return Proxy.RES_EpisodeQuestList(remote, r, QuestListResult.INVALID_HERO_INDEX, list);
+				RefreshQuests(hero);
 				foreach (int episode in hero.OpenEpisodes)
 				{
 					CEpisodeQuestInfo info = new CEpisodeQuestInfo();
@@ -174,6 +177,7 @@ namespace GameServer
 				Hero hero = HeroOf(remote, "REQ_RewardQuest");
 				if (hero == null)
 					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.INVALID_HERO_INDEX, questID, new List<CUserQuest>(), Rewards(null, RewardRoute.Quest));
+				RefreshQuests(hero);
 				CUserQuest quest;
 				if (!hero.Quests.TryGetValue(questID, out quest))
 					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.NOT_OPEN, questID, new List<CUserQuest>(), Rewards(hero, RewardRoute.Quest));
@@ -182,9 +186,12 @@ namespace GameServer
 				if (quest.m_questState != UserQuestState.DONE)
 					return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.QUEST_ING, questID, new List<CUserQuest>(), Rewards(hero, RewardRoute.Quest));
 				quest.m_questState = UserQuestState.REWARDED;
-				List<CUserQuest> changed = new List<CUserQuest>();
-				changed.Add(quest);
-				return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.OK, questID, changed, Rewards(hero, RewardRoute.Quest));
+				List<CUserQuest> changed = RefreshQuests(hero);
+				changed.Insert(0, quest);
+				JObject questRow = State.Tables.Row("Table_QUEST", questID);
+				CRewardList questReward = questRow == null ? Rewards(hero, RewardRoute.Quest)
+					: Give(hero, RewardRoute.Quest, Tables.EnumOf(questRow["reward_Type"], eREWARD_TYPE.NONE), Tables.CodeIndex(questRow["reward_Codename"]), State.Tables.GetInt("Table_QUEST", questID, "reward_Count", 0));
+				return Proxy.RES_RewardQuest(remote, r, heroIndex, QuestRewardResult.OK, questID, changed, questReward);
 			};
 
 			Stub.REQ_EnterSingleChapter = (remote, ctx, heroIndex, nEpisodeIndex, nChapterIndex) =>
@@ -218,6 +225,7 @@ namespace GameServer
 				if (!known.Contains(nChapterIndex))
 					known.Add(nChapterIndex);
 				hero.PlayingChapter = nChapterIndex;
+				hero.ChapterEnterTime = DateTime.Now;
 				hero.ChapterToken = State.NewPassword();
 				info.m_bEnter = 1;
 				info.m_myHeroInfo = Convert.ToMyHeroInfo(hero, ShortGuild(hero));
@@ -240,7 +248,9 @@ namespace GameServer
 				hero.Gold += gold;
 				int stars;
 				hero.Chapters.TryGetValue(chapterID, out stars);
-				hero.Chapters[chapterID] = Math.Max(stars, 1);
+				int earned = ClearStars(chapterID, (DateTime.Now - hero.ChapterEnterTime).TotalSeconds);
+				hero.Chapters[chapterID] = Math.Max(stars, earned);
+				reward.m_star_result = earned;
 				reward.m_episodeID = episode;
 				reward.m_chapterID = chapterID;
 				reward.m_bClear = 1;
@@ -250,7 +260,7 @@ namespace GameServer
 				OpenNextEpisodeIfCleared(hero, episode);
 				EpisodeState state;
 				List<CChapterEnterInfo> chapters = ChapterList(hero, episode, out state);
-				return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.OK, reward, BattleInfo(hero), new List<CUserQuest>(), chapters, new List<CProbabilityEventInfo>());
+				return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.OK, reward, BattleInfo(hero), RefreshQuests(hero), chapters, new List<CProbabilityEventInfo>());
 			};
 
 			Stub.REQ_GetReward_Chapter_FirstClear = (remote, ctx, heroIndex, chapterID) =>
@@ -273,10 +283,11 @@ namespace GameServer
 					return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.INVALID_HERO_INDEX, episode, new CBattleHeroInfo());
 				EpisodeState state;
 				ChapterList(hero, episode, out state);
-				if (state != EpisodeState.DONE)
+				if (state != EpisodeState.DONE && state != EpisodeState.REWARDED)
 					return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.NOT_OPEN, episode, BattleInfo(hero));
-				if (!hero.FullStarRewarded.Add(episode))
+				if (state == EpisodeState.REWARDED || !hero.FullStarRewarded.Add(episode))
 					return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.ALREADY_GET, episode, BattleInfo(hero));
+				hero.Cash += State.Tables.GetInt("Table_MAP_EPISODE", episode, "perfect_Clear_Reward_Count", 0);
 				return Proxy.RES_GetReward_Episode_FullStar(remote, r, heroIndex, RewardEpisodeResult.OK, episode, BattleInfo(hero));
 			};
 
@@ -311,13 +322,25 @@ namespace GameServer
 			Stub.REQ_EventMissionList = (remote, ctx, accountIndex, heroIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_EventMissionList");
-				return Proxy.RES_EventMissionList(remote, r, heroIndex, hero == null ? UserEventMissionResult.INVALID_HERO_INDEX : UserEventMissionResult.OK, new List<CUserEventMission>());
+				return Proxy.RES_EventMissionList(remote, r, heroIndex, hero == null ? UserEventMissionResult.INVALID_HERO_INDEX : UserEventMissionResult.OK,
+					hero == null ? new List<CUserEventMission>() : new List<CUserEventMission>(State.EventMissionsOf(hero)));
 			};
 
 			Stub.REQ_EventMissionReward = (remote, ctx, accountIndex, heroIndex, index) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_EventMissionReward");
-				return Proxy.RES_EventMissionReward(remote, r, heroIndex, hero == null ? MissionRewardResult.INVALID_HERO_INDEX : MissionRewardResult.INVALID_MISSION, index, Rewards(hero, RewardRoute.Mission));
+				if (hero == null)
+					return Proxy.RES_EventMissionReward(remote, r, heroIndex, MissionRewardResult.INVALID_HERO_INDEX, index, Rewards(null, RewardRoute.Mission));
+				CUserEventMission mission = State.EventMissionsOf(hero).Find(m => m.m_index == index);
+				if (mission == null)
+					return Proxy.RES_EventMissionReward(remote, r, heroIndex, MissionRewardResult.INVALID_MISSION, index, Rewards(hero, RewardRoute.Mission));
+				if (mission.m_status == (int)QuavaRen.MissionState.REWARDED)
+					return Proxy.RES_EventMissionReward(remote, r, heroIndex, MissionRewardResult.ALREADY_GET, index, Rewards(hero, RewardRoute.Mission));
+				if (mission.m_status != (int)QuavaRen.MissionState.DONE)
+					return Proxy.RES_EventMissionReward(remote, r, heroIndex, MissionRewardResult.MISSION_ING, index, Rewards(hero, RewardRoute.Mission));
+				mission.m_status = (int)QuavaRen.MissionState.REWARDED;
+				return Proxy.RES_EventMissionReward(remote, r, heroIndex, MissionRewardResult.OK, index,
+					Give(hero, RewardRoute.Mission, (eREWARD_TYPE)mission.m_rewardType, mission.m_rewardIndex, mission.m_rewardCount));
 			};
 
 			Stub.REQ_TutorialCheck = (remote, ctx, tutorialIndex, isSkip) =>
@@ -339,14 +362,44 @@ namespace GameServer
 				if (hero.LastStampDate == today)
 					return Proxy.RES_AttendanceStampCheck(remote, r, accountIndex, heroIndex, AttendanceStampCheckResult.ALREADY_STAMP, stamp);
 				hero.LastStampDate = today;
-				hero.StampCount++;
+				// the stamps run through Table_STAMP's days and start again; each day's reward goes to the mailbox
+				int days = State.Tables.Get("Table_STAMP") == null ? 0 : State.Tables.Get("Table_STAMP").Count;
+				hero.StampCount = days > 0 ? hero.StampCount % days + 1 : hero.StampCount + 1;
+				JObject day = State.Tables.Row("Table_STAMP", hero.StampCount);
+				if (day != null)
+					State.SendMail(hero, (int)Tables.EnumOf(day["reward_Type"], eREWARD_TYPE.NONE), Tables.CodeIndex(day["reward_Codename"]),
+						State.Tables.GetInt("Table_STAMP", hero.StampCount, "reward_Count", 0), "Attendance", "Day " + hero.StampCount + " reward");
 				return Proxy.RES_AttendanceStampCheck(remote, r, accountIndex, heroIndex, AttendanceStampCheckResult.OK, Stamp(hero, StampType.NORMAL));
 			};
 
 			Stub.REQ_AttendanceEventStampCheck = (remote, ctx, accountIndex, heroIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_AttendanceEventStampCheck");
-				return Proxy.RES_AttendanceEventStampCheck(remote, r, accountIndex, heroIndex, AttendanceEventStampCheckResult.NOT_EVENT_STAMP, Stamp(hero, StampType.EVENT));
+				// the server runs the first Table_EVENT_STAMP row, a day's stamp a day, this week
+				JObject events = State.Tables.Get("Table_EVENT_STAMP");
+				JObject running = null;
+				if (events != null)
+					foreach (KeyValuePair<string, JToken> pair in events)
+						if (running == null || (int)pair.Value["index"] < (int)running["index"])
+							running = pair.Value as JObject;
+				JArray days = running == null ? null : running["stamp_Group"] as JArray;
+				string today = DateTime.Now.ToString("yyyy-MM-dd");
+				if (hero == null || days == null || days.Count == 0 || hero.EventStampCount >= days.Count || hero.LastEventStampDate == today)
+					return Proxy.RES_AttendanceEventStampCheck(remote, r, accountIndex, heroIndex, AttendanceEventStampCheckResult.NOT_EVENT_STAMP, Stamp(hero, StampType.EVENT));
+				hero.LastEventStampDate = today;
+				JToken day = days[hero.EventStampCount++];
+				State.SendMail(hero, (int)Tables.EnumOf(day["reward_Type"], eREWARD_TYPE.NONE), Tables.CodeIndex(day["reward_Codename"]),
+					day.Value<int?>("reward_Count") ?? 0, "Event attendance", "Day " + hero.EventStampCount + " reward");
+				CUserAttendanceStamp stamp = Stamp(hero, StampType.EVENT);
+				stamp.m_templateID = (int)running["index"];
+				stamp.m_stampCount = hero.EventStampCount;
+				stamp.m_eventEndDate = DateTime.Today.AddDays(7).ToString("yyyy-MM-dd");
+				bool[] stamped = new bool[7];
+				for (int i = 0; i < hero.EventStampCount && i < 7; i++)
+					stamped[i] = true;
+				stamp.m_isReward1 = stamped[0]; stamp.m_isReward2 = stamped[1]; stamp.m_isReward3 = stamped[2]; stamp.m_isReward4 = stamped[3];
+				stamp.m_isReward5 = stamped[4]; stamp.m_isReward6 = stamped[5]; stamp.m_isReward7 = stamped[6];
+				return Proxy.RES_AttendanceEventStampCheck(remote, r, accountIndex, heroIndex, AttendanceEventStampCheckResult.OK, stamp);
 			};
 
 			Stub.REQ_SkillLevelUp = (remote, ctx, accountIndex, heroIndex, skillGroupID, level) =>
@@ -363,6 +416,12 @@ namespace GameServer
 					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.MIN_LEVEL, SkillChange(hero, change, skill));
 				if (hero.SkillPoint < points)
 					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.NOT_ENOUGH_SKILLPOINT, SkillChange(hero, change, skill));
+				// the present level's row names the gold of the step up (SkillEnchantInfoFrame's PrevSkillData)
+				JObject row = State.SkillRow(skillGroupID, skill.m_skillLevel);
+				int gold = row == null ? 0 : row.Value<int?>("need_Upgrade_Gold") ?? 0;
+				if (hero.Gold < gold)
+					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.NOT_ENOUGH_GOLD, SkillChange(hero, change, skill));
+				hero.Gold -= gold;
 				hero.SkillPoint -= points;
 				skill.m_skillLevel = level + 1;
 				return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.OK, SkillChange(hero, change, skill));
@@ -380,8 +439,9 @@ namespace GameServer
 				if (hero.Cash < cost)
 					return Proxy.RES_SkillReset(remote, r, accountIndex, heroIndex, SkillChangeResult.NOT_ENOUGH_CASH, SkillChange(hero, change, skill));
 				hero.Cash -= cost;
-				hero.SkillPoint += skill.m_skillLevel;
-				skill.m_skillLevel = 0;
+				// back to level 1, where the class opens it (SkillEnchantFrame resets from level 2 up)
+				hero.SkillPoint += Math.Max(0, skill.m_skillLevel - 1);
+				skill.m_skillLevel = 1;
 				return Proxy.RES_SkillReset(remote, r, accountIndex, heroIndex, SkillChangeResult.OK, SkillChange(hero, change, skill));
 			};
 
@@ -402,6 +462,14 @@ namespace GameServer
 					return Proxy.RES_JobChange(remote, r, accountIndex, heroIndex, JobChangeResult.INVALID_HERO_ID, change);
 				if (hero.Job == job_type && hero.JobLevel >= job_level)
 					return Proxy.RES_JobChange(remote, r, accountIndex, heroIndex, JobChangeResult.ALREADY_JOB, JobChange(hero));
+				// the first job's price is the class row's, a higher one its job_Grade entry's (JobSkillFrame shows the same)
+				JObject race = State.Tables.Row("Table_PC_RACE", hero.TemplateID);
+				JArray grades = race == null ? null : race["job_Grade"] as JArray;
+				int price = job_level <= 1 ? State.Tables.GetInt("Table_PC_RACE", hero.TemplateID, "need_Job_Upgrade_Cash_Count", 0)
+					: grades != null && job_level - 2 < grades.Count ? grades[job_level - 2].Value<int?>("need_Job_Level_Upgrade_Cash_Count") ?? 0 : 0;
+				if (hero.Cash < price)
+					return Proxy.RES_JobChange(remote, r, accountIndex, heroIndex, JobChangeResult.NOT_ENOUGH_CASH, JobChange(hero));
+				hero.Cash -= price;
 				hero.Job = job_type;
 				hero.JobLevel = job_level;
 				return Proxy.RES_JobChange(remote, r, accountIndex, heroIndex, JobChangeResult.OK, JobChange(hero));
@@ -427,7 +495,7 @@ namespace GameServer
 			{
 				Hero hero = HeroOf(remote, "REQ_ChallengeList");
 				return Proxy.RES_ChallengeList(remote, r, accountIndex, heroIndex, hero == null ? ChallengeListResult.INVALID_HERO : ChallengeListResult.OK,
-					hero == null ? new List<CUserChallenge>() : new List<CUserChallenge>(hero.Challenges.Values), State.Tables.GetInt("Table_DATA_CONFIG", 100, "tower_Of_Challenge_Free", 1), 0);
+					hero == null ? new List<CUserChallenge>() : ChallengeList(hero), hero == null ? 0 : FreeChallenges(hero), 0);
 			};
 		}
 
@@ -445,9 +513,11 @@ namespace GameServer
 					mission.m_mission_index = index;
 					mission.m_day_type = Tables.EnumOf(pair.Value["day_Type"], eDAY_TYPE.DAY);
 					mission.m_condition = Tables.EnumOf(pair.Value["conditon"], eCONDITON.NONE);
-					mission.m_condition_count = 0;
 					mission.m_condition_count_max = State.Tables.GetInt("Table_MISSION", index, "condition_Count", 1);
-					mission.m_missionState = QuavaRen.MissionState.ING;
+					// the hero asking for its list has entered the game
+					bool entered = mission.m_condition == eCONDITON.ENTER_GAME;
+					mission.m_condition_count = entered ? mission.m_condition_count_max : 0;
+					mission.m_missionState = entered ? QuavaRen.MissionState.DONE : QuavaRen.MissionState.ING;
 					hero.Missions[index] = mission;
 				}
 			CUserMissionList list = new CUserMissionList();

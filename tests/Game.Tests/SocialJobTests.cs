@@ -1,88 +1,461 @@
-using System.Collections.Generic;
-using QuavaRen;
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
-    /// Social jobs (start-and-jobs §4 H1, F2) on the Battle link, sent as FriendState and the
-    /// guild screens send them.
+    /// Social jobs (issue 27: friends, chat; issue 26: guild) from the program's start: the title,
+    /// a new hero into the town, then the job's buttons. The other players are heroes of other
+    /// accounts that the server stand-in holds.
     /// </summary>
     [Collection("Engine")]
-    public class SocialJobTests : BattleLinkFixture
+    public class SocialJobTests : IDisposable
     {
-        GameServer.Hero Other(string name)
+        readonly StartTests m_Run = new StartTests();
+        readonly StringWriter m_Log = new StringWriter();
+        readonly TextWriter m_EngineLog = EngineLoop.LogWriter;
+
+        public SocialJobTests()
         {
-            GameServer.Account account = GameServer.Server.State.CreateAccount(name, "pw", name);
-            return GameServer.Server.State.CreateHero(account, name, 2, 1);
+            EngineLoop.LogWriter = m_Log;
+            SceneManager.sceneLoaded += BuildLaterScene;
+        }
+
+        public void Dispose()
+        {
+            SceneManager.sceneLoaded -= BuildLaterScene;
+            EngineLoop.LogWriter = m_EngineLog;
+            m_Run.Dispose();
+        }
+
+        static void BuildLaterScene(Scene scene, LoadSceneMode mode)
+        {
+            if (scene.name != GameConf.TitleSceneName)
+                StartTests.BuildScene(scene.name);
+        }
+
+        void RunUntil(Func<bool> done)
+        {
+            StartTests.RunUntil(() =>
+            {
+                string log = m_Log.ToString();
+                int at = log.IndexOf("Exception occured");
+                Assert.True(at < 0, at < 0 ? "" : log.Substring(at, Math.Min(1500, log.Length - at)));
+                return done();
+            });
+        }
+
+        static void Click(string path)
+        {
+            Assert.True(UICamera.Click(path), "can't click " + path);
+        }
+
+        static string Text(string path)
+        {
+            GameObject go = UICamera.Find(path);
+            return go == null || !go.activeInHierarchy ? null : go.GetComponent<UILabel>().text;
+        }
+
+        static T OnServer<T>(Func<GameServer.ServerState, T> read)
+        {
+            lock (GameServer.Server.Sync)
+                return read(GameServer.Server.State);
+        }
+
+        // the title, a new hero named so, and the town ready for input; the hero on the server
+        GameServer.Hero EnterTown(string name)
+        {
+            JourneyTests.EnterTown(name);
+            // the town's opening popups (the day's notice) close what is open: they come first
+            RunUntil(() => MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.IsCompleteTownInitWebview && !UIManager.getinstance.IsNetworkBlock);
+            EngineLoop.RunFrames(5);
+            return OnServer(s => s.FindHero(name));
+        }
+
+        // a hero of another account, kept by the server stand-in
+        static GameServer.Hero Other(string name)
+        {
+            return OnServer(s => s.CreateHero(s.CreateAccount(name, "pw", name), name, (int)eREQUIREMENT_CLASS.THIEF, 1));
+        }
+
+        const string Friends = "FriendPanel(Clone)/ScrollView/WrapContent/";
+
+        void OpenFriends()
+        {
+            Click("TownSubPanel(Clone)/Btn_LeftPopup");
+            Click("LeftPopup/Btn_Friend");
+            RunUntil(() => UICamera.Find("FriendPanel(Clone)") != null && !UIManager.getinstance.IsNetworkBlock);
         }
 
         /// <summary>
-        /// The player asks Bert, accepts Anna's request, lists the friends (Anna) and sends Anna
-        /// an action point gift (her mail).
+        /// H1: the friend tab lists two friends, with how long ago each left by the server's clock;
+        /// an action point gift goes to one (its gift button then stays off); the gift to all goes
+        /// to the other, and a third is refused (each friend once a day); a friend is deleted.
         /// </summary>
         [Fact]
-        public void H1_friend_request_accept_list_and_gift()
+        public void H1_friend_list_gift_once_a_day_and_delete()
         {
-            GameServer.Hero anna = null, bert = null;
-            Join(hero =>
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero anna = Other("Anna"), bert = Other("Bert");
+            lock (GameServer.Server.Sync)
             {
-                anna = Other("Anna");
-                bert = Other("Bert");
-                anna.FriendRequestsOut.Add(hero.Index);
-                hero.FriendRequestsIn.Add(anna.Index);
-            });
-            long account = VData.Instance.Player.accountIndex, me = VData.Instance.Player.index;
+                anna.LastLogout = DateTime.Now.AddHours(-2).AddMinutes(-5);
+                bert.LastLogout = DateTime.Now.AddDays(-1).AddHours(-3);
+                foreach (GameServer.Hero friend in new[] { anna, bert })
+                {
+                    me.Friends.Add(friend.Index);
+                    friend.Friends.Add(me.Index);
+                }
+            }
 
-            Proxy.REQ_FriendRequestSend(Server, Reliable, account, me, bert.Index);
-            RunUntil(() => Screen.Got("ResFriendRequest") != null);
-            Assert.Contains(me, OnServer(() => new List<long>(bert.FriendRequestsIn)));
+            OpenFriends();
+            Assert.Equal("Lv. 1 Anna", Text(Friends + "Item0/LabelLvName"));
+            Assert.Equal("[A0A0A0FF]Last seen 2h 5m ago", Text(Friends + "Item0/LabelFinalConnect"));
+            Assert.Equal("Lv. 1 Bert", Text(Friends + "Item1/LabelLvName"));
+            Assert.Equal("[A0A0A0FF]Last seen 1d 3h ago", Text(Friends + "Item1/LabelFinalConnect"));
+            Assert.Null(Text(Friends + "Item2/LabelLvName"));
+            Assert.Equal("Friends (2/50)", Text("FriendPanel(Clone)/LabelDescTopBig"));
 
-            Proxy.REQ_FriendRequestAccept(Server, Reliable, account, me, anna.Index);
-            RunUntil(() => Screen.Got("ResFriendAccept") != null);
-            Assert.True(FriendUtil.IsNewFriend());
+            Click(Friends + "Item0/GridButton/ButtonGift");
+            Assert.Equal("Send an action point gift to Anna?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => OnServer(s => anna.Mails.Count) == 1);
+            RunUntil(() => !UICamera.Find(Friends + "Item0/GridButton/ButtonGift").GetComponent<VButton>().isEnabled);
+            Assert.Equal((int)eREWARD_TYPE.ACTION_POINT, OnServer(s => anna.Mails[0].ItemType));
+            Assert.False(UICamera.Click(Friends + "Item0/GridButton/ButtonGift"));
+            Click("AlertPopupPanel(Clone)/Btn_Center");
 
-            Proxy.REQ_FriendList(Server, Reliable, account, me);
-            RunUntil(() => Screen.Got("OpenFriend") != null);
-            CUserFriend friend = Assert.Single((List<CUserFriend>)Screen.Got("OpenFriend")[0]);
-            Assert.Equal("Anna", friend.m_name);
+            Click("FriendPanel(Clone)/ButtonBatch");
+            RunUntil(() => OnServer(s => bert.Mails.Count) == 1);
+            Assert.Equal(1, OnServer(s => anna.Mails.Count));
+            RunUntil(() => !UIManager.getinstance.IsNetworkBlock && UICamera.Find("AlertPopupPanel(Clone)/Btn_Center") != null);
+            Click("AlertPopupPanel(Clone)/Btn_Center");
+            Click("FriendPanel(Clone)/ButtonBatch");
+            RunUntil(() => (Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") ?? "").Contains("ALEADY_TODAY_GIFT_HERO"));
+            Click("AlertPopupPanel(Clone)/Btn_Center");
 
-            Proxy.REQ_FriendGift(Server, Reliable, account, me, new List<long> { anna.Index });
-            RunUntil(() => Screen.Got("ResFriendGift") != null);
-            Assert.Equal(new List<long> { anna.Index }, (List<long>)Screen.Got("ResFriendGift")[0]);
-            Assert.Equal((int)eREWARD_TYPE.ACTION_POINT, OnServer(() => anna.Mails[0].ItemType));
+            Click(Friends + "Item1/GridButton/ButtonDelete");
+            RunUntil(() => Text(Friends + "Item1/LabelLvName") == null);
+            Assert.Equal("Lv. 1 Anna", Text(Friends + "Item0/LabelLvName"));
+            Assert.Equal(new[] { anna.Index }, OnServer(s => me.Friends.ToArray()));
+            Assert.DoesNotContain(me.Index, OnServer(s => bert.Friends.ToArray()));
+        }
+
+        static int Received(string rmiName)
+        {
+            lock (GameServer.Server.Sync)
+                return GameServer.Server.Battle.Received.FindAll(n => n == rmiName).Count;
+        }
+
+        static string[] Rows()
+        {
+            string[] rows = new string[4];
+            for (int i = 0; i < rows.Length; i++)
+                rows[i] = Text(Friends + "Item" + i + "/LabelLvName");
+            return Array.FindAll(rows, r => r != null);
         }
 
         /// <summary>
-        /// The name check (taken, free), then the guild made: it costs DATA_CONFIG guild_Make_Cash
-        /// gems and the guild screens' manager holds it.
+        /// H2: an empty search sends nothing; a search by name finds the hero and a request goes
+        /// to it; suggestions list the other heroes; the sent request is cancelled; of two requests
+        /// received one is accepted (a friend on both sides) and one denied.
         /// </summary>
         [Fact]
-        public void F2_guild_name_check_and_make_costing_gems()
+        public void H2_search_suggest_request_cancel_accept_and_deny()
         {
-            Join(hero =>
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero anna = Other("Anna"), bert = Other("Bert"), carl = Other("Carl");
+            lock (GameServer.Server.Sync)
+                foreach (GameServer.Hero other in new[] { anna, bert })
+                {
+                    other.FriendRequestsOut.Add(me.Index);
+                    me.FriendRequestsIn.Add(other.Index);
+                }
+            OpenFriends();
+
+            Click("FriendPanel(Clone)/Tabs/TapSearch");
+            RunUntil(() => UICamera.Find("FriendPanel(Clone)/InputSearch") != null);
+            Click("FriendPanel(Clone)/ButtonBatch");
+            EngineLoop.RunFrames(5);
+            Assert.Equal(0, Received("REQ_FriendRequestSearch"));
+            Assert.True(UICamera.Type("FriendPanel(Clone)/InputSearch", "Carl"));
+            Click("FriendPanel(Clone)/ButtonBatch");
+            RunUntil(() => Rows().Length == 1);
+            Assert.Equal("Lv. 1 Carl", Rows()[0]);
+            Click(Friends + "Item0/GridButton/ButtonRequest");
+            RunUntil(() => Rows().Length == 0);
+            Assert.Contains(me.Index, OnServer(s => carl.FriendRequestsIn.ToArray()));
+
+            Click("FriendPanel(Clone)/Tabs/TapRecommend");
+            RunUntil(() => Rows().Length == 2);
+            Assert.Equal(new[] { "Lv. 1 Anna", "Lv. 1 Bert" }, Rows());
+
+            Click("FriendPanel(Clone)/Tabs/TapRequest");
+            RunUntil(() => Rows().Length == 1 && Rows()[0] == "Lv. 1 Carl");
+            Click(Friends + "Item0/GridButton/ButtonDelete");
+            RunUntil(() => Rows().Length == 0);
+            Assert.Empty(OnServer(s => carl.FriendRequestsIn.ToArray()));
+
+            Click("FriendPanel(Clone)/Tabs/TapAccept");
+            RunUntil(() => Rows().Length == 2);
+            Click(Friends + "Item0/GridButton/ButtonAccept");
+            RunUntil(() => Rows().Length == 1);
+            Click(Friends + "Item0/GridButton/ButtonDelete");
+            RunUntil(() => Rows().Length == 0);
+            Assert.Equal(new[] { anna.Index }, OnServer(s => me.Friends.ToArray()));
+            Assert.Equal(new[] { me.Index }, OnServer(s => anna.Friends.ToArray()));
+            Assert.Empty(OnServer(s => bert.FriendRequestsOut.ToArray()));
+
+            Click("FriendPanel(Clone)/Tabs/TapFriend");
+            RunUntil(() => Rows().Length == 1 && Rows()[0] == "Lv. 1 Anna");
+        }
+
+        /// <summary>
+        /// Another player's Battle link on the server stand-in (a second client of the game's own
+        /// proxy and stub): signed in as the hero of its account, in the town room; it keeps the
+        /// chat lines and whispers that reach it.
+        /// </summary>
+        sealed class OtherLink : IDisposable
+        {
+            readonly Nettention.Proud.NetClient m_Net = new Nettention.Proud.NetClient();
+            public readonly BATTLE_C2S.Proxy Proxy = new BATTLE_C2S.Proxy();
+            readonly BATTLE_S2C.Stub m_Stub = new BATTLE_S2C.Stub();
+            public readonly System.Collections.Generic.List<string> Heard = new System.Collections.Generic.List<string>();
+            bool m_InRoom;
+
+            public OtherLink(GameServer.Hero hero)
             {
-                hero.Level = 10;
-                hero.Cash = 150;
-                GameServer.Guild taken = new GameServer.Guild();
-                taken.ID = GameServer.Server.State.NewGuildID();
-                taken.Name = "Taken";
-                GameServer.Server.State.Guilds.Add(taken.ID, taken);
-            });
+                long account, credential;
+                lock (GameServer.Server.Sync)
+                {
+                    GameServer.Account a = GameServer.Server.State.FindAccount(hero.AccountIndex);
+                    a.Credential = credential = GameServer.Server.State.NewCredential();
+                    a.SelectedHero = hero.Index;
+                    account = a.Index;
+                }
+                m_Stub.RES_CredentialCheck = (remote, ctx, result) => Proxy.REQ_QuickEnterRoom(remote, ctx);
+                m_Stub.RES_QuickEnterRoom = (remote, ctx, result, room) => m_InRoom = true;
+                m_Stub.RES_ChatAll = (remote, ctx, from, type, text) => { Heard.Add(type + " " + from.m_name + ": " + text); return true; };
+                m_Stub.NOTI_Wisper = (remote, ctx, info, msg) => { Heard.Add("Whisper " + info.send_heroName + ": " + msg); return true; };
+                m_Net.JoinServerCompleteHandler = (info, reply) => Proxy.REQ_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, account, credential);
+                m_Net.AttachProxy(Proxy);
+                m_Net.AttachStub(m_Stub);
+                Nettention.Proud.NetConnectionParam param = new Nettention.Proud.NetConnectionParam();
+                param.serverIP = GameServer.Server.Address;
+                param.serverPort = (ushort)GameServer.Server.BattlePort;
+                Assert.True(m_Net.Connect(param));
+            }
 
-            Proxy.REQ_GuildNameOverlapCheck(Server, Reliable, "Taken");
-            RunUntil(() => Screen.Got("RES_GuildNameOverlapCheck") != null);
-            Assert.False((bool)Screen.Got("RES_GuildNameOverlapCheck")[0]);
-            Screen.Events.Clear();
-            Proxy.REQ_GuildNameOverlapCheck(Server, Reliable, "Ours");
-            RunUntil(() => Screen.Got("RES_GuildNameOverlapCheck") != null);
-            Assert.True((bool)Screen.Got("RES_GuildNameOverlapCheck")[0]);
+            public bool InRoom { get { m_Net.FrameMove(); return m_InRoom; } }
 
-            Proxy.REQ_GuildMake(Server, Reliable, VData.Instance.Player.accountIndex, VData.Instance.Player.index, "Ours", "hello");
-            RunUntil(() => Screen.Got("RES_GuildMake") != null);
-            Assert.Equal(150 - VData.Instance.GlobalConfig.guild_Make_Cash, VData.Instance.UserData.gem);
-            Assert.Equal("Ours", MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildName);
-            Assert.Equal(VData.Instance.UserData.gem, OnServer(() => Hero.Cash));
+            public void Pump()
+            {
+                m_Net.FrameMove();
+            }
+
+            public void Dispose()
+            {
+                m_Net.Disconnect();
+            }
+        }
+
+        // the other player joins the town; the player's town shows its hero
+        OtherLink Join(GameServer.Hero hero)
+        {
+            OtherLink link = new OtherLink(hero);
+            RunUntil(() => link.InRoom && MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.FindUnit(hero.Index) != null);
+            return link;
+        }
+
+        static string[] ChatLines()
+        {
+            System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+            GameObject panel = UICamera.Find("ChatPanel(Clone)/ScrollView");
+            foreach (ChatMsg msg in panel.GetComponentsInChildren<ChatMsg>(false))
+                lines.Add(msg.LabelHeader.text + " " + msg.LabelMessage.text);
+            return lines.ToArray();
+        }
+
+        /// <summary>
+        /// H5: an empty line is refused; a line in the normal tab reaches the other players in the
+        /// town and shows in the panel; the other player's line shows in the panel; a whisper from the friend's row reaches only the named player.
+        /// </summary>
+        [Fact]
+        public void H5_chat_reaches_the_town_and_a_whisper_only_its_player()
+        {
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero bert = Other("Bert"), carl = Other("Carl");
+            lock (GameServer.Server.Sync)
+            {
+                me.Friends.Add(bert.Index);
+                bert.Friends.Add(me.Index);
+            }
+            using (OtherLink bertLink = Join(bert))
+            using (OtherLink carlLink = Join(carl))
+            {
+                Click("TownMainPanel(Clone)/Menu/Btn_Chat");
+                RunUntil(() => UICamera.Find("ChatPanel(Clone)/InputNormal/Input") != null);
+                Click("ChatPanel(Clone)/InputNormal/Btn_Send");
+                RunUntil(() => Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") == "Type a message.");
+                Click("AlertPopupPanel(Clone)/Btn_Center");
+                Assert.Equal(0, Received("REQ_Chat"));
+
+                Assert.True(UICamera.Type("ChatPanel(Clone)/InputNormal/Input", "hello"));
+                Click("ChatPanel(Clone)/InputNormal/Btn_Send");
+                RunUntil(() => { bertLink.Pump(); carlLink.Pump(); return bertLink.Heard.Count == 1 && carlLink.Heard.Count == 1 && ChatLines().Length == 1; });
+                Assert.Equal("Normal Alice: hello", bertLink.Heard[0]);
+                Assert.Equal(new[] { "[Alice] hello" }, ChatLines());
+
+                bertLink.Proxy.REQ_Chat(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, QuavaRen.ChatType.Normal, "hi Alice");
+                RunUntil(() => ChatLines().Length == 2);
+                Assert.Equal("[Bert] hi Alice", ChatLines()[0]);
+
+                Click("ChatPanel(Clone)/Btn_Close");
+                RunUntil(() => UICamera.Find("ChatPanel(Clone)") == null);
+                OpenFriends();
+                Click(Friends + "Item0/GridButton/ButtonWhisper");
+                RunUntil(() => UICamera.Find("ChatPanel(Clone)/InputWhisper/Input") != null);
+                Assert.Equal("Bert", UICamera.Find("ChatPanel(Clone)/InputWhisper/InputTo").GetComponent<UIInput>().value);
+                Assert.True(UICamera.Type("ChatPanel(Clone)/InputWhisper/Input", "psst"));
+                Click("ChatPanel(Clone)/InputWhisper/Btn_Send");
+                RunUntil(() => { bertLink.Pump(); carlLink.Pump(); return bertLink.Heard.Count == 3 && ChatLines().Length == 1; });
+                Assert.Equal("Whisper Alice: psst", bertLink.Heard[2]);
+                Assert.Equal(2, carlLink.Heard.Count);
+                Assert.Equal(new[] { "[Alice] psst" }, ChatLines());
+            }
+        }
+
+        static void Say(OtherLink link, string text)
+        {
+            link.Proxy.REQ_Chat(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, QuavaRen.ChatType.Normal, text);
+        }
+
+        // a button of the social popup, by its text
+        static void ClickExplore(string text)
+        {
+            RunUntilStatic(() => UICamera.Find("FriendExplore(Clone)/Grid") != null);
+            foreach (VButton button in UICamera.Find("FriendExplore(Clone)/Grid").GetComponentsInChildren<VButton>(false))
+                if (button.GetComponentInChildren<UILabel>().text == text)
+                {
+                    Assert.True(UICamera.Click(button.gameObject));
+                    return;
+                }
+            Assert.Fail("no button " + text);
+        }
+
+        static void RunUntilStatic(Func<bool> done)
+        {
+            StartTests.RunUntil(done);
+        }
+
+        /// <summary>
+        /// H3: a tap on the other player's chat line opens the social popup; Block blocks it (its
+        /// next line is filtered); the block tab lists it and Unblock lets its lines in again.
+        /// </summary>
+        [Fact]
+        public void H3_block_from_chat_filters_its_lines_and_unblock_from_the_block_tab()
+        {
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero bert = Other("Bert");
+            using (OtherLink bertLink = Join(bert))
+            {
+                Click("TownMainPanel(Clone)/Menu/Btn_Chat");
+                RunUntil(() => UICamera.Find("ChatPanel(Clone)/InputNormal/Input") != null);
+                Say(bertLink, "hi");
+                RunUntil(() => ChatLines().Length == 1);
+                Assert.True(UICamera.Click(UICamera.Find("ChatPanel(Clone)/ScrollView").GetComponentInChildren<ChatMsg>(false).gameObject));
+                ClickExplore("Block");
+                RunUntil(() => OnServer(s => me.Blocks.Contains(bert.Index)) && Received("REQ_OtherHeroBlockList") == 2);
+                Say(bertLink, "still there?");
+                Assert.True(UICamera.Type("ChatPanel(Clone)/InputNormal/Input", "bye"));
+                Click("ChatPanel(Clone)/InputNormal/Btn_Send");
+                RunUntil(() => ChatLines().Length == 2);
+                Assert.Equal(new[] { "[Alice] bye", "[Bert] hi" }, ChatLines());
+                Click("ChatPanel(Clone)/Btn_Close");
+
+                OpenFriends();
+                Click("FriendPanel(Clone)/Tabs/TapBlock");
+                RunUntil(() => Rows().Length == 1);
+                Assert.Equal("Lv. 1 Bert", Rows()[0]);
+                Click(Friends + "Item0/GridButton/ButtonBlockClear");
+                RunUntil(() => OnServer(s => me.Blocks.Count) == 0 && Received("REQ_OtherHeroBlockList") == 4);
+                Say(bertLink, "back");
+                Click("TownMainPanel(Clone)/Menu/Btn_Chat");
+                RunUntil(() => UICamera.Find("ChatPanel(Clone)") != null && ChatLines().Length == 3);
+                Assert.Equal("[Bert] back", ChatLines()[0]);
+            }
+        }
+
+        /// <summary>
+        /// H4: a friend's Info opens the friend information panel with the other hero's name,
+        /// level, stats and equipment.
+        /// </summary>
+        [Fact]
+        public void H4_a_friends_info_shows_the_other_hero()
+        {
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero bert = Other("Bert");
+            lock (GameServer.Server.Sync)
+            {
+                bert.Level = 3;
+                QuavaRen.CItemInfo weapon = new QuavaRen.CItemInfo();
+                weapon.m_index = (int)eEQUIP_SLOT.WEAPON;
+                weapon.m_templateID = 1101;
+                weapon.m_count = 1;
+                bert.ItemEquip[weapon.m_index] = weapon;
+                me.Friends.Add(bert.Index);
+                bert.Friends.Add(me.Index);
+            }
+            using (OtherLink bertLink = Join(bert))
+            {
+                OpenFriends();
+                Click(Friends + "Item0/GridButton/ButtonInfomation");
+                RunUntil(() => UICamera.Find("FriendInfomationPanel(Clone)") != null);
+                const string info = "FriendInfomationPanel(Clone)/EquipFrame/InfoFrame/";
+                Assert.Equal("Lv.3 Bert", Text(info + "LabelName"));
+                Assert.NotEqual("", Text(info + "LabelATK"));
+                Assert.NotEqual("", Text(info + "LabelHP"));
+                // its weapon in the weapon slot (enchant +0); the head slot empty
+                Assert.Equal("+0", Text("FriendInfomationPanel(Clone)/EquipFrame/SlotFrame/Slot0/LblVal"));
+                Assert.Equal("", Text("FriendInfomationPanel(Clone)/EquipFrame/SlotFrame/Slot1/LblVal"));
+            }
+        }
+
+        /// <summary>
+        /// H6: the other player in a 3:3 waiting room invites the player: the invite toast shows
+        /// its name; Deny sends the refusal and closes it; a second invite, accepted, asks to enter
+        /// that room.
+        /// </summary>
+        [Fact]
+        public void H6_a_3v3_room_invite_shows_the_toast_deny_and_accept()
+        {
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero bert = Other("Bert");
+            int roomID;
+            lock (GameServer.Server.Sync)
+            {
+                GameServer.WaitingRoom room = GameServer.Server.State.NewWaitingRoom("three", false);
+                room.Owner = bert.Index;
+                room.Slots[0] = bert.Index;
+                bert.PvP3WaitingRoom = roomID = room.ID;
+            }
+            using (OtherLink bertLink = Join(bert))
+            {
+                bertLink.Proxy.REQ_PvP3_WaitingRoomInvite(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, bert.AccountIndex, bert.Index, me.Index);
+                RunUntil(() => Text("InviteNotiPopup(Clone)/FrameNoti/LabelName") == "Bert");
+                Click("InviteNotiPopup(Clone)/FrameNoti/Btn_Deny");
+                RunUntil(() => Received("REQ_InviteDeny") == 1);
+                Assert.Null(UICamera.Find("InviteNotiPopup(Clone)/FrameNoti/LabelName"));
+
+                bertLink.Proxy.REQ_PvP3_WaitingRoomInvite(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, bert.AccountIndex, bert.Index, me.Index);
+                RunUntil(() => Text("InviteNotiPopup(Clone)/FrameNoti/LabelName") == "Bert");
+                Click("InviteNotiPopup(Clone)/FrameNoti/Btn_Accept");
+                RunUntil(() => Received("REQ_PvP3_WaitingRoomEntrance") == 1);
+                Assert.Equal(roomID, VData.Instance.PvP.RoomID);
+            }
         }
     }
 }

@@ -16,8 +16,14 @@ namespace Game.Tests
     {
         readonly StartTests m_Run = new StartTests();
 
+        public SystemJobsTests()
+        {
+            SceneManager.sceneLoaded += ProgressJobTests.BuildLaterScene;
+        }
+
         public void Dispose()
         {
+            SceneManager.sceneLoaded -= ProgressJobTests.BuildLaterScene;
             m_Run.Dispose();
         }
 
@@ -183,37 +189,82 @@ namespace Game.Tests
             Assert.Equal(creates, Count("REQ_CreateAccount_atServer"));
             Assert.Equal(accountIndex, VData.Instance.UserData.accountIndex);
         }
-            /// <summary>
-        /// S1: the options screen's "ClickCrew" opens CreditState, which builds the credits into
-        /// its CreditPanel (view shipped in its plainest form) as part headings and job/name lines;
-        /// the panel scrolls them up and, once the end has passed, closes itself ("ClosePopup").
+        static bool Checked(string path)
+        {
+            return UICamera.Find(path).GetComponent<UISprite>().enabled;
+        }
+
+        /// <summary>
+        /// Q1: the options popup shows each line with its texts; music off, raid invites off
+        /// (REQ_OptionChange), the highest frame rate and the near camera are kept (LocalAppInfo,
+        /// the server's hero) and shown again after a restart; the popup closes.
         /// </summary>
         [Fact]
-        public void Credits_from_the_options_scroll_by_and_close()
+        public void Q1_options_are_kept_across_a_restart_and_the_popup_closes()
         {
-            EngineLoop.BuildSceneFromView("Scenes/TitleScene/UI Root");
-            UIStateManager.Instance.SetNextState(typeof(TownUI_Base));
-            EngineLoop.RunFrame();
-            UISubState_Base option = UIStateManager.Instance.GetCurState().AddPopup(typeof(GameOptionState));
-            EngineLoop.RunFrames(2);
+            const string Frame = "GameOptionPopupPanel(Clone)/OptionFrame/";
+            ProgressJobTests.EnterTown();
+            ProgressJobTests.Click("Menu/Btn_Option");
+            StartTests.RunUntil(() => ProgressJobTests.Shown(Frame + "TownCameraFov"));
+            Assert.Equal("Auto lock", ProgressJobTests.Text(Frame + "AutoLock/Lb_Name"));
+            Assert.Equal("Raid invites", ProgressJobTests.Text(Frame + "RaidInvite/Lb_Name"));
+            Assert.Equal("Off", ProgressJobTests.Text(Frame + "PvPInvite/Btn_1/Lb_Active"));
+            Assert.Equal("High", ProgressJobTests.Text(Frame + "FrameDegree/Btn_2/Lb_Active"));
+            Assert.True(Checked(Frame + "BGM/Btn_0/Spr_Check"));
+            Assert.True(Checked(Frame + "RaidInvite/Btn_0/Spr_Check"));
 
-            UIStateManager.SendEventMessage("ClickCrew");
-            EngineLoop.RunFrame();
-            CreditState credits = Assert.IsType<CreditState>(option.Popup);
-            string screen = UIScreen.Describe();
-            Assert.Contains("label \"PRODUCTION DIRECTOR\"", screen);
-            Assert.Contains("label \"CHIEF PRODUCER\"", screen);
-            Assert.Contains("label \"JORDAN BLAKE\"", screen);
-            Assert.Contains("label \"OPERATION MANAGER\"", screen);
-            UIScrollView scroll = UICamera.Find("UI Root/Panel_NGUI2/CreditPanel(Clone)/ScrollView").GetComponent<UIScrollView>();
+            ProgressJobTests.Click(Frame + "BGM/Btn_1");
+            ProgressJobTests.Click(Frame + "RaidInvite/Btn_1");
+            ProgressJobTests.Click(Frame + "FrameDegree/Btn_2");
+            ProgressJobTests.Click(Frame + "TownCameraFov/Btn_0");
+            StartTests.RunUntil(() => ProgressJobTests.Received("REQ_OptionChange") == 1);
+            Assert.True(Checked(Frame + "BGM/Btn_1/Spr_Check"));
+            ProgressJobTests.Click("GameOptionPopupPanel(Clone)/Btn_Close");
+            StartTests.RunUntil(() => UICamera.Find("GameOptionPopupPanel(Clone)") == null);
+
+            // a second run: a new world, the options read again from the saved LocalAppInfo
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            typeof(LocalAppInfo).GetField("CurLocalAppInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            ProgressJobTests.EnterTown(false);
+            ProgressJobTests.Click("Menu/Btn_Option");
+            StartTests.RunUntil(() => ProgressJobTests.Shown(Frame + "TownCameraFov"));
+            Assert.True(Checked(Frame + "BGM/Btn_1/Spr_Check"));
+            Assert.False(Checked(Frame + "BGM/Btn_0/Spr_Check"));
+            Assert.True(Checked(Frame + "RaidInvite/Btn_1/Spr_Check"));
+            Assert.True(Checked(Frame + "PvPInvite/Btn_0/Spr_Check"));
+            Assert.True(Checked(Frame + "FrameDegree/Btn_2/Spr_Check"));
+            Assert.True(Checked(Frame + "TownCameraFov/Btn_0/Spr_Check"));
+            Assert.False(Checked(Frame + "TownCameraFov/Btn_1/Spr_Check"));
+        }
+
+        /// <summary>
+        /// S1: the options' info tab shows the account number, the version and its buttons; Crew
+        /// opens the credits, which scroll up and close themselves once past the end.
+        /// </summary>
+        [Fact]
+        public void S1_info_tab_shows_the_account_and_its_credits_scroll_by_and_close()
+        {
+            const string Info = "GameOptionPopupPanel(Clone)/InfoFrame/";
+            ProgressJobTests.EnterTown();
+            ProgressJobTests.Click("Menu/Btn_Option");
+            ProgressJobTests.Click("GameOptionPopupPanel(Clone)/InfoTab");
+            StartTests.RunUntil(() => ProgressJobTests.Shown(Info + "Btn_Crew"));
+            Assert.False(ProgressJobTests.Shown("GameOptionPopupPanel(Clone)/OptionFrame"));
+            Assert.Equal(VData.Instance.UserData.accountIndex.ToString(), ProgressJobTests.Text(Info + "Lb_UserID"));
+            Assert.Equal(ApplicationManager.Instance.BuildInfo.GetDisplayVersionString(), ProgressJobTests.Text(Info + "Lb_VersionValue"));
+            Assert.Equal("Credits", ProgressJobTests.Text(Info + "Btn_Crew/Lb_Crew"));
+            Assert.Equal("Coupon", ProgressJobTests.Text(Info + "Btn_Coupon/Lb_Coupon"));
+
+            ProgressJobTests.Click(Info + "Btn_Crew");
+            StartTests.RunUntil(() => ProgressJobTests.Shown("CreditPanel(Clone)/ScrollView"));
+            Assert.Contains("label \"PRODUCTION DIRECTOR\"", UIScreen.Describe());
+            UIScrollView scroll = UICamera.Find("CreditPanel(Clone)/ScrollView").GetComponent<UIScrollView>();
             float start = scroll.transform.localPosition.y;
             EngineLoop.RunFor(1f);
             Assert.True(scroll.transform.localPosition.y > start);
-
             EngineLoop.RunFor(60f);
-            Assert.NotSame(credits, option.Popup);
-            Assert.False(credits.IsActive);
-            Assert.Null(UICamera.Find("UI Root/Panel_NGUI2/CreditPanel(Clone)"));
+            Assert.Null(UICamera.Find("CreditPanel(Clone)"));
             Assert.Empty(EngineLoop.Exceptions);
         }
     }
