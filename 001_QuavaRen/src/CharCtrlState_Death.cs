@@ -36,6 +36,8 @@ public class CharCtrlState_Death : CharCtrlState
 
 		if (!Owner.IsDied())
 			Owner.SetDied();
+		// the spawn groups count their dead (SpawnGroupState "DiedUnit": drop gold, clear)
+		GameStateManager.SendEventMessage("DiedUnit", Owner);
 		Owner.SetAttackTarget(null);
 		Owner.SetMoveVelocity(Vector3.zero);
 		RunStateCommand(GetStateCode(), true);

@@ -43,6 +43,7 @@ public partial class CharUnit
     public void SetSkillManager(SkillManager skillMng)
     {
         SkillMng = skillMng;
+        SetAniClipEvents();
     }
 
     public SkillPack GetSkillPack(SkillNum num)

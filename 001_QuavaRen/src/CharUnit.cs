@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using UniRx;
 
 /// <summary>
 /// A character in a scene (player or monster). On top of GameUnit it carries death, auto/brain
@@ -89,6 +90,8 @@ public partial class CharUnit : GameUnit
         base.Awake();
         CharacterCtrl = GetComponent<CharacterController>();
         PathFindMng = GetComponent<PathFindManager>();
+        if (PathFindMng != null)
+            PathFindMng.Init(this);
         InitMachines();
     }
 
@@ -112,7 +115,7 @@ public partial class CharUnit : GameUnit
     #region Life
     public override bool IsDied()
     {
-        return Died;
+        return Died || base.IsDied();
     }
 
     public bool IsAlive()
@@ -348,6 +351,61 @@ public partial class CharUnit : GameUnit
         if (animator == null)
             return 0f;
         return animator.GetCurrentAnimatorStateInfo(0).length;
+    }
+
+    /// <summary>
+    /// Loads the animator controller (ResManager "Animator" bundle) onto the unit's animator and
+    /// sets its clips' events.
+    /// </summary>
+    public void SetAnimatorController(string path)
+    {
+        Animator animator = GetAnimator();
+        if (animator == null)
+            return;
+        RuntimeAnimatorController ctrl = ResManager.Load<RuntimeAnimatorController>("Animator", path + ".controller");
+        if (ctrl != null)
+            animator.runtimeAnimatorController = ctrl;
+        SetAniClipEvents();
+    }
+
+    /// <summary>
+    /// Each skill clip (its Table_ANI_DATA row's state ATTACK1 on) gets the events of its skill pack
+    /// (AniClipAddEvent, as AnimatorManager adds them): a hit at each hit's time and the skill move;
+    /// the AniClipEvent on the animator's object hands them to the unit's events (OnHitEvent,
+    /// OnSkillMoveEvent). Needs both the controller and the skills.
+    /// </summary>
+    protected void SetAniClipEvents()
+    {
+        Animator animator = GetAnimator();
+        if (animator == null || animator.runtimeAnimatorController == null || SkillMng == null || Status == null || string.IsNullOrEmpty(Status.GetAniCtrlName()))
+            return;
+
+        if (animator.GetComponent<AniClipEvent>() == null)
+        {
+            AniClipEvent acEvt = animator.gameObject.AddComponent<AniClipEvent>();
+            acEvt.onEventHit.Subscribe(evt => AddEvent(typeof(OnHitEvent), evt));
+            acEvt.onEventSkillMoveStart.Subscribe(evt => AddEvent(typeof(OnSkillMoveEvent), evt));
+            acEvt.onEventSkillMoveEnd.Subscribe(evt => RemoveEvent(typeof(OnSkillMoveEvent)));
+        }
+
+        AnimationClip[] clips = animator.runtimeAnimatorController.animationClips;
+        for (int i = 0; i < clips.Length; ++i)
+        {
+            Table_ANI_DATA aniData = TableHelper.GetAniData(clips[i].name.ToUpper(), Status.GetAniCtrlName().ToUpper());
+            if (aniData == null || aniData.statecode < estateCode.ATTACK1 || aniData.statecode > estateCode.OVERDRIVE)
+                continue;
+            clips[i].events = null;
+            SkillPack skillPack = SkillMng.GetSkillPack((int)aniData.statecode - (int)estateCode.ATTACK1);
+            if (skillPack == null)
+                continue;
+            for (int h = 0; h < skillPack.hits.Length; ++h)
+                clips[i].AddEvent(AniClipAddEvent.addOnAniEvent(skillPack.hits[h].time, "evt_Hit", aniData.statecode, string.Empty, h));
+            if (skillPack.moveStart >= 0f && skillPack.moveEnd > skillPack.moveStart)
+            {
+                clips[i].AddEvent(AniClipAddEvent.addOnAniEvent(skillPack.moveStart, "evt_SkillMoveStart", aniData.statecode));
+                clips[i].AddEvent(AniClipAddEvent.addOnAniEvent(skillPack.moveEnd, "evt_SkillMoveEnd", aniData.statecode));
+            }
+        }
     }
     #endregion
 

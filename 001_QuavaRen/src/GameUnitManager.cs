@@ -141,6 +141,8 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
         GameObject go = new GameObject(key);
         go.layer = GameConf.layer_Player;
         go.AddComponent<CharacterController>();
+        go.AddComponent<Animator>();
+        go.AddComponent<PathFindManager>();
         PlayerUnit unit = go.AddComponent<PlayerUnit>();
         bool isAvatar = AvatarInfo.IsAvatar(key);
         unit.SetAvatar(isAvatar);
@@ -188,6 +190,7 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
             go.layer = GameConf.layer_Monster;
             go.AddComponent<CharacterController>();
             go.AddComponent<Animator>();
+            go.AddComponent<PathFindManager>();
             unit = go.AddComponent<MonsterUnit>();
         }
         unit.Init(key, mob);

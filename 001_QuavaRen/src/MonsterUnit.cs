@@ -38,6 +38,11 @@ public partial class MonsterUnit : CharUnit
                 Skin = gameObject.AddComponent<CharUnitSkin>();
         }
         Skin.InitSkin(this, false);
+        SkillManager skillMng = new SkillManager();
+        skillMng.SetSkills(tableInfo != null ? tableInfo.mob_Skill : null);
+        SetSkillManager(skillMng);
+        if (!string.IsNullOrEmpty(MobStatus.GetAniCtrlName()))
+            SetAnimatorController(MobStatus.GetAniCtrlName());
     }
 
     /// <summary>

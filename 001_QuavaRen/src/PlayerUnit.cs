@@ -199,19 +199,6 @@ public partial class PlayerUnit : CharUnit
     }
 
     /// <summary>
-    /// Loads the animator controller (ResManager "AniCtrl" bundle) onto the unit's animator.
-    /// </summary>
-    public void SetAnimatorController(string path)
-    {
-        Animator animator = GetAnimator();
-        if (animator == null)
-            return;
-        RuntimeAnimatorController ctrl = ResManager.Load<RuntimeAnimatorController>("AniCtrl", path, false, true);
-        if (ctrl != null)
-            animator.runtimeAnimatorController = ctrl;
-    }
-
-    /// <summary>
     /// The effect of the equipped weapon cards; shown again after every equipment change.
     /// </summary>
     public void SetCardEffect()

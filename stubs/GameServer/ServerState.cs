@@ -114,6 +114,7 @@ namespace GameServer
 			hero.CardInventoryMax = InventoryMax;
 			hero.CardStorageMax = StorageMax;
 			GiveLevelSkills(hero, 1, hero.Level);
+			EquipStartWeapon(hero);
 			Heroes.Add(hero.Index, hero);
 			account.Heroes.Add(hero.Index);
 			return hero;
