@@ -255,8 +255,11 @@ namespace GameServer
 				reward.m_chapterID = chapterID;
 				reward.m_bClear = 1;
 				reward.m_reward_Gold = gold;
+				reward.m_reward_Exp = ChapterExp(chapterID);
+				State.GiveExp(hero, reward.m_reward_Exp);
 				reward.m_reward_ItemList = new List<CItemInfo>();
-				reward.m_first_reward_list = Rewards(hero, RewardRoute.ChapterFirstClear);
+				reward.m_bChapterFirstReward = stars == 0 ? 1 : 0;
+				reward.m_first_reward_list = FirstClearRewards(hero, chapterID, stars == 0);
 				OpenNextEpisodeIfCleared(hero, episode);
 				EpisodeState state;
 				List<CChapterEnterInfo> chapters = ChapterList(hero, episode, out state);

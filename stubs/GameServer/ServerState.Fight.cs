@@ -1,4 +1,4 @@
-// Game server stand-in: the fight's part of the state (a new hero's starting weapon).
+// Game server stand-in: the fight's part of the state (a new hero's starting weapon, EXP and levels).
 using System;
 using Newtonsoft.Json.Linq;
 using QuavaRen;
@@ -22,6 +22,31 @@ namespace GameServer
 			item.m_templateID = weapon;
 			item.m_count = 1;
 			hero.ItemEquip[item.m_index] = item;
+		}
+
+		/// <summary>
+		/// Adds EXP; each level's row (need_Exp) is the EXP that clears it, so the hero goes up while
+		/// its EXP past the level's start reaches it (up to the last row), and gets the new levels'
+		/// skill points.
+		/// </summary>
+		public void GiveExp(Hero hero, long exp)
+		{
+			hero.Exp += Math.Max(0, exp);
+			string table = LevelTable(hero.TemplateID);
+			long start = 0;
+			for (int level = 1; level < hero.Level; ++level)
+				start += Tables.GetInt(table, level, "need_Exp", 0);
+			int from = hero.Level;
+			while (Tables.Row(table, hero.Level + 1) != null)
+			{
+				int need = Tables.GetInt(table, hero.Level, "need_Exp", 0);
+				if (need <= 0 || hero.Exp - start < need)
+					break;
+				start += need;
+				hero.Level++;
+			}
+			if (hero.Level > from)
+				GiveLevelSkills(hero, from + 1, hero.Level);
 		}
 	}
 }
