@@ -257,6 +257,112 @@ namespace Game.Tests
 			Assert.NotEqual("00:00", Label("DungeonPanel(Clone)/GameUIManger/ScenarioTime/LabelTimeScenario").text);
 		}
 
+		const string Hud = "DungeonPanel(Clone)/GameUIManger/";
+
+		// a key down for one frame, as the player's keyboard
+		static void Key(KeyCode key)
+		{
+			Input.HostSetKey(key, true);
+			EngineLoop.RunFrame();
+			Input.HostSetKey(key, false);
+		}
+
+		static MonsterUnit[] Monsters()
+		{
+			return UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Cast<MonsterUnit>().ToArray();
+		}
+
+		// D4: the walk out of the start box brings the sector's three monsters; they can be hit once
+		// their spawn is over
+		static void SpawnSector()
+		{
+			Input.HostSetKey(KeyCode.UpArrow, true);
+			StartTests.RunUntil(() => Monsters().Length == 3);
+			Input.HostSetKey(KeyCode.UpArrow, false);
+			EngineLoop.RunFor(1.5f);
+		}
+
+		// D4: the attack button, pressed again as each combo ends, until the sector's monsters are dead
+		static void AttackUntilCleared()
+		{
+			for (int i = 0; i < 200 && !GameMain.Instance.GetIschapterClear(); i++)
+			{
+				Click(Hud + "Btn_Attack");
+				EngineLoop.RunFor(0.25f);
+			}
+			Assert.True(GameMain.Instance.GetIschapterClear(), "the sector isn't cleared");
+		}
+
+		/// <summary>
+		/// D4: in the sector, the skill key (Z) uses the weapon's skill (SP on the HUD goes down) and
+		/// its hit takes the damage the calculation gives off the monsters (the damage floats up);
+		/// with auto target on, the attack button kills the rest: each monster drops its gold into
+		/// the HUD's count and the cleared sector ends the chapter.
+		/// </summary>
+		[Fact]
+		public void D4_the_skill_and_the_attacks_kill_the_sector_and_its_gold_comes_in()
+		{
+			EnterTown();
+			OpenChapterMap();
+			OpenChapter(1);
+			EnterDungeon();
+			TalkThrough();
+			SpawnSector();
+			MonsterUnit[] monsters = Monsters();
+			Assert.Equal("40 / 40", Label(Hud + "PlayerInfo/label_sp").text);
+
+			Key(KeyCode.Z);
+			StartTests.RunUntil(() => monsters.Any(m => m.Status.CurHp < m.Status.MaxHp));
+			Assert.Equal("30 / 40", Label(Hud + "PlayerInfo/label_sp").text);
+			MonsterUnit hit = monsters.First(m => m.Status.CurHp < m.Status.MaxHp);
+			string[] floating = UnityEngine.Object.FindObjectsOfType(typeof(UILabel)).Cast<UILabel>().Where(l => l.transform.parent.name.StartsWith("DamageFloating")).Select(l => l.text).ToArray();
+			Assert.Contains((hit.Status.MaxHp - hit.Status.CurHp).ToString(), floating);
+			Assert.Equal("0", Label(Hud + "Gold/LabelGold").text);
+
+			Click(Hud + "Btn_Auto");
+			Assert.Equal(TableHelper.GetText(1001), Label(Hud + "Btn_Auto/LabelPanel/LabelAutoButton").text);
+			AttackUntilCleared();
+			Assert.All(monsters, m => Assert.True(m.IsDied()));
+			StartTests.RunUntil(() => GameUIManger.Instance.GetGold() >= 5 + 5 + 10);
+			Assert.Equal(GameUIManger.Instance.GetGold().ToString(), GameUIManger.Instance.LabelGold.text);
+		}
+
+		/// <summary>
+		/// D5: the cleared chapter sends REQ_ResultSingleChapter; the result shows the stars won,
+		/// the EXP and the gold (the chapter's reward and what was picked up), the first-clear
+		/// rewards come in; Town goes back to the town with the new gold and level.
+		/// </summary>
+		[Fact]
+		public void D5_the_clear_shows_the_result_and_the_town_has_the_new_gold_and_level()
+		{
+			EnterTown();
+			long gold = VData.Instance.Player.gold;
+			OpenChapterMap();
+			OpenChapter(1);
+			EnterDungeon();
+			TalkThrough();
+			SpawnSector();
+			AttackUntilCleared();
+
+			StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town"));
+			EngineLoop.RunFor(3f);
+			Assert.Equal(1, Server(() => GameServer.Server.Battle.Received.FindAll(n => n == "REQ_ResultSingleChapter").Count));
+			int stars = Server(() => Hero.Chapters[Chapter]);
+			Assert.InRange(stars, 1, 3);
+			Assert.Equal(stars, UICamera.Find("VictoryPanel(Clone)/Basic/TitleFrame").GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("FX_UI_star1")));
+			Assert.Equal("100 EXP", Label("VictoryPanel(Clone)/Basic/RecordFrame/Exp/LabelValue").text);
+			long won = Server(() => Hero.Gold) - gold - 500;
+			Assert.True(won >= 100);
+			Assert.Equal(won.ToString(), Label("VictoryPanel(Clone)/Basic/RecordFrame/Gold/LabelValue").text);
+			Assert.Equal(3, VData.Instance.AvatarInvenMng.GetEtcItemCount(eETC_TYPE.CHAPTER_CLEAR_TICKET));
+
+			Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town");
+			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Acade") != null);
+			Assert.Equal(gold + won + 500, VData.Instance.Player.gold);
+			Assert.Equal(2, VData.Instance.Player.level);
+			Assert.Equal(2, Server(() => Hero.Level));
+		}
+
 		/// <summary>
 		/// D9: Btn_Quest shows the episode's two quests and its total; the quest whose chapter is
 		/// cleared is claimed (REQ_RewardQuest, answered from the quests the server keeps): its gold
