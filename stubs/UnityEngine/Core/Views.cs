@@ -6,7 +6,8 @@
 //     "children": [ { "name": "Child", ... } ] }
 // Components are types by name (full or short) from the loaded assemblies. Field values: numbers, strings (enums by name), booleans,
 // arrays (also [x,y,z(,w)] for vectors, [r,g,b(,a)] for colours), objects for plain classes, { "ref": "path" } for an object of the
-// view (path relative to its root, "" is the root), { "asset": "path" } for another resource.
+// view (path relative to its root, "" is the root), { "asset": "path" } for another resource, null for a reference left
+// empty on purpose (None: it gets no blank placeholder).
 // An asset is <Resources>/<path>.asset.json: { "type": "TypeName", "name": "...", "fields": { ... } }.
 using System;
 using System.Collections;
@@ -21,6 +22,8 @@ namespace UnityEngine
 	{
 		const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 		static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
+		// the fields a view being loaded sets to null (None), which stay empty
+		static readonly Dictionary<object, HashSet<string>> s_None = new Dictionary<object, HashSet<string>>(ReferenceEqualityComparer.Instance);
 
 		sealed class Pending
 		{
@@ -39,6 +42,7 @@ namespace UnityEngine
 					SetMembers(p.Component, p.Fields, root);
 				foreach (Component c in built)
 					FillPlaceholders(c);
+				s_None.Clear();
 				return root;
 			}
 		}
@@ -202,6 +206,13 @@ namespace UnityEngine
 				}
 				try
 				{
+					if (f != null && p.Value.ValueKind == JsonValueKind.Null)
+					{
+						HashSet<string> none;
+						if (!s_None.TryGetValue(target, out none))
+							s_None[target] = none = new HashSet<string>();
+						none.Add(f.Name);
+					}
 					if (f != null)
 						f.SetValue(target, Convert(p.Value, f.FieldType, root));
 					else if (prop != null)
@@ -297,10 +308,12 @@ namespace UnityEngine
 		{
 			if (c.GetType().Assembly == typeof(Object).Assembly)
 				return;
+			HashSet<string> none;
+			s_None.TryGetValue(c, out none);
 			foreach (FieldInfo f in Cloner.SerializedFields(c.GetType(), false))
 			{
 				object current = f.GetValue(c);
-				if (current != null)
+				if (current != null || (none != null && none.Contains(f.Name)))
 					continue;
 				object blank = Placeholder(f.FieldType, f.Name, c.m_GameObject);
 				if (blank != null)
