@@ -640,9 +640,9 @@ public class InventoryState : UISubState_Base
 		// Animation defaults to true when parameter 0 is missing; only an explicit false turns it
 		// off.
 		bool isAnimation = (false == msgEx.IsInParam(0) || (bool)msgEx.InParams[0])? true : false;
-		// Without parameter 1, item slots use Dim mode.
+		// Without parameter 1, item slots use Equip mode, as the list's own refresh does.
 		ItemSlot.StateMode slotMode = (msgEx.IsInParam(1) == true) ?
-				(ItemSlot.StateMode)msgEx.InParams[1] : ItemSlot.StateMode.Dim;
+				(ItemSlot.StateMode)msgEx.InParams[1] : ItemSlot.StateMode.Equip;
 		List<ItemUnit> itemList = Singleton<VData>.Instance.AvatarInvenMng.GetItemList(eINVENTORY.INVEN_ITEM, InvenMng.PnListItem.GetMode);
 		InvenMng.PnListItem.RefreshList(itemList, slotMode, isAnimation);
 	}
@@ -655,7 +655,7 @@ public class InventoryState : UISubState_Base
 			return;
 		
 		bool isAnimation = (false == msgEx.IsInParam(0) || (bool)msgEx.InParams[0])? true : false;
-		// Without parameter 1, card slots default to Idle mode, unlike item slots.
+		// Without parameter 1, card slots default to Idle mode.
 		CardSlot.StateMode slotMode = (msgEx.IsInParam(1) == true) ?
 				(CardSlot.StateMode)msgEx.InParams[1] : CardSlot.StateMode.Idle;
 		List<ItemCard> cardList = Singleton<VData>.Instance.AvatarInvenMng.GetCardList(eINVENTORY.INVEN_CARD, InvenMng.PnListCard.GetMode);

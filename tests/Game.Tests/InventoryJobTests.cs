@@ -67,5 +67,38 @@ namespace Game.Tests
             ClickUntilShown(Popup + "Btn_EquipMain", List + "Line0/Slot0", Helmet);
             Assert.Equal(0, Shown(Equip + "Slot_HEAD"));
         }
+        /// <summary>
+        /// L2, L4: of three helmets bought, one is sold from its popup (its price confirmed on
+        /// the alert); one is locked (REQ_ItemLock), which hides its popup's sale and keeps it out
+        /// of the sell-all selection, so "sell" in sell mode sells the other one only.
+        /// </summary>
+        [Fact]
+        public void L2_items_are_sold_one_then_by_selection_and_a_locked_one_is_kept()
+        {
+            BuyItem(2, "9,500");
+            BuyItem(2, "9,000");
+            BuyItem(2, "8,500");
+            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot2", Helmet);
+            TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
+            TownRun.ClickUntil(Popup + "Btn_Sell", "AlertPopupPanel(Clone)/PricePopup/LabelPrice", "200");
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "8,700");
+            StartTests.RunUntil(() => Shown(List + "Line0/Slot2") == 0);
+
+            TownRun.ClickUntil(List + "Line0/Slot1", Popup + "Lb_Name", "Bronze helmet");
+            GameObject sell = UICamera.Find(Popup + "Btn_Sell");
+            Assert.True(sell.activeInHierarchy);
+            ItemUnit locked = UICamera.Find(List + "Line0/Slot1").GetComponent<ItemSlot>().GetItemUnit;
+            TownRun.Click(Popup + "Btn_Lock");
+            StartTests.RunUntil(() => locked.IsLock && !sell.activeSelf);
+            TownRun.Click(Popup + "Btn_Close");
+
+            TownRun.Click("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_ChoiceSell");
+            TownRun.Click(List + "Line0/Slot0");
+            TownRun.Click(List + "Line0/Slot1");
+            TownRun.ClickUntil("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_SellAll", "AlertPopupPanel(Clone)/PricePopup/LabelPrice", "200");
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "8,900");
+            Assert.Equal(1, TownRun.OnServer(h => h.ItemInventory.Count));
+            Assert.True(TownRun.OnServer(h => h.ItemInventory[locked.ItemInfo.m_index].m_isLock));
+        }
     }
 }
