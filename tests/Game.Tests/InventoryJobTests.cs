@@ -100,5 +100,25 @@ namespace Game.Tests
             Assert.Equal(1, TownRun.OnServer(h => h.ItemInventory.Count));
             Assert.True(TownRun.OnServer(h => h.ItemInventory[locked.ItemInfo.m_index].m_isLock));
         }
+        /// <summary>
+        /// L5: the bag's expand popup takes one slot for its Table_INVENTORY price in gold
+        /// (REQ_ItemInventoryExpand); ten more cost more gold than is left, and the popup's own
+        /// check refuses with the lack-of-gold alert.
+        /// </summary>
+        [Fact]
+        public void L5_the_bag_is_expanded_for_its_price_and_refused_without_the_gold()
+        {
+            const string Expand = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_Extend";
+            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil(Expand, "ExtendInvenPopup(Clone)/AmountFrame/Lb_Gold", "1,000");
+            TownRun.ClickUntil("ExtendInvenPopup(Clone)/Btn_Confirm", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/51)");
+            Assert.Equal("9,000", TownRun.Gold);
+            Assert.Equal(51, TownRun.OnServer(h => h.ItemInventoryMax));
+
+            TownRun.ClickUntil(Expand, "ExtendInvenPopup(Clone)/AmountFrame/Lb_Gold", "1,000");
+            TownRun.ClickUntil("ExtendInvenPopup(Clone)/Btn_Plus10", "ExtendInvenPopup(Clone)/AmountFrame/Lb_Gold", "11,000");
+            TownRun.ClickUntil("ExtendInvenPopup(Clone)/Btn_Confirm", Alert, TableHelper.GetText(50284));
+            Assert.Equal(51, TownRun.OnServer(h => h.ItemInventoryMax));
+        }
     }
 }
