@@ -120,5 +120,29 @@ namespace Game.Tests
             TownRun.ClickUntil("ExtendInvenPopup(Clone)/Btn_Confirm", Alert, TableHelper.GetText(50284));
             Assert.Equal(51, TownRun.OnServer(h => h.ItemInventoryMax));
         }
+        /// <summary>
+        /// M1: the craft catalogue lists its two helmet recipes; with five stones bought in the
+        /// shop the bronze helmet (three stones, 300 gold) is made after the confirm
+        /// (REQ_ItemCraft); the iron helmet's eight stones are lacking, so its craft button is
+        /// off and takes no tap.
+        /// </summary>
+        [Fact]
+        public void M1_a_recipe_is_crafted_and_one_without_the_materials_is_off()
+        {
+            BuyItem(0, "9,000");
+            const string List = "ItemCraftPanel(Clone)/ListScrollView/WarpContent";
+            TownRun.ClickUntil("LeftPopup/Btn_Craft", "ItemCraftPanel(Clone)/Grid_CraftButton/CatalogueBtn(Clone)/Lb_Name", TableHelper.GetText(32001));
+            ItemCraftInfo[] recipes = UICamera.Find(List).GetComponentsInChildren<ItemCraftInfo>();
+            Assert.Equal(new[] { "Bronze helmet", "Iron helmet" }, System.Array.ConvertAll(recipes, r => r.Lb_Title.text));
+            Assert.True(recipes[1].Spr_BtnOff.gameObject.activeSelf);
+            Assert.False(recipes[1].Spr_Btn.GetComponent<BoxCollider>().enabled);
+
+            Assert.True(UICamera.Click(recipes[0].Spr_Btn.gameObject));
+            StartTests.RunUntil(() => TownRun.Text(Alert) == string.Format(TableHelper.GetText(32013), "Bronze helmet"));
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "8,700");
+            StartTests.RunUntil(() => TownRun.OnServer(h => h.ItemInventory.Count) == 2);
+            Assert.Equal("2", TownRun.Text("ItemCraftPanel(Clone)/Materials/Lb_Material0"));
+            Assert.Equal(1, VData.Instance.AvatarInvenMng.GetInvenItemSumCountByTemplateID(Helmet));
+        }
     }
 }
