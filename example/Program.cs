@@ -34,9 +34,10 @@ namespace Example
 				return 1;
 			if (!isServer)
 				Console.Error.WriteLine("example: the server stand-in on port " + port + " runs already; joining it");
+			Environment.SetEnvironmentVariable(BuildInfo.ENV_WEB_ADDRESS, GameServer.WebServer.Address);
 
 			SceneManager.sceneLoaded += (scene, mode) => BuildScene(scene.name);
-			SceneManager.LoadScene(GameConf.TitleSceneName);
+			SceneManager.LoadScene(GameConf.OpenSceneName);
 			try
 			{
 				string line;

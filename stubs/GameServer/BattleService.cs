@@ -42,6 +42,7 @@ namespace GameServer
 			if (session != null && session.Hero != null)
 			{
 				LeaveRoom(session);
+				session.Hero.LastLogout = DateTime.Now;
 				State.Matching.RemoveAll(m => m.Hero == session.Hero.Index && !m.OnPvPLink);
 			}
 			base.OnLeave(remote, info);
@@ -210,7 +211,8 @@ namespace GameServer
 								Proxy.NOTI_HeroList_Add(remote, r, BattleInfo(hero));
 						}
 				}
-				return Proxy.NOTI_HeroList_End(remote, r);
+				Proxy.NOTI_HeroList_End(remote, r);
+				return SendTownNotices(remote);
 			};
 
 			Stub.NOTI_EndLoadingDungeon = (remote, ctx) =>
@@ -226,9 +228,10 @@ namespace GameServer
 					return true;
 				hero.Position = stop ? current_pos : next_pos;
 				hero.Dir = ratation;
+				// the room's heroes, the mover too: its sender checks each move's echo
 				List<HostID> others = Others(hero);
-				if (others.Count > 0)
-					Proxy.NOTI_HeroMove(others.ToArray(), r, hero.Index, stop, current_pos, next_pos, ratation, velocity);
+				others.Add(remote);
+				Proxy.NOTI_HeroMove(others.ToArray(), r, hero.Index, stop, current_pos, next_pos, ratation, velocity);
 				return true;
 			};
 
@@ -400,21 +403,21 @@ namespace GameServer
 			Stub.REQ_MonthlyPremiumInfo = (remote, ctx, accountIndex, heroIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_MonthlyPremiumInfo");
-				return Proxy.RES_MonthlyPremiumInfo(remote, r, new List<CMonthlyPremiumInfo>(), Rewards(hero, RewardRoute.Shop),
+				return Proxy.RES_MonthlyPremiumInfo(remote, r, PremiumInfos(hero), Rewards(hero, RewardRoute.Shop),
 					hero == null ? MonthlyPremiumInfoResult.INVALID_HERO : MonthlyPremiumInfoResult.OK);
 			};
 
 			Stub.REQ_FixedAmountPackageInfo = (remote, ctx, accountIndex, heroIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_FixedAmountPackageInfo");
-				return Proxy.RES_FixedAmountPackageInfo(remote, r, new List<CFixedAmountPackInfo>(), Rewards(hero, RewardRoute.Shop),
+				return Proxy.RES_FixedAmountPackageInfo(remote, r, PackageInfos(hero), Rewards(hero, RewardRoute.Shop),
 					hero == null ? FixedAmountPackageInfoResult.INVALID_HERO : FixedAmountPackageInfoResult.OK);
 			};
 
 			Stub.REQ_EventBannerInfo = (remote, ctx, accountIndex) =>
 			{
 				Got(remote, "REQ_EventBannerInfo");
-				return Proxy.RES_EventBannerInfo(remote, r, new List<CEventBannerInfo>(), EventBannerInfoResult.OK);
+				return Proxy.RES_EventBannerInfo(remote, r, State.Banners, EventBannerInfoResult.OK);
 			};
 
 			Stub.REQ_ProbabilityEventInfo = (remote, ctx, accountIndex, heroindex, ui_id) =>
