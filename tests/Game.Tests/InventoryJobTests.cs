@@ -144,5 +144,28 @@ namespace Game.Tests
             Assert.Equal("2", TownRun.Text("ItemCraftPanel(Clone)/Materials/Lb_Material0"));
             Assert.Equal(1, VData.Instance.AvatarInvenMng.GetInvenItemSumCountByTemplateID(Helmet));
         }
+        /// <summary>
+        /// L9: a card drawn from the shop's card pack is on the card tab's list; from its popup it
+        /// is sold for its price (REQ_CardSell) and leaves the list.
+        /// </summary>
+        [Fact]
+        public void L9_a_card_is_sold_from_its_popup()
+        {
+            const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/";
+            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            TownRun.Click(Shop + "ShopTabs/TabCard/TabShop(Clone)");
+            TownRun.Click(Shop + "ScrollViewCard/WrapContent/Row0/ShopButton/Btn_Buy");
+            TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Flame Blade card");
+            TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+
+            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "ScrollView/ListSlots/Line0/Card0/Lb_Name", "Flame Blade card");
+            TownRun.ClickUntil(Cards + "ScrollView/ListSlots/Line0/Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Lb_Gold", "150");
+            TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_3", "AlertPopupPanel(Clone)/PricePopup/LabelText", TableHelper.GetText(10246));
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", Cards + "Lb_Count", "(0/50)");
+            Assert.Equal("7,150", TownRun.Gold);
+            Assert.Equal(0, TownRun.OnServer(h => h.CardInventory.Count));
+        }
     }
 }
