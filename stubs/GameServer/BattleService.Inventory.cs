@@ -83,6 +83,7 @@ namespace GameServer
 			item.m_index = slot;
 			item.m_templateID = templateID;
 			item.m_count = Math.Max(1, count);
+			item.m_cardSlotCount = CardSlotCount(templateID);
 			hero.ItemInventory[slot] = item;
 			return item;
 		}

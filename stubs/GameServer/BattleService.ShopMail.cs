@@ -70,5 +70,21 @@ namespace GameServer
 					info.m_item = index;
 			}
 		}
+		/// <summary>
+		/// The card slots a new item opens: its row's card_Slot names a Table_ITEM_CARD_SLOT_ENCHANT
+		/// row whose item_Card_Slot_Rate gives the odds of 0, 1, 2... slots; the stand-in rolls no
+		/// dice and takes the likeliest count.
+		/// </summary>
+		int CardSlotCount(int templateID)
+		{
+			JObject row = State.Tables.Row("Table_ITEM_INFO", templateID);
+			JObject slots = row == null ? null : State.Tables.Row("Table_ITEM_CARD_SLOT_ENCHANT", Tables.CodeIndex(row["card_Slot"]));
+			JArray rates = slots == null ? null : slots["item_Card_Slot_Rate"] as JArray;
+			int best = 0;
+			for (int i = 1; rates != null && i < rates.Count; i++)
+				if ((int)rates[i] > (int)rates[best])
+					best = i;
+			return best;
+		}
 	}
 }

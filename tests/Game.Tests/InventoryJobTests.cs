@@ -167,5 +167,36 @@ namespace Game.Tests
             Assert.Equal("7,150", TownRun.Gold);
             Assert.Equal(0, TownRun.OnServer(h => h.CardInventory.Count));
         }
+        /// <summary>
+        /// L8: the Stone Guard card drawn in the shop goes onto the worn helmet's card slot from
+        /// the card's popup (equip, then the helmet frame's slot: REQ_CardMove), and comes off
+        /// again from the equipped card's popup.
+        /// </summary>
+        [Fact]
+        public void L8_a_card_is_put_on_the_worn_helmet_and_taken_off()
+        {
+            const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/Card0";
+            const string HeadCard = "InventoryPanel(Clone)/FrameLeft/FrameCardEquip/PanelObj/Frame1/Card0";
+            BuyItem(2, "9,500");
+            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            TownRun.Click(Shop + "ShopTabs/TabCard/TabShop(Clone)");
+            TownRun.Click(Shop + "ScrollViewCard/WrapContent/Row1/ShopButton/Btn_Buy");
+            TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Stone Guard card");
+            TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
+            TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
+            ClickUntilShown(Popup + "Btn_EquipMain", Equip + "Slot_HEAD", Helmet);
+
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "/Lb_Name", "Stone Guard card");
+            TownRun.ClickUntil(Cards, "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text", TableHelper.GetText(50055));
+            TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_4", "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text", TableHelper.GetText(50038));
+            TownRun.ClickUntil(HeadCard, HeadCard + "/Lb_Name", "Stone Guard card");
+            Assert.Equal(281002, TownRun.OnServer(h => h.CardEquip[(int)eEQUIP_SLOT.HEAD * 3].m_templateID));
+            Assert.Null(TownRun.Text(Cards + "/Lb_Name"));
+
+            TownRun.ClickUntil(HeadCard, "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text", TableHelper.GetText(50056));
+            TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_4", Cards + "/Lb_Name", "Stone Guard card");
+        }
     }
 }
