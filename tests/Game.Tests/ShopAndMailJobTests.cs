@@ -164,6 +164,25 @@ namespace Game.Tests
             Assert.Equal(100, VData.Instance.UserData.gem);
         }
 
+        /// <summary>
+        /// K1 (screens only, no protocol): the exchange opens on its buy tab with the category
+        /// boxes; the history tab shows its list; the sell tab waits for a trade inventory answer
+        /// that no protocol sends, so the screen stays.
+        /// </summary>
+        [Fact]
+        public void K1_the_exchange_opens_its_buy_and_history_tabs()
+        {
+            const string Exchange = "ExchangePanel(Clone)/";
+            TownRun.ClickUntil("LeftPopup/Btn_Exchange", Exchange + "BuyWnd/Combo_Main/Lb_Select", TableHelper.GetText(3006));
+            Assert.Equal(TableHelper.GetText(3000), TownRun.Text(Exchange + "Tabs/TabBuy/Active/Lb_Text"));
+            GameObject buy = UICamera.Find(Exchange + "BuyWnd");
+            TownRun.ClickUntil(Exchange + "Tabs/TabHistory", Exchange + "HistoryWnd/Combo_TradeSort/Lb_Select", TableHelper.GetText(3006));
+            Assert.False(buy.activeSelf);
+            TownRun.Click(Exchange + "Tabs/TabSell");
+            EngineLoop.RunFrames(5);
+            Assert.True(UICamera.Find(Exchange + "HistoryWnd").activeInHierarchy);
+        }
+
         static string MailRow(int row)
         {
             return "MailPanel(Clone)/ScrollView/WrapContent/Row" + row + "/";
