@@ -196,8 +196,8 @@ namespace Game.Tests
             Assert.Equal("Gold x1000 every day\nAttack +5%\n1 free card draws", Find("PremiumFrame/Stat/Lb_Desc").GetComponent<UILabel>().text);
         }
         /// <summary>
-        /// C5: with two new mails waiting, the town's mail button shows its "new" badge (the
-        /// friend badge stays off without a friend request).
+        /// C5: with two new mails waiting, the town's mail button shows its "new" badge; a
+        /// friend request lights the friend button's.
         /// </summary>
         [Fact]
         public void C5_new_mail_lights_the_mail_badge()
@@ -209,6 +209,26 @@ namespace Game.Tests
             });
             StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_NewIcon") >= 1 && Find("TownMainPanel(Clone)/Menu/Btn_Mail/Spr_New") != null);
             Assert.Null(Find("TownSubPanel(Clone)/LeftPopup/Btn_Friend/Spr_New"));
+        }
+
+        /// <summary>
+        /// C5: a friend request a second player sends in the town lights the friend button's
+        /// "new" badge and tells who asked.
+        /// </summary>
+        [Fact]
+        public void C5_a_friend_request_in_the_town_lights_the_friend_badge()
+        {
+            EnterTown();
+            Click("WebviewPopupPanel(Clone)/Btn_Close");
+            StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_OtherHeroBlockList") == 1);
+            EngineLoop.RunFrames(5);
+            Assert.Null(Find("TownSubPanel(Clone)/LeftPopup/Btn_Friend/Spr_New"));
+            using (SecondPlayer bob = new SecondPlayer("Bob", VData.Instance.UserData.roomInfo.m_roomID))
+            {
+                bob.Proxy.REQ_FriendRequestSend(HostID.HostID_Server, RmiContext.ReliableSend, bob.Hero.AccountIndex, bob.Hero.Index, VData.Instance.Player.index);
+                bob.RunUntil(() => Find("TownSubPanel(Clone)/LeftPopup/Btn_Friend/Spr_New") != null);
+                Assert.Equal("Bob asked to be your friend.", Find("NotificationPopup(Clone)/Lb_Msg").GetComponent<UILabel>().text);
+            }
         }
         /// <summary>
         /// C3: the avatar carries its name tag; a held arrow key walks it (its control goes from
