@@ -129,6 +129,21 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// C7: with no banner held the frame stays hidden.
+        /// </summary>
+        [Fact]
+        public void C7_without_banners_the_frame_stays_hidden()
+        {
+            lock (GameServer.Server.Sync)
+                GameServer.Server.State.Banners.Clear();
+            EnterTown();
+            Click("WebviewPopupPanel(Clone)/Btn_Close");
+            StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_EventBannerInfo") == 1 && MonoSingletonWithCreateDontDestory<CmsEventManager>.Instance.IsCompleteBannerTexture);
+            EngineLoop.RunFrames(5);
+            Assert.Null(Find("TownSubPanel(Clone)/BannerFrame"));
+        }
+
+        /// <summary>
         /// C9: the signboard and rolling notices the server's settings hold come on town entry
         /// and show on the SignBoard and RollingNotice views (a hero's card find, its rarity and
         /// card name).
@@ -152,7 +167,8 @@ namespace Game.Tests
         }
         /// <summary>
         /// C10: action points spent (on the server, as a chapter entry spends them) come back
-        /// over time: the server pushes each one and the town's Lb_Count goes up.
+        /// over time: the server pushes each one and the town's Lb_Count goes up, with the
+        /// countdown on Lb_Time until the level's maximum, then MAX and no more.
         /// </summary>
         [Fact]
         public void C10_spent_action_points_come_back_and_the_town_shows_them()
@@ -168,8 +184,17 @@ namespace Game.Tests
             }
 
             StartTests.RunUntil(() => count.text == "98/100");
+            UILabel time = Find("TownMainPanel(Clone)/Goods/ActionPoint/Lb_Time").GetComponent<UILabel>();
+            Assert.NotEqual("MAX", time.text);
             StartTests.RunUntil(() => count.text == "99/100");
-            Assert.Equal(99, VData.Instance.Player.actionPoint);
+            StartTests.RunUntil(() => count.text == "100/100");
+            Assert.Equal("MAX", time.text);
+
+            // full: no more come back
+            System.Threading.Thread.Sleep(1500);
+            EngineLoop.RunFrames(10);
+            Assert.Equal("100/100", count.text);
+            Assert.Equal(100, OnServer(hero => hero.ActionPoint));
         }
         /// <summary>
         /// C11: a monthly premium and a daily package the hero has bought show as two icons on
@@ -257,6 +282,12 @@ namespace Game.Tests
             StartTests.RunUntil(() => OnServerPosition() == stop);
             EngineLoop.RunFrames(30);
             Assert.Equal(stop, avatar.GetPosition());
+        }
+
+        static T OnServer<T>(System.Func<GameServer.Hero, T> read)
+        {
+            lock (GameServer.Server.Sync)
+                return read(GameServer.Server.State.FindHero(VData.Instance.Player.index));
         }
 
         static Vector3 OnServerPosition()
