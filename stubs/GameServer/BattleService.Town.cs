@@ -1,4 +1,4 @@
-// Game server stand-in: the Battle service's town answers and pushes (the operator's signboard notices on town entry, action points coming back over time, the hero's premiums and daily packages).
+// Game server stand-in: the Battle service's town answers and pushes (the operator's signboard notices on town entry, action points coming back over time, the hero's premiums and daily packages, the operator's bonus events).
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;
@@ -95,6 +95,26 @@ namespace GameServer
 						info.m_remainTimeSec = (pass.End - now).TotalSeconds;
 						list.Add(info);
 					}
+			return list;
+		}
+
+		/// <summary>
+		/// The bonus events of a screen (eUI_ID), with the seconds to their start and end.
+		/// </summary>
+		List<CProbabilityEventInfo> ProbabilityEvents(int uiID)
+		{
+			List<CProbabilityEventInfo> list = new List<CProbabilityEventInfo>();
+			DateTime now = DateTime.Now;
+			foreach (CProbabilityEventInfo info in State.ProbabilityEvents)
+				if (info.m_ui_id == uiID)
+				{
+					DateTime start, end;
+					if (DateTime.TryParse(info.m_start_time, out start))
+						info.m_startTimeRemainSec = (start - now).TotalSeconds;
+					if (DateTime.TryParse(info.m_end_time, out end))
+						info.m_endTimeRemainSec = (end - now).TotalSeconds;
+					list.Add(info);
+				}
 			return list;
 		}
 	}

@@ -422,7 +422,7 @@ namespace GameServer
 			Stub.REQ_ProbabilityEventInfo = (remote, ctx, accountIndex, heroindex, ui_id) =>
 			{
 				Got(remote, "REQ_ProbabilityEventInfo");
-				return Proxy.RES_ProbabilityEventInfo(remote, r, new List<CProbabilityEventInfo>(), ProbabilityEventInfoResult.OK);
+				return Proxy.RES_ProbabilityEventInfo(remote, r, ProbabilityEvents(ui_id), ProbabilityEventInfoResult.OK);
 			};
 
 			Stub.REQ_NewIcon = (remote, ctx, accountIndex, heroIndex) =>

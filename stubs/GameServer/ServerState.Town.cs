@@ -53,6 +53,32 @@ namespace GameServer
 			RollingNotice("Mia", (int)eROLLING_NOTICE_FROM.EVENT, 890001),
 		};
 
+		/// <summary>
+		/// The operator's bonus events (the rates a screen asks for by its eUI_ID), each running
+		/// all day for a week from the server's start.
+		/// </summary>
+		[JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
+		public List<CProbabilityEventInfo> ProbabilityEvents = new List<CProbabilityEventInfo>
+		{
+			ProbabilityEvent(1, "Adventure exp x1.5", (int)eEVENT_TYPE.ADVENTURE_EXP_EVENT, 150, (int)eUI_ID.ADVENTURE),
+			ProbabilityEvent(2, "Card enchant gold -20%", (int)eEVENT_TYPE.CARD_ENCHANT_ZENY_EVENT, 20, (int)eUI_ID.CARD_TAP),
+		};
+
+		static CProbabilityEventInfo ProbabilityEvent(int id, string title, int type, int prob, int uiID)
+		{
+			CProbabilityEventInfo info = new CProbabilityEventInfo();
+			info.m_event_id = id;
+			info.m_event_title = title;
+			info.m_event_type = type;
+			info.m_event_prob = prob;
+			info.m_in_use = 1;
+			info.m_end_hour = 24;
+			info.m_ui_id = uiID;
+			info.m_start_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+			info.m_end_time = DateTime.Now.AddDays(7).ToString("yyyy-MM-dd HH:mm:ss");
+			return info;
+		}
+
 		static CRollingNotice RollingNotice(string heroName, int fromCode, int cardTemplateID)
 		{
 			CRollingNotice notice = new CRollingNotice();
