@@ -81,6 +81,7 @@ namespace Game.Tests
             Click("TownSubPanel(Clone)/LeftPopup/Btn_Notice");
             StartTests.RunUntil(() => Find("WebviewPopupPanel(Clone)/Btn_Close") != null);
         }
+
         /// <summary>
         /// C4: Btn_Emoticon opens the frame with the hero class's emoticons (Table_EMOTICON); one
         /// picked plays over the hero, goes to the server and closes the frame.
@@ -102,6 +103,7 @@ namespace Game.Tests
             Assert.Contains("sprite emoticon_laugh", UIScreen.Describe());
             Assert.True(MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar.IsCurrentCtrlState(typeof(PlayerCtrlState_Emotion)));
         }
+
         /// <summary>
         /// C7: the two banners the server holds show on BannerFrame, one point each; the first
         /// tap opens the notice (its eUI_ID), after five seconds the second banner is up and its
@@ -165,6 +167,7 @@ namespace Game.Tests
             Assert.Contains("Rare", notice);
             Assert.Contains("Festival Card", notice);
         }
+
         /// <summary>
         /// C10: action points spent (on the server, as a chapter entry spends them) come back
         /// over time: the server pushes each one and the town's Lb_Count goes up, with the
@@ -196,6 +199,7 @@ namespace Game.Tests
             Assert.Equal("100/100", count.text);
             Assert.Equal(100, OnServer(hero => hero.ActionPoint));
         }
+
         /// <summary>
         /// C11: a monthly premium and a daily package the hero has bought show as two icons on
         /// PremiumFrame, the premium with its buff; a tap on it opens its stat frame.
@@ -220,9 +224,10 @@ namespace Game.Tests
             Assert.Equal("29d", Find("PremiumFrame/Stat/Lb_Time").GetComponent<UILabel>().text);
             Assert.Equal("Gold x1000 every day\nAttack +5%\n1 free card draws", Find("PremiumFrame/Stat/Lb_Desc").GetComponent<UILabel>().text);
         }
+
         /// <summary>
-        /// C5: with two new mails waiting, the town's mail button shows its "new" badge; a
-        /// friend request lights the friend button's.
+        /// C5: with two new mails waiting, the town's mail button shows its "new" badge (the
+        /// friend badge stays off without a friend request).
         /// </summary>
         [Fact]
         public void C5_new_mail_lights_the_mail_badge()
@@ -255,11 +260,11 @@ namespace Game.Tests
                 Assert.Equal("Bob asked to be your friend.", Find("NotificationPopup(Clone)/Lb_Msg").GetComponent<UILabel>().text);
             }
         }
+
         /// <summary>
         /// C3: the avatar carries its name tag; a held arrow key walks it (its control goes from
-        /// standing by to running),
-        /// the run goes to the server (REQ_HeroMove, ending with a stop) and the server keeps
-        /// where the hero stopped.
+        /// standing by to running), the run goes to the server (REQ_HeroMove, ending with a stop)
+        /// and the server keeps where the hero stopped.
         /// </summary>
         [Fact]
         public void C3_a_held_key_walks_the_avatar_and_the_server_hears_of_it()
@@ -279,7 +284,7 @@ namespace Game.Tests
             StartTests.RunUntil(() => avatar.IsCurrentCtrlState(typeof(CharCtrlState_Manual)));
             Vector3 stop = avatar.GetPosition();
 
-            StartTests.RunUntil(() => OnServerPosition() == stop);
+            StartTests.RunUntil(() => OnServer(hero => hero.Position) == stop);
             EngineLoop.RunFrames(30);
             Assert.Equal(stop, avatar.GetPosition());
         }
@@ -290,11 +295,6 @@ namespace Game.Tests
                 return read(GameServer.Server.State.FindHero(VData.Instance.Player.index));
         }
 
-        static Vector3 OnServerPosition()
-        {
-            lock (GameServer.Server.Sync)
-                return GameServer.Server.State.FindHero(VData.Instance.Player.index).Position;
-        }
         /// <summary>
         /// A second player's game as far as the town's Battle link goes: signed in on the server
         /// stand-in as its own hero, entering a town room, hearing the room's moves and emoticons.
