@@ -113,6 +113,7 @@ namespace GameServer
 			hero.ItemStorageMax = StorageMax;
 			hero.CardInventoryMax = InventoryMax;
 			hero.CardStorageMax = StorageMax;
+			GiveLevelSkills(hero, 1, hero.Level);
 			Heroes.Add(hero.Index, hero);
 			account.Heroes.Add(hero.Index);
 			return hero;
@@ -231,7 +232,7 @@ namespace GameServer
 		public readonly List<CHeroSkillInfo> Skills = new List<CHeroSkillInfo>();
 		public long GuildID;
 		public long TutorialIndex;
-		public int PvPGrade;
+		public int PvPGrade = 1;
 		public int PvPExp;
 		public long PvPRankPoint;
 		public int PvPEnterPoint = 5;
@@ -244,6 +245,10 @@ namespace GameServer
 		public readonly List<long> FriendRequestsOut = new List<long>();
 		public readonly List<long> Blocks = new List<long>();
 		public readonly HashSet<long> GiftSentToday = new HashSet<long>();
+		/// <summary>
+		/// When the hero last left the town (the server's clock); a new hero counts from its making.
+		/// </summary>
+		public DateTime LastLogout = DateTime.Now;
 		/// <summary>
 		/// The episodes open to this hero, by the table's episode index, in the order they opened.
 		/// </summary>
@@ -263,6 +268,7 @@ namespace GameServer
 		public readonly HashSet<int> FullStarRewarded = new HashSet<int>();
 		public int PlayingChapter;
 		public string ChapterToken;
+		public DateTime ChapterEnterTime;
 		public int StampCount;
 		public long RequestedGuild;
 		public string RequestedGuildDate;
@@ -290,6 +296,10 @@ namespace GameServer
 		/// The challenge tower stage being played (template → progress).
 		/// </summary>
 		public readonly Dictionary<int, CUserChallenge> Challenges = new Dictionary<int, CUserChallenge>();
+		/// <summary>
+		/// The free challenge tower tries used.
+		/// </summary>
+		public int ChallengeFreeUsed;
 		public long GuildTotalDonate;
 		public long GuildWeekDonate;
 		public DateTime LastGuildDonate;

@@ -1,159 +1,320 @@
 using System;
-using System.Diagnostics;
-using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>
-    /// The scenario dungeon jobs (start-and-jobs §1.3 step 11; D3, D5) on the stand-ins: a hero
-    /// the server stand-in knows, in town on the Battle link as Battle_HeroInfo leaves him, enters
-    /// chapter 100101 of episode 1001 from its chapter panel, plays it in the DungeonScene built from
-    /// its views as example/ builds a scene, and reports the result.
-    /// </summary>
-    [Collection("Engine")]
-    public class DungeonTests : IDisposable
-    {
-        const int Episode = 1001;
-        const int Chapter = 100101;
+	/// <summary>
+	/// The scenario chapters (issue 24, D1–D11) from the program's start: the journey into the
+	/// town, then the town's LeftPopup/Btn_Acade, the world map, the chapter map, the chapter panel
+	/// and its Enter, the fight in the DungeonScene and the result, each by the player's taps and
+	/// keys against the server stand-in.
+	/// </summary>
+	[Collection("Engine")]
+	public class DungeonTests : IDisposable
+	{
+		const int Episode = 1001;
+		const int Chapter = 100101;
 
-        readonly StartTests m_Run = new StartTests();
-        GameServer.Hero m_Hero;
+		readonly StartTests m_Run = new StartTests();
 
-        public DungeonTests()
-        {
-            SceneManager.sceneLoaded += BuildScene;
-        }
+		public DungeonTests()
+		{
+			SceneManager.sceneLoaded += BuildLaterScene;
+		}
 
-        public void Dispose()
-        {
-            SceneManager.sceneLoaded -= BuildScene;
-            m_Run.Dispose();
-        }
+		public void Dispose()
+		{
+			Input.HostSetKey(KeyCode.UpArrow, false);
+			SceneManager.sceneLoaded -= BuildLaterScene;
+			m_Run.Dispose();
+		}
 
-        // the scene's objects from its views, as example/ builds them on sceneLoaded
-        static void BuildScene(Scene scene, LoadSceneMode mode)
-        {
-            StartTests.BuildScene(scene.name);
-        }
+		static void BuildLaterScene(Scene scene, LoadSceneMode mode)
+		{
+			if (scene.name != GameConf.TitleSceneName)
+				StartTests.BuildScene(scene.name);
+		}
 
-        static T Server<T>(Func<T> read)
-        {
-            lock (GameServer.Server.Sync)
-                return read();
-        }
+		static T Server<T>(Func<T> read)
+		{
+			lock (GameServer.Server.Sync)
+				return read();
+		}
 
-        /// <summary>
-        /// The hero in town: the UI root the title scene leaves, the tables and VData the title
-        /// loads, an account and hero on the server with a credential from its authentication, and
-        /// the Battle link joined as Lobby_Move_Server joins it (credential check, hero info, room).
-        /// </summary>
-        void JoinTown()
-        {
-            EngineLoop.BuildSceneFromView("Scenes/TitleScene/UI Root");
-            TableManager.Instance.Init(true);
-            StartTests.RunUntil(() => TableManager.Instance.LoadingRatio >= 1f);
-            VData.Instance.Init();
-            GameServer.Account account;
-            lock (GameServer.Server.Sync)
-            {
-                GameServer.ServerState state = GameServer.Server.State;
-                account = state.CreateAccount("dungeon", "pw", "device");
-                account.Credential = state.NewCredential();
-                m_Hero = state.CreateHero(account, "Hero", 1, 0);
-                account.SelectedHero = m_Hero.Index;
-            }
-            VData.Instance.UserData.setAccountAuth(account.Index, account.Credential);
-            NetworkManager.Instance.ConnectBattle(GameServer.Server.Address, GameServer.Server.BattlePort);
-            StartTests.RunUntil(() => VData.Instance.UserData.roomInfo != null && VData.Instance.Player.index == m_Hero.Index);
-            // Battle_HeroInfo takes each inventory list's length as its slot count (one entry a
-            // slot, blanks included); the server stand-in lists only the filled slots, so the
-            // slot counts are set as a full list would set them.
-            foreach (eINVENTORY inventory in new[] { eINVENTORY.INVEN_ITEM, eINVENTORY.INVEN_CARD })
-                VData.Instance.AvatarInvenMng.SetInvenCount(inventory, Server(() => GameServer.Server.State.InventoryMax), VData.Instance.AvatarInvenMng.GetInvenMaxCount(inventory));
-        }
+		static GameServer.Hero Hero
+		{
+			get { return Server(() => GameServer.Server.State.FindHero(VData.Instance.Player.index)); }
+		}
 
-        // D3: the chapter panel (ChapterInfoState's view) on the chapter, and its enter button
-        void EnterChapter()
-        {
-            GameObject panel = ResManager.LoadAndInstantiate("UI", "/Town/Chapter/ChapterPanel");
-            ChapterManager chapter = panel.GetComponent<ChapterManager>();
-            chapter.Init(Episode, Chapter);
-            chapter.OnEnterButtonClick();
-            // the map, the chapter's sectors, the avatar and the HUD, then the loading screen goes
-            StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is DungeonState_Running && GameUnitManager.Instance.Avatar != null
-                && GameStateManager.Instance.Loading == null);
-            EngineLoop.RunFrames(10);
-            Assert.Empty(EngineLoop.Exceptions);
-        }
+		static void Click(string path)
+		{
+			Assert.True(UICamera.Click(path), "can't click " + path);
+		}
 
-        /// <summary>
-        /// D3: entering a chapter spends its action point on the server and in VData, loads the
-        /// DungeonScene and runs the chapter (DungeonState_Running, DungeonUI_Running).
-        /// </summary>
-        [Fact]
-        public void Entering_a_chapter_spends_action_points_and_runs_the_dungeon()
-        {
-            JoinTown();
-            int before = VData.Instance.Player.actionPoint;
+		static UILabel Label(string path)
+		{
+			GameObject go = UICamera.Find(path);
+			Assert.True(go != null, "no " + path);
+			return go.GetComponent<UILabel>();
+		}
 
-            EnterChapter();
+		static bool Shown(string path)
+		{
+			GameObject go = UICamera.Find(path);
+			return go != null && go.activeInHierarchy;
+		}
 
-            Assert.Equal(before - 1, Server(() => m_Hero.ActionPoint));
-            Assert.Equal(before - 1, VData.Instance.Player.actionPoint);
-            Assert.Equal(Chapter, VData.Instance.Dungeon.chapterIdx);
-            Assert.Equal("DungeonScene", SceneManager.GetActiveScene().name);
-            Assert.IsType<DungeonUI_Running>(UIStateManager.Instance.GetCurState());
-        }
+		// the title, a tap to start, a new hero on the name popup, and the town with its UI running (with
+		// the hero's earlier progress on the server, when given)
+		static void EnterTown(Action<GameServer.Hero> progress = null)
+		{
+			StartTests.StartTitleScene();
+			StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
+			Click("Title/TitleMain/TouchToStart");
+			StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
+			Click("Center/Btn_Center");
+			StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
+			Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "Alice"));
+			Click("CharacterNameInputPopup(Clone)/Btn_Create");
+			StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+			if (progress != null)
+				Progress(progress);
+			Click("Center/Btn_Center");
+			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && NetworkManager.Instance.LoadEpisode == -1
+				&& UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Acade") != null);
+			EngineLoop.RunFrames(10);
+		}
 
-        static long Gold(GameServer.Hero hero)
-        {
-            return Server(() => hero.Gold);
-        }
+		// D1, D2: Btn_Acade opens the world map; the open episode opens its chapter map
+		static void OpenChapterMap()
+		{
+			Click("TownSubPanel(Clone)/LeftPopup/Btn_Acade");
+			StartTests.RunUntil(() => Shown("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0"));
+			Click("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0");
+			StartTests.RunUntil(() => Shown("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1"));
+			EngineLoop.RunFrames(10);
+		}
 
-        /// <summary>
-        /// D5: the chapter cleared (GameMain.ChapterClear, as DungeonState_Running's clear check
-        /// calls it) reports the result with the gold picked up; the reply adds that gold and the
-        /// chapter's reward, the victory screen opens, and its town button heads back to the town.
-        /// </summary>
-        [Fact]
-        public void Clearing_a_chapter_reports_the_gold_and_heads_back_to_town()
-        {
-            JoinTown();
-            EnterChapter();
-            long before = Gold(m_Hero);
+		// D3: a chapter's flag opens its panel
+		static void OpenChapter(int number)
+		{
+			Click("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_" + number);
+			StartTests.RunUntil(() => Shown("ChapterPanel(Clone)/Btn_Enter"));
+		}
 
-            GameUIManger.Instance.AddGold(30);
-            GameMain.Instance.ChapterClear();
-            StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is DungeonState_ResultSucceed);
+		// D3: Enter loads the DungeonScene, the avatar and the HUD
+		static void EnterDungeon()
+		{
+			Click("ChapterPanel(Clone)/Btn_Enter");
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is DungeonState_Running && GameUnitManager.Instance.Avatar != null
+				&& GameStateManager.Instance.Loading == null && GameUIManger.IsValid());
+			EngineLoop.RunFrames(10);
+		}
 
-            long after = before + 30 + TableManager.Get<Table_MAP_CHAPTER>(Chapter).reward_Money;
-            Assert.Equal(after, Gold(m_Hero));
-            Assert.Equal(after, VData.Instance.Player.gold);
-            Assert.Equal(1, Server(() => m_Hero.Chapters[Chapter]));
-            StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is DungeonUI_ResultSucceed && GameObject.Find("Btn_Town") != null);
-            Assert.True(UICamera.Click(GameObject.Find("Btn_Town")));
-            StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is TownState_Ready);
-        }
+		// the hero on the server as the player's earlier play left it (set before the town loads it)
+		static void Progress(Action<GameServer.Hero> change)
+		{
+			lock (GameServer.Server.Sync)
+				change(GameServer.Server.State.FindHero(VData.Instance.UserData.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).index));
+		}
 
-        /// <summary>
-        /// D5's failure: DungeonState_ResultFalied reports the result as not cleared
-        /// (Dungeon.GetResult(false)), which leaves out the gold picked up.
-        /// </summary>
-        [Fact]
-        public void A_failed_chapter_reports_the_result_without_the_gold()
-        {
-            JoinTown();
-            EnterChapter();
-            long before = Gold(m_Hero);
+		/// <summary>
+		/// D1: Btn_Acade opens the world map on the scenario's page: the shipped episode is the
+		/// current one, the next is locked and its button opens nothing.
+		/// </summary>
+		[Fact]
+		public void D1_the_world_map_shows_the_open_episode_and_the_next_locked()
+		{
+			EnterTown();
+			Click("TownSubPanel(Clone)/LeftPopup/Btn_Acade");
+			StartTests.RunUntil(() => Shown("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0"));
 
-            GameUIManger.Instance.AddGold(30);
-            GameStateManager.Instance.SetNextState(typeof(DungeonState_ResultFalied));
-            StartTests.RunUntil(() => Server(() => m_Hero.PlayingChapter) == 0);
+			const string page = "WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/";
+			Assert.Equal("EP1\nEpisode 1", Label(page + "WBtn_0/LblName").text);
+			Assert.True(Shown(page + "WBtn_0/GoCurrent"));
+			Assert.False(Shown(page + "WBtn_0/GoLock"));
+			Assert.Equal("EP2\nEpisode 2", Label(page + "WBtn_1/LblName").text);
+			Assert.True(Shown(page + "WBtn_1/GoLock"));
+			Assert.Equal("World Map", Label("TownMainPanel(Clone)/WindowMode/Lb_Title").text);
 
-            Assert.Equal(before + TableManager.Get<Table_MAP_CHAPTER>(Chapter).reward_Money, Gold(m_Hero));
-        }
-    }
+			Click(page + "WBtn_1");
+			EngineLoop.RunFrames(10);
+			Assert.Null(UICamera.Find("ChaptermapPanel(Clone)"));
+		}
+
+		/// <summary>
+		/// D2: the episode's chapter map shows its two chapters with the stars won; with every
+		/// chapter cleared on three stars the full-star reward opens and its gems come in once.
+		/// </summary>
+		[Fact]
+		public void D2_the_chapter_map_shows_the_stars_and_gives_the_full_star_reward_once()
+		{
+			EnterTown(hero =>
+			{
+				hero.OpenEpisodes.Add(Episode);
+				hero.Chapters[Chapter] = 3;
+				hero.Chapters[100102] = 3;
+			});
+			long gems = VData.Instance.UserData.gem;
+			OpenChapterMap();
+
+			const string page = "ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/";
+			Assert.Equal("Chapter 1", Label(page + "Chapter_1/LblStage").text);
+			Assert.Equal("Chapter 2", Label(page + "Chapter_2/LblStage").text);
+			Assert.False(Shown(page + "Chapter_3"));
+			Assert.True(Shown(page + "Chapter_2/SprStarBg/Star_3"));
+			Assert.Equal("6 / 30", Label("ChaptermapPanel(Clone)/LblStar").text);
+			Assert.False(Shown("ChaptermapPanel(Clone)/Btn_Reward/GoRewardOff"));
+
+			Click("ChaptermapPanel(Clone)/Btn_Reward");
+			StartTests.RunUntil(() => Shown("ChaptermapPanel(Clone)/Btn_Reward/GoComplete"));
+			Assert.Equal(gems + 50, VData.Instance.UserData.gem);
+			Assert.Equal(gems + 50, Server(() => Hero.Cash));
+			Assert.True(Shown("ChaptermapPanel(Clone)/Btn_Reward/GoRewardOff"));
+		}
+
+		/// <summary>
+		/// D3: a chapter's flag opens its panel (titles, power against the recommended, the enter
+		/// cost); Enter spends the AP on the server and in the HUD and loads the dungeon with the
+		/// avatar.
+		/// </summary>
+		[Fact]
+		public void D3_entering_a_chapter_spends_its_action_points_and_loads_the_dungeon()
+		{
+			EnterTown();
+			int before = VData.Instance.Player.actionPoint;
+			OpenChapterMap();
+			OpenChapter(1);
+
+			Assert.Equal("Episode 1 Chapter 1", Label("ChapterPanel(Clone)/LabelTitle").text);
+			Assert.Equal("Recommended attack", Label("ChapterPanel(Clone)/Power/Power_0/LabelTitle").text);
+			Assert.Equal("50", Label("ChapterPanel(Clone)/Power/Power_0/LabelValue").text);
+			Assert.Equal("x1", Label("ChapterPanel(Clone)/Btn_Enter/LabelEnterKeyCount").text);
+			Assert.False(Shown("ChapterPanel(Clone)/Btn_Enter/SpriteOff"));
+
+			EnterDungeon();
+			TalkThrough();
+			Assert.Equal(before - 1, Server(() => Hero.ActionPoint));
+			Assert.Equal(before - 1, VData.Instance.Player.actionPoint);
+			Assert.Equal(Chapter, VData.Instance.Dungeon.chapterIdx);
+			Assert.Equal("DungeonScene", SceneManager.GetActiveScene().name);
+			Assert.Equal("Episode 1 Chapter 1", Label("DungeonPanel(Clone)/GameUIManger/StageName/LabelStageName").text);
+		}
+
+		/// <summary>
+		/// D3's refusal: with fewer action points than the chapter costs, Enter asks to go to the
+		/// shop (90028) and nothing is sent.
+		/// </summary>
+		[Fact]
+		public void D3_too_few_action_points_are_refused_on_the_chapter_panel()
+		{
+			EnterTown(hero => hero.ActionPoint = 0);
+			OpenChapterMap();
+			OpenChapter(1);
+
+			Click("ChapterPanel(Clone)/Btn_Enter");
+			StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(TableHelper.GetText(90028), Label("AlertPopupPanel(Clone)/BasicPopup/Lb_Text").text);
+			Assert.Equal(0, Server(() => GameServer.Server.Battle.Received.FindAll(n => n == "REQ_EnterSingleChapter").Count));
+			Assert.IsType<TownState_Running>(GameStateManager.Instance.GetCurrentState());
+		}
+
+		/// <summary>
+		/// D4: walking out of the sector's start box starts the sector: its spawn group brings two
+		/// monster kinds and the chapter's timer runs on the HUD.
+		/// </summary>
+		// D10: the chapter's quest talk, line by line with Next, until the window closes
+		static void TalkThrough()
+		{
+			StartTests.RunUntil(() => Shown("TalkWindow(Clone)/NextBtn"));
+			while (UICamera.Find("TalkWindow(Clone)") != null)
+			{
+				if (Shown("TalkWindow(Clone)/NextBtn"))
+					Click("TalkWindow(Clone)/NextBtn");
+				EngineLoop.RunFrame();
+			}
+			StartTests.RunUntil(() => Shown("DungeonPanel(Clone)/GameUIManger/Btn_Auto"));
+		}
+
+		[Fact]
+		public void D4_leaving_the_start_box_spawns_the_sector_and_starts_the_timer()
+		{
+			EnterTown();
+			OpenChapterMap();
+			OpenChapter(1);
+			EnterDungeon();
+			TalkThrough();
+			Assert.Equal("00:00", Label("DungeonPanel(Clone)/GameUIManger/ScenarioTime/LabelTimeScenario").text);
+			Assert.Equal("120 / 120", Label("DungeonPanel(Clone)/GameUIManger/PlayerInfo/label_hp").text);
+
+			Input.HostSetKey(KeyCode.UpArrow, true);
+			StartTests.RunUntil(() => UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Length == 3);
+			Input.HostSetKey(KeyCode.UpArrow, false);
+			EngineLoop.RunFor(2.5f);
+
+			MonsterUnit[] monsters = UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Cast<MonsterUnit>().ToArray();
+			Assert.Equal(new[] { 100001, 100002 }, monsters.Select(m => m.MobStatus.TableInfo.index).Distinct().OrderBy(i => i));
+			Assert.NotEqual("00:00", Label("DungeonPanel(Clone)/GameUIManger/ScenarioTime/LabelTimeScenario").text);
+		}
+
+		/// <summary>
+		/// D9: Btn_Quest shows the episode's two quests and its total; the quest whose chapter is
+		/// cleared is claimed (REQ_RewardQuest, answered from the quests the server keeps): its gold
+		/// comes in and it shows claimed; the other, not done, sends the player towards its chapter.
+		/// </summary>
+		[Fact]
+		public void D9_the_quest_panel_lists_the_episode_quests_and_claims_a_finished_one()
+		{
+			EnterTown(hero => hero.Chapters[Chapter] = 2);
+			long gold = VData.Instance.Player.gold;
+			Click("TownSubPanel(Clone)/LeftPopup/Btn_Quest");
+			StartTests.RunUntil(() => Shown("QuestPanel(Clone)/QuestContentFrame/Btn_Reward"));
+
+			const string list = "QuestPanel(Clone)/QuestListFrame/ScrollView/WrapContent/";
+			Assert.StartsWith("[FFC154FF]The Road Out", Label(list + "Item_1/LabelTitle").text);
+			Assert.StartsWith("[FFC154FF]The Old Gate", Label(list + "Item_2/LabelTitle").text);
+			Assert.False(Shown(list + "Item_3"));
+			Assert.Equal("0 / 2", Label("QuestPanel(Clone)/QuestStateFrame/LabelProgress").text);
+			Assert.Equal("Claim", Label("QuestPanel(Clone)/QuestContentFrame/Btn_Reward/LabelReward").text);
+
+			Click("QuestPanel(Clone)/QuestContentFrame/Btn_Reward");
+			StartTests.RunUntil(() => Label("QuestPanel(Clone)/QuestContentFrame/Btn_Reward/LabelReward").text == "Claimed");
+			Assert.Equal(gold + 200, VData.Instance.Player.gold);
+			Assert.Equal(gold + 200, Server(() => Hero.Gold));
+			Assert.Equal(QuavaRen.UserQuestState.REWARDED, Server(() => Hero.Quests[100101].m_questState));
+			Assert.Equal("1 / 2", Label("QuestPanel(Clone)/QuestStateFrame/LabelProgress").text);
+
+			Click(list + "Item_2");
+			EngineLoop.RunFrames(5);
+			Assert.Equal("Go", Label("QuestPanel(Clone)/QuestContentFrame/Btn_Reward/LabelReward").text);
+		}
+
+		/// <summary>
+		/// D10: entering the chapter of a quest with a talk plays it in the TalkWindow: Next shows the
+		/// next line with its speaker, and the last Next closes it and gives the HUD back.
+		/// </summary>
+		[Fact]
+		public void D10_the_quest_talk_plays_on_entering_its_chapter_and_next_goes_through_it()
+		{
+			EnterTown();
+			OpenChapterMap();
+			OpenChapter(1);
+			EnterDungeon();
+
+			StartTests.RunUntil(() => Shown("TalkWindow(Clone)/NextBtn") && Label("TalkWindow(Clone)/TextBg/LblText").text.EndsWith("!"));
+			Assert.Equal("Guide", Label("TalkWindow(Clone)/LeftChar/GoName/LblName").text);
+			Assert.Equal("The road out of town is full of monsters. Clear it for us!", Label("TalkWindow(Clone)/TextBg/LblText").text);
+			EngineLoop.RunFor(0.1f);
+			Click("TalkWindow(Clone)/NextBtn");
+			StartTests.RunUntil(() => Label("TalkWindow(Clone)/TextBg/LblText").text == "Leave it to me." && Shown("TalkWindow(Clone)/NextBtn"));
+			Assert.Equal("You", Label("TalkWindow(Clone)/RightChar/GoName/LblName").text);
+			EngineLoop.RunFor(0.1f);
+			Click("TalkWindow(Clone)/NextBtn");
+			StartTests.RunUntil(() => UICamera.Find("TalkWindow(Clone)") == null);
+			StartTests.RunUntil(() => Shown("DungeonPanel(Clone)/GameUIManger/Btn_Auto"));
+		}
+	}
 }

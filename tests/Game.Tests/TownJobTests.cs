@@ -257,7 +257,7 @@ namespace Game.Tests
             {
                 bob.Proxy.REQ_FriendRequestSend(HostID.HostID_Server, RmiContext.ReliableSend, bob.Hero.AccountIndex, bob.Hero.Index, VData.Instance.Player.index);
                 bob.RunUntil(() => Find("TownSubPanel(Clone)/LeftPopup/Btn_Friend/Spr_New") != null);
-                Assert.Equal("Bob asked to be your friend.", Find("NotificationPopup(Clone)/Lb_Msg").GetComponent<UILabel>().text);
+                Assert.Equal("Bob sent you a friend request.", Find("NotificationPopup(Clone)/Lb_Msg").GetComponent<UILabel>().text);
             }
         }
 
