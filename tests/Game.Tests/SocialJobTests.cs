@@ -68,6 +68,8 @@ namespace Game.Tests
         // the title, a new hero named so, and the town ready for input; the hero on the server
         GameServer.Hero EnterTown(string name)
         {
+            // the operator's signboard notices come as chat lines too: none here
+            OnServer(s => { s.Signboards.Clear(); return 0; });
             JourneyTests.EnterTown(name);
             // the town's opening popups (the day's notice) close what is open: they come first
             RunUntil(() => MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.IsCompleteTownInitWebview && !UIManager.getinstance.IsNetworkBlock);

@@ -75,7 +75,7 @@ namespace Game.Tests
             StartTests.RunUntil(() => MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.transform.childCount == 0);
 
             Click("WebviewPopupPanel(Clone)/Btn_Close");
-            StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_AttendanceStampCheck") == 1);
+            StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_AttendanceEventStampCheck") == 1);
             Assert.Null(Find("WebviewPopupPanel(Clone)"));
 
             Click("TownSubPanel(Clone)/LeftPopup/Btn_Notice");
