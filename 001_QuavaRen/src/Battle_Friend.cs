@@ -156,7 +156,7 @@ public class Battle_OtherHeroBlockList : Battle_Base
 				FriendUtil.SetNewBlockMask(newBlockChange);
                 MonoSingletonWithCreateDontDestory<ChatManager>.Instance.SetHeroBlockList(otherHeroBlockList);
                 UIStateManager.SendEventMessage("ResOtherHeroBlockList", otherHeroBlockList);
-				UIStateManager.SendEventMessage("NotiNewTownSubMenu", TownSubButton.ButtonType.FRIEND, FriendUtil.IsNewBlock());
+				UIStateManager.SendEventMessage("NotiNewTownSubMenu", TownSubButton.ButtonType.FRIEND, FriendUtil.IsNewIcon());
 				break;
 		}
 		return true;
