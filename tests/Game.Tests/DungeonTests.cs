@@ -71,14 +71,8 @@ namespace Game.Tests
 		// the hero's earlier progress on the server, when given)
 		static void EnterTown(Action<GameServer.Hero> progress = null)
 		{
-			StartTests.StartTitleScene();
-			StartTests.RunUntil(() => StartTests.ServerName().Length > 0);
-			Click("Title/TitleMain/TouchToStart");
-			StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
-			Click("Center/Btn_Center");
-			StartTests.RunUntil(() => UICamera.Find("CharacterNameInputPopup(Clone)/Input_Name") != null);
-			Assert.True(UICamera.Type("CharacterNameInputPopup(Clone)/Input_Name", "Alice"));
-			Click("CharacterNameInputPopup(Clone)/Btn_Create");
+			JourneyTests.EnterCharacterSelect();
+			JourneyTests.CreateHero("Alice");
 			StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
 			if (progress != null)
 				Progress(progress);
@@ -177,8 +171,8 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D3: a chapter's flag opens its panel (titles, power against the recommended, the enter
-		/// cost); Enter spends the AP on the server and in the HUD and loads the dungeon with the
+		/// D3: a chapter's flag opens its panel (titles, power against the recommended, the first
+		/// clear's rewards, the monsters, the enter cost); Enter spends the AP on the server and in the HUD and loads the dungeon with the
 		/// avatar.
 		/// </summary>
 		[Fact]
@@ -192,6 +186,9 @@ namespace Game.Tests
 			Assert.Equal("Episode 1 Chapter 1", Label("ChapterPanel(Clone)/LabelTitle").text);
 			Assert.Equal("Recommended attack", Label("ChapterPanel(Clone)/Power/Power_0/LabelTitle").text);
 			Assert.Equal("50", Label("ChapterPanel(Clone)/Power/Power_0/LabelValue").text);
+			Assert.Equal("500", Label("ChapterPanel(Clone)/FirstClear/Offset_1/IconSlot(Clone)/LabelCount").text);
+			Assert.Equal("3", Label("ChapterPanel(Clone)/FirstClear/Offset_2/IconSlot(Clone)/LabelCount").text);
+			Assert.Equal(2, UICamera.Find("ChapterPanel(Clone)/Monster/ScrollView").GetComponentsInChildren<ChapterMonsterSlot>().Length);
 			Assert.Equal("x1", Label("ChapterPanel(Clone)/Btn_Enter/LabelEnterKeyCount").text);
 			Assert.False(Shown("ChapterPanel(Clone)/Btn_Enter/SpriteOff"));
 
@@ -315,6 +312,95 @@ namespace Game.Tests
 			Click("TalkWindow(Clone)/NextBtn");
 			StartTests.RunUntil(() => UICamera.Find("TalkWindow(Clone)") == null);
 			StartTests.RunUntil(() => Shown("DungeonPanel(Clone)/GameUIManger/Btn_Auto"));
+		}
+
+		/// <summary>
+		/// D8: on a three-star chapter, the sweep popup counts the player's tickets; the five-run
+		/// sweep sends REQ_ResultSingleChapter_atOnce and the result screen lists the five runs'
+		/// gold, which comes in with five tickets and five runs' action points spent.
+		/// </summary>
+		[Fact]
+		public void D8_the_sweep_of_a_three_star_chapter_spends_tickets_and_shows_the_result()
+		{
+			EnterTown(hero =>
+			{
+				hero.OpenEpisodes.Add(Episode);
+				hero.Chapters[Chapter] = 3;
+				GameServer.Server.Battle.AddItem(hero, GameServer.BattleService.ChapterClearTicket, 6);
+			});
+			long gold = VData.Instance.Player.gold;
+			int actionPoint = VData.Instance.Player.actionPoint;
+			OpenChapterMap();
+			OpenChapter(1);
+			Assert.False(Shown("ChapterPanel(Clone)/Btn_BattlePass/SpriteOff"));
+
+			Click("ChapterPanel(Clone)/Btn_BattlePass");
+			StartTests.RunUntil(() => Shown("BattlePassSelectPopup(Clone)/Btn_PassFive"));
+			Assert.Equal("6", Label("BattlePassSelectPopup(Clone)/LblCount").text);
+			Assert.False(Shown("BattlePassSelectPopup(Clone)/Btn_PassFive/GoDim"));
+
+			Click("BattlePassSelectPopup(Clone)/Btn_PassFive");
+			StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Center"));
+			int runGold = TableManager.Get<Table_MAP_CHAPTER>(Chapter).reward_Money;
+			StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/RecordFrame/Gold/LabelValue"));
+			Assert.Equal((runGold * 5).ToString(), Label("VictoryPanel(Clone)/Basic/RecordFrame/Gold/LabelValue").text);
+			Assert.Equal(gold + runGold * 5, VData.Instance.Player.gold);
+			Assert.Equal(gold + runGold * 5, Server(() => Hero.Gold));
+			Assert.Equal(actionPoint - 5, VData.Instance.Player.actionPoint);
+			Assert.Equal(1, VData.Instance.AvatarInvenMng.GetEtcItemCount(eETC_TYPE.CHAPTER_CLEAR_TICKET));
+		}
+
+		/// <summary>
+		/// D8's refusal: without a ticket the sweep button asks to go to the shop (90028).
+		/// </summary>
+		[Fact]
+		public void D8_the_sweep_without_tickets_is_refused()
+		{
+			EnterTown(hero =>
+			{
+				hero.OpenEpisodes.Add(Episode);
+				hero.Chapters[Chapter] = 3;
+			});
+			OpenChapterMap();
+			OpenChapter(1);
+
+			Click("ChapterPanel(Clone)/Btn_BattlePass");
+			StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(TableHelper.GetText(90028), Label("AlertPopupPanel(Clone)/BasicPopup/Lb_Text").text);
+			Assert.Null(UICamera.Find("BattlePassSelectPopup(Clone)"));
+		}
+
+		/// <summary>
+		/// D11: a potion in the first expand slot shows in the dungeon with its count; a press sends
+		/// REQ_UsePotion, whose answer uses one up on the server and in the slot and starts its cool
+		/// time.
+		/// </summary>
+		[Fact]
+		public void D11_a_potion_in_the_expand_slot_is_used_in_the_dungeon()
+		{
+			const int Potion = 60001;
+			EnterTown(hero =>
+			{
+				QuavaRen.CItemInfo potion = new QuavaRen.CItemInfo();
+				potion.m_index = (int)eEQUIP_SLOT.EXPEND_1;
+				potion.m_templateID = Potion;
+				potion.m_count = 3;
+				hero.ItemEquip[potion.m_index] = potion;
+			});
+			OpenChapterMap();
+			OpenChapter(1);
+			EnterDungeon();
+			TalkThrough();
+
+			const string slot = "DungeonPanel(Clone)/GameUIManger/Expand_1/";
+			Assert.Equal("3", Label(slot + "label_cnt").text);
+			Assert.False(Shown("DungeonPanel(Clone)/GameUIManger/Expand_2"));
+
+			Assert.True(UICamera.Click(slot + "spr_bg"));
+			StartTests.RunUntil(() => VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.EXPEND_1).Count == 2);
+			Assert.Equal(2, Server(() => Hero.ItemEquip[(int)eEQUIP_SLOT.EXPEND_1].m_count));
+			Assert.True(GameUnitManager.Instance.Avatar.PcStatus.GetRemainCoolTime(eEQUIP_SLOT.EXPEND_1) > 0);
+			Assert.Equal(GameUnitManager.Instance.Avatar.Status.MaxHp, GameUnitManager.Instance.Avatar.Status.CurHp);
 		}
 	}
 }
