@@ -198,5 +198,23 @@ namespace Game.Tests
             TownRun.ClickUntil(HeadCard, "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text", TableHelper.GetText(50056));
             TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_4", Cards + "/Lb_Name", "Stone Guard card");
         }
+        /// <summary>
+        /// L3: a helmet bought in the shop is turned into materials from its popup
+        /// (REQ_ItemExtraction): after the confirm and the extraction effect the bag holds the
+        /// enhancement stone it gives instead, shown on the reward effect.
+        /// </summary>
+        [Fact]
+        public void L3_an_item_is_extracted_into_materials()
+        {
+            BuyItem(2, "9,500");
+            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
+            TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
+            TownRun.Click(Popup + "Btn_Extraction");
+            StartTests.RunUntil(() => TownRun.Text(Alert) == string.Format(TableHelper.GetText(TableHelper.GetSetCodes(Helmet) == null ? 31001 : 31003), 1));
+            TownRun.Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => UICamera.Find("FXUI_CommonRewardEffect(Clone)") != null);
+            StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot0") != null && Shown(List + "Line0/Slot0") == 280101);
+            Assert.Equal(280101, TownRun.OnServer(h => h.ItemInventory[0].m_templateID));
+        }
     }
 }
