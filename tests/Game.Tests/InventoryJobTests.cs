@@ -216,5 +216,27 @@ namespace Game.Tests
             StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot0") != null && Shown(List + "Line0/Slot0") == 280101);
             Assert.Equal(280101, TownRun.OnServer(h => h.ItemInventory[0].m_templateID));
         }
+        /// <summary>
+        /// L6: the bag's storage button opens the storage frame; a helmet bought in the shop goes
+        /// from the bag into storage from its popup, and back again from the storage's popup
+        /// (REQ_ItemMove between the bag and storage).
+        /// </summary>
+        [Fact]
+        public void L6_an_item_goes_to_storage_and_back()
+        {
+            const string Storage = "InventoryPanel(Clone)/FrameLeft/FrameItemStorage/PanelObj/ScrollView/ListSlots/";
+            BuyItem(2, "9,500");
+            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
+            TownRun.Click("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_Storage");
+            StartTests.RunUntil(() => UICamera.Find(Storage + "Line0/Slot0") != null && UICamera.Find(Storage + "Line0/Slot0").activeInHierarchy);
+            TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Btn_EquipMain/Lb_Text", TableHelper.GetText(50099));
+            ClickUntilShown(Popup + "Btn_EquipMain", Storage + "Line0/Slot0", Helmet);
+            Assert.Equal(0, Shown(List + "Line0/Slot0"));
+            Assert.Equal(Helmet, TownRun.OnServer(h => h.ItemStorage[0].m_templateID));
+
+            TownRun.ClickUntil(Storage + "Line0/Slot0", Popup + "Btn_EquipMain/Lb_Text", TableHelper.GetText(50138));
+            ClickUntilShown(Popup + "Btn_EquipMain", List + "Line0/Slot0", Helmet);
+            Assert.Equal(0, TownRun.OnServer(h => h.ItemStorage.Count));
+        }
     }
 }
