@@ -238,5 +238,37 @@ namespace Game.Tests
             ClickUntilShown(Popup + "Btn_EquipMain", List + "Line0/Slot0", Helmet);
             Assert.Equal(0, TownRun.OnServer(h => h.ItemStorage.Count));
         }
+        /// <summary>
+        /// L7: the bag's order button flips the order (LocalAppInfo.IsDescendOrderItem) and the
+        /// list follows, and it is kept when the bag opens again; the sort menu's armor filter
+        /// dims what isn't armor.
+        /// </summary>
+        [Fact]
+        public void L7_the_order_and_the_filter_are_applied_and_the_order_kept()
+        {
+            const string Bag = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/";
+            BuyItem(0, "9,000");
+            BuyItem(2, "8,500");
+            TownRun.Click("Menu/Btn_Equip");
+            StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot1") != null && Shown(List + "Line0/Slot1") != 0);
+            int first = Shown(List + "Line0/Slot0"), second = Shown(List + "Line0/Slot1");
+            Assert.Equal(new[] { 280101, Helmet }, new[] { System.Math.Min(first, second), System.Math.Max(first, second) });
+            bool descend = ApplicationManager.Instance.LocalInfo.IsDescendOrderItem;
+
+            ClickUntilShown(Bag + "Btn_Order", List + "Line0/Slot0", second);
+            Assert.Equal(first, Shown(List + "Line0/Slot1"));
+            Assert.Equal(!descend, ApplicationManager.Instance.LocalInfo.IsDescendOrderItem);
+            string order = TownRun.Text(Bag + "Lb_Order");
+
+            TownRun.Click(Bag + "Btn_Sort");
+            TownRun.ClickUntil(Bag + "DropMenu/Btn_Protect", Bag + "Lb_Sort", TableHelper.GetText(50032));
+            ItemSlot stones = System.Array.Find(UICamera.Find(List + "Line0").GetComponentsInChildren<ItemSlot>(), s => s.GetItemUnit != null && s.GetItemUnit.ItemInfo.m_templateID == 280101);
+            Assert.Equal(ItemSlot.StateMode.Dim, stones.Mode);
+
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            StartTests.RunUntil(() => UICamera.Find("InventoryPanel(Clone)") == null);
+            TownRun.ClickUntil("Menu/Btn_Equip", Bag + "Lb_Order", order);
+            Assert.Equal(!descend, ApplicationManager.Instance.LocalInfo.IsDescendOrderItem);
+        }
     }
 }
