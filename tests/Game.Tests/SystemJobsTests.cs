@@ -82,26 +82,39 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// U1: DevCheatManager adds the DevConsole stand-in's Console and the cheat components,
-        /// which register their commands by name; "AddGold 500" sends REQ_AddGold through the
-        /// game's Battle proxy and Battle_AddGold sets the gold the server answers.
+        /// U1: the title scene holds DevCheatManager (kept over the scene loads); in the town a
+        /// four-finger touch opens its console, "AddGold 500" shows on the HUD and "AddItem 1101"
+        /// makes the weapon on the server (REQ_AddGold, REQ_ItemCreate); "AddCard 0" is refused.
         /// </summary>
         [Fact]
-        public void Dev_console_AddGold_adds_gold_on_the_server()
+        public void U1_dev_console_opens_on_four_fingers_and_its_cheats_show()
         {
-            GameServer.Hero hero = JoinBattle();
-            long gold;
-            lock (GameServer.Server.Sync)
-                gold = hero.Gold;
-            Assert.NotNull(DevCheatManager.Instance);
-            EngineLoop.RunFrames(2);
+            ProgressJobTests.EnterTown();
             Assert.NotNull(DevCheatManager.GetCheat<CheatGoods>());
+            Assert.False(DevConsole.Console.isOpen);
+            Touch[] touches = new Touch[4];
+            for (int i = 0; i < touches.Length; i++)
+                touches[i] = new Touch { fingerId = i, position = new Vector2(100f * (i + 1), 100f), phase = TouchPhase.Began };
+            Input.HostSetTouches(touches);
+            EngineLoop.RunFrame();
+            Input.HostSetTouches();
+            EngineLoop.RunFrame();
+            Assert.True(DevConsole.Console.isOpen);
 
+            long gold = VData.Instance.UserData.gold;
             Assert.True(DevConsole.Console.RunCommand("AddGold 500"));
-            StartTests.RunUntil(() => VData.Instance.UserData.gold == gold + 500);
-            Assert.Equal(1, BattleCount("REQ_AddGold"));
+            StartTests.RunUntil(() => ProgressJobTests.Text("TownMainPanel(Clone)/Goods/Gold/Lb_Count") == (gold + 500).ToString("n0"));
+            // the client takes a made item only from its next hero info (RES_ItemCreate's OK does nothing)
+            Assert.True(DevConsole.Console.RunCommand("AddItem 1101"));
+            StartTests.RunUntil(() => BattleCount("REQ_ItemCreate") == 1);
+            EngineLoop.RunFrames(5);
             lock (GameServer.Server.Sync)
-                Assert.Equal(gold + 500, hero.Gold);
+                Assert.Contains(GameServer.Server.State.FindHero(VData.Instance.Player.index).ItemInventory.Values, item => item.m_templateID == 1101);
+            // a card without a template is refused with the code's alert
+            Assert.True(DevConsole.Console.RunCommand("AddCard 0"));
+            StartTests.RunUntil(() => ProgressJobTests.Shown("AlertPopupPanel(Clone)"));
+            Assert.Equal(TableHelper.GetText(50212) + "\nInvalidTemplateID", ProgressJobTests.Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            DevConsole.Console.ToogleDevConsole();
         }
 
         /// <summary>
