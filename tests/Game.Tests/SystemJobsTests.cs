@@ -221,17 +221,17 @@ namespace Game.Tests
             StartTests.RunUntil(() => ProgressJobTests.Shown(Frame + "TownCameraFov"));
             Assert.Equal("Auto lock", ProgressJobTests.Text(Frame + "AutoLock/Lb_Name"));
             Assert.Equal("Raid invites", ProgressJobTests.Text(Frame + "RaidInvite/Lb_Name"));
-            Assert.Equal("Off", ProgressJobTests.Text(Frame + "PvPInvite/Btn_1/Lb_Active"));
+            Assert.Equal("Off", ProgressJobTests.Text(Frame + "PvPInvite/Btn_Off/Lb_Active"));
             Assert.Equal("High", ProgressJobTests.Text(Frame + "FrameDegree/Btn_2/Lb_Active"));
-            Assert.True(Checked(Frame + "BGM/Btn_0/Spr_Check"));
-            Assert.True(Checked(Frame + "RaidInvite/Btn_0/Spr_Check"));
+            Assert.True(Checked(Frame + "BGM/Btn_On/Spr_Check"));
+            Assert.True(Checked(Frame + "RaidInvite/Btn_On/Spr_Check"));
 
-            ProgressJobTests.Click(Frame + "BGM/Btn_1");
-            ProgressJobTests.Click(Frame + "RaidInvite/Btn_1");
+            ProgressJobTests.Click(Frame + "BGM/Btn_Off");
+            ProgressJobTests.Click(Frame + "RaidInvite/Btn_Off");
             ProgressJobTests.Click(Frame + "FrameDegree/Btn_2");
             ProgressJobTests.Click(Frame + "TownCameraFov/Btn_0");
             StartTests.RunUntil(() => ProgressJobTests.Received("REQ_OptionChange") == 1);
-            Assert.True(Checked(Frame + "BGM/Btn_1/Spr_Check"));
+            Assert.True(Checked(Frame + "BGM/Btn_Off/Spr_Check"));
             ProgressJobTests.Click("GameOptionPopupPanel(Clone)/Btn_Close");
             StartTests.RunUntil(() => UICamera.Find("GameOptionPopupPanel(Clone)") == null);
 
@@ -242,10 +242,10 @@ namespace Game.Tests
             ProgressJobTests.EnterTown(false);
             ProgressJobTests.Click("Menu/Btn_Option");
             StartTests.RunUntil(() => ProgressJobTests.Shown(Frame + "TownCameraFov"));
-            Assert.True(Checked(Frame + "BGM/Btn_1/Spr_Check"));
-            Assert.False(Checked(Frame + "BGM/Btn_0/Spr_Check"));
-            Assert.True(Checked(Frame + "RaidInvite/Btn_1/Spr_Check"));
-            Assert.True(Checked(Frame + "PvPInvite/Btn_0/Spr_Check"));
+            Assert.True(Checked(Frame + "BGM/Btn_Off/Spr_Check"));
+            Assert.False(Checked(Frame + "BGM/Btn_On/Spr_Check"));
+            Assert.True(Checked(Frame + "RaidInvite/Btn_Off/Spr_Check"));
+            Assert.True(Checked(Frame + "PvPInvite/Btn_On/Spr_Check"));
             Assert.True(Checked(Frame + "FrameDegree/Btn_2/Spr_Check"));
             Assert.True(Checked(Frame + "TownCameraFov/Btn_0/Spr_Check"));
             Assert.False(Checked(Frame + "TownCameraFov/Btn_1/Spr_Check"));
