@@ -72,6 +72,34 @@ namespace Game.Tests
             EngineLoop.RunFrames(30);
         }
 
+        // the town's entry popups, closed one by one until the wanted one is up; while the queue
+        // waits on a popup that has no view (the notice's), the attendance button's popup, once
+        // closed, lets it go on
+        internal static void EntryPopupsUntil(string wanted)
+        {
+            bool nudged = false;
+            for (int i = 0; i < 8 && !Shown(wanted); i++)
+            {
+                EngineLoop.RunFor(3f);
+                if (Shown(wanted))
+                    break;
+                GameObject notice = UICamera.Find("WebviewPopupPanel(Clone)");
+                VButton noticeClose = notice == null ? null : System.Array.Find(notice.GetComponentsInChildren<VButton>(), b => b.msg == "CloseWebviewPopup");
+                if (noticeClose != null)
+                    Assert.True(UICamera.Click(noticeClose.gameObject));
+                else if (Shown("AttendanceEventPopup(Clone)"))
+                    Click("AttendanceEventPopup(Clone)/Btn_Close");
+                else if (Shown("AttendancePopup(Clone)"))
+                    Click("AttendancePopup(Clone)/Btn_Close");
+                else if (!nudged)
+                {
+                    nudged = true;
+                    Click("LeftPopup/Btn_Attend");
+                }
+            }
+            StartTests.RunUntil(() => Shown(wanted));
+        }
+
         /// <summary>
         /// N2: the skill panel lists the swordman's three class skills; the first is raised with its
         /// point and gold (REQ_SkillLevelUp), a second raise without points is refused, and a reset
@@ -186,17 +214,20 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// N1: at the job level (Table_PC_RACE need_Job_Upgrade_Pc_Level) the skill panel's change
-        /// button takes the job of the tab for its gems (REQ_JobChange), plays the job-change
+        /// N1: at the job level (Table_PC_RACE need_Job_Upgrade_Pc_Level) the entry popups offer the
+        /// job change, whose button opens the skill panel; its change button takes the job of the tab for its gems (REQ_JobChange), plays the job-change
         /// effect and shows the job; the same button then resets it for its price (REQ_JobReset).
         /// </summary>
         [Fact]
-        public void N1_job_change_from_the_skill_panel_and_its_reset()
+        public void N1_job_change_offered_at_its_level_and_its_reset()
         {
             const string Job = "SkillPanel(Clone)/FrameJob/";
-            EnterTown(true, hero => hero.Level = 5);
+            // a level-5 hero that has done the skill tutorial (Table_TUTORIAL 1)
+            EnterTown(true, hero => { hero.Level = 5; hero.TutorialIndex = 1; });
             int gem = VData.Instance.UserData.gem;
-            Click("Menu/Btn_Skill");
+            EntryPopupsUntil("JopChangePopup(Clone)");
+            Assert.Equal("Change your job from level 5!", Text("JopChangePopup(Clone)/Lb_Title"));
+            Click("JopChangePopup(Clone)/Btn_Go");
             StartTests.RunUntil(() => Shown(Job + "Btn_Change"));
             Assert.Equal("Change Job", Text(Job + "Btn_Change/Lb_Change"));
             Assert.Equal("30", Text(Job + "Btn_Change/Lb_Price"));
@@ -232,15 +263,7 @@ namespace Game.Tests
         {
             const string Popup = "AttendanceEventPopup(Clone)/";
             EnterTown();
-            // without the entry notice's close, the queue goes on when the attendance popup closes
-            if (!Shown("AttendanceEventPopup(Clone)"))
-            {
-                if (!Shown("AttendancePopup(Clone)"))
-                    Click("LeftPopup/Btn_Attend");
-                StartTests.RunUntil(() => Shown("AttendancePopup(Clone)"));
-                EngineLoop.RunFor(3f);
-                Click("AttendancePopup(Clone)/Btn_Close");
-            }
+            EntryPopupsUntil("AttendanceEventPopup(Clone)");
             StartTests.RunUntil(() => Shown(Popup + "Items/Day7"));
             Assert.Equal("Welcome Event", Text(Popup + "Lb_Title"));
             Assert.Equal("1 Day", Text(Popup + "Lb_Day"));
