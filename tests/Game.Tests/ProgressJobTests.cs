@@ -80,17 +80,26 @@ namespace Game.Tests
             bool nudged = false;
             for (int i = 0; i < 8 && !Shown(wanted); i++)
             {
-                EngineLoop.RunFor(3f);
+                EngineLoop.RunFrame();
+                for (float t = 0f; t < 3f && !Shown(wanted) && !Shown("WebviewPopupPanel(Clone)") && !Shown("AttendanceEventPopup(Clone)") && !Shown("AttendancePopup(Clone)"); t += EngineLoop.FrameDelta)
+                    EngineLoop.RunFrame();
                 if (Shown(wanted))
                     break;
                 GameObject notice = UICamera.Find("WebviewPopupPanel(Clone)");
                 VButton noticeClose = notice == null ? null : System.Array.Find(notice.GetComponentsInChildren<VButton>(), b => b.msg == "CloseWebviewPopup");
+                // a stamp's reward plays before its popup closes
                 if (noticeClose != null)
                     Assert.True(UICamera.Click(noticeClose.gameObject));
                 else if (Shown("AttendanceEventPopup(Clone)"))
+                {
+                    EngineLoop.RunFor(3f);
                     Click("AttendanceEventPopup(Clone)/Btn_Close");
+                }
                 else if (Shown("AttendancePopup(Clone)"))
+                {
+                    EngineLoop.RunFor(3f);
                     Click("AttendancePopup(Clone)/Btn_Close");
+                }
                 else if (!nudged)
                 {
                     nudged = true;
