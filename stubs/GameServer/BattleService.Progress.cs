@@ -375,13 +375,8 @@ namespace GameServer
 			Stub.REQ_AttendanceEventStampCheck = (remote, ctx, accountIndex, heroIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_AttendanceEventStampCheck");
-				// the server runs the first Table_EVENT_STAMP row, a day's stamp a day, this week
-				JObject events = State.Tables.Get("Table_EVENT_STAMP");
-				JObject running = null;
-				if (events != null)
-					foreach (KeyValuePair<string, JToken> pair in events)
-						if (running == null || (int)pair.Value["index"] < (int)running["index"])
-							running = pair.Value as JObject;
+				// the row the operators run (StampEventIndex), a day's stamp a day, this week
+				JObject running = State.StampEventIndex > 0 ? State.Tables.Row("Table_EVENT_STAMP", State.StampEventIndex) : null;
 				JArray days = running == null ? null : running["stamp_Group"] as JArray;
 				string today = DateTime.Now.ToString("yyyy-MM-dd");
 				if (hero == null || days == null || days.Count == 0 || hero.EventStampCount >= days.Count || hero.LastEventStampDate == today)

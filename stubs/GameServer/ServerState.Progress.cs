@@ -18,6 +18,11 @@ namespace GameServer
 	public partial class ServerState
 	{
 		/// <summary>
+		/// The Table_EVENT_STAMP row the operators run as this week's stamp event (0: none runs).
+		/// </summary>
+		public int StampEventIndex;
+
+		/// <summary>
 		/// The event missions the server runs this week (set by its operators): an entered-the-game
 		/// one and a chapter one. m_status follows MissionState (ING 2, DONE 3, REWARDED 4).
 		/// </summary>

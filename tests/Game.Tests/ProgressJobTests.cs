@@ -263,14 +263,16 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// O3: the entry popups (after the notice and the attendance) check the running stamp event
-        /// (Table_EVENT_STAMP's first row); its popup shows the week's rewards with day 1 stamped,
+        /// O3: with the server running Table_EVENT_STAMP's row 1 as its stamp event, the entry
+        /// popups (after the notice) check it; its popup shows the week's rewards with day 1 stamped,
         /// whose reward goes to the mailbox, and closes.
         /// </summary>
         [Fact]
         public void O3_the_entry_popups_stamp_the_running_event()
         {
             const string Popup = "AttendanceEventPopup(Clone)/";
+            lock (GameServer.Server.Sync)
+                GameServer.Server.State.StampEventIndex = 1;
             EnterTown();
             EntryPopupsUntil("AttendanceEventPopup(Clone)");
             StartTests.RunUntil(() => Shown(Popup + "Items/Day7"));
