@@ -118,28 +118,31 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// R1: the hero info of a new hero (tutorial 0) runs TutorialManager.PlayTutorial, which
-        /// sets up the shipped Table_TUTORIAL row (the skill tutorial) on its start page; the skip
-        /// button (OnSkip) makes the page send REQ_TutorialCheck, and Battle_TutorialCheck's
-        /// answer completes it on the server and in the client.
+        /// R1: a level-2 hero's town entry ends its entry popups with the skill tutorial (Table_TUTORIAL
+        /// 1), whose talk shows; its skip sends REQ_TutorialCheck, and the next entry has no tutorial.
         /// </summary>
         [Fact]
-        public void Skipped_tutorial_is_completed_through_the_server()
+        public void R1_the_skill_tutorial_starts_in_town_at_level_2_and_a_skip_ends_it()
         {
-            GameServer.Hero hero = JoinBattle();
-            EngineLoop.RunFrames(2);
-            Assert.False(TutorialManager.Instance.IsPlaying);
+            const string Talk = "TalkWindow(Clone)/";
+            ProgressJobTests.EnterTown(true, hero => hero.Level = 2);
+            ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
+            StartTests.RunUntil(() => ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith("Alice, you have grown!"));
+            Assert.True(TutorialManager.Instance.IsPlaying);
 
-            TutorialManager.Instance.OnSkip();
-            Assert.True(TutorialManager.Instance.IsSkip);
-            StartTests.RunUntil(() => TutorialManager.Instance.IsSkip == false);
-
-            Assert.Equal(1, BattleCount("REQ_TutorialCheck"));
+            ProgressJobTests.Click(Talk + "SkipBtn");
+            StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 1 && !TutorialManager.Instance.IsPlaying);
             lock (GameServer.Server.Sync)
-                Assert.Equal(1L, hero.TutorialIndex);
-            // no row after it: nothing is left to skip
-            TutorialManager.Instance.OnSkip();
-            Assert.False(TutorialManager.Instance.IsSkip);
+                Assert.Equal(1L, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
+            StartTests.RunUntil(() => !ProgressJobTests.Shown("TalkWindow(Clone)"));
+
+            // a second run: the entry popups end without the tutorial
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            ProgressJobTests.EnterTown(false);
+            EngineLoop.RunFor(5f);
+            Assert.False(ProgressJobTests.Shown("TalkWindow(Clone)"));
+            Assert.False(TutorialManager.Instance.IsPlaying);
         }
 
         /// <summary>
