@@ -255,8 +255,9 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// S1: the options' info tab shows the account number, the version and its buttons; Crew
-        /// opens the credits, which scroll up and close themselves once past the end.
+        /// S1: the options' info tab shows the account number, the version and its buttons; Customer
+        /// center opens the web view popup (the questions page), which closes; Crew opens the credits, which scroll up and close
+        /// themselves once past the end.
         /// </summary>
         [Fact]
         public void S1_info_tab_shows_the_account_and_its_credits_scroll_by_and_close()
@@ -271,6 +272,15 @@ namespace Game.Tests
             Assert.Equal(ApplicationManager.Instance.BuildInfo.GetDisplayVersionString(), ProgressJobTests.Text(Info + "Lb_VersionValue"));
             Assert.Equal("Credits", ProgressJobTests.Text(Info + "Btn_Crew/Lb_Crew"));
             Assert.Equal("Coupon", ProgressJobTests.Text(Info + "Btn_Coupon/Lb_Coupon"));
+
+            // the questions page opens in the web view popup (over the entry notice's, when that is up) and closes
+            System.Func<Transform[]> pages = () => System.Array.FindAll(UIManager.getinstance.PanelNGUI3.GetComponentsInChildren<Transform>(), t => t.name == "WebviewPopupPanel(Clone)" && t.parent == UIManager.getinstance.PanelNGUI3.transform);
+            int open = pages().Length;
+            ProgressJobTests.Click(Info + "Btn_CallCenter");
+            StartTests.RunUntil(() => pages().Length == open + 1);
+            Transform page = pages()[open];
+            Assert.True(UICamera.Click(page.Find("Btn_Close").gameObject));
+            StartTests.RunUntil(() => page == null);
 
             ProgressJobTests.Click(Info + "Btn_Crew");
             StartTests.RunUntil(() => ProgressJobTests.Shown("CreditPanel(Clone)/ScrollView"));
