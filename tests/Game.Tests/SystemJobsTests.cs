@@ -82,51 +82,67 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// U1: DevCheatManager adds the DevConsole stand-in's Console and the cheat components,
-        /// which register their commands by name; "AddGold 500" sends REQ_AddGold through the
-        /// game's Battle proxy and Battle_AddGold sets the gold the server answers.
+        /// U1: the title scene holds DevCheatManager (kept over the scene loads); in the town a
+        /// four-finger touch opens its console, "AddGold 500" shows on the HUD and "AddItem 1101"
+        /// makes the weapon on the server (REQ_AddGold, REQ_ItemCreate); "AddCard 0" is refused.
         /// </summary>
         [Fact]
-        public void Dev_console_AddGold_adds_gold_on_the_server()
+        public void U1_dev_console_opens_on_four_fingers_and_its_cheats_show()
         {
-            GameServer.Hero hero = JoinBattle();
-            long gold;
-            lock (GameServer.Server.Sync)
-                gold = hero.Gold;
-            Assert.NotNull(DevCheatManager.Instance);
-            EngineLoop.RunFrames(2);
+            ProgressJobTests.EnterTown();
             Assert.NotNull(DevCheatManager.GetCheat<CheatGoods>());
+            Assert.False(DevConsole.Console.isOpen);
+            Touch[] touches = new Touch[4];
+            for (int i = 0; i < touches.Length; i++)
+                touches[i] = new Touch { fingerId = i, position = new Vector2(100f * (i + 1), 100f), phase = TouchPhase.Began };
+            Input.HostSetTouches(touches);
+            EngineLoop.RunFrame();
+            Input.HostSetTouches();
+            EngineLoop.RunFrame();
+            Assert.True(DevConsole.Console.isOpen);
 
+            long gold = VData.Instance.UserData.gold;
             Assert.True(DevConsole.Console.RunCommand("AddGold 500"));
-            StartTests.RunUntil(() => VData.Instance.UserData.gold == gold + 500);
-            Assert.Equal(1, BattleCount("REQ_AddGold"));
+            StartTests.RunUntil(() => ProgressJobTests.Text("TownMainPanel(Clone)/Goods/Gold/Lb_Count") == (gold + 500).ToString("n0"));
+            // the client takes a made item only from its next hero info (RES_ItemCreate's OK does nothing)
+            Assert.True(DevConsole.Console.RunCommand("AddItem 1101"));
+            StartTests.RunUntil(() => BattleCount("REQ_ItemCreate") == 1);
+            EngineLoop.RunFrames(5);
             lock (GameServer.Server.Sync)
-                Assert.Equal(gold + 500, hero.Gold);
+                Assert.Contains(GameServer.Server.State.FindHero(VData.Instance.Player.index).ItemInventory.Values, item => item.m_templateID == 1101);
+            // a card without a template is refused with the code's alert
+            Assert.True(DevConsole.Console.RunCommand("AddCard 0"));
+            StartTests.RunUntil(() => ProgressJobTests.Shown("AlertPopupPanel(Clone)"));
+            Assert.Equal(TableHelper.GetText(50212) + "\nInvalidTemplateID", ProgressJobTests.Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            DevConsole.Console.ToogleDevConsole();
         }
 
         /// <summary>
-        /// R1: the hero info of a new hero (tutorial 0) runs TutorialManager.PlayTutorial, which
-        /// sets up the shipped Table_TUTORIAL row (the skill tutorial) on its start page; the skip
-        /// button (OnSkip) makes the page send REQ_TutorialCheck, and Battle_TutorialCheck's
-        /// answer completes it on the server and in the client.
+        /// R1: a level-2 hero's town entry ends its entry popups with the skill tutorial (Table_TUTORIAL
+        /// 1), whose talk shows; its skip sends REQ_TutorialCheck, and the next entry has no tutorial.
         /// </summary>
         [Fact]
-        public void Skipped_tutorial_is_completed_through_the_server()
+        public void R1_the_skill_tutorial_starts_in_town_at_level_2_and_a_skip_ends_it()
         {
-            GameServer.Hero hero = JoinBattle();
-            EngineLoop.RunFrames(2);
-            Assert.False(TutorialManager.Instance.IsPlaying);
+            const string Talk = "TalkWindow(Clone)/";
+            ProgressJobTests.EnterTown(true, hero => hero.Level = 2);
+            ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
+            StartTests.RunUntil(() => ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith("Alice, you have grown!"));
+            Assert.True(TutorialManager.Instance.IsPlaying);
 
-            TutorialManager.Instance.OnSkip();
-            Assert.True(TutorialManager.Instance.IsSkip);
-            StartTests.RunUntil(() => TutorialManager.Instance.IsSkip == false);
-
-            Assert.Equal(1, BattleCount("REQ_TutorialCheck"));
+            ProgressJobTests.Click(Talk + "SkipBtn");
+            StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 1 && !TutorialManager.Instance.IsPlaying);
             lock (GameServer.Server.Sync)
-                Assert.Equal(1L, hero.TutorialIndex);
-            // no row after it: nothing is left to skip
-            TutorialManager.Instance.OnSkip();
-            Assert.False(TutorialManager.Instance.IsSkip);
+                Assert.Equal(1L, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
+            StartTests.RunUntil(() => !ProgressJobTests.Shown("TalkWindow(Clone)"));
+
+            // a second run: the entry popups end without the tutorial
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            ProgressJobTests.EnterTown(false);
+            EngineLoop.RunFor(5f);
+            Assert.False(ProgressJobTests.Shown("TalkWindow(Clone)"));
+            Assert.False(TutorialManager.Instance.IsPlaying);
         }
 
         /// <summary>
@@ -208,17 +224,17 @@ namespace Game.Tests
             StartTests.RunUntil(() => ProgressJobTests.Shown(Frame + "TownCameraFov"));
             Assert.Equal("Auto lock", ProgressJobTests.Text(Frame + "AutoLock/Lb_Name"));
             Assert.Equal("Raid invites", ProgressJobTests.Text(Frame + "RaidInvite/Lb_Name"));
-            Assert.Equal("Off", ProgressJobTests.Text(Frame + "PvPInvite/Btn_1/Lb_Active"));
+            Assert.Equal("Off", ProgressJobTests.Text(Frame + "PvPInvite/Btn_Off/Lb_Active"));
             Assert.Equal("High", ProgressJobTests.Text(Frame + "FrameDegree/Btn_2/Lb_Active"));
-            Assert.True(Checked(Frame + "BGM/Btn_0/Spr_Check"));
-            Assert.True(Checked(Frame + "RaidInvite/Btn_0/Spr_Check"));
+            Assert.True(Checked(Frame + "BGM/Btn_On/Spr_Check"));
+            Assert.True(Checked(Frame + "RaidInvite/Btn_On/Spr_Check"));
 
-            ProgressJobTests.Click(Frame + "BGM/Btn_1");
-            ProgressJobTests.Click(Frame + "RaidInvite/Btn_1");
+            ProgressJobTests.Click(Frame + "BGM/Btn_Off");
+            ProgressJobTests.Click(Frame + "RaidInvite/Btn_Off");
             ProgressJobTests.Click(Frame + "FrameDegree/Btn_2");
             ProgressJobTests.Click(Frame + "TownCameraFov/Btn_0");
             StartTests.RunUntil(() => ProgressJobTests.Received("REQ_OptionChange") == 1);
-            Assert.True(Checked(Frame + "BGM/Btn_1/Spr_Check"));
+            Assert.True(Checked(Frame + "BGM/Btn_Off/Spr_Check"));
             ProgressJobTests.Click("GameOptionPopupPanel(Clone)/Btn_Close");
             StartTests.RunUntil(() => UICamera.Find("GameOptionPopupPanel(Clone)") == null);
 
@@ -229,18 +245,19 @@ namespace Game.Tests
             ProgressJobTests.EnterTown(false);
             ProgressJobTests.Click("Menu/Btn_Option");
             StartTests.RunUntil(() => ProgressJobTests.Shown(Frame + "TownCameraFov"));
-            Assert.True(Checked(Frame + "BGM/Btn_1/Spr_Check"));
-            Assert.False(Checked(Frame + "BGM/Btn_0/Spr_Check"));
-            Assert.True(Checked(Frame + "RaidInvite/Btn_1/Spr_Check"));
-            Assert.True(Checked(Frame + "PvPInvite/Btn_0/Spr_Check"));
+            Assert.True(Checked(Frame + "BGM/Btn_Off/Spr_Check"));
+            Assert.False(Checked(Frame + "BGM/Btn_On/Spr_Check"));
+            Assert.True(Checked(Frame + "RaidInvite/Btn_Off/Spr_Check"));
+            Assert.True(Checked(Frame + "PvPInvite/Btn_On/Spr_Check"));
             Assert.True(Checked(Frame + "FrameDegree/Btn_2/Spr_Check"));
             Assert.True(Checked(Frame + "TownCameraFov/Btn_0/Spr_Check"));
             Assert.False(Checked(Frame + "TownCameraFov/Btn_1/Spr_Check"));
         }
 
         /// <summary>
-        /// S1: the options' info tab shows the account number, the version and its buttons; Crew
-        /// opens the credits, which scroll up and close themselves once past the end.
+        /// S1: the options' info tab shows the account number, the version and its buttons; Customer
+        /// center opens the web view popup (the questions page), which closes; Crew opens the credits, which scroll up and close
+        /// themselves once past the end.
         /// </summary>
         [Fact]
         public void S1_info_tab_shows_the_account_and_its_credits_scroll_by_and_close()
@@ -255,6 +272,15 @@ namespace Game.Tests
             Assert.Equal(ApplicationManager.Instance.BuildInfo.GetDisplayVersionString(), ProgressJobTests.Text(Info + "Lb_VersionValue"));
             Assert.Equal("Credits", ProgressJobTests.Text(Info + "Btn_Crew/Lb_Crew"));
             Assert.Equal("Coupon", ProgressJobTests.Text(Info + "Btn_Coupon/Lb_Coupon"));
+
+            // the questions page opens in the web view popup (over the entry notice's, when that is up) and closes
+            System.Func<Transform[]> pages = () => System.Array.FindAll(UIManager.getinstance.PanelNGUI3.GetComponentsInChildren<Transform>(), t => t.name == "WebviewPopupPanel(Clone)" && t.parent == UIManager.getinstance.PanelNGUI3.transform);
+            int open = pages().Length;
+            ProgressJobTests.Click(Info + "Btn_CallCenter");
+            StartTests.RunUntil(() => pages().Length == open + 1);
+            Transform page = pages()[open];
+            Assert.True(UICamera.Click(page.Find("Btn_Close").gameObject));
+            StartTests.RunUntil(() => page == null);
 
             ProgressJobTests.Click(Info + "Btn_Crew");
             StartTests.RunUntil(() => ProgressJobTests.Shown("CreditPanel(Clone)/ScrollView"));
