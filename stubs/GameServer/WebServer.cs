@@ -1,4 +1,4 @@
-// Game server stand-in: the game's web servers over HTTP on loopback: the front web server's config for this build (/front/) and the patch server's files (/patch/).
+// Game server stand-in: the game's web servers over HTTP on loopback: the front web server's config for this build (/Config/) and the patch server's files (/patch/).
 using System;
 using System.IO;
 using System.Net;
@@ -10,7 +10,7 @@ namespace GameServer
 {
 	/// <summary>
 	/// A small HTTP server (GET only) on 127.0.0.1, on a free port (Address). BuildInfo's web URLs
-	/// name it when the host sets QUAVAREN_WEB_ADDRESS to Address. /front/ answers the front web
+	/// name it when the host sets QUAVAREN_WEB_ADDRESS to Address. /Config/ answers the front web
 	/// server's config, read at each request from FrontWebConfig.json in the game's
 	/// persistentDataPath (written there with an Open market on first use; a user sets Close, a
 	/// maintenance status or a higher apkVersion there). /patch/&lt;file&gt; answers the file under
@@ -112,7 +112,7 @@ namespace GameServer
 
 		static byte[] Find(string path)
 		{
-			if (path.StartsWith("/front/"))
+			if (path.StartsWith("/Config/"))
 			{
 				string file = ConfigFile;
 				if (!File.Exists(file))
