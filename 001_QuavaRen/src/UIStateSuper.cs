@@ -14,7 +14,7 @@ using UnityEngine;
 /// - Recursive*ParentPopup(n, ..): does the same on the state n parents up (0 = this state).
 /// A popup opens at once: SetParams, OnEnter, SetOpen (which finds what OnEnter built). It
 /// closes at once: OnExit, and its own popups go with it. Events (UIStateManager.SendEventMessage)
-/// reach OnEvent of every state of the tree whose IsActive is true, parents before their popups.
+/// reach OnEvent of every state of the tree whose IsActive is true, popups before their parents.
 /// </summary>
 public abstract class UIStateSuper : FiniteState<UIStateManager>
 {
@@ -49,6 +49,7 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 			}
 			state.Parent = Container;
 			state.IsCoveredBySibling = false;
+			state.OpenCount++;
 			state.SetParams(nextParams);
 			CurrentStates.Add(state);
 			if (state.IsOnEnter)
@@ -67,6 +68,12 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 	/// Set while a SetPopup of the same parent covers this popup.
 	/// </summary>
 	internal bool IsCoveredBySibling;
+
+	/// <summary>
+	/// How many times this (pooled) state has been opened: an event reaches only the openings that
+	/// stood before it.
+	/// </summary>
+	internal int OpenCount;
 
 	/// <summary>
 	/// The popup a SetPopup of the same parent opens over this one, set before this one's OnInactive.
@@ -188,18 +195,21 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 	}
 
 	/// <summary>
-	/// Delivers the event to this state, then to its popups (those open before the event).
+	/// Delivers the event to this state's popups (those open before the event, the top one first),
+	/// then to this state: a popup answers a message before the state under it acts on the same one
+	/// (the guild's create window's ClickCreateGuild, which also opens that window).
 	/// </summary>
 	internal void DeliverEvent(EventMessage msg)
 	{
 		List<UISubState_Base> popups = GetStack();
-		if (IsActive)
-			OnEvent(msg);
-		for (int i = 0; i < popups.Count; ++i)
+		List<int> openings = popups.ConvertAll(p => p.OpenCount);
+		for (int i = popups.Count - 1; i >= 0; --i)
 		{
-			if (IsInStack(popups[i]))
+			if (IsInStack(popups[i]) && popups[i].OpenCount == openings[i])
 				popups[i].DeliverEvent(msg);
 		}
+		if (IsActive)
+			OnEvent(msg);
 	}
 
 	internal void InactivateTree()

@@ -457,5 +457,98 @@ namespace Game.Tests
                 Assert.Equal(roomID, VData.Instance.PvP.RoomID);
             }
         }
+
+        const string Guild = "GuildPanel(Clone)/";
+
+        void OpenGuild()
+        {
+            Click("TownMainPanel(Clone)/Menu/Btn_Guild");
+            RunUntil(() => UICamera.Find(Guild + "RightFrames/InfoFrame") != null && !UIManager.getinstance.IsNetworkBlock);
+        }
+
+        // a new hero made on the character select, brought to this level (as play would) before it
+        // enters the town
+        GameServer.Hero EnterTownAtLevel(string name, int level)
+        {
+            JourneyTests.EnterCharacterSelect();
+            JourneyTests.CreateHero(name);
+            RunUntil(() => VData.Instance.UserData.IsCreateHero() && !UIManager.getinstance.IsNetworkBlock);
+            lock (GameServer.Server.Sync)
+                GameServer.Server.State.FindHero(name).Level = level;
+            Click("Center/Btn_Center");
+            RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.IsCompleteTownInitWebview && !UIManager.getinstance.IsNetworkBlock);
+            EngineLoop.RunFrames(5);
+            return OnServer(s => s.FindHero(name));
+        }
+
+        static GameServer.Guild GuildOf(GameServer.Hero master, string name)
+        {
+            lock (GameServer.Server.Sync)
+            {
+                GameServer.Guild guild = new GameServer.Guild();
+                guild.ID = GameServer.Server.State.NewGuildID();
+                guild.Name = name;
+                guild.Notice = "We are " + name;
+                guild.Master = master.Index;
+                guild.Members.Add(master.Index);
+                guild.Grades[master.Index] = GameServer.BattleService.GuildMasterGrade;
+                GameServer.Server.State.Guilds.Add(guild.ID, guild);
+                master.GuildID = guild.ID;
+                return guild;
+            }
+        }
+
+        /// <summary>
+        /// F1 and F2's level refusal: a new hero (level 1, below guild_Make_Lv) sees the empty guild
+        /// screen with Create off.
+        /// </summary>
+        [Fact]
+        public void F1_a_new_hero_sees_the_empty_guild_screen_with_create_off()
+        {
+            EnterTown("Alice");
+            OpenGuild();
+            Assert.Equal("You are in no guild. Found one or find one to join.", Text(Guild + "LeftFrames/ListFrame/Board"));
+            Assert.Null(UICamera.Find(Guild + "RightFrames/InfoFrame/CreateBtn/On"));
+            Assert.NotNull(UICamera.Find(Guild + "RightFrames/InfoFrame/CreateBtn/Off"));
+        }
+
+        /// <summary>
+        /// F2: at guild_Make_Lv, Create opens the creation window: an empty name checks nothing, a
+        /// taken name (another player's guild) is refused, a free one allows OK, which costs
+        /// guild_Make_Cash gems, plays the creation effect and shows the joined screen.
+        /// </summary>
+        [Fact]
+        public void F2_create_a_guild_refusing_an_empty_and_a_taken_name()
+        {
+            GameServer.Hero me = EnterTownAtLevel("Alice", OnServer(s => s.Tables.GetInt("Table_DATA_CONFIG", 100, "guild_Make_Lv", 0)));
+            GuildOf(Other("Bert"), "Taken");
+            const string info = Guild + "RightFrames/InfoFrame/";
+            OpenGuild();
+            Click(info + "CreateBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "CreateWnd/GuildName") != null);
+            Click(Guild + "CreateWnd/DuplicateBtn");
+            EngineLoop.RunFrames(5);
+            Assert.Equal(0, Received("REQ_GuildNameOverlapCheck"));
+            Assert.Null(UICamera.Find(Guild + "CreateWnd/OkBtn/On"));
+            Assert.True(UICamera.Type(Guild + "CreateWnd/GuildName", "Taken"));
+            Click(Guild + "CreateWnd/DuplicateBtn");
+            RunUntil(() => Text(Guild + "CreateWnd/GuildName/Label").Contains("(taken)"));
+            Assert.Null(UICamera.Find(Guild + "CreateWnd/OkBtn/On"));
+            Assert.True(UICamera.Type(Guild + "CreateWnd/GuildName", "Ours"));
+            Assert.True(UICamera.Type(Guild + "CreateWnd/GuildNoti", "Welcome"));
+            Click(Guild + "CreateWnd/DuplicateBtn");
+            RunUntil(() => UICamera.Find(Guild + "CreateWnd/OkBtn/On") != null);
+            Assert.Contains("(available)", Text(Guild + "CreateWnd/GuildName/Label"));
+            Click(Guild + "CreateWnd/OkBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "EffectCreateWnd/LabelBoard") != null);
+            Assert.Equal("[FFD7A2FF][Ours] [-]was founded.", Text(Guild + "EffectCreateWnd/LabelBoard"));
+            Assert.Equal(100 - VData.Instance.GlobalConfig.guild_Make_Cash, VData.Instance.UserData.gem);
+            Assert.Equal(VData.Instance.UserData.gem, OnServer(s => me.Cash));
+            RunUntil(() => UICamera.Find(Guild + "EffectCreateWnd/Button") != null);
+            Click(Guild + "EffectCreateWnd/Button");
+            RunUntil(() => UICamera.Find(Guild + "EffectCreateWnd") == null);
+            Assert.Equal("Ours", Text(info + "GuildName"));
+            Assert.Equal("Welcome", Text(info + "GuildNoti"));
+        }
     }
 }
