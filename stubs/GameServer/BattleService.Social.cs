@@ -509,6 +509,18 @@ namespace GameServer
 					return Proxy.RES_GuildRequestJoin(remote, r, JoinInfo(hero), ShortGuild(hero), GuildRequestJoinResult.ALREADY_REQUEST_JOIN);
 				if (guild.Members.Count >= GuildMaxMember)
 					return Proxy.RES_GuildRequestJoin(remote, r, JoinInfo(hero), ShortGuild(hero), GuildRequestJoinResult.ALREADY_FULL);
+				// A guild that takes members at once (its setting's auto join, on by default) takes
+				// the hero in; the others keep the request for the master.
+				if (guild.Setting == null || guild.Setting.m_isAutoJoin)
+				{
+					guild.Members.Add(hero.Index);
+					guild.Grades[hero.Index] = GuildMemberGrade;
+					hero.GuildID = guild.ID;
+					CGuildRequestJoinInfo joined = new CGuildRequestJoinInfo();
+					joined.m_guildInfo = GuildInfo(guild);
+					joined.m_requestJoinDate = Now();
+					return Proxy.RES_GuildRequestJoin(remote, r, joined, ShortGuild(hero), GuildRequestJoinResult.OK);
+				}
 				hero.RequestedGuild = guildID;
 				hero.RequestedGuildDate = Now();
 				guild.Requests.Add(hero.Index);

@@ -550,5 +550,57 @@ namespace Game.Tests
             Assert.Equal("Ours", Text(info + "GuildName"));
             Assert.Equal("Welcome", Text(info + "GuildNoti"));
         }
+
+        // the labels of a guild list's shown rows, in order
+        static string[] GuildRows(string list, string labelName)
+        {
+            System.Collections.Generic.List<string> rows = new System.Collections.Generic.List<string>();
+            GameObject content = UICamera.Find(Guild + "LeftFrames/ListFrame/" + list + "/ListScrollView/ListWrapContent");
+            if (content == null)
+                return rows.ToArray();
+            foreach (Transform row in content.transform)
+                if (row.gameObject.activeInHierarchy)
+                    rows.Add(row.Find(labelName).GetComponent<UILabel>().text);
+            return rows.ToArray();
+        }
+
+        /// <summary>
+        /// F3: the search tab lists the two guilds; a guild's members are shown; a join request to
+        /// the guild that doesn't take members at once is sent (the requested screen shows that guild) and cancelled (the empty screen again).
+        /// </summary>
+        [Fact]
+        public void F3_search_guilds_see_members_request_and_cancel_joining()
+        {
+            GameServer.Hero me = EnterTownAtLevel("Alice", 10);
+            GameServer.Guild alpha = GuildOf(Other("Bert"), "Alpha");
+            lock (GameServer.Server.Sync)
+            {
+                alpha.Setting = new QuavaRen.CGuildSetting();
+                alpha.Setting.m_isAutoJoin = false;
+            }
+            GuildOf(Other("Carl"), "Beta");
+            const string info = Guild + "RightFrames/InfoFrame/";
+            OpenGuild();
+
+            Click(Guild + "Tabs/GuildSerachPos/GuildInfo(Clone)");
+            RunUntil(() => GuildRows("FindGuildList", "GuildName").Length == 2);
+            Assert.Equal(new[] { "Alpha", "Beta" }, GuildRows("FindGuildList", "GuildName"));
+            Assert.True(UICamera.Click(UICamera.Find(Guild + "LeftFrames/ListFrame/FindGuildList/ListScrollView/ListWrapContent").transform.GetChild(0).gameObject));
+            RunUntil(() => Text(info + "GuildName") == "Alpha");
+            Click(info + "InquiryMemberBtn/On");
+            RunUntil(() => GuildRows("MemberList", "Nickname").Length == 1);
+            Assert.Equal("Bert", GuildRows("MemberList", "Nickname")[0]);
+
+            Click(info + "ReqJoinBtn/On");
+            RunUntil(() => GuildRows("WaitJoinList", "GuildName").Length == 1);
+            Assert.Equal("Alpha", GuildRows("WaitJoinList", "GuildName")[0]);
+            Assert.Equal("Your join request waits for the guild's answer.", Text(Guild + "LeftFrames/ListFrame/Board"));
+            Assert.Equal(new[] { me.Index }, OnServer(s => alpha.Requests.ToArray()));
+
+            Click(info + "CancelBtn/On");
+            RunUntil(() => Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") == "Your join request was cancelled.");
+            Assert.Empty(OnServer(s => alpha.Requests.ToArray()));
+            Assert.Equal("You are in no guild. Found one or find one to join.", Text(Guild + "LeftFrames/ListFrame/Board"));
+        }
     }
 }
