@@ -347,7 +347,7 @@ namespace GameServer
 				return Proxy.RES_GuildMemberExpulsion(remote, r, GuildMemberExpulsionResult.OK);
 			};
 
-			// The master sets the other members' grades (2 to 5); the master's own grade is not
+			// The master sets the other members' grades (1 to 4); the master's own grade is not
 			// handed over here.
 			Stub.REQ_GuildChangeMemberGrade = (remote, ctx, accountIndex, heroIndex, memberIndex, grade) =>
 			{
@@ -363,7 +363,7 @@ namespace GameServer
 					return Proxy.RES_GuildChangeMemberGrade(remote, r, GuildInfo(guild), GuildChangeMemberGradeResult.NOT_SELF_CHANGE);
 				if (!guild.Members.Contains(memberIndex))
 					return Proxy.RES_GuildChangeMemberGrade(remote, r, GuildInfo(guild), GuildChangeMemberGradeResult.TARGET_NOT_GUILD_MEMBER);
-				if (grade <= GuildMasterGrade || grade > GuildMemberGrade)
+				if (grade >= GuildMasterGrade || grade < GuildMemberGrade)
 					return Proxy.RES_GuildChangeMemberGrade(remote, r, GuildInfo(guild), GuildChangeMemberGradeResult.DISABLE_CHANGE_MASTER);
 				if (Grade(guild, memberIndex) == grade)
 					return Proxy.RES_GuildChangeMemberGrade(remote, r, GuildInfo(guild), GuildChangeMemberGradeResult.ALREADY_TARGET_GRADE);

@@ -11,8 +11,9 @@ namespace GameServer
 		public int MaxFriends = 50;
 		public int FriendGiftActionPoint = 1;
 		public int GuildMaxMember = 30;
-		public const int GuildMasterGrade = 1;
-		public const int GuildMemberGrade = 5;
+		// The client reads a grade as its GuildMemberPositionType (Master 5 ... Member 1).
+		public const int GuildMasterGrade = (int)GuildMemberPositionType.Master;
+		public const int GuildMemberGrade = (int)GuildMemberPositionType.Member;
 
 		static string Now()
 		{

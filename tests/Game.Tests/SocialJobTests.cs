@@ -468,13 +468,15 @@ namespace Game.Tests
 
         // a new hero made on the character select, brought to this level (as play would) before it
         // enters the town
-        GameServer.Hero EnterTownAtLevel(string name, int level)
+        GameServer.Hero EnterTownAtLevel(string name, int level, Action<GameServer.Hero> seed = null)
         {
             JourneyTests.EnterCharacterSelect();
             JourneyTests.CreateHero(name);
             RunUntil(() => VData.Instance.UserData.IsCreateHero() && !UIManager.getinstance.IsNetworkBlock);
             lock (GameServer.Server.Sync)
                 GameServer.Server.State.FindHero(name).Level = level;
+            if (seed != null)
+                seed(OnServer(s => s.FindHero(name)));
             Click("Center/Btn_Center");
             RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.IsCompleteTownInitWebview && !UIManager.getinstance.IsNetworkBlock);
             EngineLoop.RunFrames(5);
@@ -601,6 +603,86 @@ namespace Game.Tests
             RunUntil(() => Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") == "Your join request was cancelled.");
             Assert.Empty(OnServer(s => alpha.Requests.ToArray()));
             Assert.Equal("You are in no guild. Found one or find one to join.", Text(Guild + "LeftFrames/ListFrame/Board"));
+        }
+
+        // the shown row of a guild list with this name
+        static Transform GuildRow(string list, string nickname)
+        {
+            GameObject content = UICamera.Find(Guild + "LeftFrames/ListFrame/" + list + "/ListScrollView/ListWrapContent");
+            if (content == null)
+                return null;
+            foreach (Transform row in content.transform)
+                if (row.gameObject.activeInHierarchy && row.Find("Nickname").GetComponent<UILabel>().text == nickname)
+                    return row;
+            return null;
+        }
+
+        static void ClickIn(Transform row, string path)
+        {
+            Assert.True(UICamera.Click(row.Find(path).gameObject), "can't click " + path);
+        }
+
+        /// <summary>
+        /// F4: the master sees the join requests, takes one in and refuses the other (after the
+        /// code's question), makes a member elite and expels it.
+        /// </summary>
+        [Fact]
+        public void F4_the_master_allows_and_denies_requests_sets_a_grade_and_expels()
+        {
+            GameServer.Hero bert = Other("Bert"), carl = Other("Carl"), dora = Other("Dora");
+            GameServer.Guild ours = null;
+            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            {
+                ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                {
+                    ours.Setting = new QuavaRen.CGuildSetting();
+                    ours.Setting.m_isAutoJoin = false;
+                    ours.Members.Add(carl.Index);
+                    ours.Grades[carl.Index] = (int)GuildMemberPositionType.Member;
+                    carl.GuildID = ours.ID;
+                    foreach (GameServer.Hero asking in new[] { bert, dora })
+                    {
+                        ours.Requests.Add(asking.Index);
+                        asking.RequestedGuild = ours.ID;
+                    }
+                }
+            });
+            const string info = Guild + "RightFrames/InfoFrame/";
+            OpenGuild();
+            Assert.Equal("Ours", Text(info + "GuildName"));
+
+            Click(info + "EditMemberBtn/On");
+            RunUntil(() => GuildRow("MemberList", "Carl") != null);
+            Click(Guild + "LeftFrames/BtnFrame/ReqListBtn/On");
+            RunUntil(() => GuildRow("ReqJoinList", "Bert") != null && GuildRow("ReqJoinList", "Dora") != null);
+            ClickIn(GuildRow("ReqJoinList", "Bert"), "AcceptBtn");
+            RunUntil(() => GuildRow("ReqJoinList", "Bert") == null);
+            Assert.Contains(bert.Index, OnServer(s => ours.Members.ToArray()));
+            ClickIn(GuildRow("ReqJoinList", "Dora"), "DenyBtn");
+            Assert.Equal("Accept Dora into the guild?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => GuildRow("ReqJoinList", "Dora") == null);
+            Assert.Empty(OnServer(s => ours.Requests.ToArray()));
+            Assert.Equal(0, OnServer(s => dora.GuildID));
+
+            Click(Guild + "LeftFrames/BtnFrame/MemberInfoBtn/On");
+            RunUntil(() => GuildRow("MemberList", "Carl") != null);
+            ClickIn(GuildRow("MemberList", "Carl"), "MasterSection/PositionBtn");
+            ClickIn(GuildRow("MemberList", "Carl"), "MasterSection/PositionBtn/Box/EliteMember");
+            RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/Btn_Confirm") != null);
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => OnServer(s => ours.Grades[carl.Index]) == (int)GuildMemberPositionType.EliteMember);
+
+            RunUntil(() => !UIManager.getinstance.IsNetworkBlock && UICamera.Find("AlertPopupPanel(Clone)") == null || UICamera.Find("AlertPopupPanel(Clone)/Btn_Center") != null);
+            if (UICamera.Find("AlertPopupPanel(Clone)/Btn_Center") != null)
+                Click("AlertPopupPanel(Clone)/Btn_Center");
+            ClickIn(GuildRow("MemberList", "Carl"), "MasterSection/BreakBtn/On");
+            Assert.Equal("Expel this member?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => GuildRow("MemberList", "Carl") == null);
+            Assert.DoesNotContain(carl.Index, OnServer(s => ours.Members.ToArray()));
+            Assert.NotNull(GuildRow("MemberList", "Bert"));
         }
     }
 }
