@@ -113,6 +113,7 @@ namespace GameServer
 			hero.ItemStorageMax = StorageMax;
 			hero.CardInventoryMax = InventoryMax;
 			hero.CardStorageMax = StorageMax;
+			GiveLevelSkills(hero, 1, hero.Level);
 			Heroes.Add(hero.Index, hero);
 			account.Heroes.Add(hero.Index);
 			return hero;
@@ -200,7 +201,7 @@ namespace GameServer
 		public long SelectedHero;
 	}
 
-	public class Hero
+	public partial class Hero
 	{
 		public long Index;
 		public long AccountIndex;
@@ -231,7 +232,7 @@ namespace GameServer
 		public readonly List<CHeroSkillInfo> Skills = new List<CHeroSkillInfo>();
 		public long GuildID;
 		public long TutorialIndex;
-		public int PvPGrade;
+		public int PvPGrade = 1;
 		public int PvPExp;
 		public long PvPRankPoint;
 		public int PvPEnterPoint = 5;
@@ -267,6 +268,7 @@ namespace GameServer
 		public readonly HashSet<int> FullStarRewarded = new HashSet<int>();
 		public int PlayingChapter;
 		public string ChapterToken;
+		public DateTime ChapterEnterTime;
 		public int StampCount;
 		public long RequestedGuild;
 		public string RequestedGuildDate;
@@ -294,6 +296,10 @@ namespace GameServer
 		/// The challenge tower stage being played (template → progress).
 		/// </summary>
 		public readonly Dictionary<int, CUserChallenge> Challenges = new Dictionary<int, CUserChallenge>();
+		/// <summary>
+		/// The free challenge tower tries used.
+		/// </summary>
+		public int ChallengeFreeUsed;
 		public long GuildTotalDonate;
 		public long GuildWeekDonate;
 		public DateTime LastGuildDonate;

@@ -1,268 +1,274 @@
-using System;
-using System.Collections.Generic;
-using System.Diagnostics;
-using System.Threading;
-using GameServer;
-using Nettention.Proud;
 using QuavaRen;
 using UnityEngine;
-using Newtonsoft.Json.Linq;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>
-    /// The challenge modes (start-and-jobs §4 E1–E6) through the game's own links and handlers
-    /// against the game server's stand-in: a hero logged in on the Battle link (the link's own
-    /// REQ_CredentialCheck and Battle_CredentialCheck's REQ_HeroInfo), then each mode's requests.
-    /// </summary>
-    [Collection("Engine")]
-    public class ModesTests : IDisposable
-    {
-        readonly Hero m_Hero;
+	/// <summary>
+	/// The challenge modes (issue 25, E1–E5) from the program's start: the journey into the town as
+	/// StartTests and JourneyTests make it, then the town's challenge button and the screens' own
+	/// buttons, against the game server's stand-in.
+	/// </summary>
+	[Collection("Engine")]
+	public class ModesTests : System.IDisposable
+	{
+		readonly StartTests m_Run = new StartTests();
 
-        public ModesTests()
-        {
-            EngineLoop.ResetWorld();
-            VData.Instance.Clear();
-            GameServer.Server.ResetState();
-            Assert.True(GameServer.Server.Start(0));
-            TableManager.Instance.Init(true);
-            RunUntil(() => TableManager.Instance.LoadingRatio >= 1f);
-            // The hero's class row names its bare armour (shipped without); the plainest items for it.
-            Dictionary<int, TableData> items = new Dictionary<int, TableData>();
-            for (int i = 1; i <= 5; i++)
-                items[i] = new Table_ITEM_INFO { index = i };
-            TableManager.Instance.TablesDatas[typeof(Table_ITEM_INFO)] = items;
-            Table_PC_RACE race = TableManager.Get<Table_PC_RACE>(1);
-            race.nude_Pc_Armor_Head_Item = new Table_Code { table = "Table_ITEM_INFO", index = 1 };
-            race.nude_Pc_Armor_Upper_Item = new Table_Code { table = "Table_ITEM_INFO", index = 2 };
-            race.nude_Pc_Armor_Pants_Item = new Table_Code { table = "Table_ITEM_INFO", index = 3 };
-            race.nude_Pc_Armor_Glove_Item = new Table_Code { table = "Table_ITEM_INFO", index = 4 };
-            race.nude_Pc_Armor_Boots_Item = new Table_Code { table = "Table_ITEM_INFO", index = 5 };
-            Singleton<VData>.Instance.Init();
-            // The title step keeps the entry address; the other services are added as the moves name them.
-            Singleton<VData>.Instance.SetEntryServer();
+		public ModesTests()
+		{
+			SceneManager.sceneLoaded += BuildLaterScene;
+		}
 
-            lock (GameServer.Server.Sync)
-            {
-                ServerState state = GameServer.Server.State;
-                Account account = state.CreateAccount("modes", "pw", "device");
-                account.Credential = state.NewCredential();
-                m_Hero = state.CreateHero(account, "hero", 1, 1);
-                account.SelectedHero = m_Hero.Index;
-                VData.Instance.UserData.setAccountAuth(account.Index, account.Credential);
-            }
-        }
+		public void Dispose()
+		{
+			SceneManager.sceneLoaded -= BuildLaterScene;
+			m_Run.Dispose();
+		}
 
-        public void Dispose()
-        {
-            NetworkManager.Instance.CloseAll();
-            EngineLoop.ResetWorld();
-            GameServer.Server.Stop();
-        }
+		static void BuildLaterScene(Scene scene, LoadSceneMode mode)
+		{
+			if (scene.name != GameConf.TitleSceneName)
+				StartTests.BuildScene(scene.name);
+		}
 
-        static void RunUntil(Func<bool> done)
-        {
-            Stopwatch clock = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(clock.ElapsedMilliseconds < 20000, "timed out " + string.Join(",", GameServer.Server.Battle.Received) + " / " + string.Join(",", GameServer.Server.Collect.Received) + " / " + string.Join(",", GameServer.Server.Raid.Received) + " / " + string.Join(",", GameServer.Server.PvP.Received) + " / " + GameStateManager.Instance.GetCurrentState());
-                Assert.Empty(EngineLoop.Exceptions);
-                EngineLoop.RunFrame();
-                Thread.Sleep(1);
-            }
-            Assert.Empty(EngineLoop.Exceptions);
-        }
+		static void Click(string path)
+		{
+			Assert.True(UICamera.Click(path), "can't click " + path);
+		}
 
-        static int Count(Service service, string rmiName)
-        {
-            lock (GameServer.Server.Sync)
-                return service.Received.FindAll(n => n == rmiName).Count;
-        }
+		static string Text(string path)
+		{
+			GameObject go = UICamera.Find(path);
+			Assert.True(go != null, "no " + path);
+			return go.GetComponent<UILabel>().text;
+		}
 
-        // The Battle link joined and its hero loaded (Battle_HeroInfo's SetAvatarInfo).
-        NetworkManager JoinBattle()
-        {
-            NetworkManager manager = NetworkManager.Instance;
-            Assert.True(manager.ConnectBattle(GameServer.Server.Address, GameServer.Server.BattlePort));
-            RunUntil(() => Count(GameServer.Server.Battle, "REQ_HeroInfo") == 1 && VData.Instance.Player.index == m_Hero.Index);
-            return manager;
-        }
+		static int Received(GameServer.Service service, string rmiName)
+		{
+			lock (GameServer.Server.Sync)
+				return service.Received.FindAll(n => n == rmiName).Count;
+		}
 
-        /// <summary>
-        /// E1: REQ_ChallengeList's answer fills VData.ChallengeTower (floors and free tries).
-        /// </summary>
-        [Fact]
-        public void Challenge_list_fills_the_challenge_tower()
-        {
-            CUserChallenge floor = new CUserChallenge();
-            floor.m_templateID = 1;
-            floor.m_stage = 2;
-            lock (GameServer.Server.Sync)
-                m_Hero.Challenges[floor.m_templateID] = floor;
-            NetworkManager manager = JoinBattle();
+		static bool Idle()
+		{
+			return !UIManager.getinstance.IsNetworkBlock;
+		}
 
-            manager.Battle.Proxy.REQ_ChallengeList(HostID.HostID_Server, RmiContext.ReliableSend, VData.Instance.UserData.accountIndex, m_Hero.Index);
-            RunUntil(() => VData.Instance.ChallengeTower.FreeChallengeCount > 0);
-            Assert.Equal(TableManager.Get<Table_DATA_CONFIG>(100).tower_Of_Challenge_Free, VData.Instance.ChallengeTower.FreeChallengeCount);
-            Assert.Equal(2, VData.Instance.ChallengeTower.UserChallengeList.Find(c => c.m_templateID == 1).m_stage);
-        }
+		// The title, a new hero "Alice" (given a weapon on the server when armed), and the town.
+		static GameServer.Hero EnterTown(bool armed)
+		{
+			JourneyTests.EnterCharacterSelect();
+			JourneyTests.CreateHero("Alice");
+			StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && Idle());
+			GameServer.Hero hero;
+			lock (GameServer.Server.Sync)
+			{
+				hero = GameServer.Server.State.FindHero(VData.Instance.UserData.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).index);
+				if (armed)
+					hero.ItemEquip[(int)eEQUIP_SLOT.WEAPON] = new CItemInfo { m_index = (int)eEQUIP_SLOT.WEAPON, m_templateID = 1101, m_count = 1 };
+			}
+			Click("Center/Btn_Center");
+			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received(GameServer.Server.Battle, "REQ_OtherHeroBlockList") == 1 && Idle());
+			EngineLoop.RunFor(2f);
+			return hero;
+		}
 
-        // A UI state with no screen of its own, to hold the challenge menu as the town's does.
-        // It also keeps the names of the UI events the handlers send.
-        public class HostUI : UIState_Base
-        {
-            public readonly List<KeyValuePair<string, object[]>> Events = new List<KeyValuePair<string, object[]>>();
+		// The tower's levels; the stage list of level 1 once it has centred on the stage to play (the enter button takes that one).
+		static void OpenTowerLevels()
+		{
+			Click("ChallengeMapPanel(Clone)/ChallengButtonChallengeTower");
+			StartTests.RunUntil(() => UICamera.Find("ChallengeTowerPanel(Clone)/1/LevelBtn") != null);
+		}
 
-            public override void OnEvent(EventMessage msg)
-            {
-                base.OnEvent(msg);
-                EventMessageEx ex = msg as EventMessageEx;
-                Events.Add(new KeyValuePair<string, object[]>(msg.Msg, ex == null ? null : ex.InParams));
-            }
+		static void OpenTowerStages()
+		{
+			Click("ChallengeTowerPanel(Clone)/1/LevelBtn");
+			StartTests.RunUntil(() => UICamera.Find("ChallengeTowerStageListPanel(Clone)/ScrollView/Grid") != null
+				&& UICamera.Find("ChallengeTowerStageListPanel(Clone)/ScrollView/Grid").GetComponent<UICenterOnChild>().centeredObject != null);
+		}
 
-            public object[] Last(string name)
-            {
-                int i = Events.FindLastIndex(e => e.Key == name);
-                return i < 0 ? null : Events[i].Value;
-            }
-        }
+		static void OpenChallengeMenu()
+		{
+			Click("LeftPopup/Btn_Challenge");
+			StartTests.RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonPvp/LabelButton") != null && Text("ChallengeMapPanel(Clone)/ChallengButtonPvp/LabelButton").Length > 0);
+		}
 
-        // The UI root and the challenge menu (ChallengeModeSelectState) opened on a plain UI
-        // state, as the town's challenge button opens it.
-        static HostUI OpenChallengeMenu()
-        {
-            EngineLoop.BuildSceneFromView("Scenes/TitleScene/UI Root");
-            UIStateManager.Instance.SetNextState(typeof(HostUI));
-            HostUI host = (HostUI)UIStateManager.Instance.GetCurState();
-            host.SetPopup(typeof(ChallengeModeSelectState));
-            return host;
-        }
+		/// <summary>
+		/// The challenge menu: the town's challenge button opens it with raid, tower and PvP (the
+		/// collection dungeon hidden) and names the mode in the town's title; the town's return
+		/// button closes it back to the town.
+		/// </summary>
+		[Fact]
+		public void Challenge_menu_offers_raid_tower_and_pvp()
+		{
+			EnterTown(false);
+			OpenChallengeMenu();
 
-        /// <summary>
-        /// E6: the challenge menu's collection button asks REQ_CDungeonEntrance; the answer keeps
-        /// the channel's room and moves the hero to the CDungeon service (REQ_Move_Server), the
-        /// Collect link joins and checks its credential, the hero info starts CollectState_Ready, which
-        /// enters the channel's room (REQ_EnterRoom; the dungeon's own view is not shipped, so the
-        /// test stops there).
-        /// </summary>
-        [Fact]
-        public void Collection_dungeon_entrance_moves_to_the_collect_server()
-        {
-            // The collection dungeon's map row (shipped empty), the one CollectDungeonData keeps.
-            Dictionary<int, TableData> maps = new Dictionary<int, TableData>();
-            maps[1] = new Table_COLLECTION_DUNGEON { index = 1, map_Filename = "Collect", collection_Dungeon_Bg_Sound = new Table_Code() };
-            TableManager.Instance.TablesDatas[typeof(Table_COLLECTION_DUNGEON)] = maps;
-            VData.Instance.Collect.Init();
-            NetworkManager manager = JoinBattle();
-            OpenChallengeMenu();
+			Assert.Equal("Raid", Text("ChallengeMapPanel(Clone)/ChallengButtonRaid/LabelButton"));
+			Assert.Equal("Tower of Challenge", Text("ChallengeMapPanel(Clone)/ChallengButtonChallengeTower/LabelButton"));
+			Assert.Equal("PvP", Text("ChallengeMapPanel(Clone)/ChallengButtonPvp/LabelButton"));
+			Assert.Null(UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonCollect"));
+			Assert.Equal("Challenge", Text("TownMainPanel(Clone)/WindowMode/Lb_Title"));
 
-            UIStateManager.SendEventMessage("OnClickCollect");
-            RunUntil(() => GameStateManager.Instance.GetCurrentState() is CollectState_Ready);
-            lock (GameServer.Server.Sync)
-                Assert.Equal(m_Hero.PendingCollectRoom, VData.Instance.Collect.RoomID);
-            Assert.NotEqual(0, VData.Instance.Collect.RoomID);
-            Assert.True(manager.Collect.IsConnect());
-            Assert.Equal(1, Count(GameServer.Server.Collect, "REQ_CredentialCheck"));
-            Assert.Equal(1, Count(GameServer.Server.Collect, "REQ_HeroInfo"));
-            RunUntil(() => Count(GameServer.Server.Collect, "REQ_EnterRoom") == 1);
-        }
+			Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+			StartTests.RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)") == null);
+			Assert.NotNull(UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Challenge"));
+		}
 
-        /// <summary>
-        /// E2: the raid's room list shows another hero's open room; entering it (REQ_RaidSelectRoomEnter)
-        /// keeps the room and moves to the Raid service, whose link checks the credential, loads the
-        /// hero and enters the room (VData.Raid); the hero's ready comes back as its NOTI_RaidReady.
-        /// </summary>
-        [Fact]
-        public void Raid_room_from_the_list_is_entered_on_the_raid_server_and_readied()
-        {
-            RaidRoom room;
-            lock (GameServer.Server.Sync)
-            {
-                ServerState state = GameServer.Server.State;
-                state.Tables.Set("Table_RAID", JObject.Parse("{\"1\":{\"index\":1}}"));
-                Hero owner = state.CreateHero(state.CreateAccount("owner", "pw", "device2"), "owner", 1, 1);
-                room = state.NewRaidRoom(1, "open", false, owner.Index);
-                room.Slots[0] = owner.Index;
-            }
-            NetworkManager manager = JoinBattle();
-            HostUI host = OpenChallengeMenu();
+		/// <summary>
+		/// E1: the tower button asks the list; the level card (shipped row 1) opens its two stages
+		/// with the free tries on the enter button; the reward view lists both stages' rewards; the
+		/// enter button starts stage 1 on a free try.
+		/// </summary>
+		[Fact]
+		public void Tower_level_shows_its_stages_rewards_and_starts_on_a_free_try()
+		{
+			GameServer.Hero hero = EnterTown(true);
+			OpenChallengeMenu();
+			OpenTowerLevels();
+			Assert.Equal("Novice", Text("ChallengeTowerPanel(Clone)/1/LevelOutLine"));
+			Assert.Equal("1 ~ 99", Text("ChallengeTowerPanel(Clone)/1/LevelReqLimit"));
 
-            manager.Battle.Proxy.REQ_RaidRoomList(HostID.HostID_Server, RmiContext.ReliableSend, 1, 0, 10);
-            RunUntil(() => host.Last("RES_RaidRoomList") != null);
-            CRoomSummInfo summ = Assert.Single((List<CRoomSummInfo>)host.Last("RES_RaidRoomList")[0]);
-            Assert.Equal("open", summ.m_title);
+			OpenTowerStages();
+			Assert.Equal("1", Text("ChallengeTowerStageListPanel(Clone)/ScrollView/Grid/0/Lb_StageNum"));
+			Assert.Equal("2", Text("ChallengeTowerStageListPanel(Clone)/ScrollView/Grid/1/Lb_StageNum"));
+			Assert.Equal("Free entry 3/1", Text("ChallengeTowerStageListPanel(Clone)/Btn_Enter/Lb_EnterBtn"));
 
-            manager.Battle.Proxy.REQ_RaidSelectRoomEnter(HostID.HostID_Server, RmiContext.ReliableSend, summ.m_room_id, 0, 0);
-            RunUntil(() => VData.Instance.Raid.RoomInfo != null);
-            Assert.True(manager.Raid.IsConnect());
-            Assert.Equal(room.ID, VData.Instance.Raid.SvrRaidID);
-            Assert.Equal(room.ID, VData.Instance.Raid.RoomInfo.m_room_id);
-            Assert.Equal(2, VData.Instance.Raid.Roomheroes.FindAll(h => h.m_index != 0).Count);
-            Assert.Equal(1, Count(GameServer.Server.Raid, "REQ_CredentialCheck"));
+			Click("ChallengeTowerStageListPanel(Clone)/Btn_Reward");
+			StartTests.RunUntil(() => UICamera.Find("RewardPopupPanel(Clone)/Grid") != null);
+			Assert.Equal("100", Text("RewardPopupPanel(Clone)/Grid/RewardRow(Clone)/Stage1Reward/Lb_Count"));
+			Assert.Equal("200", Text("RewardPopupPanel(Clone)/Grid/RewardRow(Clone)/Stage2Reward/Lb_Count"));
 
-            manager.Raid.Proxy.REQ_RaidReady(HostID.HostID_Server, RmiContext.ReliableSend);
-            RunUntil(() => host.Last("NOTI_RaidReady") != null);
-            Assert.Equal(m_Hero.Index, (long)host.Last("NOTI_RaidReady")[0]);
-            Assert.NotNull(host.Last("RES_RaidReady"));
-        }
+			Click("ChallengeTowerStageListPanel(Clone)/Btn_Enter");
+			StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_ChallengeStageStart") == 1 && Idle() && !(GameStateManager.Instance.GetCurrentState() is TownState_Running));
+			lock (GameServer.Server.Sync)
+			{
+				Assert.Equal(ChallengeState.ING, hero.Challenges[1].m_state);
+				Assert.Equal(1, hero.Challenges[1].m_stage);
+				Assert.Equal(1, hero.ChallengeFreeUsed);
+			}
+		}
 
-        /// <summary>
-        /// E3: a friendly 1:1 match (REQ_PvP1_Matching); the server's stand-in opponent comes after
-        /// its wait and Battle_PvP1_MatchingResult keeps the room, faction and opponent in VData.PvP.
-        /// The lobby's steps (PvPLobbyState, whose view is not shipped) are taken as it takes them:
-        /// the PvP address kept and REQ_Move_Server(PvP), then on Battle_Move_Server's
-        /// "RES_Move_Server_PvP" the PvP link joined; its credential check and hero info answer, and
-        /// the room entry PvPState_Ready sends fills both sides; the end of loading starts the match.
-        /// </summary>
-        [Fact]
-        public void Friendly_match_moves_to_the_pvp_server_and_enters_the_room()
-        {
-            NetworkManager manager = JoinBattle();
-            HostUI host = OpenChallengeMenu();
+		/// <summary>
+		/// E1's own refusal: without a weapon the enter button shows the alert and sends nothing.
+		/// </summary>
+		[Fact]
+		public void Tower_stage_needs_a_weapon()
+		{
+			EnterTown(false);
+			OpenChallengeMenu();
+			OpenTowerLevels();
+			OpenTowerStages();
 
-            manager.Battle.Proxy.REQ_PvP1_Matching(HostID.HostID_Server, RmiContext.ReliableSend, (int)PvpPlayType.FRIENDLY);
-            RunUntil(() => host.Last("RES_PvP1_MatchingResult") != null);
-            object[] match = host.Last("RES_PvP1_MatchingResult");
-            Assert.Equal(PvP1_MatchingResult.SUCCESS, (PvP1_MatchingResult)match[0]);
-            Assert.NotEqual(0, VData.Instance.PvP.RoomWarID);
-            Assert.Equal(m_Hero.TemplateID, VData.Instance.PvP.LoadingEnemyData.m_hero_info.m_templateID);
+			Click("ChallengeTowerStageListPanel(Clone)/Btn_Enter");
+			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
+			Assert.Equal("Equip a weapon first.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_ChallengeStageStart"));
+		}
 
-            NamedAddrPort pvp = (NamedAddrPort)match[2];
-            VData.Instance.ServerData.SetAt(eServerType.PvP, pvp.addr, pvp.port);
-            manager.Battle.Proxy.REQ_Move_Server(HostID.HostID_Server, RmiContext.ReliableSend, VData.Instance.Player.accountIndex, ServerMode.ServerMode_PvP);
-            RunUntil(() => host.Last("RES_Move_Server_PvP") != null);
-            manager.ConnectPvP();
-            RunUntil(() => host.Last("RES_PvP_HeroInfo") != null);
-            Assert.Equal(1, Count(GameServer.Server.PvP, "REQ_PvP_CredentialCheck"));
+		static void OpenPvPLobby()
+		{
+			OpenChallengeMenu();
+			Click("ChallengeMapPanel(Clone)/ChallengButtonPvp");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
+		}
 
-            manager.PvP.Proxy.REQ_PvP_EnterRoom(HostID.HostID_Server, RmiContext.ReliableSend, VData.Instance.PvP.RoomWarID);
-            RunUntil(() => VData.Instance.PvP.ContainAlly(m_Hero.Index) && VData.Instance.PvP.EnemyHeroes != null && Array.Exists(VData.Instance.PvP.EnemyHeroes, h => h != null && h.m_index != 0));
+		/// <summary>
+		/// E3/E5: the PvP button asks the hero's ranking info; the lobby shows the record, the grade
+		/// (Table_PVP_GRADE row 1) and its gauge, the ranked games' ticket costs; the grade info lists
+		/// both grades and the rank reward popup the weekly rewards and the season reset tiers.
+		/// </summary>
+		[Fact]
+		public void PvP_lobby_shows_record_grade_and_its_help_popups()
+		{
+			EnterTown(false);
+			OpenPvPLobby();
 
-            // The end of loading PvPState_Running sends: the match clock starts (PvP_NOTI_StartSync).
-            manager.PvP.Proxy.REQ_PvP_EndLoading(HostID.HostID_Server, RmiContext.ReliableSend);
-            RunUntil(() => host.Last("NOTI_PvPStartSync") != null);
-            Assert.Equal(0, (int)host.Last("NOTI_PvPStartSync")[0]);
-        }
+			Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_PvP_MyRankingInfo"));
+			Assert.Equal("Bronze", Text("PvPLobbyPanel(Clone)/InfoFrame/GradeIcon/LabelName1"));
+			Assert.Equal("0/100", Text("PvPLobbyPanel(Clone)/InfoFrame/ProgressGauge/LabelGauge"));
+			Assert.Equal("1v1 0W 0L", Text("PvPLobbyPanel(Clone)/InfoFrame/LabelRecodeOneToOne"));
+			Assert.Equal("x1", Text("PvPLobbyPanel(Clone)/InfoFrame/BtnRankOneToOne/LabelOneToOneEnterPoint"));
 
-        /// <summary>
-        /// E2: a room made from the town (REQ_RaidMakeRoom) is entered on the Raid service through
-        /// Battle_RaidMakeRoom's move, with its title and secrecy in VData.Raid.
-        /// </summary>
-        [Fact]
-        public void Raid_room_made_in_town_is_entered_on_the_raid_server()
-        {
-            lock (GameServer.Server.Sync)
-                GameServer.Server.State.Tables.Set("Table_RAID", JObject.Parse("{\"1\":{\"index\":1}}"));
-            NetworkManager manager = JoinBattle();
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnGradeHelp");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyGradeInfoPopup(Clone)/Grade2/LabelName") != null);
+			Assert.Equal("Silver", Text("PvPLobbyGradeInfoPopup(Clone)/Grade2/LabelName"));
+			Assert.Equal("100", Text("PvPLobbyGradeInfoPopup(Clone)/Grade2/LabelPoint"));
 
-            manager.Battle.Proxy.REQ_RaidMakeRoom(HostID.HostID_Server, RmiContext.ReliableSend, 1, "mine", true);
-            RunUntil(() => VData.Instance.Raid.RoomInfo != null);
-            Assert.True(manager.Raid.IsConnect());
-            Assert.Equal("mine", VData.Instance.Raid.RoomInfo.m_roomtitle);
-            Assert.True(VData.Instance.Raid.RoomInfo.m_bSecret);
-            Assert.Equal(VData.Instance.Raid.SvrRaidID, VData.Instance.Raid.RoomInfo.m_room_id);
-        }
-    }
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnRankRewardHelp");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyRankRewardPopup(Clone)/WeeklyFrame/Offset2/RankItem(Clone)/LabelRank") != null);
+			Assert.Equal("1st place", Text("PvPLobbyRankRewardPopup(Clone)/WeeklyFrame/Offset1/RankItem(Clone)/LabelRank"));
+			Assert.Equal("x100", Text("PvPLobbyRankRewardPopup(Clone)/WeeklyFrame/Offset1/RankItem(Clone)/RewardPoint1/LabelPoint"));
+			Click("PvPLobbyRankRewardPopup(Clone)/TabReset");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyRankRewardPopup(Clone)/ResetFrame/Offset2/ResetItem(Clone)/LabelLeftScore") != null);
+			Assert.Equal("1000 pts~1999 pts", Text("PvPLobbyRankRewardPopup(Clone)/ResetFrame/Offset2/ResetItem(Clone)/LabelLeftScore"));
+		}
+
+		/// <summary>
+		/// E5: this week's ranking (55 ranked heroes on the server) shows 50 a page; the next page
+		/// starts at 51 and has no page after it; last week's tab asks that week, which the server
+		/// keeps no ranking for, and shows the empty ranker.
+		/// </summary>
+		[Fact]
+		public void Ranking_frame_pages_the_ranks_and_shows_last_week()
+		{
+			lock (GameServer.Server.Sync)
+			{
+				GameServer.Account other = GameServer.Server.State.CreateAccount("ranked", "pw", "device");
+				for (int i = 1; i <= 55; i++)
+					GameServer.Server.State.CreateHero(other, "Ranked" + i, 1, 1).PvPRankPoint = 1000 - i;
+			}
+			EnterTown(false);
+			OpenPvPLobby();
+			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange").Length > 0);
+			Assert.Equal("1 ~ 50", Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange"));
+			Assert.Equal("Ranked1", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+			Assert.Equal("999 pts", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelPoint"));
+			Assert.NotNull(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/BtnPrevPage/GoPrevPageDim"));
+			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/BtnNextPage/GoNextPageDim"));
+
+			Click("PvPLobbyPanel(Clone)/RankFrame/BtnNextPage");
+			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange") == "51 ~ 100");
+			Assert.Equal("Ranked51", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+			Assert.NotNull(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/BtnNextPage/GoNextPageDim"));
+			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/GoEmptyRanker"));
+
+			Click("PvPLobbyPanel(Clone)/RankFrame/TabPrevWeekRank");
+			StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_PvpRankingList") == 2 && Idle()
+				&& UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/GoEmptyRanker") != null);
+			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+		}
+
+		/// <summary>
+		/// E3: a friendly 1v1 match from the lobby: the server pairs the lone player with its
+		/// stand-in opponent, the client moves to the PvP server, loads the match with both heroes
+		/// on its score board, and when the match clock runs out (no winner) shows the result with
+		/// the rematch offer; the stand-in turns the rematch down.
+		/// </summary>
+		[Fact]
+		public void Friendly_match_loads_fights_and_offers_a_rematch()
+		{
+			GameServer.Server.PvP.PlayTimeSeconds = 1;
+			EnterTown(true);
+			OpenPvPLobby();
+
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnFriendlyOneToOne");
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is PvPState_Running && UICamera.Find("ScoreBoard/Frame1vs1/LblHeroNameEnemy") != null
+				&& Text("ScoreBoard/Frame1vs1/LblHeroNameEnemy").Length > 0);
+			Assert.Equal("Alice", Text("ScoreBoard/Frame1vs1/LblHeroNameAlly"));
+			Assert.Equal(Text("ScoreBoard/Frame1vs1/LblHeroNameEnemy"), Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));
+			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
+
+			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm") != null);
+			Assert.Equal("Defeat", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Lb_TitleOutline"));
+			Assert.Equal("Rematch", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm/Lb_Confirm"));
+			Assert.Equal("Leave", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Cancel/Lb_Cancel"));
+
+			Click("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm");
+			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
+			Assert.Equal("The opponent declined the rematch.", Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP1_PlayAgainRequest"));
+		}
+	}
 }
