@@ -274,8 +274,10 @@ namespace Game.Tests
         {
             System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
             GameObject panel = UICamera.Find("ChatPanel(Clone)/ScrollView");
+            // the players' lines (a notice's has no sender)
             foreach (ChatMsg msg in panel.GetComponentsInChildren<ChatMsg>(false))
-                lines.Add(msg.LabelHeader.text + " " + msg.LabelMessage.text);
+                if (msg.LabelHeader.text.Length > 0)
+                    lines.Add(msg.LabelHeader.text + " " + msg.LabelMessage.text);
             return lines.ToArray();
         }
 
@@ -366,7 +368,7 @@ namespace Game.Tests
                 RunUntil(() => UICamera.Find("ChatPanel(Clone)/InputNormal/Input") != null);
                 Say(bertLink, "hi");
                 RunUntil(() => ChatLines().Length == 1);
-                Assert.True(UICamera.Click(UICamera.Find("ChatPanel(Clone)/ScrollView").GetComponentInChildren<ChatMsg>(false).gameObject));
+                Assert.True(UICamera.Click(Array.Find(UICamera.Find("ChatPanel(Clone)/ScrollView").GetComponentsInChildren<ChatMsg>(false), m => m.LabelHeader.text == "[Bert]").gameObject));
                 ClickExplore("Block");
                 RunUntil(() => OnServer(s => me.Blocks.Contains(bert.Index)) && Received("REQ_OtherHeroBlockList") == 2);
                 Say(bertLink, "still there?");
