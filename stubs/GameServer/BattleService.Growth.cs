@@ -437,15 +437,21 @@ namespace GameServer
 					return Proxy.RES_GuildLevelup(remote, r, guild.Gold, guild.Level, GuildMaxMember, GuildLevelupResult.NOT_GUILD_MANAGER);
 				if (guildLevel <= guild.Level)
 					return Proxy.RES_GuildLevelup(remote, r, guild.Gold, guild.Level, GuildMaxMember, GuildLevelupResult.ALREADY_THAT_LEVEL);
-				JObject row = null;
+				// The cost is the current level's row's (as the guild's edit window shows it); the
+				// next level's row must be there.
+				JObject row = null, cur = null;
 				JObject rows = State.Tables.Get("Table_GUILD_LV");
 				if (rows != null && guildLevel == guild.Level + 1)
 					foreach (KeyValuePair<string, JToken> pair in rows)
+					{
 						if (IntOf(pair.Value as JObject, "lv", 0) == guildLevel)
 							row = pair.Value as JObject;
-				if (row == null)
+						if (IntOf(pair.Value as JObject, "lv", 0) == guild.Level)
+							cur = pair.Value as JObject;
+					}
+				if (row == null || cur == null)
 					return Proxy.RES_GuildLevelup(remote, r, guild.Gold, guild.Level, GuildMaxMember, GuildLevelupResult.ALREADY_MAX_LEVEL);
-				int need = IntOf(row, "guild_Lvup_Need_Gold", 0);
+				int need = IntOf(cur, "guild_Lvup_Need_Gold", 0);
 				if (guild.Gold < need)
 					return Proxy.RES_GuildLevelup(remote, r, guild.Gold, guild.Level, GuildMaxMember, GuildLevelupResult.NOT_ENOUGH_GOLD);
 				guild.Gold -= need;

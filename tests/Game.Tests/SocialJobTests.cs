@@ -686,5 +686,41 @@ namespace Game.Tests
             Assert.DoesNotContain(carl.Index, OnServer(s => ours.Members.ToArray()));
             Assert.NotNull(GuildRow("MemberList", "Bert"));
         }
+
+        /// <summary>
+        /// F5: the master's edit window saves a new notice, and levels the guild up for the gold
+        /// its level's Table_GUILD_LV row asks (the level-up window shows the new level).
+        /// </summary>
+        [Fact]
+        public void F5_the_master_saves_the_notice_and_levels_the_guild_up()
+        {
+            GameServer.Guild ours = null;
+            EnterTownAtLevel("Alice", 10, hero =>
+            {
+                ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                    ours.Gold = 150000;
+            });
+            const string info = Guild + "RightFrames/InfoFrame/";
+            OpenGuild();
+            Click(info + "EditBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "EditWnd/Noti") != null);
+            Assert.Equal("Lv. 1", Text(Guild + "EditWnd/Cur/Level"));
+            Assert.Equal("Lv. 2", Text(Guild + "EditWnd/Next/Level"));
+            Assert.Equal("100,000", Text(Guild + "EditWnd/LevelUpGold"));
+            Assert.True(UICamera.Type(Guild + "EditWnd/Noti", "Raid at nine"));
+            Click(Guild + "EditWnd/SaveBtn");
+            RunUntil(() => UICamera.Find(Guild + "EditWnd") == null);
+            Assert.Equal("Raid at nine", OnServer(s => ours.Notice));
+            RunUntil(() => Text(info + "GuildNoti") == "Raid at nine");
+
+            Click(info + "EditBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "EditWnd/LevelUpGoldToggle/On") != null);
+            Click(Guild + "EditWnd/LevelUpGoldToggle/On");
+            RunUntil(() => Text(Guild + "LevelUpWnd/OffsetScale/LabelLevel") == "2");
+            Assert.Equal(2, OnServer(s => ours.Level));
+            Assert.Equal(50000, OnServer(s => ours.Gold));
+            Assert.Equal("Lv. 2", Text(Guild + "LevelUpWnd/Cur/Level"));
+        }
     }
 }
