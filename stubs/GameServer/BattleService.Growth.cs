@@ -128,6 +128,11 @@ namespace GameServer
 			info.m_guildSumDonate = guild.Gold;
 			info.m_guildTotalDonate = guild.TotalDonate;
 			info.m_donateRemainTime = hero.LastGuildDonate == DateTime.MinValue ? 0 : (DateTime.Now - hero.LastGuildDonate).TotalSeconds;
+			info.m_memberInfo.m_weekDonateInfo = new CGuildHeroDonateInfo();
+			info.m_memberInfo.m_weekDonateInfo.m_weekDonateCount = hero.GuildWeekDonateCount;
+			info.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_1 = hero.GuildDayDonateCounts[0];
+			info.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_2 = hero.GuildDayDonateCounts[1];
+			info.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_3 = hero.GuildDayDonateCounts[2];
 			return info;
 		}
 
@@ -420,6 +425,9 @@ namespace GameServer
 				hero.GuildTotalDonate += donateGold;
 				hero.GuildWeekDonate += donateGold;
 				hero.LastGuildDonate = DateTime.Now;
+				hero.GuildWeekDonateCount++;
+				if (donateIndex >= 1 && donateIndex <= hero.GuildDayDonateCounts.Length)
+					hero.GuildDayDonateCounts[donateIndex - 1]++;
 				guild.Gold += donateGold;
 				guild.TotalDonate += donateGold;
 				return Proxy.RES_GuildMemberDonate(remote, r, DonateInfo(guild, hero), 0, 0, hero.Gold, GuildMemberDonateResult.OK);

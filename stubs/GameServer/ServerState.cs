@@ -303,6 +303,11 @@ namespace GameServer
 		public long GuildTotalDonate;
 		public long GuildWeekDonate;
 		public DateTime LastGuildDonate;
+		/// <summary>
+		/// Donations this week (the guild screen's stamps) and today by tier (1 to 3).
+		/// </summary>
+		public int GuildWeekDonateCount;
+		public int[] GuildDayDonateCounts = new int[3];
 
 		public int NextFreeSlot(IDictionary<int, CItemInfo> items, int max)
 		{

@@ -722,5 +722,37 @@ namespace Game.Tests
             Assert.Equal(50000, OnServer(s => ours.Gold));
             Assert.Equal("Lv. 2", Text(Guild + "LevelUpWnd/Cur/Level"));
         }
+
+        /// <summary>
+        /// F6: a member's donation takes the hero's gold to the guild and fills the first stamp
+        /// (the week's count the server keeps).
+        /// </summary>
+        [Fact]
+        public void F6_a_donation_fills_a_stamp()
+        {
+            GameServer.Guild ours = null;
+            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            {
+                ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                    hero.Gold = 50000;
+            });
+            OpenGuild();
+            Click(Guild + "LeftFrames/BtnFrame/DonationBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/DonationBtn1") != null && !UIManager.getinstance.IsNetworkBlock);
+            Assert.Null(UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/Stamps/StampSlot1/Stamp"));
+            Click(Guild + "LeftFrames/ListFrame/DonationRoot/DonationBtn1");
+            RunUntil(() => VData.Instance.UserData.gold == 40000 && !UIManager.getinstance.IsNetworkBlock);
+            // the stamp's animation plays (no clip headless); the donation view shows the stamps
+            // as the server counts them when it opens again
+            Click(Guild + "LeftFrames/BtnFrame/InfoBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "LeftFrames/BtnFrame/DonationBtn/On") != null);
+            Click(Guild + "LeftFrames/BtnFrame/DonationBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/Stamps/StampSlot1/Stamp") != null);
+            Assert.Equal(40000, OnServer(s => me.Gold));
+            Assert.Equal(10000, OnServer(s => ours.Gold));
+            Assert.Equal(40000, VData.Instance.UserData.gold);
+            Assert.Null(UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/Stamps/Slot2/StampSlot1(Clone)/Stamp"));
+        }
     }
 }
