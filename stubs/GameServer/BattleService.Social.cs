@@ -139,6 +139,8 @@ namespace GameServer
 			info.m_totalDonate = guild.Gold;
 			info.m_sumDonate = guild.Gold;
 			info.m_guildSetting = guild.Setting ?? new CGuildSetting();
+			info.m_curAuction = AuctionInfo(guild, AuctionWeek(DateTime.Now));
+			info.m_lastAuction = AuctionInfo(guild, AuctionWeek(DateTime.Now) - 1);
 			info.m_guildSetting.m_guildNotice = guild.Notice ?? string.Empty;
 			info.m_guildMembers = new List<CGuildHeroInfo>();
 			foreach (long index in guild.Members)
@@ -400,6 +402,7 @@ namespace GameServer
 
 			BindGuild();
 			BindInvite();
+			BindEmblemAuction();
 		}
 
 		void BindGuild()

@@ -353,6 +353,11 @@ namespace GameServer
 		public readonly Dictionary<long, int> Grades = new Dictionary<long, int>();
 		public readonly List<long> Requests = new List<long>();
 		public CGuildSetting Setting;
+		/// <summary>
+		/// The emblem auction: the gold bid by week, and the weeks whose reward was taken.
+		/// </summary>
+		public readonly Dictionary<int, long> Bids = new Dictionary<int, long>();
+		public readonly HashSet<int> EmblemRewardedWeeks = new HashSet<int>();
 	}
 
 	public class Room

@@ -756,5 +756,39 @@ namespace Game.Tests
             Assert.Equal(40000, VData.Instance.UserData.gold);
             Assert.Null(UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/Stamps/Slot2/StampSlot1(Clone)/Stamp"));
         }
+
+        /// <summary>
+        /// F7: the emblem tab lists this week's bids; the master bids guild gold in the bidding
+        /// window and the list ranks the guild first.
+        /// </summary>
+        [Fact]
+        public void F7_the_emblem_auction_lists_the_bids_and_takes_one()
+        {
+            int week = GameServer.BattleService.AuctionWeek(DateTime.Now);
+            GameServer.Guild alpha = GuildOf(Other("Bert"), "Alpha");
+            GameServer.Guild ours = null;
+            lock (GameServer.Server.Sync)
+                alpha.Bids[week] = 50000;
+            EnterTownAtLevel("Alice", 10, hero =>
+            {
+                ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                    ours.Gold = 300000;
+            });
+            OpenGuild();
+            Click(Guild + "Tabs/GuildEmblemPos/GuildInfo(Clone)");
+            RunUntil(() => GuildRows("BidEmblemGuildList", "GuildName").Length == 1);
+            Assert.Equal("Alpha", GuildRows("BidEmblemGuildList", "GuildName")[0]);
+            Click(Guild + "RightFrames/EmblemCurFrame/BidBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "BiddingWnd/CurGold") != null);
+            Click(Guild + "BiddingWnd/RightFast");
+            Assert.Equal("100000", Text(Guild + "BiddingWnd/AddGold"));
+            Click(Guild + "BiddingWnd/ReqBid");
+            RunUntil(() => GuildRows("BidEmblemGuildList", "GuildName").Length == 2);
+            Assert.Equal(new[] { "Ours", "Alpha" }, GuildRows("BidEmblemGuildList", "GuildName"));
+            Assert.Equal(100000, OnServer(s => ours.Bids[week]));
+            Assert.Equal(200000, OnServer(s => ours.Gold));
+            Assert.Equal("Grade 1, rank 1", Text(Guild + "RightFrames/EmblemCurFrame/BidRank"));
+        }
     }
 }
