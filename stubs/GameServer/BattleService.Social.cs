@@ -11,8 +11,9 @@ namespace GameServer
 		public int MaxFriends = 50;
 		public int FriendGiftActionPoint = 1;
 		public int GuildMaxMember = 30;
-		public const int GuildMasterGrade = 1;
-		public const int GuildMemberGrade = 5;
+		// The client reads a grade as its GuildMemberPositionType (Master 5 ... Member 1).
+		public const int GuildMasterGrade = (int)GuildMemberPositionType.Master;
+		public const int GuildMemberGrade = (int)GuildMemberPositionType.Member;
 
 		static string Now()
 		{
@@ -138,6 +139,8 @@ namespace GameServer
 			info.m_totalDonate = guild.Gold;
 			info.m_sumDonate = guild.Gold;
 			info.m_guildSetting = guild.Setting ?? new CGuildSetting();
+			info.m_curAuction = AuctionInfo(guild, AuctionWeek(DateTime.Now));
+			info.m_lastAuction = AuctionInfo(guild, AuctionWeek(DateTime.Now) - 1);
 			info.m_guildSetting.m_guildNotice = guild.Notice ?? string.Empty;
 			info.m_guildMembers = new List<CGuildHeroInfo>();
 			foreach (long index in guild.Members)
@@ -399,6 +402,7 @@ namespace GameServer
 
 			BindGuild();
 			BindInvite();
+			BindEmblemAuction();
 		}
 
 		void BindGuild()
@@ -509,6 +513,18 @@ namespace GameServer
 					return Proxy.RES_GuildRequestJoin(remote, r, JoinInfo(hero), ShortGuild(hero), GuildRequestJoinResult.ALREADY_REQUEST_JOIN);
 				if (guild.Members.Count >= GuildMaxMember)
 					return Proxy.RES_GuildRequestJoin(remote, r, JoinInfo(hero), ShortGuild(hero), GuildRequestJoinResult.ALREADY_FULL);
+				// A guild that takes members at once (its setting's auto join, on by default) takes
+				// the hero in; the others keep the request for the master.
+				if (guild.Setting == null || guild.Setting.m_isAutoJoin)
+				{
+					guild.Members.Add(hero.Index);
+					guild.Grades[hero.Index] = GuildMemberGrade;
+					hero.GuildID = guild.ID;
+					CGuildRequestJoinInfo joined = new CGuildRequestJoinInfo();
+					joined.m_guildInfo = GuildInfo(guild);
+					joined.m_requestJoinDate = Now();
+					return Proxy.RES_GuildRequestJoin(remote, r, joined, ShortGuild(hero), GuildRequestJoinResult.OK);
+				}
 				hero.RequestedGuild = guildID;
 				hero.RequestedGuildDate = Now();
 				guild.Requests.Add(hero.Index);
