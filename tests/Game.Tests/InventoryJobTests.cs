@@ -270,5 +270,39 @@ namespace Game.Tests
             TownRun.ClickUntil("Menu/Btn_Equip", Bag + "Lb_Order", order);
             Assert.Equal(!descend, ApplicationManager.Instance.LocalInfo.IsDescendOrderItem);
         }
+        /// <summary>
+        /// L11: of two Flame Blade cards drawn in the shop, one is upgraded from its popup with
+        /// the other as material (REQ_CardGrowth): the gold is paid and the card reaches level 2,
+        /// shown on the level-up effect.
+        /// </summary>
+        [Fact]
+        public void L11_a_card_is_upgraded_with_another_for_gold()
+        {
+            const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
+            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            TownRun.Click(Shop + "ShopTabs/TabCard/TabShop(Clone)");
+            for (int i = 0; i < 2; i++)
+            {
+                TownRun.Click(Shop + "ScrollViewCard/WrapContent/Row0/ShopButton/Btn_Buy");
+                TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Flame Blade card");
+                TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
+            }
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Card1/Lb_Name", "Flame Blade card");
+            TownRun.ClickUntil(Cards + "Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Btn_2/Lb_Text", TableHelper.GetText(50066));
+            long target = UICamera.Find("CardDescriptionPopup(Clone)/Offset/Slot").GetComponent<CardSlot>().GetItemCard.CardInfo.m_index;
+            TownRun.Click("CardDescriptionPopup(Clone)/Offset/Etc/Btn_2");
+            StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/Btn_Upgrade") != null);
+            CardSlot material = System.Array.Find(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target);
+            Assert.True(UICamera.Click(material.gameObject));
+            StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "100");
+            TownRun.Click("CardUpgradePopup(Clone)/Btn_Upgrade");
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "3,900");
+            StartTests.RunUntil(() => TownRun.OnServer(h => h.CardInventory.Count) == 1);
+            Assert.Equal(2, TownRun.OnServer(h => h.CardInventory[(int)target].m_level));
+            StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
+            Assert.Equal(2, UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL").GetComponent<CardSlot>().GetItemCard.CardInfo.m_level);
+        }
     }
 }
