@@ -1,174 +1,308 @@
-using System.Collections.Generic;
-using QuavaRen;
+using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
-    /// Inventory jobs (start-and-jobs §4 L1, L2, L5, L9) on the Battle link: each request as the
-    /// inventory screens send it (InventoryNetProxy.SendPacket on the current link), its answer
-    /// handled by the game's Battle_* handler, the effect read in UserData and the two inventory
-    /// stores (InvenMng, AvatarInvenMng).
+    /// Item and card inventory jobs (L1–L13) from the town's equipment button, with items and
+    /// cards the player got through play (the shop), against the server stand-in.
     /// </summary>
     [Collection("Engine")]
-    public class InventoryJobTests : BattleLinkFixture
+    public class InventoryJobTests : System.IDisposable
     {
-        public InventoryJobTests()
+        const string Shop = "ShopPanel(Clone)/";
+        const string Equip = "InventoryPanel(Clone)/FrameLeft/InvenItemPanel/PanelObj/Slots/";
+        const string List = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/";
+        const string Popup = "ItemDescriptionPopup(Clone)/Popup/";
+        const int Helmet = 280201;
+        const string Alert = "AlertPopupPanel(Clone)/BasicPopup/Lb_Text";
+        readonly TownRun m_Town = new TownRun();
+
+        public void Dispose()
         {
-            Rows<Table_ITEM_INFO>("{200001:{index:200001,main_Type:'EQUIP',equip_Type:'ARMOR',equip_Slot:'HEAD',sell_Bool:true,sell_Price:400},"
-                + "200002:{index:200002,name_String:{index:1},main_Type:'EQUIP',equip_Type:'ARMOR',equip_Slot:'HEAD',sell_Bool:true,sell_Price:400},"
-                + "300001:{index:300001,name_String:{index:1},main_Type:'ETC',stack_Bool:true,stack_Count:99,sell_Bool:true,sell_Price:50},"
-                + "510001:{index:510001,main_Type:'CARD',card_Type:'WEAPON_CARD',sell_Bool:true,sell_Price:150}}");
+            m_Town.Dispose();
         }
 
-        [Fact]
-        public void L9_card_sale_sets_the_gold_and_takes_the_cards_from_both_stores()
+        // a product of the shop's item tab bought through its buy popup, then back to the town
+        static void BuyItem(int row, string goldAfter)
         {
-            Join(hero =>
-            {
-                hero.Gold = 1000;
-                for (int i = 0; i < 3; i++)
-                    GameServer.Server.Battle.AddCard(hero, 510001, 1);
-            });
-            Assert.Equal(3, VData.Instance.AvatarInvenMng.GetInvenItemCount(eINVENTORY.INVEN_CARD));
-            Assert.Equal(3, Stored(eINVENTORY.INVEN_CARD));
-
-            InventoryNetProxy.SendPacket("REQ_CardSell", Server, Reliable, new List<int> { 0, 2 });
-            RunUntil(() => VData.Instance.UserData.gold != 1000);
-
-            Assert.Equal(1300, VData.Instance.UserData.gold);
-            Assert.Equal(1, Stored(eINVENTORY.INVEN_CARD));
-            Assert.Equal(1, VData.Instance.AvatarInvenMng.GetInvenItemCount(eINVENTORY.INVEN_CARD));
-            Assert.NotNull(VData.Instance.AvatarInvenMng.GetInvenCard(1));
+            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            TownRun.Click(Shop + "ShopTabs/TabEtc/TabShop(Clone)");
+            TownRun.Click(Shop + "ScrollViewEtc/WrapContent/Row" + row + "/ShopButton/Btn_Buy");
+            TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", goldAfter);
+            StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            StartTests.RunUntil(() => TownRun.Text(Shop + "ScrollViewEtc/WrapContent/Row0/Lb_Name") == null);
         }
 
-        [Fact]
-        public void L2_item_sale_pays_each_piece_and_leaves_the_rest_of_a_stack()
+        // the item a slot shows (0 for none)
+        static int Shown(string slot)
         {
-            Join(hero =>
-            {
-                hero.Gold = 1000;
-                GameServer.Server.Battle.AddItem(hero, 200001, 1);
-                GameServer.Server.Battle.AddItem(hero, 300001, 5);
-            });
-            CSellInfo helmet = new CSellInfo();
-            helmet.m_invenIndex = 0;
-            helmet.m_sellCount = 1;
-            CSellInfo stones = new CSellInfo();
-            stones.m_invenIndex = 1;
-            stones.m_sellCount = 2;
+            ItemUnit item = UICamera.Find(slot).GetComponent<ItemSlot>().GetItemUnit;
+            return item == null || item.ItemInfo == null ? 0 : item.ItemInfo.m_templateID;
+        }
 
-            InventoryNetProxy.SendPacket("REQ_ItemSell", Server, Reliable, new List<CSellInfo> { helmet, stones });
-            RunUntil(() => VData.Instance.UserData.gold != 1000);
-
-            Assert.Equal(1000 + 400 + 2 * 50, VData.Instance.UserData.gold);
-            Assert.Equal(1, Stored(eINVENTORY.INVEN_ITEM));
-            Assert.Null(VData.Instance.AvatarInvenMng.GetInvenItem(0));
-            Assert.Equal(3, VData.Instance.AvatarInvenMng.GetInvenItem(1).ItemInfo.m_count);
+        // a tap, then frames until the slot shows the item and no description popup is left
+        static void ClickUntilShown(string path, string slot, int templateID)
+        {
+            TownRun.Click(path);
+            StartTests.RunUntil(() => UICamera.Find(slot) != null && Shown(slot) == templateID && UICamera.Find("ItemDescriptionPopup(Clone)") == null);
         }
 
         /// <summary>
-        /// Putting on a helmet (ItemDescriptionPopup's equip: target slot -1) where another one
-        /// sits: the two change places.
+        /// L1: a helmet bought in the shop is put on from its description popup (REQ_ItemMove):
+        /// it leaves the bag for the head slot; from the head slot's popup it comes off again.
         /// </summary>
         [Fact]
-        public void L1_equipping_an_item_swaps_it_with_the_one_worn()
+        public void L1_an_item_is_equipped_and_unequipped_from_its_popup()
         {
-            Join(hero =>
-            {
-                CItemInfo worn = new CItemInfo();
-                worn.m_index = (int)eEQUIP_SLOT.HEAD;
-                worn.m_templateID = 200001;
-                worn.m_count = 1;
-                hero.ItemEquip[worn.m_index] = worn;
-                GameServer.Server.Battle.AddItem(hero, 200002, 1);
-            });
-            Assert.Equal(200001, VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.HEAD).ItemInfo.m_templateID);
+            BuyItem(2, "9,500");
+            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
+            TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
+            ClickUntilShown(Popup + "Btn_EquipMain", Equip + "Slot_HEAD", Helmet);
+            Assert.Equal(0, Shown(List + "Line0/Slot0"));
+            Assert.Equal(Helmet, TownRun.OnServer(h => h.ItemEquip[(int)eEQUIP_SLOT.HEAD].m_templateID));
 
-            InventoryNetProxy.SendPacket("REQ_ItemMove", Server, Reliable, VData.Instance.Player.index, ItemInventory.Inventory, 0, ItemInventory.Equip, -1);
-            RunUntil(() => VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.HEAD).ItemInfo.m_templateID == 200002);
-
-            Assert.Equal(200001, VData.Instance.AvatarInvenMng.GetInvenItem(0).ItemInfo.m_templateID);
-            Assert.Equal(1, Stored(eINVENTORY.INVEN_ITEM));
-            Assert.Equal(200001, VData.Instance.InvenMng.getEquip(eINVENTORY.INVEN_ITEM, 0).getItemInfoSet.index);
+            TownRun.ClickUntil(Equip + "Slot_HEAD", Popup + "Lb_Name", "Bronze helmet");
+            ClickUntilShown(Popup + "Btn_EquipMain", List + "Line0/Slot0", Helmet);
+            Assert.Equal(0, Shown(Equip + "Slot_HEAD"));
         }
-
         /// <summary>
-        /// Slots 51–53 of the item inventory cost gold, gems, gold (Table_INVENTORY): two slots
-        /// are paid; the third is refused for lack of gold and changes nothing.
+        /// L2, L4: of three helmets bought, one is sold from its popup (its price confirmed on
+        /// the alert); one is locked (REQ_ItemLock), which hides its popup's sale and keeps it out
+        /// of the sell-all selection, so "sell" in sell mode sells the other one only.
         /// </summary>
         [Fact]
-        public void L5_inventory_expansion_pays_its_slots_and_is_refused_without_the_gold()
+        public void L2_items_are_sold_one_then_by_selection_and_a_locked_one_is_kept()
         {
-            Rows<Table_INVENTORY>("{1:{index:1,inventory_Type:'ITEM_INVENTORY',slot_Number:51,price_Type:'GOLD',price_Value:1000},"
-                + "2:{index:2,inventory_Type:'ITEM_INVENTORY',slot_Number:52,price_Type:'CASH',price_Value:10},"
-                + "3:{index:3,inventory_Type:'ITEM_INVENTORY',slot_Number:53,price_Type:'GOLD',price_Value:1000}}");
-            Join(hero =>
-            {
-                hero.Gold = 1500;
-                hero.Cash = 10;
-            });
-            Assert.Equal(50, VData.Instance.AvatarInvenMng.GetInvenCount(eINVENTORY.INVEN_ITEM));
+            BuyItem(2, "9,500");
+            BuyItem(2, "9,000");
+            BuyItem(2, "8,500");
+            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot2", Helmet);
+            TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
+            TownRun.ClickUntil(Popup + "Btn_Sell", "AlertPopupPanel(Clone)/PricePopup/LabelPrice", "200");
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "8,700");
+            StartTests.RunUntil(() => Shown(List + "Line0/Slot2") == 0);
 
-            InventoryNetProxy.SendPacket("REQ_ItemInventoryExpand", Server, Reliable, 2);
-            RunUntil(() => VData.Instance.AvatarInvenMng.GetInvenCount(eINVENTORY.INVEN_ITEM) == 52);
-            Assert.Equal(52, ((InvenStorage)VData.Instance.InvenMng.getAt((int)eINVENTORY.INVEN_ITEM)).currentCount);
-            Assert.Equal(500, VData.Instance.UserData.gold);
-            Assert.Equal(0, VData.Instance.UserData.gem);
+            TownRun.ClickUntil(List + "Line0/Slot1", Popup + "Lb_Name", "Bronze helmet");
+            GameObject sell = UICamera.Find(Popup + "Btn_Sell");
+            Assert.True(sell.activeInHierarchy);
+            ItemUnit locked = UICamera.Find(List + "Line0/Slot1").GetComponent<ItemSlot>().GetItemUnit;
+            TownRun.Click(Popup + "Btn_Lock");
+            StartTests.RunUntil(() => locked.IsLock && !sell.activeSelf);
+            TownRun.Click(Popup + "Btn_Close");
 
-            InventoryNetProxy.SendPacket("REQ_ItemInventoryExpand", Server, Reliable, 1);
-            RunUntil(() => UIScreen.Describe().Contains("ItemInventoryExpand.NotEnoughGold"));
-            Assert.Equal(52, VData.Instance.AvatarInvenMng.GetInvenCount(eINVENTORY.INVEN_ITEM));
-            Assert.Equal(500, VData.Instance.UserData.gold);
+            TownRun.Click("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_ChoiceSell");
+            TownRun.Click(List + "Line0/Slot0");
+            TownRun.Click(List + "Line0/Slot1");
+            TownRun.ClickUntil("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_SellAll", "AlertPopupPanel(Clone)/PricePopup/LabelPrice", "200");
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "8,900");
+            Assert.Equal(1, TownRun.OnServer(h => h.ItemInventory.Count));
+            Assert.True(TownRun.OnServer(h => h.ItemInventory[locked.ItemInfo.m_index].m_isLock));
         }
-
         /// <summary>
-        /// Two cards fed to a third (CardUpgradePopup's request): the gold is paid, and the
-        /// upgrade screen gets the grown card and the materials to take out.
+        /// L5: the bag's expand popup takes one slot for its Table_INVENTORY price in gold
+        /// (REQ_ItemInventoryExpand); ten more cost more gold than is left, and the popup's own
+        /// check refuses with the lack-of-gold alert.
         /// </summary>
         [Fact]
-        public void L11_card_growth_pays_gold_and_grows_the_card()
+        public void L5_the_bag_is_expanded_for_its_price_and_refused_without_the_gold()
         {
-            Join(hero =>
-            {
-                hero.Gold = 1000;
-                for (int i = 0; i < 3; i++)
-                    GameServer.Server.Battle.AddCard(hero, 510001, 1);
-            });
-            GameServer.BattleService battle = GameServer.Server.Battle;
+            const string Expand = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_Extend";
+            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil(Expand, "ExtendInvenPopup(Clone)/AmountFrame/Lb_Gold", "1,000");
+            TownRun.ClickUntil("ExtendInvenPopup(Clone)/Btn_Confirm", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/51)");
+            Assert.Equal("9,000", TownRun.Gold);
+            Assert.Equal(51, TownRun.OnServer(h => h.ItemInventoryMax));
 
-            InventoryNetProxy.SendPacket("REQ_CardGrowth", Server, Reliable, CardInventory.Inventory, 0, new List<int> { 1, 2 });
-            RunUntil(() => Screen.Got("OnCallbackCardUpgrade") != null);
-
-            Assert.Equal(1000 - 2 * battle.CardGrowthGold, VData.Instance.UserData.gold);
-            object[] upgrade = Screen.Got("OnCallbackCardUpgrade");
-            CCardInfo grown = (CCardInfo)upgrade[2];
-            Assert.Equal(1 + 2 * battle.CardGrowthExp / battle.CardExpPerLevel, grown.m_level);
-            Assert.Equal(new List<int> { 1, 2 }, (List<int>)upgrade[3]);
+            TownRun.ClickUntil(Expand, "ExtendInvenPopup(Clone)/AmountFrame/Lb_Gold", "1,000");
+            TownRun.ClickUntil("ExtendInvenPopup(Clone)/Btn_Plus10", "ExtendInvenPopup(Clone)/AmountFrame/Lb_Gold", "11,000");
+            TownRun.ClickUntil("ExtendInvenPopup(Clone)/Btn_Confirm", Alert, TableHelper.GetText(50284));
+            Assert.Equal(51, TownRun.OnServer(h => h.ItemInventoryMax));
         }
-
         /// <summary>
-        /// A recipe (Table_ITEM_CRAFT: 200 gold and 3 stones make a helmet), as ItemCraftState
-        /// sends it: the gold and stones are taken, the helmet is in both stores.
+        /// M1: the craft catalogue lists its two helmet recipes; with five stones bought in the
+        /// shop the bronze helmet (three stones, 300 gold) is made after the confirm
+        /// (REQ_ItemCraft); the iron helmet's eight stones are lacking, so its craft button is
+        /// off and takes no tap.
         /// </summary>
         [Fact]
-        public void M1_craft_takes_the_materials_and_gives_the_item()
+        public void M1_a_recipe_is_crafted_and_one_without_the_materials_is_off()
         {
-            Rows<Table_ITEM_CRAFT>("{8001:{index:8001,need_Point_Type:'GOLD',need_Point_Count:200,need_Item_Num:1,"
-                + "need_Item_List:[{need_Item_Codename:{index:300001},need_Item_Count:3}],result_Item_Info_Codename:{index:200002}}}");
-            Join(hero =>
+            BuyItem(0, "9,000");
+            const string List = "ItemCraftPanel(Clone)/ListScrollView/WarpContent";
+            TownRun.ClickUntil("LeftPopup/Btn_Craft", "ItemCraftPanel(Clone)/Grid_CraftButton/CatalogueBtn(Clone)/Lb_Name", TableHelper.GetText(32001));
+            ItemCraftInfo[] recipes = UICamera.Find(List).GetComponentsInChildren<ItemCraftInfo>();
+            Assert.Equal(new[] { "Bronze helmet", "Iron helmet" }, System.Array.ConvertAll(recipes, r => r.Lb_Title.text));
+            Assert.True(recipes[1].Spr_BtnOff.gameObject.activeSelf);
+            Assert.False(recipes[1].Spr_Btn.GetComponent<BoxCollider>().enabled);
+
+            Assert.True(UICamera.Click(recipes[0].Spr_Btn.gameObject));
+            StartTests.RunUntil(() => TownRun.Text(Alert) == string.Format(TableHelper.GetText(32013), "Bronze helmet"));
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "8,700");
+            StartTests.RunUntil(() => TownRun.OnServer(h => h.ItemInventory.Count) == 2);
+            Assert.Equal("2", TownRun.Text("ItemCraftPanel(Clone)/Materials/Lb_Material0"));
+            Assert.Equal(1, VData.Instance.AvatarInvenMng.GetInvenItemSumCountByTemplateID(Helmet));
+        }
+        /// <summary>
+        /// L9: a card drawn from the shop's card pack is on the card tab's list; from its popup it
+        /// is sold for its price (REQ_CardSell) and leaves the list.
+        /// </summary>
+        [Fact]
+        public void L9_a_card_is_sold_from_its_popup()
+        {
+            const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/";
+            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            TownRun.Click(Shop + "ShopTabs/TabCard/TabShop(Clone)");
+            TownRun.Click(Shop + "ScrollViewCard/WrapContent/Row0/ShopButton/Btn_Buy");
+            TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Flame Blade card");
+            TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+
+            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "ScrollView/ListSlots/Line0/Card0/Lb_Name", "Flame Blade card");
+            TownRun.ClickUntil(Cards + "ScrollView/ListSlots/Line0/Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Lb_Gold", "150");
+            TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_3", "AlertPopupPanel(Clone)/PricePopup/LabelText", TableHelper.GetText(10246));
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", Cards + "Lb_Count", "(0/50)");
+            Assert.Equal("7,150", TownRun.Gold);
+            Assert.Equal(0, TownRun.OnServer(h => h.CardInventory.Count));
+        }
+        /// <summary>
+        /// L8: the Stone Guard card drawn in the shop goes onto the worn helmet's card slot from
+        /// the card's popup (equip, then the helmet frame's slot: REQ_CardMove), and comes off
+        /// again from the equipped card's popup.
+        /// </summary>
+        [Fact]
+        public void L8_a_card_is_put_on_the_worn_helmet_and_taken_off()
+        {
+            const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/Card0";
+            const string HeadCard = "InventoryPanel(Clone)/FrameLeft/FrameCardEquip/PanelObj/Frame1/Card0";
+            BuyItem(2, "9,500");
+            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            TownRun.Click(Shop + "ShopTabs/TabCard/TabShop(Clone)");
+            TownRun.Click(Shop + "ScrollViewCard/WrapContent/Row1/ShopButton/Btn_Buy");
+            TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Stone Guard card");
+            TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
+            TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
+            ClickUntilShown(Popup + "Btn_EquipMain", Equip + "Slot_HEAD", Helmet);
+
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "/Lb_Name", "Stone Guard card");
+            TownRun.ClickUntil(Cards, "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text", TableHelper.GetText(50055));
+            TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_4", "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text", TableHelper.GetText(50038));
+            TownRun.ClickUntil(HeadCard, HeadCard + "/Lb_Name", "Stone Guard card");
+            Assert.Equal(281002, TownRun.OnServer(h => h.CardEquip[(int)eEQUIP_SLOT.HEAD * 3].m_templateID));
+            Assert.Null(TownRun.Text(Cards + "/Lb_Name"));
+
+            TownRun.ClickUntil(HeadCard, "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text", TableHelper.GetText(50056));
+            TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_4", Cards + "/Lb_Name", "Stone Guard card");
+        }
+        /// <summary>
+        /// L3: a helmet bought in the shop is turned into materials from its popup
+        /// (REQ_ItemExtraction): after the confirm and the extraction effect the bag holds the
+        /// enhancement stone it gives instead, shown on the reward effect.
+        /// </summary>
+        [Fact]
+        public void L3_an_item_is_extracted_into_materials()
+        {
+            BuyItem(2, "9,500");
+            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
+            TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
+            TownRun.Click(Popup + "Btn_Extraction");
+            StartTests.RunUntil(() => TownRun.Text(Alert) == string.Format(TableHelper.GetText(TableHelper.GetSetCodes(Helmet) == null ? 31001 : 31003), 1));
+            TownRun.Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => UICamera.Find("FXUI_CommonRewardEffect(Clone)") != null);
+            StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot0") != null && Shown(List + "Line0/Slot0") == 280101);
+            Assert.Equal(280101, TownRun.OnServer(h => h.ItemInventory[0].m_templateID));
+        }
+        /// <summary>
+        /// L6: the bag's storage button opens the storage frame; a helmet bought in the shop goes
+        /// from the bag into storage from its popup, and back again from the storage's popup
+        /// (REQ_ItemMove between the bag and storage).
+        /// </summary>
+        [Fact]
+        public void L6_an_item_goes_to_storage_and_back()
+        {
+            const string Storage = "InventoryPanel(Clone)/FrameLeft/FrameItemStorage/PanelObj/ScrollView/ListSlots/";
+            BuyItem(2, "9,500");
+            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
+            TownRun.Click("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_Storage");
+            StartTests.RunUntil(() => UICamera.Find(Storage + "Line0/Slot0") != null && UICamera.Find(Storage + "Line0/Slot0").activeInHierarchy);
+            TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Btn_EquipMain/Lb_Text", TableHelper.GetText(50099));
+            ClickUntilShown(Popup + "Btn_EquipMain", Storage + "Line0/Slot0", Helmet);
+            Assert.Equal(0, Shown(List + "Line0/Slot0"));
+            Assert.Equal(Helmet, TownRun.OnServer(h => h.ItemStorage[0].m_templateID));
+
+            TownRun.ClickUntil(Storage + "Line0/Slot0", Popup + "Btn_EquipMain/Lb_Text", TableHelper.GetText(50138));
+            ClickUntilShown(Popup + "Btn_EquipMain", List + "Line0/Slot0", Helmet);
+            Assert.Equal(0, TownRun.OnServer(h => h.ItemStorage.Count));
+        }
+        /// <summary>
+        /// L7: the bag's order button flips the order (LocalAppInfo.IsDescendOrderItem) and the
+        /// list follows, and it is kept when the bag opens again; the sort menu's armor filter
+        /// dims what isn't armor.
+        /// </summary>
+        [Fact]
+        public void L7_the_order_and_the_filter_are_applied_and_the_order_kept()
+        {
+            const string Bag = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/";
+            BuyItem(0, "9,000");
+            BuyItem(2, "8,500");
+            TownRun.Click("Menu/Btn_Equip");
+            StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot1") != null && Shown(List + "Line0/Slot1") != 0);
+            int first = Shown(List + "Line0/Slot0"), second = Shown(List + "Line0/Slot1");
+            Assert.Equal(new[] { 280101, Helmet }, new[] { System.Math.Min(first, second), System.Math.Max(first, second) });
+            bool descend = ApplicationManager.Instance.LocalInfo.IsDescendOrderItem;
+
+            ClickUntilShown(Bag + "Btn_Order", List + "Line0/Slot0", second);
+            Assert.Equal(first, Shown(List + "Line0/Slot1"));
+            Assert.Equal(!descend, ApplicationManager.Instance.LocalInfo.IsDescendOrderItem);
+            string order = TownRun.Text(Bag + "Lb_Order");
+
+            TownRun.Click(Bag + "Btn_Sort");
+            TownRun.ClickUntil(Bag + "DropMenu/Btn_Protect", Bag + "Lb_Sort", TableHelper.GetText(50032));
+            ItemSlot stones = System.Array.Find(UICamera.Find(List + "Line0").GetComponentsInChildren<ItemSlot>(), s => s.GetItemUnit != null && s.GetItemUnit.ItemInfo.m_templateID == 280101);
+            Assert.Equal(ItemSlot.StateMode.Dim, stones.Mode);
+
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            StartTests.RunUntil(() => UICamera.Find("InventoryPanel(Clone)") == null);
+            TownRun.ClickUntil("Menu/Btn_Equip", Bag + "Lb_Order", order);
+            Assert.Equal(!descend, ApplicationManager.Instance.LocalInfo.IsDescendOrderItem);
+        }
+        /// <summary>
+        /// L11: of two Flame Blade cards drawn in the shop, one is upgraded from its popup with
+        /// the other as material (REQ_CardGrowth): the gold is paid and the card reaches level 2,
+        /// shown on the level-up effect.
+        /// </summary>
+        [Fact]
+        public void L11_a_card_is_upgraded_with_another_for_gold()
+        {
+            const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
+            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            TownRun.Click(Shop + "ShopTabs/TabCard/TabShop(Clone)");
+            for (int i = 0; i < 2; i++)
             {
-                hero.Gold = 500;
-                GameServer.Server.Battle.AddItem(hero, 300001, 5);
-            });
-
-            Proxy.REQ_ItemCraft(Server, Reliable, VData.Instance.Player.accountIndex, VData.Instance.Player.index, 8001, 1);
-            RunUntil(() => Screen.Got("RES_ItemCraft") != null);
-
-            Assert.Equal(300, VData.Instance.UserData.gold);
-            Assert.Equal(2, VData.Instance.AvatarInvenMng.GetInvenItem(0).ItemInfo.m_count);
-            Assert.Equal(200002, VData.Instance.AvatarInvenMng.GetInvenItem(1).ItemInfo.m_templateID);
-            Assert.Equal(2, Stored(eINVENTORY.INVEN_ITEM));
+                TownRun.Click(Shop + "ScrollViewCard/WrapContent/Row0/ShopButton/Btn_Buy");
+                TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Flame Blade card");
+                TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
+            }
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Card1/Lb_Name", "Flame Blade card");
+            TownRun.ClickUntil(Cards + "Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Btn_2/Lb_Text", TableHelper.GetText(50066));
+            long target = UICamera.Find("CardDescriptionPopup(Clone)/Offset/Slot").GetComponent<CardSlot>().GetItemCard.CardInfo.m_index;
+            TownRun.Click("CardDescriptionPopup(Clone)/Offset/Etc/Btn_2");
+            StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/Btn_Upgrade") != null);
+            CardSlot material = System.Array.Find(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target);
+            Assert.True(UICamera.Click(material.gameObject));
+            StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "100");
+            TownRun.Click("CardUpgradePopup(Clone)/Btn_Upgrade");
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "3,900");
+            StartTests.RunUntil(() => TownRun.OnServer(h => h.CardInventory.Count) == 1);
+            Assert.Equal(2, TownRun.OnServer(h => h.CardInventory[(int)target].m_level));
+            StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
+            Assert.Equal(2, UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL").GetComponent<CardSlot>().GetItemCard.CardInfo.m_level);
         }
     }
 }

@@ -75,12 +75,13 @@ namespace Game.Tests
             StartTests.RunUntil(() => MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.transform.childCount == 0);
 
             Click("WebviewPopupPanel(Clone)/Btn_Close");
-            StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_AttendanceStampCheck") == 1);
+            StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_AttendanceEventStampCheck") == 1);
             Assert.Null(Find("WebviewPopupPanel(Clone)"));
 
             Click("TownSubPanel(Clone)/LeftPopup/Btn_Notice");
             StartTests.RunUntil(() => Find("WebviewPopupPanel(Clone)/Btn_Close") != null);
         }
+
         /// <summary>
         /// C4: Btn_Emoticon opens the frame with the hero class's emoticons (Table_EMOTICON); one
         /// picked plays over the hero, goes to the server and closes the frame.
@@ -102,6 +103,7 @@ namespace Game.Tests
             Assert.Contains("sprite emoticon_laugh", UIScreen.Describe());
             Assert.True(MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar.IsCurrentCtrlState(typeof(PlayerCtrlState_Emotion)));
         }
+
         /// <summary>
         /// C7: the two banners the server holds show on BannerFrame, one point each; the first
         /// tap opens the notice (its eUI_ID), after five seconds the second banner is up and its
@@ -129,6 +131,21 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// C7: with no banner held the frame stays hidden.
+        /// </summary>
+        [Fact]
+        public void C7_without_banners_the_frame_stays_hidden()
+        {
+            lock (GameServer.Server.Sync)
+                GameServer.Server.State.Banners.Clear();
+            EnterTown();
+            Click("WebviewPopupPanel(Clone)/Btn_Close");
+            StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_EventBannerInfo") == 1 && MonoSingletonWithCreateDontDestory<CmsEventManager>.Instance.IsCompleteBannerTexture);
+            EngineLoop.RunFrames(5);
+            Assert.Null(Find("TownSubPanel(Clone)/BannerFrame"));
+        }
+
+        /// <summary>
         /// C9: the signboard and rolling notices the server's settings hold come on town entry
         /// and show on the SignBoard and RollingNotice views (a hero's card find, its rarity and
         /// card name).
@@ -150,9 +167,11 @@ namespace Game.Tests
             Assert.Contains("Rare", notice);
             Assert.Contains("Festival Card", notice);
         }
+
         /// <summary>
         /// C10: action points spent (on the server, as a chapter entry spends them) come back
-        /// over time: the server pushes each one and the town's Lb_Count goes up.
+        /// over time: the server pushes each one and the town's Lb_Count goes up, with the
+        /// countdown on Lb_Time until the level's maximum, then MAX and no more.
         /// </summary>
         [Fact]
         public void C10_spent_action_points_come_back_and_the_town_shows_them()
@@ -168,9 +187,19 @@ namespace Game.Tests
             }
 
             StartTests.RunUntil(() => count.text == "98/100");
+            UILabel time = Find("TownMainPanel(Clone)/Goods/ActionPoint/Lb_Time").GetComponent<UILabel>();
+            Assert.NotEqual("MAX", time.text);
             StartTests.RunUntil(() => count.text == "99/100");
-            Assert.Equal(99, VData.Instance.Player.actionPoint);
+            StartTests.RunUntil(() => count.text == "100/100");
+            Assert.Equal("MAX", time.text);
+
+            // full: no more come back
+            System.Threading.Thread.Sleep(1500);
+            EngineLoop.RunFrames(10);
+            Assert.Equal("100/100", count.text);
+            Assert.Equal(100, OnServer(hero => hero.ActionPoint));
         }
+
         /// <summary>
         /// C11: a monthly premium and a daily package the hero has bought show as two icons on
         /// PremiumFrame, the premium with its buff; a tap on it opens its stat frame.
@@ -195,6 +224,7 @@ namespace Game.Tests
             Assert.Equal("29d", Find("PremiumFrame/Stat/Lb_Time").GetComponent<UILabel>().text);
             Assert.Equal("Gold x1000 every day\nAttack +5%\n1 free card draws", Find("PremiumFrame/Stat/Lb_Desc").GetComponent<UILabel>().text);
         }
+
         /// <summary>
         /// C5: with two new mails waiting, the town's mail button shows its "new" badge (the
         /// friend badge stays off without a friend request).
@@ -210,11 +240,31 @@ namespace Game.Tests
             StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_NewIcon") >= 1 && Find("TownMainPanel(Clone)/Menu/Btn_Mail/Spr_New") != null);
             Assert.Null(Find("TownSubPanel(Clone)/LeftPopup/Btn_Friend/Spr_New"));
         }
+
+        /// <summary>
+        /// C5: a friend request a second player sends in the town lights the friend button's
+        /// "new" badge and tells who asked.
+        /// </summary>
+        [Fact]
+        public void C5_a_friend_request_in_the_town_lights_the_friend_badge()
+        {
+            EnterTown();
+            Click("WebviewPopupPanel(Clone)/Btn_Close");
+            StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_OtherHeroBlockList") == 1);
+            EngineLoop.RunFrames(5);
+            Assert.Null(Find("TownSubPanel(Clone)/LeftPopup/Btn_Friend/Spr_New"));
+            using (SecondPlayer bob = new SecondPlayer("Bob", VData.Instance.UserData.roomInfo.m_roomID))
+            {
+                bob.Proxy.REQ_FriendRequestSend(HostID.HostID_Server, RmiContext.ReliableSend, bob.Hero.AccountIndex, bob.Hero.Index, VData.Instance.Player.index);
+                bob.RunUntil(() => Find("TownSubPanel(Clone)/LeftPopup/Btn_Friend/Spr_New") != null);
+                Assert.Equal("Bob sent you a friend request.", Find("NotificationPopup(Clone)/Lb_Msg").GetComponent<UILabel>().text);
+            }
+        }
+
         /// <summary>
         /// C3: the avatar carries its name tag; a held arrow key walks it (its control goes from
-        /// standing by to running),
-        /// the run goes to the server (REQ_HeroMove, ending with a stop) and the server keeps
-        /// where the hero stopped.
+        /// standing by to running), the run goes to the server (REQ_HeroMove, ending with a stop)
+        /// and the server keeps where the hero stopped.
         /// </summary>
         [Fact]
         public void C3_a_held_key_walks_the_avatar_and_the_server_hears_of_it()
@@ -234,16 +284,17 @@ namespace Game.Tests
             StartTests.RunUntil(() => avatar.IsCurrentCtrlState(typeof(CharCtrlState_Manual)));
             Vector3 stop = avatar.GetPosition();
 
-            StartTests.RunUntil(() => OnServerPosition() == stop);
+            StartTests.RunUntil(() => OnServer(hero => hero.Position) == stop);
             EngineLoop.RunFrames(30);
             Assert.Equal(stop, avatar.GetPosition());
         }
 
-        static Vector3 OnServerPosition()
+        static T OnServer<T>(System.Func<GameServer.Hero, T> read)
         {
             lock (GameServer.Server.Sync)
-                return GameServer.Server.State.FindHero(VData.Instance.Player.index).Position;
+                return read(GameServer.Server.State.FindHero(VData.Instance.Player.index));
         }
+
         /// <summary>
         /// A second player's game as far as the town's Battle link goes: signed in on the server
         /// stand-in as its own hero, entering a town room, hearing the room's moves and emoticons.
