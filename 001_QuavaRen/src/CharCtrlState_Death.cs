@@ -36,8 +36,11 @@ public class CharCtrlState_Death : CharCtrlState
 
 		if (!Owner.IsDied())
 			Owner.SetDied();
-		// the spawn groups count their dead (SpawnGroupState "DiedUnit": drop gold, clear)
+		// the spawn groups count their dead (SpawnGroupState "DiedUnit": drop gold, clear); the
+		// dungeon offers the defeat popup for the avatar ("DiedAvatar")
 		GameStateManager.SendEventMessage("DiedUnit", Owner);
+		if (Owner.IsAvatar)
+			GameStateManager.SendEventMessage("DiedAvatar");
 		Owner.SetAttackTarget(null);
 		Owner.SetMoveVelocity(Vector3.zero);
 		RunStateCommand(GetStateCode(), true);

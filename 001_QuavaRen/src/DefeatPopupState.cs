@@ -129,6 +129,17 @@ public class DefeatPopupState : UISubState_Base
 			if (DefeatPopupObj != null)
 				DefeatPopupObj.RefreshMyJam();
 		}
+		else if (msg.Msg == "OnClickDefeatRevive")
+		{
+			// Revives on the spot for the gems (revival_Cash); RES_Revival brings the avatar back and
+			// closes the popup.
+			MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_Revival(NetworkManager.hostID1, Nettention.Proud.RmiContext.ReliableSend, Singleton<VData>.Instance.Player.index);
+		}
+		else if (msg.Msg == "OnClickDefeatGiveUp")
+		{
+			// Gives the chapter up: back to town, as the pause popup's way out.
+			GameStateManager.SendEventMessage("GoLobby");
+		}
     }
 
     private void OnRevivalLimit(EventMessageEx msg)

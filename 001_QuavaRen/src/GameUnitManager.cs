@@ -103,13 +103,16 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
     }
 
     /// <summary>
-    /// The avatar lives again with full HP and SP.
+    /// The avatar lives again with full HP and SP, standing by (Ready hands it on by its mode).
     /// </summary>
     public static void ReviveAvatar()
     {
         PlayerUnit avatar = ValidAvatar();
         if (avatar != null)
+        {
             avatar.Status.Reset(avatar);
+            avatar.AddCtrlStateImmediately(typeof(CharCtrlState_Ready));
+        }
     }
 
     /// <summary>

@@ -363,6 +363,55 @@ namespace Game.Tests
 			Assert.Equal(2, Server(() => Hero.Level));
 		}
 
+		// D6: the player stands still and the sector's monsters attack until the hero falls and the
+		// defeat popup shows
+		static void KilledByTheMonsters()
+		{
+			PlayerUnit avatar = GameUnitManager.Instance.Avatar;
+			for (int i = 0; i < 200 && !Shown("DefeatPopUp(Clone)/BtnRevive"); i++)
+				EngineLoop.RunFor(1f);
+			Assert.True(avatar.IsDied());
+			Assert.True(Shown("DefeatPopUp(Clone)/BtnRevive"), "no defeat popup");
+		}
+
+		/// <summary>
+		/// D6: the monsters hit the hero (the HUD's HP goes down) until it falls: the defeat popup
+		/// offers a revive for the config's gems; Revive sends REQ_Revival, the gems go, the hero
+		/// stands again with full HP and the fight goes on; fallen again, Give up goes back to town.
+		/// </summary>
+		[Fact]
+		public void D6_a_fallen_hero_revives_for_gems_and_gives_up_to_town()
+		{
+			EnterTown();
+			long gems = VData.Instance.UserData.gem;
+			OpenChapterMap();
+			OpenChapter(1);
+			EnterDungeon();
+			TalkThrough();
+			SpawnSector();
+			PlayerUnit avatar = GameUnitManager.Instance.Avatar;
+			StartTests.RunUntil(() => avatar.Status.CurHp < avatar.Status.MaxHp);
+			Assert.Equal(avatar.Status.CurHp + " / " + avatar.Status.MaxHp, Label(Hud + "PlayerInfo/label_hp").text);
+
+			KilledByTheMonsters();
+			Assert.Equal(gems.ToString("n0"), Label("DefeatPopUp(Clone)/GoMyJam/LabelMyJam").text);
+			Assert.Equal(TableHelper.GetConfigData().revival_Cash.ToString(), Label("DefeatPopUp(Clone)/BtnRevive/LabelNeedJam").text);
+			Assert.Equal("Give up", Label("DefeatPopUp(Clone)/BtnGiveUp/Label").text);
+
+			Click("DefeatPopUp(Clone)/BtnRevive");
+			StartTests.RunUntil(() => UICamera.Find("DefeatPopUp(Clone)") == null);
+			Assert.Equal(gems - 10, VData.Instance.UserData.gem);
+			Assert.Equal(gems - 10, Server(() => Hero.Cash));
+			Assert.False(avatar.IsDied());
+			StartTests.RunUntil(() => avatar.GetCurrentCtrlState() is CharCtrlState_Manual);
+			Assert.True(Shown(Hud + "Btn_Attack"));
+
+			KilledByTheMonsters();
+			Click("DefeatPopUp(Clone)/BtnGiveUp");
+			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Acade") != null);
+			Assert.Equal("TownScene", SceneManager.GetActiveScene().name);
+		}
+
 		/// <summary>
 		/// D9: Btn_Quest shows the episode's two quests and its total; the quest whose chapter is
 		/// cleared is claimed (REQ_RewardQuest, answered from the quests the server keeps): its gold
