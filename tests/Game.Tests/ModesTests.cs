@@ -55,7 +55,7 @@ namespace Game.Tests
 			return !UIManager.getinstance.IsNetworkBlock;
 		}
 
-		// The title, a new hero "Alice" (given a weapon on the server when armed), and the town.
+		// The title, a new hero "Alice" (its starting weapon taken away on the server unless armed), and the town.
 		static GameServer.Hero EnterTown(bool armed)
 		{
 			JourneyTests.EnterCharacterSelect();
@@ -67,6 +67,8 @@ namespace Game.Tests
 				hero = GameServer.Server.State.FindHero(VData.Instance.UserData.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).index);
 				if (armed)
 					hero.ItemEquip[(int)eEQUIP_SLOT.WEAPON] = new CItemInfo { m_index = (int)eEQUIP_SLOT.WEAPON, m_templateID = 1101, m_count = 1 };
+				else
+					hero.ItemEquip.Remove((int)eEQUIP_SLOT.WEAPON);
 			}
 			Click("Center/Btn_Center");
 			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received(GameServer.Server.Battle, "REQ_OtherHeroBlockList") == 1 && Idle());
