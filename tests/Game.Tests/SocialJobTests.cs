@@ -790,5 +790,26 @@ namespace Game.Tests
             Assert.Equal(200000, OnServer(s => ours.Gold));
             Assert.Equal("Grade 1, rank 1", Text(Guild + "RightFrames/EmblemCurFrame/BidRank"));
         }
+
+        /// <summary>
+        /// F8: another player in a guild comes into the town: its name tag shows the guild's name
+        /// over its hero's name.
+        /// </summary>
+        [Fact]
+        public void F8_a_guild_members_name_tag_shows_the_guild_in_town()
+        {
+            EnterTown("Alice");
+            GameServer.Hero bert = Other("Bert");
+            GuildOf(bert, "Alpha");
+            using (OtherLink link = Join(bert))
+            {
+                NameTagData tag = null;
+                RunUntil(() => (tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(bert.Index)) != null && tag.GoNameTag != null);
+                EngineLoop.RunFrames(3);
+                Assert.Equal("Bert", tag.GoNameTag.transform.Find("Down/Lb_HeroName").GetComponent<UILabel>().text);
+                Assert.True(tag.GoNameTag.transform.Find("Up").gameObject.activeSelf);
+                Assert.Equal("Alpha", tag.GoNameTag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
+            }
+        }
     }
 }
