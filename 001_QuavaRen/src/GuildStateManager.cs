@@ -351,7 +351,9 @@ public class GuildStateManager : MonoSingletonWithCreate<GuildStateManager>
     //Set UI
     public void SetGuildInfo(QuavaRen.CGuildInfo guildInfo)
     {
-        // MainWnd must already exist, which CreateObject ensures.
+        // Without the guild window (the world tree screen replaces it), there is nothing to show.
+        if( MainWnd == null )
+            return;
         if( guildInfo != null )
         {
             MainWnd.RightFrames.InfoFrame.SetName(guildInfo.m_guildName);

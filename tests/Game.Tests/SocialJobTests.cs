@@ -811,5 +811,57 @@ namespace Game.Tests
                 Assert.Equal("Alpha", tag.GoNameTag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
             }
         }
+
+        /// <summary>
+        /// G1: the guild's master opens the world tree from the guild, buys it for guild gold, gives
+        /// it the day's love (it levels up) and shares the prism it grew (an hour on the server's
+        /// clock) with a member, who gets it by mail.
+        /// </summary>
+        [Fact]
+        public void G1_the_world_tree_is_bought_grows_with_love_and_shares_its_prism()
+        {
+            GameServer.Guild ours = null;
+            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            {
+                ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                    ours.Gold = 150000;
+            });
+            const string tree = "WorldTreePanel(Clone)/";
+            OpenGuild();
+            Click(Guild + "LeftFrames/BtnFrame/WorldTreeBtn");
+            RunUntil(() => UICamera.Find(tree + "PurchaseFrame/PurchaseBtn") != null);
+            Assert.Equal("Ours's World Tree", Text("WorldTreeTopBar(Clone)/LabelTitle"));
+            Assert.Equal("100,000", Text(tree + "PurchaseFrame/PurchaseBtn/LabelPurchaseCost"));
+            Click(tree + "PurchaseFrame/PurchaseBtn");
+            RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/Btn_Confirm") != null);
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => UICamera.Find(tree + "InfoFrame/Gift/FreeGiftBtn/On") != null && !UIManager.getinstance.IsNetworkBlock);
+            Assert.Equal("Sapling LV.01", Text(tree + "InfoFrame/TreeLevel/LabelTreeLevel"));
+            Assert.Equal("0 / 50", Text(tree + "InfoFrame/TreeLevel/LabelTreeExp"));
+            Assert.Equal(50000, OnServer(s => ours.Gold));
+            Assert.NotNull(UICamera.Find(tree + "InfoFrame/Harvest/HarvestBtn/Off"));
+
+            // an hour passes on the server: the tree grows its prism; the day's love levels it up
+            lock (GameServer.Server.Sync)
+                GameServer.Server.State.GuildTrees[ours.ID].PrismTime = DateTime.Now.AddHours(-1);
+            Click(tree + "InfoFrame/Gift/FreeGiftBtn/On");
+            RunUntil(() => Text(tree + "InfoFrame/TreeLevel/LabelTreeLevel") == "Sapling LV.02");
+            Assert.Equal("0 / 150", Text(tree + "InfoFrame/TreeLevel/LabelTreeExp"));
+            Assert.NotNull(UICamera.Find(tree + "InfoFrame/Gift/ItemGiftBtn/On"));
+            Assert.Equal("1", Text(tree + "InfoFrame/Harvest/LabelHarvestCount"));
+
+            Click(tree + "InfoFrame/Harvest/HarvestBtn/On");
+            RunUntil(() => UICamera.Find("WorldTreeDistribution(Clone)/LabelRewardCount") != null);
+            Assert.Equal("1/999", Text("WorldTreeDistribution(Clone)/LabelRewardCount"));
+            Transform row = UICamera.Find("WorldTreeDistribution(Clone)/ScrollView/WrapContent").transform.GetChild(0);
+            Assert.Equal("Alice", row.Find("LabelNick").GetComponent<UILabel>().text);
+            ClickIn(row, "RightBtn");
+            Assert.Equal("1", row.Find("LabelDistributionCount").GetComponent<UILabel>().text);
+            Click("WorldTreeDistribution(Clone)/DistributeBtn");
+            RunUntil(() => Text(tree + "InfoFrame/Harvest/LabelHarvestCount") == "0");
+            Assert.Equal(0, OnServer(s => s.GuildTrees[ours.ID].TotalPrism));
+            Assert.Equal(1, OnServer(s => me.Mails.Count));
+        }
     }
 }
