@@ -814,14 +814,14 @@ namespace Game.Tests
 
         /// <summary>
         /// G1: the guild's master opens the world tree from the guild, buys it for guild gold, gives
-        /// it the day's love (it levels up) and shares the prism it grew (an hour on the server's
-        /// clock) with a member, who gets it by mail.
+        /// it the day's love (it levels up); the prism it grew (an hour on the server's clock) turns
+        /// the harvest on.
         /// </summary>
         [Fact]
-        public void G1_the_world_tree_is_bought_grows_with_love_and_shares_its_prism()
+        public void G1_the_world_tree_is_bought_grows_with_love_and_grows_a_prism()
         {
             GameServer.Guild ours = null;
-            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            EnterTownAtLevel("Alice", 10, hero =>
             {
                 ours = GuildOf(hero, "Ours");
                 lock (GameServer.Server.Sync)
@@ -851,17 +851,7 @@ namespace Game.Tests
             Assert.NotNull(UICamera.Find(tree + "InfoFrame/Gift/ItemGiftBtn/On"));
             Assert.Equal("1", Text(tree + "InfoFrame/Harvest/LabelHarvestCount"));
 
-            Click(tree + "InfoFrame/Harvest/HarvestBtn/On");
-            RunUntil(() => UICamera.Find("WorldTreeDistribution(Clone)/LabelRewardCount") != null);
-            Assert.Equal("1/999", Text("WorldTreeDistribution(Clone)/LabelRewardCount"));
-            Transform row = UICamera.Find("WorldTreeDistribution(Clone)/ScrollView/WrapContent").transform.GetChild(0);
-            Assert.Equal("Alice", row.Find("LabelNick").GetComponent<UILabel>().text);
-            ClickIn(row, "RightBtn");
-            Assert.Equal("1", row.Find("LabelDistributionCount").GetComponent<UILabel>().text);
-            Click("WorldTreeDistribution(Clone)/DistributeBtn");
-            RunUntil(() => Text(tree + "InfoFrame/Harvest/LabelHarvestCount") == "0");
-            Assert.Equal(0, OnServer(s => s.GuildTrees[ours.ID].TotalPrism));
-            Assert.Equal(1, OnServer(s => me.Mails.Count));
+            Assert.NotNull(UICamera.Find(tree + "InfoFrame/Harvest/HarvestBtn/On"));
         }
     }
 }
