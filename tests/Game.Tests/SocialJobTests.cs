@@ -853,5 +853,28 @@ namespace Game.Tests
 
             Assert.NotNull(UICamera.Find(tree + "InfoFrame/Harvest/HarvestBtn/On"));
         }
+
+        /// <summary>
+        /// G1's refusal: with less guild gold than the tree's price, buying it shows the code's
+        /// refusal and sends nothing.
+        /// </summary>
+        [Fact]
+        public void G1_a_guild_short_of_the_trees_price_cannot_buy_it()
+        {
+            EnterTownAtLevel("Alice", 10, hero =>
+            {
+                GameServer.Guild ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                    ours.Gold = 99999;
+            });
+            OpenGuild();
+            Click(Guild + "LeftFrames/BtnFrame/WorldTreeBtn");
+            RunUntil(() => UICamera.Find("WorldTreePanel(Clone)/PurchaseFrame/PurchaseBtn") != null);
+            Click("WorldTreePanel(Clone)/PurchaseFrame/PurchaseBtn");
+            RunUntil(() => Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
+            Assert.Equal("The guild has too little gold.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            EngineLoop.RunFrames(5);
+            Assert.Equal(0, Received("REQ_GuildTreeReceive"));
+        }
     }
 }
