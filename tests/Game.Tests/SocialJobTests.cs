@@ -793,7 +793,7 @@ namespace Game.Tests
 
         /// <summary>
         /// F8: another player in a guild comes into the town: its name tag shows the guild's name
-        /// over its hero's name.
+        /// over its hero's name; another founds a guild while in the town and its tag follows.
         /// </summary>
         [Fact]
         public void F8_a_guild_members_name_tag_shows_the_guild_in_town()
@@ -809,6 +809,23 @@ namespace Game.Tests
                 Assert.Equal("Bert", tag.GoNameTag.transform.Find("Down/Lb_HeroName").GetComponent<UILabel>().text);
                 Assert.True(tag.GoNameTag.transform.Find("Up").gameObject.activeSelf);
                 Assert.Equal("Alpha", tag.GoNameTag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
+            }
+            // a player already in the town founds a guild: its tag takes the guild's name
+            GameServer.Hero carl = Other("Carl");
+            lock (GameServer.Server.Sync)
+            {
+                carl.Level = 10;
+                carl.Cash = 100;
+            }
+            using (OtherLink link = Join(carl))
+            {
+                NameTagData tag = null;
+                RunUntil(() => (tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(carl.Index)) != null && tag.GoNameTag != null);
+                EngineLoop.RunFrames(3);
+                Assert.False(tag.GoNameTag.transform.Find("Up").gameObject.activeSelf);
+                link.Proxy.REQ_GuildMake(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, carl.AccountIndex, carl.Index, "Beta", "Hi");
+                RunUntil(() => { link.Pump(); return tag.GoNameTag.transform.Find("Up").gameObject.activeSelf; });
+                Assert.Equal("Beta", tag.GoNameTag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
             }
         }
 
