@@ -293,5 +293,29 @@ namespace Game.Tests
             Assert.Null(UICamera.Find("CreditPanel(Clone)"));
             Assert.Empty(EngineLoop.Exceptions);
         }
+
+        /// <summary>
+        /// S1: the info tab's Intro replays the opening (OpeningState) with the town's panels hidden;
+        /// its close ends it and the options come back.
+        /// </summary>
+        [Fact]
+        public void S1_intro_replays_the_opening_and_closes_back_to_the_options()
+        {
+            const string Info = "GameOptionPopupPanel(Clone)/InfoFrame/";
+            ProgressJobTests.EnterTown();
+            ProgressJobTests.Click("Menu/Btn_Option");
+            ProgressJobTests.Click("GameOptionPopupPanel(Clone)/InfoTab");
+            StartTests.RunUntil(() => ProgressJobTests.Shown(Info + "Btn_Intro"));
+            Assert.Equal("Intro", ProgressJobTests.Text(Info + "Btn_Intro/Lb_Intro"));
+
+            ProgressJobTests.Click(Info + "Btn_Intro");
+            StartTests.RunUntil(() => ProgressJobTests.Shown("OpeningMain(Clone)/CloseBtn"));
+            Assert.True(ProgressJobTests.Shown("OpeningMain(Clone)/Clip_1(Clone)"));
+            Assert.False(ProgressJobTests.Shown("GameOptionPopupPanel(Clone)"));
+            ProgressJobTests.Click("OpeningMain(Clone)/CloseBtn");
+            StartTests.RunUntil(() => UICamera.Find("OpeningMain(Clone)") == null);
+            Assert.True(ProgressJobTests.Shown(Info + "Btn_Intro"));
+            Assert.Empty(EngineLoop.Exceptions);
+        }
     }
 }
