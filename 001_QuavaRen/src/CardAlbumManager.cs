@@ -246,7 +246,7 @@ public class CardAlbumManager : MonoBehaviour
         this.WrapContentCardAlbumSlotLine.minIndex = 0;
         // The grid holds six cards per row, and maxIndex is the last row index. For example, 12
         // albums give 2 rows and maxIndex 1.
-        this.WrapContentCardAlbumSlotLine.maxIndex = Mathf.CeilToInt((float)(this.CurrendAlbumList.Count / 6)) - 1;
+        this.WrapContentCardAlbumSlotLine.maxIndex = Mathf.CeilToInt(((float)this.CurrendAlbumList.Count / 6)) - 1;
         this.WrapContentCardAlbumSlotLine.onInitializeItem = new UIWrapContent.OnInitializeItem(this.OnInitializeCardSlotLine);
         this.ScrollViewCardAlbumSlotLine.DisableSpring();
         NGUIUtility.ResetWrapContent(this.ScrollViewCardAlbumSlotLine, this.WrapContentCardAlbumSlotLine);
@@ -264,7 +264,7 @@ public class CardAlbumManager : MonoBehaviour
         }
         else
         {
-            if (GameUtility.OutOfRange(realIndex, Mathf.CeilToInt((float)(this.CurrendAlbumList.Count / 6))))
+            if (GameUtility.OutOfRange(realIndex, Mathf.CeilToInt(((float)this.CurrendAlbumList.Count / 6))))
             {
                 go.SetActive(false);
             }

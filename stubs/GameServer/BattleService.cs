@@ -35,6 +35,7 @@ namespace GameServer
 			BindModes();
 			BindGrowth();
 			BindChapters();
+			BindAlbum();
 		}
 
 		protected override void OnLeave(HostID remote, ErrorInfo info)

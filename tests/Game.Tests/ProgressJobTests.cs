@@ -289,5 +289,43 @@ namespace Game.Tests
             Click(Popup + "Btn_Close");
             StartTests.RunUntil(() => !Shown("AttendanceEventPopup(Clone)"));
         }
+
+        /// <summary>
+        /// P1: the card album (Btn_CardAlbum, REQ_CardAlbumList) shows the elements, and the fire
+        /// B set with the flame blade the hero holds; its full set's reward is taken
+        /// (REQ_CardAlbumReward: gold to the mailbox) and stamped; the water A set shows its
+        /// stone guard not held and its reward not open.
+        /// </summary>
+        [Fact]
+        public void P1_card_album_shows_the_held_cards_and_a_full_set_reward_is_taken()
+        {
+            const string Album = "CardAlbumPanel(Clone)/";
+            const string Slot = Album + "ScrollView/WrapContent/Line0/Slot0/";
+            EnterTown(true, hero => GameServer.Server.Battle.AddCard(hero, 281001, 1));
+            Click("LeftPopup/Btn_CardAlbum");
+            StartTests.RunUntil(() => Shown(Slot + "Spr_Grade"));
+            Assert.Equal("Fire", Text(Album + "ElementTabs/Tab_Fire/Lb_Text"));
+            Assert.Equal("Water", Text(Album + "ElementTabs/Tab_Water/Lb_Text"));
+            Assert.True(Shown(Album + "Grades/Tab_B/On"));
+            Assert.False(Shown(Slot + "Spr_Off"));
+            Assert.False(Shown(Album + "ScrollView/WrapContent/Line0/Slot1"));
+            Assert.Equal("Gold", Text(Album + "Reward/Slot0/Lb_Name"));
+            Assert.False(Shown(Album + "Reward/Btn_Reward/Spr_Off"));
+
+            Click(Album + "Reward/Btn_Reward");
+            StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)"));
+            Assert.Contains("label \"The reward has been sent to your mailbox.\"", UIScreen.Describe());
+            Assert.True(Shown(Album + "Reward/Btn_Reward/Spr_Complete"));
+            lock (GameServer.Server.Sync)
+                Assert.Contains(GameServer.Server.State.FindHero(VData.Instance.Player.index).Mails, m => m.Count == 1000);
+
+            Click(Album + "ElementTabs/Tab_Water");
+            Click(Album + "Grades/Tab_A");
+            StartTests.RunUntil(() => Shown(Slot + "Spr_Off"));
+            Assert.Equal("Gems", Text(Album + "Reward/Slot0/Lb_Name"));
+            Assert.True(Shown(Album + "Reward/Btn_Reward/Spr_Off"));
+            Assert.False(Shown(Album + "Reward/Btn_Reward/Spr_Complete"));
+            Assert.Empty(EngineLoop.Exceptions);
+        }
     }
 }
