@@ -276,8 +276,10 @@ namespace Game.Tests
         {
             System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
             GameObject panel = UICamera.Find("ChatPanel(Clone)/ScrollView");
+            // the players' lines (a notice's has no sender)
             foreach (ChatMsg msg in panel.GetComponentsInChildren<ChatMsg>(false))
-                lines.Add(msg.LabelHeader.text + " " + msg.LabelMessage.text);
+                if (msg.LabelHeader.text.Length > 0)
+                    lines.Add(msg.LabelHeader.text + " " + msg.LabelMessage.text);
             return lines.ToArray();
         }
 
@@ -368,7 +370,7 @@ namespace Game.Tests
                 RunUntil(() => UICamera.Find("ChatPanel(Clone)/InputNormal/Input") != null);
                 Say(bertLink, "hi");
                 RunUntil(() => ChatLines().Length == 1);
-                Assert.True(UICamera.Click(UICamera.Find("ChatPanel(Clone)/ScrollView").GetComponentInChildren<ChatMsg>(false).gameObject));
+                Assert.True(UICamera.Click(Array.Find(UICamera.Find("ChatPanel(Clone)/ScrollView").GetComponentsInChildren<ChatMsg>(false), m => m.LabelHeader.text == "[Bert]").gameObject));
                 ClickExplore("Block");
                 RunUntil(() => OnServer(s => me.Blocks.Contains(bert.Index)) && Received("REQ_OtherHeroBlockList") == 2);
                 Say(bertLink, "still there?");
@@ -458,6 +460,335 @@ namespace Game.Tests
                 RunUntil(() => Received("REQ_PvP3_WaitingRoomEntrance") == 1);
                 Assert.Equal(roomID, VData.Instance.PvP.RoomID);
             }
+        }
+
+        const string Guild = "GuildPanel(Clone)/";
+
+        void OpenGuild()
+        {
+            Click("TownMainPanel(Clone)/Menu/Btn_Guild");
+            RunUntil(() => UICamera.Find(Guild + "RightFrames/InfoFrame") != null && !UIManager.getinstance.IsNetworkBlock);
+        }
+
+        // a new hero made on the character select, brought to this level (as play would) before it
+        // enters the town
+        GameServer.Hero EnterTownAtLevel(string name, int level, Action<GameServer.Hero> seed = null)
+        {
+            JourneyTests.EnterCharacterSelect();
+            JourneyTests.CreateHero(name);
+            RunUntil(() => VData.Instance.UserData.IsCreateHero() && !UIManager.getinstance.IsNetworkBlock);
+            lock (GameServer.Server.Sync)
+                GameServer.Server.State.FindHero(name).Level = level;
+            if (seed != null)
+                seed(OnServer(s => s.FindHero(name)));
+            Click("Center/Btn_Center");
+            RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.IsCompleteTownInitWebview && !UIManager.getinstance.IsNetworkBlock);
+            EngineLoop.RunFrames(5);
+            return OnServer(s => s.FindHero(name));
+        }
+
+        static GameServer.Guild GuildOf(GameServer.Hero master, string name)
+        {
+            lock (GameServer.Server.Sync)
+            {
+                GameServer.Guild guild = new GameServer.Guild();
+                guild.ID = GameServer.Server.State.NewGuildID();
+                guild.Name = name;
+                guild.Notice = "We are " + name;
+                guild.Master = master.Index;
+                guild.Members.Add(master.Index);
+                guild.Grades[master.Index] = GameServer.BattleService.GuildMasterGrade;
+                GameServer.Server.State.Guilds.Add(guild.ID, guild);
+                master.GuildID = guild.ID;
+                return guild;
+            }
+        }
+
+        /// <summary>
+        /// F1 and F2's level refusal: a new hero (level 1, below guild_Make_Lv) sees the empty guild
+        /// screen with Create off.
+        /// </summary>
+        [Fact]
+        public void F1_a_new_hero_sees_the_empty_guild_screen_with_create_off()
+        {
+            EnterTown("Alice");
+            OpenGuild();
+            Assert.Equal("You are in no guild. Found one or find one to join.", Text(Guild + "LeftFrames/ListFrame/Board"));
+            Assert.Null(UICamera.Find(Guild + "RightFrames/InfoFrame/CreateBtn/On"));
+            Assert.NotNull(UICamera.Find(Guild + "RightFrames/InfoFrame/CreateBtn/Off"));
+        }
+
+        /// <summary>
+        /// F2: at guild_Make_Lv, Create opens the creation window: an empty name checks nothing, a
+        /// taken name (another player's guild) is refused, a free one allows OK, which costs
+        /// guild_Make_Cash gems, plays the creation effect and shows the joined screen.
+        /// </summary>
+        [Fact]
+        public void F2_create_a_guild_refusing_an_empty_and_a_taken_name()
+        {
+            GameServer.Hero me = EnterTownAtLevel("Alice", OnServer(s => s.Tables.GetInt("Table_DATA_CONFIG", 100, "guild_Make_Lv", 0)));
+            GuildOf(Other("Bert"), "Taken");
+            const string info = Guild + "RightFrames/InfoFrame/";
+            OpenGuild();
+            Click(info + "CreateBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "CreateWnd/GuildName") != null);
+            Click(Guild + "CreateWnd/DuplicateBtn");
+            EngineLoop.RunFrames(5);
+            Assert.Equal(0, Received("REQ_GuildNameOverlapCheck"));
+            Assert.Null(UICamera.Find(Guild + "CreateWnd/OkBtn/On"));
+            Assert.True(UICamera.Type(Guild + "CreateWnd/GuildName", "Taken"));
+            Click(Guild + "CreateWnd/DuplicateBtn");
+            RunUntil(() => Text(Guild + "CreateWnd/GuildName/Label").Contains("(taken)"));
+            Assert.Null(UICamera.Find(Guild + "CreateWnd/OkBtn/On"));
+            Assert.True(UICamera.Type(Guild + "CreateWnd/GuildName", "Ours"));
+            Assert.True(UICamera.Type(Guild + "CreateWnd/GuildNoti", "Welcome"));
+            Click(Guild + "CreateWnd/DuplicateBtn");
+            RunUntil(() => UICamera.Find(Guild + "CreateWnd/OkBtn/On") != null);
+            Assert.Contains("(available)", Text(Guild + "CreateWnd/GuildName/Label"));
+            Click(Guild + "CreateWnd/OkBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "EffectCreateWnd/LabelBoard") != null);
+            Assert.Equal("[FFD7A2FF][Ours] [-]was founded.", Text(Guild + "EffectCreateWnd/LabelBoard"));
+            Assert.Equal(100 - VData.Instance.GlobalConfig.guild_Make_Cash, VData.Instance.UserData.gem);
+            Assert.Equal(VData.Instance.UserData.gem, OnServer(s => me.Cash));
+            RunUntil(() => UICamera.Find(Guild + "EffectCreateWnd/Button") != null);
+            Click(Guild + "EffectCreateWnd/Button");
+            RunUntil(() => UICamera.Find(Guild + "EffectCreateWnd") == null);
+            Assert.Equal("Ours", Text(info + "GuildName"));
+            Assert.Equal("Welcome", Text(info + "GuildNoti"));
+        }
+
+        // the labels of a guild list's shown rows, in order
+        static string[] GuildRows(string list, string labelName)
+        {
+            System.Collections.Generic.List<string> rows = new System.Collections.Generic.List<string>();
+            GameObject content = UICamera.Find(Guild + "LeftFrames/ListFrame/" + list + "/ListScrollView/ListWrapContent");
+            if (content == null)
+                return rows.ToArray();
+            foreach (Transform row in content.transform)
+                if (row.gameObject.activeInHierarchy)
+                    rows.Add(row.Find(labelName).GetComponent<UILabel>().text);
+            return rows.ToArray();
+        }
+
+        /// <summary>
+        /// F3: the search tab lists the two guilds; a guild's members are shown; a join request to
+        /// the guild that doesn't take members at once is sent (the requested screen shows that guild) and cancelled (the empty screen again).
+        /// </summary>
+        [Fact]
+        public void F3_search_guilds_see_members_request_and_cancel_joining()
+        {
+            GameServer.Hero me = EnterTownAtLevel("Alice", 10);
+            GameServer.Guild alpha = GuildOf(Other("Bert"), "Alpha");
+            lock (GameServer.Server.Sync)
+            {
+                alpha.Setting = new QuavaRen.CGuildSetting();
+                alpha.Setting.m_isAutoJoin = false;
+            }
+            GuildOf(Other("Carl"), "Beta");
+            const string info = Guild + "RightFrames/InfoFrame/";
+            OpenGuild();
+
+            Click(Guild + "Tabs/GuildSerachPos/GuildInfo(Clone)");
+            RunUntil(() => GuildRows("FindGuildList", "GuildName").Length == 2);
+            Assert.Equal(new[] { "Alpha", "Beta" }, GuildRows("FindGuildList", "GuildName"));
+            Assert.True(UICamera.Click(UICamera.Find(Guild + "LeftFrames/ListFrame/FindGuildList/ListScrollView/ListWrapContent").transform.GetChild(0).gameObject));
+            RunUntil(() => Text(info + "GuildName") == "Alpha");
+            Click(info + "InquiryMemberBtn/On");
+            RunUntil(() => GuildRows("MemberList", "Nickname").Length == 1);
+            Assert.Equal("Bert", GuildRows("MemberList", "Nickname")[0]);
+
+            Click(info + "ReqJoinBtn/On");
+            RunUntil(() => GuildRows("WaitJoinList", "GuildName").Length == 1);
+            Assert.Equal("Alpha", GuildRows("WaitJoinList", "GuildName")[0]);
+            Assert.Equal("Your join request waits for the guild's answer.", Text(Guild + "LeftFrames/ListFrame/Board"));
+            Assert.Equal(new[] { me.Index }, OnServer(s => alpha.Requests.ToArray()));
+
+            Click(info + "CancelBtn/On");
+            RunUntil(() => Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") == "Your join request was cancelled.");
+            Assert.Empty(OnServer(s => alpha.Requests.ToArray()));
+            Assert.Equal("You are in no guild. Found one or find one to join.", Text(Guild + "LeftFrames/ListFrame/Board"));
+        }
+
+        // the shown row of a guild list with this name
+        static Transform GuildRow(string list, string nickname)
+        {
+            GameObject content = UICamera.Find(Guild + "LeftFrames/ListFrame/" + list + "/ListScrollView/ListWrapContent");
+            if (content == null)
+                return null;
+            foreach (Transform row in content.transform)
+                if (row.gameObject.activeInHierarchy && row.Find("Nickname").GetComponent<UILabel>().text == nickname)
+                    return row;
+            return null;
+        }
+
+        static void ClickIn(Transform row, string path)
+        {
+            Assert.True(UICamera.Click(row.Find(path).gameObject), "can't click " + path);
+        }
+
+        /// <summary>
+        /// F4: the master sees the join requests, takes one in and refuses the other (after the
+        /// code's question), makes a member elite and expels it.
+        /// </summary>
+        [Fact]
+        public void F4_the_master_allows_and_denies_requests_sets_a_grade_and_expels()
+        {
+            GameServer.Hero bert = Other("Bert"), carl = Other("Carl"), dora = Other("Dora");
+            GameServer.Guild ours = null;
+            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            {
+                ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                {
+                    ours.Setting = new QuavaRen.CGuildSetting();
+                    ours.Setting.m_isAutoJoin = false;
+                    ours.Members.Add(carl.Index);
+                    ours.Grades[carl.Index] = (int)GuildMemberPositionType.Member;
+                    carl.GuildID = ours.ID;
+                    foreach (GameServer.Hero asking in new[] { bert, dora })
+                    {
+                        ours.Requests.Add(asking.Index);
+                        asking.RequestedGuild = ours.ID;
+                    }
+                }
+            });
+            const string info = Guild + "RightFrames/InfoFrame/";
+            OpenGuild();
+            Assert.Equal("Ours", Text(info + "GuildName"));
+
+            Click(info + "EditMemberBtn/On");
+            RunUntil(() => GuildRow("MemberList", "Carl") != null);
+            Click(Guild + "LeftFrames/BtnFrame/ReqListBtn/On");
+            RunUntil(() => GuildRow("ReqJoinList", "Bert") != null && GuildRow("ReqJoinList", "Dora") != null);
+            ClickIn(GuildRow("ReqJoinList", "Bert"), "AcceptBtn");
+            RunUntil(() => GuildRow("ReqJoinList", "Bert") == null);
+            Assert.Contains(bert.Index, OnServer(s => ours.Members.ToArray()));
+            ClickIn(GuildRow("ReqJoinList", "Dora"), "DenyBtn");
+            Assert.Equal("Accept Dora into the guild?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => GuildRow("ReqJoinList", "Dora") == null);
+            Assert.Empty(OnServer(s => ours.Requests.ToArray()));
+            Assert.Equal(0, OnServer(s => dora.GuildID));
+
+            Click(Guild + "LeftFrames/BtnFrame/MemberInfoBtn/On");
+            RunUntil(() => GuildRow("MemberList", "Carl") != null);
+            ClickIn(GuildRow("MemberList", "Carl"), "MasterSection/PositionBtn");
+            ClickIn(GuildRow("MemberList", "Carl"), "MasterSection/PositionBtn/Box/EliteMember");
+            RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/Btn_Confirm") != null);
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => OnServer(s => ours.Grades[carl.Index]) == (int)GuildMemberPositionType.EliteMember);
+
+            RunUntil(() => !UIManager.getinstance.IsNetworkBlock && UICamera.Find("AlertPopupPanel(Clone)") == null || UICamera.Find("AlertPopupPanel(Clone)/Btn_Center") != null);
+            if (UICamera.Find("AlertPopupPanel(Clone)/Btn_Center") != null)
+                Click("AlertPopupPanel(Clone)/Btn_Center");
+            ClickIn(GuildRow("MemberList", "Carl"), "MasterSection/BreakBtn/On");
+            Assert.Equal("Expel this member?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => GuildRow("MemberList", "Carl") == null);
+            Assert.DoesNotContain(carl.Index, OnServer(s => ours.Members.ToArray()));
+            Assert.NotNull(GuildRow("MemberList", "Bert"));
+        }
+
+        /// <summary>
+        /// F5: the master's edit window saves a new notice, and levels the guild up for the gold
+        /// its level's Table_GUILD_LV row asks (the level-up window shows the new level).
+        /// </summary>
+        [Fact]
+        public void F5_the_master_saves_the_notice_and_levels_the_guild_up()
+        {
+            GameServer.Guild ours = null;
+            EnterTownAtLevel("Alice", 10, hero =>
+            {
+                ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                    ours.Gold = 150000;
+            });
+            const string info = Guild + "RightFrames/InfoFrame/";
+            OpenGuild();
+            Click(info + "EditBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "EditWnd/Noti") != null);
+            Assert.Equal("Lv. 1", Text(Guild + "EditWnd/Cur/Level"));
+            Assert.Equal("Lv. 2", Text(Guild + "EditWnd/Next/Level"));
+            Assert.Equal("100,000", Text(Guild + "EditWnd/LevelUpGold"));
+            Assert.True(UICamera.Type(Guild + "EditWnd/Noti", "Raid at nine"));
+            Click(Guild + "EditWnd/SaveBtn");
+            RunUntil(() => UICamera.Find(Guild + "EditWnd") == null);
+            Assert.Equal("Raid at nine", OnServer(s => ours.Notice));
+            RunUntil(() => Text(info + "GuildNoti") == "Raid at nine");
+
+            Click(info + "EditBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "EditWnd/LevelUpGoldToggle/On") != null);
+            Click(Guild + "EditWnd/LevelUpGoldToggle/On");
+            RunUntil(() => Text(Guild + "LevelUpWnd/OffsetScale/LabelLevel") == "2");
+            Assert.Equal(2, OnServer(s => ours.Level));
+            Assert.Equal(50000, OnServer(s => ours.Gold));
+            Assert.Equal("Lv. 2", Text(Guild + "LevelUpWnd/Cur/Level"));
+        }
+
+        /// <summary>
+        /// F6: a member's donation takes the hero's gold to the guild and fills the first stamp
+        /// (the week's count the server keeps).
+        /// </summary>
+        [Fact]
+        public void F6_a_donation_fills_a_stamp()
+        {
+            GameServer.Guild ours = null;
+            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            {
+                ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                    hero.Gold = 50000;
+            });
+            OpenGuild();
+            Click(Guild + "LeftFrames/BtnFrame/DonationBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/DonationBtn1") != null && !UIManager.getinstance.IsNetworkBlock);
+            Assert.Null(UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/Stamps/StampSlot1/Stamp"));
+            Click(Guild + "LeftFrames/ListFrame/DonationRoot/DonationBtn1");
+            RunUntil(() => VData.Instance.UserData.gold == 40000 && !UIManager.getinstance.IsNetworkBlock);
+            // the stamp's animation plays (no clip headless); the donation view shows the stamps
+            // as the server counts them when it opens again
+            Click(Guild + "LeftFrames/BtnFrame/InfoBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "LeftFrames/BtnFrame/DonationBtn/On") != null);
+            Click(Guild + "LeftFrames/BtnFrame/DonationBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/Stamps/StampSlot1/Stamp") != null);
+            Assert.Equal(40000, OnServer(s => me.Gold));
+            Assert.Equal(10000, OnServer(s => ours.Gold));
+            Assert.Equal(40000, VData.Instance.UserData.gold);
+            Assert.Null(UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/Stamps/Slot2/StampSlot1(Clone)/Stamp"));
+        }
+
+        /// <summary>
+        /// F7: the emblem tab lists this week's bids; the master bids guild gold in the bidding
+        /// window and the list ranks the guild first.
+        /// </summary>
+        [Fact]
+        public void F7_the_emblem_auction_lists_the_bids_and_takes_one()
+        {
+            int week = GameServer.BattleService.AuctionWeek(DateTime.Now);
+            GameServer.Guild alpha = GuildOf(Other("Bert"), "Alpha");
+            GameServer.Guild ours = null;
+            lock (GameServer.Server.Sync)
+                alpha.Bids[week] = 50000;
+            EnterTownAtLevel("Alice", 10, hero =>
+            {
+                ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                    ours.Gold = 300000;
+            });
+            OpenGuild();
+            Click(Guild + "Tabs/GuildEmblemPos/GuildInfo(Clone)");
+            RunUntil(() => GuildRows("BidEmblemGuildList", "GuildName").Length == 1);
+            Assert.Equal("Alpha", GuildRows("BidEmblemGuildList", "GuildName")[0]);
+            Click(Guild + "RightFrames/EmblemCurFrame/BidBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "BiddingWnd/CurGold") != null);
+            Click(Guild + "BiddingWnd/RightFast");
+            Assert.Equal("100000", Text(Guild + "BiddingWnd/AddGold"));
+            Click(Guild + "BiddingWnd/ReqBid");
+            RunUntil(() => GuildRows("BidEmblemGuildList", "GuildName").Length == 2);
+            Assert.Equal(new[] { "Ours", "Alpha" }, GuildRows("BidEmblemGuildList", "GuildName"));
+            Assert.Equal(100000, OnServer(s => ours.Bids[week]));
+            Assert.Equal(200000, OnServer(s => ours.Gold));
+            Assert.Equal("Grade 1, rank 1", Text(Guild + "RightFrames/EmblemCurFrame/BidRank"));
         }
     }
 }
