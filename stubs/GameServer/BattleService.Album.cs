@@ -48,6 +48,15 @@ namespace GameServer
 			return list;
 		}
 
+		/// <summary>A full set not yet seen lights the town's album button (REQ_NewIcon).</summary>
+		bool AlbumHasNew(Hero hero)
+		{
+			foreach (CCardAlbum album in AlbumList(hero).cardMaps.Values)
+				if (album.m_isNew == 1)
+					return true;
+			return false;
+		}
+
 		void BindAlbum()
 		{
 			Stub.REQ_CardAlbumList = (remote, ctx, heroIndex) =>

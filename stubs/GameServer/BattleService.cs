@@ -438,6 +438,7 @@ namespace GameServer
 						if (mail.IsNew)
 							icon.newMail = 1;
 					icon.newFriendRequestReceiveChange = hero.FriendRequestsIn.Count > 0 ? 1 : 0;
+					icon.newCardAlbum = AlbumHasNew(hero) ? 1 : 0;
 				}
 				return Proxy.RES_NewIcon(remote, r, accountIndex, heroIndex, icon);
 			};

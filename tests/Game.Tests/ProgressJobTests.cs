@@ -292,9 +292,10 @@ namespace Game.Tests
 
         /// <summary>
         /// P1: the card album (Btn_CardAlbum, REQ_CardAlbumList) shows the elements, and the fire
-        /// B set with the flame blade the hero holds; its full set's reward is taken
+        /// B set with the flame blade the hero holds (a full set not yet seen: the button's new
+        /// mark, put out once seen); its full set's reward is taken
         /// (REQ_CardAlbumReward: gold to the mailbox) and stamped; the water A set shows its
-        /// stone guard not held and its reward not open.
+        /// stone guard not held and its reward not open; its reward is refused.
         /// </summary>
         [Fact]
         public void P1_card_album_shows_the_held_cards_and_a_full_set_reward_is_taken()
@@ -302,6 +303,7 @@ namespace Game.Tests
             const string Album = "CardAlbumPanel(Clone)/";
             const string Slot = Album + "ScrollView/WrapContent/Line0/Slot0/";
             EnterTown(true, hero => GameServer.Server.Battle.AddCard(hero, 281001, 1));
+            StartTests.RunUntil(() => Shown("LeftPopup/Btn_CardAlbum/Spr_New"));
             Click("LeftPopup/Btn_CardAlbum");
             StartTests.RunUntil(() => Shown(Slot + "Spr_Grade"));
             Assert.Equal("Fire", Text(Album + "ElementTabs/Tab_Fire/Lb_Text"));
@@ -319,12 +321,26 @@ namespace Game.Tests
             lock (GameServer.Server.Sync)
                 Assert.Contains(GameServer.Server.State.FindHero(VData.Instance.Player.index).Mails, m => m.Count == 1000);
 
+            Click("AlertPopupPanel(Clone)/Btn_Center");
+            StartTests.RunUntil(() => !Shown("AlertPopupPanel(Clone)"));
             Click(Album + "ElementTabs/Tab_Water");
             Click(Album + "Grades/Tab_A");
             StartTests.RunUntil(() => Shown(Slot + "Spr_Off"));
             Assert.Equal("Gems", Text(Album + "Reward/Slot0/Lb_Name"));
             Assert.True(Shown(Album + "Reward/Btn_Reward/Spr_Off"));
             Assert.False(Shown(Album + "Reward/Btn_Reward/Spr_Complete"));
+
+            // a set not full: the server's refusal shows, and nothing is mailed
+            Click(Album + "Reward/Btn_Reward");
+            StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)"));
+            Assert.Contains("NOT_REWARD", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            lock (GameServer.Server.Sync)
+                Assert.DoesNotContain(GameServer.Server.State.FindHero(VData.Instance.Player.index).Mails, m => m.Count == 20);
+
+            // closed, the album's button is no longer new (the full set was seen)
+            Click("AlertPopupPanel(Clone)/Btn_Center");
+            Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            StartTests.RunUntil(() => UICamera.Find("CardAlbumPanel(Clone)") == null && !Shown("LeftPopup/Btn_CardAlbum/Spr_New"));
             Assert.Empty(EngineLoop.Exceptions);
         }
     }
