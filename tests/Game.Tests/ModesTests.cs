@@ -56,7 +56,7 @@ namespace Game.Tests
 		}
 
 		// The title, a new hero "Alice" (given a weapon on the server when armed), and the town.
-		static GameServer.Hero EnterTown(bool armed)
+		static GameServer.Hero EnterTown(bool armed, System.Action<GameServer.Hero> seed = null)
 		{
 			JourneyTests.EnterCharacterSelect();
 			JourneyTests.CreateHero("Alice");
@@ -67,6 +67,8 @@ namespace Game.Tests
 				hero = GameServer.Server.State.FindHero(VData.Instance.UserData.getHasHero(eREQUIREMENT_CLASS.SWORDMAN).index);
 				if (armed)
 					hero.ItemEquip[(int)eEQUIP_SLOT.WEAPON] = new CItemInfo { m_index = (int)eEQUIP_SLOT.WEAPON, m_templateID = 1101, m_count = 1 };
+				if (seed != null)
+					seed(hero);
 			}
 			Click("Center/Btn_Center");
 			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received(GameServer.Server.Battle, "REQ_OtherHeroBlockList") == 1 && Idle());
@@ -269,6 +271,47 @@ namespace Game.Tests
 			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
 			Assert.Equal("The opponent declined the rematch.", Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP1_PlayAgainRequest"));
+		}
+
+		/// <summary>
+		/// E3: a ranked 1v1 match's end (no winner when the clock runs out) opens the result
+		/// screen with the hero's record and the retry offer; going out returns to the town's PvP
+		/// lobby.
+		/// </summary>
+		[Fact]
+		public void Ranked_match_shows_the_result_screen_and_goes_back_to_the_lobby()
+		{
+			GameServer.Server.PvP.PlayTimeSeconds = 1;
+			EnterTown(true);
+			OpenPvPLobby();
+
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnRankOneToOne");
+			StartTests.RunUntil(() => UICamera.Find("PvPResultPanel(Clone)/AllTime/LblAllTimeRec") != null);
+			Assert.Equal("0W 0L", Text("PvPResultPanel(Clone)/AllTime/LblAllTimeRec"));
+			Assert.Equal("0 pts", Text("PvPResultPanel(Clone)/LblPoint"));
+			Assert.NotNull(UICamera.Find("PvPResultPanel(Clone)/BtnRetry"));
+
+			// The result's game state runs a frame after its screen opens.
+			EngineLoop.RunFrames(2);
+			Click("PvPResultPanel(Clone)/BtnGoOut");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
+			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_OutRoom"));
+		}
+
+		/// <summary>
+		/// E3's own refusal: a ranked match without a PvP ticket is not asked for; the lobby offers
+		/// to play for gems instead.
+		/// </summary>
+		[Fact]
+		public void Ranked_match_without_a_ticket_offers_gems_instead()
+		{
+			EnterTown(true, hero => hero.PvPEnterPoint = 0);
+			OpenPvPLobby();
+
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnRankOneToOne");
+			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/PricePopup") != null);
+			Assert.Equal("Play", Text("AlertPopupPanel(Clone)/Btn_Confirm/Lb_Confirm"));
+			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_PvP1_Matching"));
 		}
 	}
 }
