@@ -612,7 +612,8 @@ namespace GameServer
 				return Proxy.RES_PvP3_WaitingRoomList(remote, r, PvP3_WaitingRoomListResult.OK, list);
 			};
 
-			// Makes the room; the client then enters it (REQ_PvP3_WaitingRoomEntrance).
+			// Makes the room and puts its maker in it: the client goes on to the room on the
+			// entrance answer that follows, unasked.
 			Stub.REQ_PvP3_WaitingRoomCreate = (remote, ctx, title, secret) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_PvP3_WaitingRoomCreate");
@@ -626,7 +627,9 @@ namespace GameServer
 					return Proxy.RES_PvP3_WaitingRoomCreate(remote, r, PvP3_WaitingRoomCreateResult.MORE_THAN_TITLE_MAX_LENGTH, 0);
 				WaitingRoom room = State.NewWaitingRoom(title, secret);
 				room.Owner = hero.Index;
-				return Proxy.RES_PvP3_WaitingRoomCreate(remote, r, PvP3_WaitingRoomCreateResult.OK, room.ID);
+				Proxy.RES_PvP3_WaitingRoomCreate(remote, r, PvP3_WaitingRoomCreateResult.OK, room.ID);
+				PvP3_WaitingRoomEntranceResult entered = Enter(hero, room, false);
+				return Proxy.RES_PvP3_WaitingRoomEntrance(remote, r, entered, false, RoomInfo(room), RoomBattleHeroes(room));
 			};
 
 			// A condition check (an invitation being accepted) answers without entering.

@@ -313,5 +313,65 @@ namespace Game.Tests
 			Assert.Equal("Play", Text("AlertPopupPanel(Clone)/Btn_Confirm/Lb_Confirm"));
 			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_PvP1_Matching"));
 		}
+
+		// A second player's client on the Battle link (the game's own proxy and stub, as a second
+		// example joins), logged in with a hero of its own.
+		static BATTLE_C2S.Proxy SecondPlayer(string name, out Nettention.Proud.NetClient net)
+		{
+			long accountIndex, credential;
+			lock (GameServer.Server.Sync)
+			{
+				GameServer.Account account = GameServer.Server.State.CreateAccount(name, "pw", "device2");
+				account.Credential = credential = GameServer.Server.State.NewCredential();
+				accountIndex = account.Index;
+				GameServer.Hero hero = GameServer.Server.State.CreateHero(account, name, (int)eREQUIREMENT_CLASS.THIEF, 1);
+				account.SelectedHero = hero.Index;
+			}
+			Nettention.Proud.NetClient client = net = new Nettention.Proud.NetClient();
+			BATTLE_C2S.Proxy proxy = new BATTLE_C2S.Proxy();
+			client.AttachProxy(proxy);
+			client.AttachStub(new BATTLE_S2C.Stub());
+			bool joined = false;
+			client.JoinServerCompleteHandler = (info, reply) => joined = info.errorType == Nettention.Proud.ErrorType.ErrorType_Ok;
+			Assert.True(client.Connect(new Nettention.Proud.NetConnectionParam { serverIP = "127.0.0.1", serverPort = GameServer.Server.BattlePort }));
+			StartTests.RunUntil(() => { client.FrameMove(); return joined; });
+			proxy.REQ_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, accountIndex, credential);
+			return proxy;
+		}
+
+		/// <summary>
+		/// E4: the lobby's 3v3 room button makes a room (title, private) and enters it; a second
+		/// player enters it and readies, which the room shows in the second slot; the maker's ready
+		/// starts the room's matching on the server.
+		/// </summary>
+		[Fact]
+		public void Team_room_is_made_joined_and_readied()
+		{
+			EnterTown(true);
+			OpenPvPLobby();
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnCreateRoomThreeToThree");
+			StartTests.RunUntil(() => UICamera.Find("PvPMakeRoomPopup(Clone)/BtnMakeRoom") != null);
+			Assert.True(UICamera.Type("PvPMakeRoomPopup(Clone)/InputRoomName", "Alice's room"));
+			Click("PvPMakeRoomPopup(Clone)/CheckBg");
+			Click("PvPMakeRoomPopup(Clone)/BtnMakeRoom");
+			StartTests.RunUntil(() => UICamera.Find("PvPRoomPanel(Clone)/Slots/Slot1/NameTag/LblPlayer") != null && Idle());
+			Assert.Equal("No.1   Alice's room", Text("PvPRoomPanel(Clone)/LblTitle"));
+			Assert.Equal("LV.1 Alice", Text("PvPRoomPanel(Clone)/Slots/Slot1/NameTag/LblPlayer"));
+			Assert.NotNull(UICamera.Find("PvPRoomPanel(Clone)/CheckBox/SprOpenRoomChk"));
+
+			Nettention.Proud.NetClient net;
+			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", out net);
+			bob.REQ_PvP3_WaitingRoomEntrance(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 1, false, false);
+			StartTests.RunUntil(() => { net.FrameMove(); return UICamera.Find("PvPRoomPanel(Clone)/Slots/Slot2/NameTag/LblPlayer") != null; });
+			Assert.Equal("LV.1 Bob", Text("PvPRoomPanel(Clone)/Slots/Slot2/NameTag/LblPlayer"));
+			bob.REQ_PvP3_WaitingRoomReady(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, true);
+			StartTests.RunUntil(() => { net.FrameMove(); return UICamera.Find("PvPRoomPanel(Clone)/Slots/Slot2/SprReady") != null; });
+
+			Click("PvPRoomPanel(Clone)/BtnReady");
+			StartTests.RunUntil(() => { net.FrameMove(); return Received(GameServer.Server.Battle, "REQ_PvP3_WaitingRoomReady") == 2 && Idle(); });
+			lock (GameServer.Server.Sync)
+				Assert.True(GameServer.Server.State.WaitingRooms[1].Matching);
+			net.Disconnect();
+		}
 	}
 }
