@@ -373,5 +373,30 @@ namespace Game.Tests
 				Assert.True(GameServer.Server.State.WaitingRooms[1].Matching);
 			net.Disconnect();
 		}
+
+		/// <summary>
+		/// E2: the raid button asks the raid groups; the list shows both shipped groups and the
+		/// first one's boss, recommended power, entry levels and cost; the code's own refusal: a
+		/// hero who hasn't cleared the raid's episode is told so and no room list is asked.
+		/// </summary>
+		[Fact]
+		public void Raid_list_shows_the_groups_and_refuses_an_uncleared_episode()
+		{
+			EnterTown(true);
+			OpenChallengeMenu();
+			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/ScrollView/WrapContent/RaidEnterTab(Clone)2/LabelName") != null);
+			Assert.Equal("Orc Warlord's Keep", Text("RaidEnterPanel/RaidSelectBefore/ScrollView/WrapContent/RaidEnterTab(Clone)1/LabelName"));
+			Assert.Equal("Frozen Halls", Text("RaidEnterPanel/RaidSelectBefore/ScrollView/WrapContent/RaidEnterTab(Clone)2/LabelName"));
+			Assert.Equal("Orc Warlord", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Left/LabelBossName"));
+			Assert.Equal("100", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelRecommendATK"));
+			Assert.Equal("Level 1 ~ 99", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelEntranceLevel"));
+			Assert.Equal("x5", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelTicketActionPoint"));
+
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelectDisabled");
+			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
+			Assert.Equal("Clear Episode 1 to enter this raid.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
+		}
 	}
 }
