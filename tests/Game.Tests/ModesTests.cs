@@ -398,5 +398,42 @@ namespace Game.Tests
 			Assert.Equal("Clear Episode 1 to enter this raid.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
 			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
 		}
+
+		/// <summary>
+		/// E2: a hero who cleared the raid's episode and holds a raid ticket selects the raid, gets
+		/// its (empty) room list, makes a private room on the popup; the client moves to the Raid
+		/// server, enters the room and shows it with the hero's stats.
+		/// </summary>
+		[Fact]
+		public void Raid_room_is_made_and_entered_on_the_raid_server()
+		{
+			EnterTown(true, hero =>
+			{
+				hero.Chapters[100101] = 3;
+				hero.ItemInventory[0] = new CItemInfo { m_index = 0, m_templateID = 5002, m_count = 3 };
+			});
+			OpenChallengeMenu();
+			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
+			Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
+
+			Click("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom");
+			StartTests.RunUntil(() => UICamera.Find("RaidRoomCreatePanel(Clone)/Btn_Create") != null);
+			Assert.True(UICamera.Type("RaidRoomCreatePanel(Clone)/Input_RoomName", "Alice's raid"));
+			Click("RaidRoomCreatePanel(Clone)/CheckBox");
+			Click("RaidRoomCreatePanel(Clone)/Btn_Create");
+			StartTests.RunUntil(() => UICamera.Find("RaidRoomPanel(Clone)/RaidPlayerStatPanel(Clone)/LeftParent/Slot/Stat/NameTag/LblPlayer") != null && Idle());
+			Assert.Equal("1.Alice's raid", Text("RaidRoomPanel(Clone)/Lb_RoomName"));
+			Assert.Equal("LV.1 Alice", Text("RaidRoomPanel(Clone)/RaidPlayerStatPanel(Clone)/LeftParent/Slot/Stat/NameTag/LblPlayer"));
+			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_EnterRoom"));
+			lock (GameServer.Server.Sync)
+			{
+				GameServer.RaidRoom room = GameServer.Server.State.RaidRooms[1];
+				Assert.Equal("Alice's raid", room.Title);
+				Assert.True(room.Secret);
+			}
+		}
 	}
 }
