@@ -139,10 +139,14 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
         Remove(key);
 
         GameObject go = new GameObject(key);
+        go.layer = GameConf.layer_Player;
+        go.AddComponent<CharacterController>();
         PlayerUnit unit = go.AddComponent<PlayerUnit>();
         bool isAvatar = AvatarInfo.IsAvatar(key);
         unit.SetAvatar(isAvatar);
         unit.Init(key, actor, async);
+        // A new unit stands by first; Ready hands it on by its mode (input, AI or the server).
+        unit.AddCtrlStateImmediately(typeof(CharCtrlState_Ready));
         Units[key] = unit;
         if (isAvatar)
             Avatar = unit;
@@ -179,7 +183,13 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
             }
         }
         if (unit == null)
-            unit = new GameObject(key).AddComponent<MonsterUnit>();
+        {
+            GameObject go = new GameObject(key);
+            go.layer = GameConf.layer_Monster;
+            go.AddComponent<CharacterController>();
+            go.AddComponent<Animator>();
+            unit = go.AddComponent<MonsterUnit>();
+        }
         unit.Init(key, mob);
         unit.SetAlive();
         if (!isCache)

@@ -106,6 +106,7 @@ namespace GameServer
 					}
 				}
 			}
+			WebServer.Start();
 			s_running = true;
 			Thread pump = new Thread(Pump);
 			pump.IsBackground = true;
@@ -122,6 +123,7 @@ namespace GameServer
 			s_pump = null;
 			if (pump != null && pump != Thread.CurrentThread)
 				pump.Join(2000);
+			WebServer.Stop();
 			lock (Sync)
 			{
 				StopServices();

@@ -113,6 +113,7 @@ namespace GameServer
 			hero.ItemStorageMax = StorageMax;
 			hero.CardInventoryMax = InventoryMax;
 			hero.CardStorageMax = StorageMax;
+			GiveLevelSkills(hero, 1, hero.Level);
 			Heroes.Add(hero.Index, hero);
 			account.Heroes.Add(hero.Index);
 			return hero;
@@ -200,7 +201,7 @@ namespace GameServer
 		public long SelectedHero;
 	}
 
-	public class Hero
+	public partial class Hero
 	{
 		public long Index;
 		public long AccountIndex;
@@ -245,6 +246,10 @@ namespace GameServer
 		public readonly List<long> Blocks = new List<long>();
 		public readonly HashSet<long> GiftSentToday = new HashSet<long>();
 		/// <summary>
+		/// When the hero last left the town (the server's clock); a new hero counts from its making.
+		/// </summary>
+		public DateTime LastLogout = DateTime.Now;
+		/// <summary>
 		/// The episodes open to this hero, by the table's episode index, in the order they opened.
 		/// </summary>
 		public readonly List<int> OpenEpisodes = new List<int>();
@@ -263,6 +268,7 @@ namespace GameServer
 		public readonly HashSet<int> FullStarRewarded = new HashSet<int>();
 		public int PlayingChapter;
 		public string ChapterToken;
+		public DateTime ChapterEnterTime;
 		public int StampCount;
 		public long RequestedGuild;
 		public string RequestedGuildDate;
