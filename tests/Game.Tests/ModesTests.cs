@@ -410,6 +410,7 @@ namespace Game.Tests
 			EnterTown(true, hero =>
 			{
 				hero.Chapters[100101] = 3;
+				hero.Chapters[100102] = 3;
 				hero.ItemInventory[0] = new CItemInfo { m_index = 0, m_templateID = 5002, m_count = 3 };
 			});
 			OpenChallengeMenu();
