@@ -23,6 +23,7 @@ namespace Game.Tests
         {
             SceneManager.sceneLoaded -= BuildScene;
             System.Environment.SetEnvironmentVariable(BuildInfo.ENV_WEB_ADDRESS, null);
+            GameServer.WebServer.PatchFolder = null;
             m_Run.Dispose();
         }
 
@@ -301,6 +302,117 @@ namespace Game.Tests
             Assert.Equal(0, LocalAppInfo.GetCurLocalAppInfo().IsFacebookLogin);
             lock (GameServer.Server.Sync)
                 Assert.DoesNotContain("REQ_SdkConnect", GameServer.Server.Battle.Received);
+        }
+
+        /// <summary>
+        /// A10: a second login of the same account (another device: a second client on the Entry
+        /// server stand-in) gets Login_User_Kickout, and its retry gets in; the first client's links
+        /// are closed by the server and its reconnect is refused (the code's unexpected-error alert).
+        /// </summary>
+        [Fact]
+        public void A_second_login_of_the_account_kicks_the_first()
+        {
+            EnterTown();
+            LocalAppInfo info = LocalAppInfo.GetCurLocalAppInfo();
+            string id = info.UserID, password = info.GetPassword();
+
+            Nettention.Proud.NetClient net = new Nettention.Proud.NetClient();
+            ENTRY_C2S.Proxy proxy = new ENTRY_C2S.Proxy();
+            ENTRY_S2C.Stub stub = new ENTRY_S2C.Stub();
+            System.Collections.Generic.List<QuavaRen.AccountAuth> answers = new System.Collections.Generic.List<QuavaRen.AccountAuth>();
+            stub.RES_AccountAuthentication = (remote, ctx, result, accountIndex, credential, type, blockEndTime) => { answers.Add(result); return true; };
+            net.AttachProxy(proxy);
+            net.AttachStub(stub);
+            bool joined = false;
+            net.JoinServerCompleteHandler = (join, reply) => joined = join.errorType == Nettention.Proud.ErrorType.ErrorType_Ok;
+            Assert.True(net.Connect(new Nettention.Proud.NetConnectionParam { serverIP = "127.0.0.1", serverPort = GameServer.Server.EntryPort }));
+            StartTests.RunUntil(() => { net.FrameMove(); return joined; });
+            Nettention.Proud.HostID server = Nettention.Proud.HostID.HostID_Server;
+            proxy.REQ_AccountAuthentication(server, Nettention.Proud.RmiContext.ReliableSend, id, password, 0);
+            StartTests.RunUntil(() => { net.FrameMove(); return answers.Count == 1; });
+            Assert.Equal(QuavaRen.AccountAuth.Login_User_Kickout, answers[0]);
+
+            // the first client's link is cut; its reconnect on the old credential is refused
+            StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Contains("Not_Reconnect", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            proxy.REQ_AccountAuthentication(server, Nettention.Proud.RmiContext.ReliableSend, id, password, 0);
+            StartTests.RunUntil(() => { net.FrameMove(); return answers.Count == 2; });
+            Assert.Equal(QuavaRen.AccountAuth.OK, answers[1]);
+            net.Disconnect();
+        }
+
+        static uint Crc(byte[] data)
+        {
+            uint crc = 0xFFFFFFFF;
+            foreach (byte b in data)
+            {
+                crc ^= b;
+                for (int k = 0; k < 8; k++)
+                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
+            }
+            return ~crc;
+        }
+
+        // the patch server's folder: each bundle with its version, and the file list naming them
+        static void Serve(string folder, int gameVersion, params (string name, int version, string content)[] bundles)
+        {
+            System.IO.Directory.CreateDirectory(folder);
+            System.Text.StringBuilder list = new System.Text.StringBuilder("{ \"GameVersion\": " + gameVersion + ", \"Bundles\": [");
+            foreach (var b in bundles)
+            {
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(b.content);
+                System.IO.File.WriteAllBytes(System.IO.Path.Combine(folder, b.name), bytes);
+                list.Append((list[list.Length - 1] == '[' ? " " : ", ") + "{ \"Name\": \"" + b.name + "\", \"Version\": " + b.version + ", \"CRC\": " + Crc(bytes) + " }");
+            }
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, GameConf.PatchFileName_Android), list + " ] }");
+            GameServer.WebServer.PatchFolder = folder;
+        }
+
+        static AssetBundleManager Patch()
+        {
+            ResManager res = ResManager.Instance;
+            res.Init(true);
+            bool listed = false;
+            res.StartCoroutine(Listed(res, () => listed = true));
+            StartTests.RunUntil(() => listed);
+            res.StartCoroutine(res.StartPatch());
+            StartTests.RunUntil(() => res.IsPatchComplete);
+            return res.AssetBundleMgr;
+        }
+
+        static System.Collections.IEnumerator Listed(ResManager res, System.Action done)
+        {
+            yield return res.StartCoroutine(res.StartPatchInfoLoad());
+            done();
+        }
+
+        /// <summary>
+        /// A3: ResManager's patch in bundle mode against the patch server's folder: the bundles not
+        /// yet here are downloaded into persistentDataPath and noted in the local versions; the next
+        /// patch fetches only the bundle whose version went up; a downloaded bundle is given out.
+        /// </summary>
+        [Fact]
+        public void The_patch_downloads_the_bundles_that_changed()
+        {
+            ApplicationManager.Instance.Init();
+            string folder = System.IO.Path.Combine(Application.persistentDataPath, "served");
+            string bundles = System.IO.Path.Combine(Application.persistentDataPath, "Bundles");
+            Serve(folder, 1, ("ui.unity3d", 1, "ui one"), ("table.unity3d", 1, "table one"));
+            AssetBundleManager patch = Patch();
+            Assert.Equal(2, patch.PatchFileCount);
+            Assert.Equal(2, patch.CheckFileCount);
+            Assert.Equal(1f, patch.TotalProgress());
+            Assert.Equal("ui one", System.IO.File.ReadAllText(System.IO.Path.Combine(bundles, "ui.unity3d")));
+            Assert.NotNull(patch.GetAssetBunldle("ui.unity3d"));
+            Assert.Null(patch.GetAssetBunldle("map.unity3d"));
+
+            EngineLoop.ResetWorld();
+            ApplicationManager.Instance.Init();
+            Serve(folder, 2, ("ui.unity3d", 2, "ui two"), ("table.unity3d", 1, "table one"));
+            patch = Patch();
+            Assert.Equal(1, patch.PatchFileCount);
+            Assert.Equal("ui two", System.IO.File.ReadAllText(System.IO.Path.Combine(bundles, "ui.unity3d")));
+            Assert.Contains("\"ui.unity3d\": 2", System.IO.File.ReadAllText(System.IO.Path.Combine(Application.persistentDataPath, StorageInfo.BundlesVersionFileName)));
         }
     }
 }
