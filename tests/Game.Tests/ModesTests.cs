@@ -251,7 +251,7 @@ namespace Game.Tests
 		[Fact]
 		public void Friendly_match_loads_fights_and_offers_a_rematch()
 		{
-			GameServer.Server.PvP.PlayTimeSeconds = 1;
+			GameServer.Server.PvP.PlayTimeSeconds = 3;
 			EnterTown(true);
 			OpenPvPLobby();
 
@@ -281,7 +281,7 @@ namespace Game.Tests
 		[Fact]
 		public void Ranked_match_shows_the_result_screen_and_goes_back_to_the_lobby()
 		{
-			GameServer.Server.PvP.PlayTimeSeconds = 1;
+			GameServer.Server.PvP.PlayTimeSeconds = 3;
 			EnterTown(true);
 			OpenPvPLobby();
 
