@@ -121,7 +121,7 @@ namespace Game.Tests
 		/// <summary>
 		/// E1: the tower button asks the list; the level card (shipped row 1) opens its two stages
 		/// with the free tries on the enter button; the reward view lists both stages' rewards; the
-		/// enter button starts stage 1 on a free try.
+		/// enter button starts stage 1 on a free try, and the stage loads with its monsters.
 		/// </summary>
 		[Fact]
 		public void Tower_level_shows_its_stages_rewards_and_starts_on_a_free_try()
@@ -150,6 +150,8 @@ namespace Game.Tests
 				Assert.Equal(1, hero.Challenges[1].m_stage);
 				Assert.Equal(1, hero.ChallengeFreeUsed);
 			}
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is ChallengeTower_Running
+				&& UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Length > 0);
 		}
 
 		/// <summary>
