@@ -321,6 +321,11 @@ namespace Game.Tests
 		static BATTLE_C2S.Proxy SecondPlayer(string name, out Nettention.Proud.NetClient net)
 		{
 			long accountIndex, credential;
+			return SecondPlayer(name, null, new BATTLE_S2C.Stub(), out net, out accountIndex, out credential);
+		}
+
+		static BATTLE_C2S.Proxy SecondPlayer(string name, System.Action<GameServer.Hero> seed, BATTLE_S2C.Stub stub, out Nettention.Proud.NetClient net, out long accountIndex, out long credential)
+		{
 			lock (GameServer.Server.Sync)
 			{
 				GameServer.Account account = GameServer.Server.State.CreateAccount(name, "pw", "device2");
@@ -328,17 +333,34 @@ namespace Game.Tests
 				accountIndex = account.Index;
 				GameServer.Hero hero = GameServer.Server.State.CreateHero(account, name, (int)eREQUIREMENT_CLASS.THIEF, 1);
 				account.SelectedHero = hero.Index;
+				if (seed != null)
+					seed(hero);
 			}
-			Nettention.Proud.NetClient client = net = new Nettention.Proud.NetClient();
 			BATTLE_C2S.Proxy proxy = new BATTLE_C2S.Proxy();
-			client.AttachProxy(proxy);
-			client.AttachStub(new BATTLE_S2C.Stub());
-			bool joined = false;
-			client.JoinServerCompleteHandler = (info, reply) => joined = info.errorType == Nettention.Proud.ErrorType.ErrorType_Ok;
-			Assert.True(client.Connect(new Nettention.Proud.NetConnectionParam { serverIP = "127.0.0.1", serverPort = GameServer.Server.BattlePort }));
-			StartTests.RunUntil(() => { client.FrameMove(); return joined; });
+			net = Join(proxy, stub, GameServer.Server.BattlePort);
 			proxy.REQ_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, accountIndex, credential);
 			return proxy;
+		}
+
+		// A link of the second player's client to one of the server's services.
+		static Nettention.Proud.NetClient Join(Nettention.Proud.RmiProxy proxy, Nettention.Proud.RmiStub stub, ushort port)
+		{
+			Nettention.Proud.NetClient client = new Nettention.Proud.NetClient();
+			client.AttachProxy(proxy);
+			client.AttachStub(stub);
+			bool joined = false;
+			client.JoinServerCompleteHandler = (info, reply) => joined = info.errorType == Nettention.Proud.ErrorType.ErrorType_Ok;
+			Assert.True(client.Connect(new Nettention.Proud.NetConnectionParam { serverIP = "127.0.0.1", serverPort = port }));
+			StartTests.RunUntil(() => { client.FrameMove(); return joined; });
+			return client;
+		}
+
+		// The first raid's conditions: both of episode 1's chapters cleared and raid tickets.
+		static void RaidReady(GameServer.Hero hero)
+		{
+			hero.Chapters[100101] = 3;
+			hero.Chapters[100102] = 3;
+			hero.ItemInventory[0] = new CItemInfo { m_index = 0, m_templateID = 5002, m_count = 3 };
 		}
 
 		/// <summary>
@@ -404,17 +426,14 @@ namespace Game.Tests
 		/// <summary>
 		/// E2: a hero who cleared the raid's episode and holds a raid ticket selects the raid, gets
 		/// its (empty) room list, makes a private room on the popup; the client moves to the Raid
-		/// server, enters the room and shows it with the hero's stats.
+		/// server and shows the room with the hero's stats. A second player (its own client's
+		/// Battle and Raid links) is refused the private room; once the maker opens it, the second
+		/// player enters and readies, which the room shows, and the maker's start runs the raid.
 		/// </summary>
 		[Fact]
-		public void Raid_room_is_made_and_entered_on_the_raid_server()
+		public void Raid_room_is_made_joined_readied_and_started_on_the_raid_server()
 		{
-			EnterTown(true, hero =>
-			{
-				hero.Chapters[100101] = 3;
-				hero.Chapters[100102] = 3;
-				hero.ItemInventory[0] = new CItemInfo { m_index = 0, m_templateID = 5002, m_count = 3 };
-			});
+			EnterTown(true, RaidReady);
 			OpenChallengeMenu();
 			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
@@ -431,12 +450,37 @@ namespace Game.Tests
 			Assert.Equal("1.Alice's raid", Text("RaidRoomPanel(Clone)/Lb_RoomName"));
 			Assert.Equal("LV.1 Alice", Text("RaidRoomPanel(Clone)/RaidPlayerStatPanel(Clone)/LeftParent/Slot/Stat/NameTag/LblPlayer"));
 			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_EnterRoom"));
-			lock (GameServer.Server.Sync)
-			{
-				GameServer.RaidRoom room = GameServer.Server.State.RaidRooms[1];
-				Assert.Equal("Alice's raid", room.Title);
-				Assert.True(room.Secret);
-			}
+
+			Nettention.Proud.NetClient net, raidNet;
+			long account, credential;
+			QuavaRen.RaidSelectRoomEnterResult answer = QuavaRen.RaidSelectRoomEnterResult.OK;
+			int answers = 0;
+			BATTLE_S2C.Stub bobStub = new BATTLE_S2C.Stub();
+			bobStub.RES_RaidSelectRoomEnter = (remote, ctx, result, addr, room) => { answer = result; answers++; return true; };
+			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", RaidReady, bobStub, out net, out account, out credential);
+			bob.REQ_RaidSelectRoomEnter(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 1, 0, 0);
+			StartTests.RunUntil(() => { net.FrameMove(); return answers == 1; });
+			Assert.Equal(QuavaRen.RaidSelectRoomEnterResult.SECRET_ROOM, answer);
+
+			Click("RaidRoomPanel(Clone)/PrivateCheck");
+			StartTests.RunUntil(() => { lock (GameServer.Server.Sync) return !GameServer.Server.State.RaidRooms[1].Secret; });
+			bob.REQ_RaidSelectRoomEnter(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 1, 0, 0);
+			StartTests.RunUntil(() => { net.FrameMove(); return answers == 2; });
+			Assert.Equal(QuavaRen.RaidSelectRoomEnterResult.OK, answer);
+			RAID_C2S.Proxy raid = new RAID_C2S.Proxy();
+			raidNet = Join(raid, new RAID_S2C.Stub(), GameServer.Server.RaidPort);
+			raid.REQ_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, account, credential);
+			raid.REQ_EnterRoom(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 1);
+			raid.REQ_RaidReady(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend);
+			StartTests.RunUntil(() => { raidNet.FrameMove(); return UICamera.Find("RaidRoomPanel(Clone)/Slot2/GoReady") != null; });
+
+			Click("RaidRoomPanel(Clone)/ButtonStart");
+			StartTests.RunUntil(() => { raidNet.FrameMove(); return GameStateManager.Instance.GetCurrentState() is RaidState_Running
+				&& UICamera.Find("DungeonPanel(Clone)/GameUIManger/StageName/LabelStageName") != null && Text("DungeonPanel(Clone)/GameUIManger/StageName/LabelStageName").Length > 0; });
+			Assert.Equal("Orc Warlord's Keep Normal", Text("DungeonPanel(Clone)/GameUIManger/StageName/LabelStageName"));
+			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_RaidStart"));
+			raidNet.Disconnect();
+			net.Disconnect();
 		}
 	}
 }
