@@ -482,5 +482,27 @@ namespace Game.Tests
 			raidNet.Disconnect();
 			net.Disconnect();
 		}
+
+		/// <summary>
+		/// E2: the room list shows an open room another player made (its raid and title).
+		/// </summary>
+		[Fact]
+		public void Raid_room_list_shows_another_players_open_room()
+		{
+			EnterTown(true, RaidReady);
+			Nettention.Proud.NetClient net;
+			long account, credential;
+			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", RaidReady, new BATTLE_S2C.Stub(), out net, out account, out credential);
+			bob.REQ_RaidMakeRoom(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 101, "Bob's raid", false);
+			StartTests.RunUntil(() => { net.FrameMove(); lock (GameServer.Server.Sync) return GameServer.Server.State.RaidRooms.Count == 1; });
+
+			OpenChallengeMenu();
+			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title") != null && Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title").Length > 0);
+			Assert.Equal("101.Bob's raid", Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title"));
+			net.Disconnect();
+		}
 	}
 }
