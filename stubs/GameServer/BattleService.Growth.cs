@@ -128,6 +128,11 @@ namespace GameServer
 			info.m_guildSumDonate = guild.Gold;
 			info.m_guildTotalDonate = guild.TotalDonate;
 			info.m_donateRemainTime = hero.LastGuildDonate == DateTime.MinValue ? 0 : (DateTime.Now - hero.LastGuildDonate).TotalSeconds;
+			info.m_memberInfo.m_weekDonateInfo = new CGuildHeroDonateInfo();
+			info.m_memberInfo.m_weekDonateInfo.m_weekDonateCount = hero.GuildWeekDonateCount;
+			info.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_1 = hero.GuildDayDonateCounts[0];
+			info.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_2 = hero.GuildDayDonateCounts[1];
+			info.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_3 = hero.GuildDayDonateCounts[2];
 			return info;
 		}
 
@@ -347,7 +352,7 @@ namespace GameServer
 				return Proxy.RES_GuildMemberExpulsion(remote, r, GuildMemberExpulsionResult.OK);
 			};
 
-			// The master sets the other members' grades (2 to 5); the master's own grade is not
+			// The master sets the other members' grades (1 to 4); the master's own grade is not
 			// handed over here.
 			Stub.REQ_GuildChangeMemberGrade = (remote, ctx, accountIndex, heroIndex, memberIndex, grade) =>
 			{
@@ -363,7 +368,7 @@ namespace GameServer
 					return Proxy.RES_GuildChangeMemberGrade(remote, r, GuildInfo(guild), GuildChangeMemberGradeResult.NOT_SELF_CHANGE);
 				if (!guild.Members.Contains(memberIndex))
 					return Proxy.RES_GuildChangeMemberGrade(remote, r, GuildInfo(guild), GuildChangeMemberGradeResult.TARGET_NOT_GUILD_MEMBER);
-				if (grade <= GuildMasterGrade || grade > GuildMemberGrade)
+				if (grade >= GuildMasterGrade || grade < GuildMemberGrade)
 					return Proxy.RES_GuildChangeMemberGrade(remote, r, GuildInfo(guild), GuildChangeMemberGradeResult.DISABLE_CHANGE_MASTER);
 				if (Grade(guild, memberIndex) == grade)
 					return Proxy.RES_GuildChangeMemberGrade(remote, r, GuildInfo(guild), GuildChangeMemberGradeResult.ALREADY_TARGET_GRADE);
@@ -420,6 +425,9 @@ namespace GameServer
 				hero.GuildTotalDonate += donateGold;
 				hero.GuildWeekDonate += donateGold;
 				hero.LastGuildDonate = DateTime.Now;
+				hero.GuildWeekDonateCount++;
+				if (donateIndex >= 1 && donateIndex <= hero.GuildDayDonateCounts.Length)
+					hero.GuildDayDonateCounts[donateIndex - 1]++;
 				guild.Gold += donateGold;
 				guild.TotalDonate += donateGold;
 				return Proxy.RES_GuildMemberDonate(remote, r, DonateInfo(guild, hero), 0, 0, hero.Gold, GuildMemberDonateResult.OK);
@@ -437,15 +445,21 @@ namespace GameServer
 					return Proxy.RES_GuildLevelup(remote, r, guild.Gold, guild.Level, GuildMaxMember, GuildLevelupResult.NOT_GUILD_MANAGER);
 				if (guildLevel <= guild.Level)
 					return Proxy.RES_GuildLevelup(remote, r, guild.Gold, guild.Level, GuildMaxMember, GuildLevelupResult.ALREADY_THAT_LEVEL);
-				JObject row = null;
+				// The cost is the current level's row's (as the guild's edit window shows it); the
+				// next level's row must be there.
+				JObject row = null, cur = null;
 				JObject rows = State.Tables.Get("Table_GUILD_LV");
 				if (rows != null && guildLevel == guild.Level + 1)
 					foreach (KeyValuePair<string, JToken> pair in rows)
+					{
 						if (IntOf(pair.Value as JObject, "lv", 0) == guildLevel)
 							row = pair.Value as JObject;
-				if (row == null)
+						if (IntOf(pair.Value as JObject, "lv", 0) == guild.Level)
+							cur = pair.Value as JObject;
+					}
+				if (row == null || cur == null)
 					return Proxy.RES_GuildLevelup(remote, r, guild.Gold, guild.Level, GuildMaxMember, GuildLevelupResult.ALREADY_MAX_LEVEL);
-				int need = IntOf(row, "guild_Lvup_Need_Gold", 0);
+				int need = IntOf(cur, "guild_Lvup_Need_Gold", 0);
 				if (guild.Gold < need)
 					return Proxy.RES_GuildLevelup(remote, r, guild.Gold, guild.Level, GuildMaxMember, GuildLevelupResult.NOT_ENOUGH_GOLD);
 				guild.Gold -= need;

@@ -303,6 +303,11 @@ namespace GameServer
 		public long GuildTotalDonate;
 		public long GuildWeekDonate;
 		public DateTime LastGuildDonate;
+		/// <summary>
+		/// Donations this week (the guild screen's stamps) and today by tier (1 to 3).
+		/// </summary>
+		public int GuildWeekDonateCount;
+		public int[] GuildDayDonateCounts = new int[3];
 
 		public int NextFreeSlot(IDictionary<int, CItemInfo> items, int max)
 		{
@@ -348,6 +353,11 @@ namespace GameServer
 		public readonly Dictionary<long, int> Grades = new Dictionary<long, int>();
 		public readonly List<long> Requests = new List<long>();
 		public CGuildSetting Setting;
+		/// <summary>
+		/// The emblem auction: the gold bid by week, and the weeks whose reward was taken.
+		/// </summary>
+		public readonly Dictionary<int, long> Bids = new Dictionary<int, long>();
+		public readonly HashSet<int> EmblemRewardedWeeks = new HashSet<int>();
 	}
 
 	public class Room
