@@ -35,6 +35,8 @@ namespace GameServer
 			BindModes();
 			BindGrowth();
 			BindChapters();
+			BindTree();
+			BindAlbum();
 		}
 
 		protected override void OnLeave(HostID remote, ErrorInfo info)
@@ -437,6 +439,7 @@ namespace GameServer
 						if (mail.IsNew)
 							icon.newMail = 1;
 					icon.newFriendRequestReceiveChange = hero.FriendRequestsIn.Count > 0 ? 1 : 0;
+					icon.newCardAlbum = AlbumHasNew(hero) ? 1 : 0;
 				}
 				return Proxy.RES_NewIcon(remote, r, accountIndex, heroIndex, icon);
 			};

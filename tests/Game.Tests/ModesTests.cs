@@ -56,7 +56,7 @@ namespace Game.Tests
 		}
 
 		// The title, a new hero "Alice" (its starting weapon taken away on the server unless armed), and the town.
-		static GameServer.Hero EnterTown(bool armed)
+		static GameServer.Hero EnterTown(bool armed, System.Action<GameServer.Hero> seed = null)
 		{
 			JourneyTests.EnterCharacterSelect();
 			JourneyTests.CreateHero("Alice");
@@ -69,6 +69,8 @@ namespace Game.Tests
 					hero.ItemEquip[(int)eEQUIP_SLOT.WEAPON] = new CItemInfo { m_index = (int)eEQUIP_SLOT.WEAPON, m_templateID = 1101, m_count = 1 };
 				else
 					hero.ItemEquip.Remove((int)eEQUIP_SLOT.WEAPON);
+				if (seed != null)
+					seed(hero);
 			}
 			Click("Center/Btn_Center");
 			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received(GameServer.Server.Battle, "REQ_OtherHeroBlockList") == 1 && Idle());
@@ -121,7 +123,7 @@ namespace Game.Tests
 		/// <summary>
 		/// E1: the tower button asks the list; the level card (shipped row 1) opens its two stages
 		/// with the free tries on the enter button; the reward view lists both stages' rewards; the
-		/// enter button starts stage 1 on a free try.
+		/// enter button starts stage 1 on a free try, and the stage loads with its monsters.
 		/// </summary>
 		[Fact]
 		public void Tower_level_shows_its_stages_rewards_and_starts_on_a_free_try()
@@ -150,6 +152,8 @@ namespace Game.Tests
 				Assert.Equal(1, hero.Challenges[1].m_stage);
 				Assert.Equal(1, hero.ChallengeFreeUsed);
 			}
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is ChallengeTower_Running
+				&& UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Length > 0);
 		}
 
 		/// <summary>
@@ -251,7 +255,7 @@ namespace Game.Tests
 		[Fact]
 		public void Friendly_match_loads_fights_and_offers_a_rematch()
 		{
-			GameServer.Server.PvP.PlayTimeSeconds = 1;
+			GameServer.Server.PvP.PlayTimeSeconds = 3;
 			EnterTown(true);
 			OpenPvPLobby();
 
@@ -271,6 +275,236 @@ namespace Game.Tests
 			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
 			Assert.Equal("The opponent declined the rematch.", Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP1_PlayAgainRequest"));
+		}
+
+		/// <summary>
+		/// E3: a ranked 1v1 match's end (no winner when the clock runs out) opens the result
+		/// screen with the hero's record and the retry offer; going out returns to the town's PvP
+		/// lobby.
+		/// </summary>
+		[Fact]
+		public void Ranked_match_shows_the_result_screen_and_goes_back_to_the_lobby()
+		{
+			GameServer.Server.PvP.PlayTimeSeconds = 3;
+			EnterTown(true);
+			OpenPvPLobby();
+
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnRankOneToOne");
+			StartTests.RunUntil(() => UICamera.Find("PvPResultPanel(Clone)/AllTime/LblAllTimeRec") != null);
+			Assert.Equal("0W 0L", Text("PvPResultPanel(Clone)/AllTime/LblAllTimeRec"));
+			Assert.Equal("0 pts", Text("PvPResultPanel(Clone)/LblPoint"));
+			Assert.NotNull(UICamera.Find("PvPResultPanel(Clone)/BtnRetry"));
+
+			// The result's game state runs a frame after its screen opens.
+			EngineLoop.RunFrames(2);
+			Click("PvPResultPanel(Clone)/BtnGoOut");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
+			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_OutRoom"));
+		}
+
+		/// <summary>
+		/// E3's own refusal: a ranked match without a PvP ticket is not asked for; the lobby offers
+		/// to play for gems instead.
+		/// </summary>
+		[Fact]
+		public void Ranked_match_without_a_ticket_offers_gems_instead()
+		{
+			EnterTown(true, hero => hero.PvPEnterPoint = 0);
+			OpenPvPLobby();
+
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnRankOneToOne");
+			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/PricePopup") != null);
+			Assert.Equal("Play", Text("AlertPopupPanel(Clone)/Btn_Confirm/Lb_Confirm"));
+			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_PvP1_Matching"));
+		}
+
+		// A second player's client on the Battle link (the game's own proxy and stub, as a second
+		// example joins), logged in with a hero of its own.
+		static BATTLE_C2S.Proxy SecondPlayer(string name, out Nettention.Proud.NetClient net)
+		{
+			long accountIndex, credential;
+			return SecondPlayer(name, null, new BATTLE_S2C.Stub(), out net, out accountIndex, out credential);
+		}
+
+		static BATTLE_C2S.Proxy SecondPlayer(string name, System.Action<GameServer.Hero> seed, BATTLE_S2C.Stub stub, out Nettention.Proud.NetClient net, out long accountIndex, out long credential)
+		{
+			lock (GameServer.Server.Sync)
+			{
+				GameServer.Account account = GameServer.Server.State.CreateAccount(name, "pw", "device2");
+				account.Credential = credential = GameServer.Server.State.NewCredential();
+				accountIndex = account.Index;
+				GameServer.Hero hero = GameServer.Server.State.CreateHero(account, name, (int)eREQUIREMENT_CLASS.THIEF, 1);
+				account.SelectedHero = hero.Index;
+				if (seed != null)
+					seed(hero);
+			}
+			BATTLE_C2S.Proxy proxy = new BATTLE_C2S.Proxy();
+			net = Join(proxy, stub, GameServer.Server.BattlePort);
+			proxy.REQ_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, accountIndex, credential);
+			return proxy;
+		}
+
+		// A link of the second player's client to one of the server's services.
+		static Nettention.Proud.NetClient Join(Nettention.Proud.RmiProxy proxy, Nettention.Proud.RmiStub stub, ushort port)
+		{
+			Nettention.Proud.NetClient client = new Nettention.Proud.NetClient();
+			client.AttachProxy(proxy);
+			client.AttachStub(stub);
+			bool joined = false;
+			client.JoinServerCompleteHandler = (info, reply) => joined = info.errorType == Nettention.Proud.ErrorType.ErrorType_Ok;
+			Assert.True(client.Connect(new Nettention.Proud.NetConnectionParam { serverIP = "127.0.0.1", serverPort = port }));
+			StartTests.RunUntil(() => { client.FrameMove(); return joined; });
+			return client;
+		}
+
+		// The first raid's conditions: both of episode 1's chapters cleared and raid tickets.
+		static void RaidReady(GameServer.Hero hero)
+		{
+			hero.Chapters[100101] = 3;
+			hero.Chapters[100102] = 3;
+			hero.ItemInventory[0] = new CItemInfo { m_index = 0, m_templateID = 5002, m_count = 3 };
+		}
+
+		/// <summary>
+		/// E4: the lobby's 3v3 room button makes a room (title, private) and enters it; a second
+		/// player enters it and readies, which the room shows in the second slot; the maker's ready
+		/// starts the room's matching on the server.
+		/// </summary>
+		[Fact]
+		public void Team_room_is_made_joined_and_readied()
+		{
+			EnterTown(true);
+			OpenPvPLobby();
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnCreateRoomThreeToThree");
+			StartTests.RunUntil(() => UICamera.Find("PvPMakeRoomPopup(Clone)/BtnMakeRoom") != null);
+			Assert.True(UICamera.Type("PvPMakeRoomPopup(Clone)/InputRoomName", "Alice's room"));
+			Click("PvPMakeRoomPopup(Clone)/CheckBg");
+			Click("PvPMakeRoomPopup(Clone)/BtnMakeRoom");
+			StartTests.RunUntil(() => UICamera.Find("PvPRoomPanel(Clone)/Slots/Slot1/NameTag/LblPlayer") != null && Idle());
+			Assert.Equal("No.1   Alice's room", Text("PvPRoomPanel(Clone)/LblTitle"));
+			Assert.Equal("LV.1 Alice", Text("PvPRoomPanel(Clone)/Slots/Slot1/NameTag/LblPlayer"));
+			Assert.NotNull(UICamera.Find("PvPRoomPanel(Clone)/CheckBox/SprOpenRoomChk"));
+
+			Nettention.Proud.NetClient net;
+			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", out net);
+			bob.REQ_PvP3_WaitingRoomEntrance(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 1, false, false);
+			StartTests.RunUntil(() => { net.FrameMove(); return UICamera.Find("PvPRoomPanel(Clone)/Slots/Slot2/NameTag/LblPlayer") != null; });
+			Assert.Equal("LV.1 Bob", Text("PvPRoomPanel(Clone)/Slots/Slot2/NameTag/LblPlayer"));
+			bob.REQ_PvP3_WaitingRoomReady(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, true);
+			StartTests.RunUntil(() => { net.FrameMove(); return UICamera.Find("PvPRoomPanel(Clone)/Slots/Slot2/SprReady") != null; });
+
+			Click("PvPRoomPanel(Clone)/BtnReady");
+			StartTests.RunUntil(() => { net.FrameMove(); return Received(GameServer.Server.Battle, "REQ_PvP3_WaitingRoomReady") == 2 && Idle(); });
+			lock (GameServer.Server.Sync)
+				Assert.True(GameServer.Server.State.WaitingRooms[1].Matching);
+			net.Disconnect();
+		}
+
+		/// <summary>
+		/// E2: the raid button asks the raid groups; the list shows both shipped groups and the
+		/// first one's boss, recommended power, entry levels and cost; the code's own refusal: a
+		/// hero who hasn't cleared the raid's episode is told so and no room list is asked.
+		/// </summary>
+		[Fact]
+		public void Raid_list_shows_the_groups_and_refuses_an_uncleared_episode()
+		{
+			EnterTown(true);
+			OpenChallengeMenu();
+			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/ScrollView/WrapContent/RaidEnterTab(Clone)2/LabelName") != null);
+			Assert.Equal("Orc Warlord's Keep", Text("RaidEnterPanel/RaidSelectBefore/ScrollView/WrapContent/RaidEnterTab(Clone)1/LabelName"));
+			Assert.Equal("Frozen Halls", Text("RaidEnterPanel/RaidSelectBefore/ScrollView/WrapContent/RaidEnterTab(Clone)2/LabelName"));
+			Assert.Equal("Orc Warlord", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Left/LabelBossName"));
+			Assert.Equal("100", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelRecommendATK"));
+			Assert.Equal("Level 1 ~ 99", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelEntranceLevel"));
+			Assert.Equal("x5", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelTicketActionPoint"));
+
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelectDisabled");
+			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
+			Assert.Equal("Clear Episode 1 to enter this raid.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
+		}
+
+		/// <summary>
+		/// E2: a hero who cleared the raid's episode and holds a raid ticket selects the raid, gets
+		/// its (empty) room list, makes a private room on the popup; the client moves to the Raid
+		/// server and shows the room with the hero's stats. A second player (its own client's
+		/// Battle and Raid links) is refused the private room; once the maker opens it, the second
+		/// player enters and readies, which the room shows, and the maker's start runs the raid.
+		/// </summary>
+		[Fact]
+		public void Raid_room_is_made_joined_readied_and_started_on_the_raid_server()
+		{
+			EnterTown(true, RaidReady);
+			OpenChallengeMenu();
+			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
+			Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
+
+			Click("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom");
+			StartTests.RunUntil(() => UICamera.Find("RaidRoomCreatePanel(Clone)/Btn_Create") != null);
+			Assert.True(UICamera.Type("RaidRoomCreatePanel(Clone)/Input_RoomName", "Alice's raid"));
+			Click("RaidRoomCreatePanel(Clone)/CheckBox");
+			Click("RaidRoomCreatePanel(Clone)/Btn_Create");
+			StartTests.RunUntil(() => UICamera.Find("RaidRoomPanel(Clone)/RaidPlayerStatPanel(Clone)/LeftParent/Slot/Stat/NameTag/LblPlayer") != null && Idle());
+			Assert.Equal("1.Alice's raid", Text("RaidRoomPanel(Clone)/Lb_RoomName"));
+			Assert.Equal("LV.1 Alice", Text("RaidRoomPanel(Clone)/RaidPlayerStatPanel(Clone)/LeftParent/Slot/Stat/NameTag/LblPlayer"));
+			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_EnterRoom"));
+
+			Nettention.Proud.NetClient net, raidNet;
+			long account, credential;
+			QuavaRen.RaidSelectRoomEnterResult answer = QuavaRen.RaidSelectRoomEnterResult.OK;
+			int answers = 0;
+			BATTLE_S2C.Stub bobStub = new BATTLE_S2C.Stub();
+			bobStub.RES_RaidSelectRoomEnter = (remote, ctx, result, addr, room) => { answer = result; answers++; return true; };
+			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", RaidReady, bobStub, out net, out account, out credential);
+			bob.REQ_RaidSelectRoomEnter(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 1, 0, 0);
+			StartTests.RunUntil(() => { net.FrameMove(); return answers == 1; });
+			Assert.Equal(QuavaRen.RaidSelectRoomEnterResult.SECRET_ROOM, answer);
+
+			Click("RaidRoomPanel(Clone)/PrivateCheck");
+			StartTests.RunUntil(() => { lock (GameServer.Server.Sync) return !GameServer.Server.State.RaidRooms[1].Secret; });
+			bob.REQ_RaidSelectRoomEnter(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 1, 0, 0);
+			StartTests.RunUntil(() => { net.FrameMove(); return answers == 2; });
+			Assert.Equal(QuavaRen.RaidSelectRoomEnterResult.OK, answer);
+			RAID_C2S.Proxy raid = new RAID_C2S.Proxy();
+			raidNet = Join(raid, new RAID_S2C.Stub(), GameServer.Server.RaidPort);
+			raid.REQ_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, account, credential);
+			raid.REQ_EnterRoom(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 1);
+			raid.REQ_RaidReady(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend);
+			StartTests.RunUntil(() => { raidNet.FrameMove(); return UICamera.Find("RaidRoomPanel(Clone)/Slot2/GoReady") != null; });
+
+			Click("RaidRoomPanel(Clone)/ButtonStart");
+			StartTests.RunUntil(() => { raidNet.FrameMove(); return GameStateManager.Instance.GetCurrentState() is RaidState_Running
+				&& UICamera.Find("DungeonPanel(Clone)/GameUIManger/StageName/LabelStageName") != null && Text("DungeonPanel(Clone)/GameUIManger/StageName/LabelStageName").Length > 0; });
+			Assert.Equal("Orc Warlord's Keep Normal", Text("DungeonPanel(Clone)/GameUIManger/StageName/LabelStageName"));
+			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_RaidStart"));
+			raidNet.Disconnect();
+			net.Disconnect();
+		}
+
+		/// <summary>
+		/// E2: the room list shows an open room another player made (its raid and title).
+		/// </summary>
+		[Fact]
+		public void Raid_room_list_shows_another_players_open_room()
+		{
+			EnterTown(true, RaidReady);
+			Nettention.Proud.NetClient net;
+			long account, credential;
+			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", RaidReady, new BATTLE_S2C.Stub(), out net, out account, out credential);
+			bob.REQ_RaidMakeRoom(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 101, "Bob's raid", false);
+			StartTests.RunUntil(() => { net.FrameMove(); lock (GameServer.Server.Sync) return GameServer.Server.State.RaidRooms.Count == 1; });
+
+			OpenChallengeMenu();
+			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title") != null && Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title").Length > 0);
+			Assert.Equal("101.Bob's raid", Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title"));
+			net.Disconnect();
 		}
 	}
 }

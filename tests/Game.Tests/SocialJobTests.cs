@@ -792,5 +792,108 @@ namespace Game.Tests
             Assert.Equal(200000, OnServer(s => ours.Gold));
             Assert.Equal("Grade 1, rank 1", Text(Guild + "RightFrames/EmblemCurFrame/BidRank"));
         }
+
+        /// <summary>
+        /// F8: another player in a guild comes into the town: its name tag shows the guild's name
+        /// over its hero's name; another founds a guild while in the town and its tag follows.
+        /// </summary>
+        [Fact]
+        public void F8_a_guild_members_name_tag_shows_the_guild_in_town()
+        {
+            EnterTown("Alice");
+            GameServer.Hero bert = Other("Bert");
+            GuildOf(bert, "Alpha");
+            using (OtherLink link = Join(bert))
+            {
+                NameTagData tag = null;
+                RunUntil(() => (tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(bert.Index)) != null && tag.GoNameTag != null);
+                EngineLoop.RunFrames(3);
+                Assert.Equal("Bert", tag.GoNameTag.transform.Find("Down/Lb_HeroName").GetComponent<UILabel>().text);
+                Assert.True(tag.GoNameTag.transform.Find("Up").gameObject.activeSelf);
+                Assert.Equal("Alpha", tag.GoNameTag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
+            }
+            // a player already in the town founds a guild: its tag takes the guild's name
+            GameServer.Hero carl = Other("Carl");
+            lock (GameServer.Server.Sync)
+            {
+                carl.Level = 10;
+                carl.Cash = 100;
+            }
+            using (OtherLink link = Join(carl))
+            {
+                NameTagData tag = null;
+                RunUntil(() => (tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(carl.Index)) != null && tag.GoNameTag != null);
+                EngineLoop.RunFrames(3);
+                Assert.False(tag.GoNameTag.transform.Find("Up").gameObject.activeSelf);
+                link.Proxy.REQ_GuildMake(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, carl.AccountIndex, carl.Index, "Beta", "Hi");
+                RunUntil(() => { link.Pump(); return tag.GoNameTag.transform.Find("Up").gameObject.activeSelf; });
+                Assert.Equal("Beta", tag.GoNameTag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
+            }
+        }
+
+        /// <summary>
+        /// G1: the guild's master opens the world tree from the guild, buys it for guild gold, gives
+        /// it the day's love (it levels up); the prism it grew (an hour on the server's clock) turns
+        /// the harvest on.
+        /// </summary>
+        [Fact]
+        public void G1_the_world_tree_is_bought_grows_with_love_and_grows_a_prism()
+        {
+            GameServer.Guild ours = null;
+            EnterTownAtLevel("Alice", 10, hero =>
+            {
+                ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                    ours.Gold = 150000;
+            });
+            const string tree = "WorldTreePanel(Clone)/";
+            OpenGuild();
+            Click(Guild + "LeftFrames/BtnFrame/WorldTreeBtn");
+            RunUntil(() => UICamera.Find(tree + "PurchaseFrame/PurchaseBtn") != null);
+            Assert.Equal("Ours's World Tree", Text("WorldTreeTopBar(Clone)/LabelTitle"));
+            Assert.Equal("100,000", Text(tree + "PurchaseFrame/PurchaseBtn/LabelPurchaseCost"));
+            Click(tree + "PurchaseFrame/PurchaseBtn");
+            RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/Btn_Confirm") != null);
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => UICamera.Find(tree + "InfoFrame/Gift/FreeGiftBtn/On") != null && !UIManager.getinstance.IsNetworkBlock);
+            Assert.Equal("Sapling LV.01", Text(tree + "InfoFrame/TreeLevel/LabelTreeLevel"));
+            Assert.Equal("0 / 50", Text(tree + "InfoFrame/TreeLevel/LabelTreeExp"));
+            Assert.Equal(50000, OnServer(s => ours.Gold));
+            Assert.NotNull(UICamera.Find(tree + "InfoFrame/Harvest/HarvestBtn/Off"));
+
+            // an hour passes on the server: the tree grows its prism; the day's love levels it up
+            lock (GameServer.Server.Sync)
+                GameServer.Server.State.GuildTrees[ours.ID].PrismTime = DateTime.Now.AddHours(-1);
+            Click(tree + "InfoFrame/Gift/FreeGiftBtn/On");
+            RunUntil(() => Text(tree + "InfoFrame/TreeLevel/LabelTreeLevel") == "Sapling LV.02");
+            Assert.Equal("0 / 150", Text(tree + "InfoFrame/TreeLevel/LabelTreeExp"));
+            Assert.NotNull(UICamera.Find(tree + "InfoFrame/Gift/ItemGiftBtn/On"));
+            Assert.Equal("1", Text(tree + "InfoFrame/Harvest/LabelHarvestCount"));
+
+            Assert.NotNull(UICamera.Find(tree + "InfoFrame/Harvest/HarvestBtn/On"));
+        }
+
+        /// <summary>
+        /// G1's refusal: with less guild gold than the tree's price, buying it shows the code's
+        /// refusal and sends nothing.
+        /// </summary>
+        [Fact]
+        public void G1_a_guild_short_of_the_trees_price_cannot_buy_it()
+        {
+            EnterTownAtLevel("Alice", 10, hero =>
+            {
+                GameServer.Guild ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                    ours.Gold = 99999;
+            });
+            OpenGuild();
+            Click(Guild + "LeftFrames/BtnFrame/WorldTreeBtn");
+            RunUntil(() => UICamera.Find("WorldTreePanel(Clone)/PurchaseFrame/PurchaseBtn") != null);
+            Click("WorldTreePanel(Clone)/PurchaseFrame/PurchaseBtn");
+            RunUntil(() => Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
+            Assert.Equal("The guild has too little gold.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            EngineLoop.RunFrames(5);
+            Assert.Equal(0, Received("REQ_GuildTreeReceive"));
+        }
     }
 }
