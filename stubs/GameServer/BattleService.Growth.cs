@@ -516,6 +516,8 @@ namespace GameServer
 					challenge = new CUserChallenge();
 					challenge.m_templateID = templateID;
 					hero.Challenges[templateID] = challenge;
+					// a new climb starts at full HP (the client keeps the hero's HP to its maximum)
+					challenge.m_heroHP = int.MaxValue;
 				}
 				challenge.m_stage = stage;
 				challenge.m_state = ChallengeState.ING;
