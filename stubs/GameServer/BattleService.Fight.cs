@@ -34,7 +34,6 @@ namespace GameServer
 				list.m_lstChangedItem.AddRange(one.m_lstChangedItem);
 				list.m_lstChangedCard.AddRange(one.m_lstChangedCard);
 			}
-			Rewards(hero, RewardRoute.ChapterFirstClear);
 			list.m_currGold = hero.Gold;
 			list.m_currCash = hero.Cash;
 			list.m_currActionPoint = hero.ActionPoint;
