@@ -110,6 +110,10 @@ public class ChallengeTowerRewardViewState : UISubState_Base
             case "CloseRewardPopup":
                 UIStateManager.SendEventMessage("ClosePopup");
                 break;
+
+            case "ClosePopup":
+                SelfRemove();
+                break;
         }
     }
 	#endregion

@@ -99,7 +99,7 @@ namespace Game.Tests
 		/// <summary>
 		/// The challenge menu: the town's challenge button opens it with raid, tower and PvP (the
 		/// collection dungeon hidden) and names the mode in the town's title; the town's return
-		/// button closes it back to the town.
+		/// button and the menu's own close button each close it back to the town.
 		/// </summary>
 		[Fact]
 		public void Challenge_menu_offers_raid_tower_and_pvp()
@@ -114,6 +114,11 @@ namespace Game.Tests
 			Assert.Equal("Challenge", Text("TownMainPanel(Clone)/WindowMode/Lb_Title"));
 
 			Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+			StartTests.RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)") == null);
+			Assert.NotNull(UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Challenge"));
+
+			OpenChallengeMenu();
+			Click("ChallengeMapPanel(Clone)/Btn_Close");
 			StartTests.RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)") == null);
 			Assert.NotNull(UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Challenge"));
 		}
@@ -141,6 +146,8 @@ namespace Game.Tests
 			StartTests.RunUntil(() => UICamera.Find("RewardPopupPanel(Clone)/Grid") != null);
 			Assert.Equal("100", Text("RewardPopupPanel(Clone)/Grid/RewardRow(Clone)/Stage1Reward/Lb_Count"));
 			Assert.Equal("200", Text("RewardPopupPanel(Clone)/Grid/RewardRow(Clone)/Stage2Reward/Lb_Count"));
+			Click("RewardPopupPanel(Clone)/Btn_Close");
+			StartTests.RunUntil(() => UICamera.Find("RewardPopupPanel(Clone)") == null);
 
 			Click("ChallengeTowerStageListPanel(Clone)/Btn_Enter");
 			StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_ChallengeStageStart") == 1 && Idle() && !(GameStateManager.Instance.GetCurrentState() is TownState_Running));
