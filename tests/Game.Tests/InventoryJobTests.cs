@@ -304,5 +304,49 @@ namespace Game.Tests
             StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
             Assert.Equal(2, UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL").GetComponent<CardSlot>().GetItemCard.CardInfo.m_level);
         }
+
+        // cards in mails from the server's operators, taken from the mailbox's item tab (each one revealed), then back to the town
+        static void TakeCardMails(int template, int count, string name)
+        {
+            const string Row0 = "MailPanel(Clone)/ScrollView/WrapContent/Row0/";
+            lock (GameServer.Server.Sync)
+                for (int i = 0; i < count; i++)
+                    GameServer.Server.State.SendMail(GameServer.Server.State.FindHero(VData.Instance.Player.index), (int)eREWARD_TYPE.ITEM, template, 1, "Gift", string.Empty);
+            TownRun.Click("Menu/Btn_Mail");
+            TownRun.ClickUntil("MailPanel(Clone)/TabItems", Row0 + "Lb_Title", "Gift");
+            for (int i = 0; i < count; i++)
+            {
+                TownRun.ClickUntil(Row0 + "Btn_Receive", "FXUI_OneCardEffect(Clone)/Lb_CardName", name);
+                TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
+            }
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            StartTests.RunUntil(() => UICamera.Find("MailPanel(Clone)") == null);
+        }
+
+        /// <summary>
+        /// L10: of two rare Frost Fang cards got by mail, the first's popup opens the combine
+        /// popup at the Table_CARD_CHANGE price; the other, picked in the list, is the material;
+        /// after the confirm (REQ_CardCombine) the gold is paid, the material is gone and the
+        /// combined card, a level up, is revealed.
+        /// </summary>
+        [Fact]
+        public void L10_two_rare_cards_are_combined_into_one()
+        {
+            const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
+            TakeCardMails(281003, 2, "Frost Fang card");
+            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Card1/Lb_Name", "Frost Fang card");
+            TownRun.ClickUntil(Cards + "Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Btn_1/Lb_Text", TableHelper.GetText(2500));
+            long target = UICamera.Find("CardDescriptionPopup(Clone)/Offset/Slot").GetComponent<CardSlot>().GetItemCard.CardInfo.m_index;
+            TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_1", "CardCombinePopup(Clone)/Lb_Cost", "1,000");
+            CardSlot material = System.Array.Find(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target);
+            Assert.True(UICamera.Click(material.gameObject));
+            StartTests.RunUntil(() => UICamera.Find("CardCombinePopup(Clone)/CardSlotMaterial").GetComponent<CardSlot>().GetItemCard != null);
+            TownRun.Click("CardCombinePopup(Clone)/Btn_Combine");
+            TownRun.ClickUntil("CardCombineAlertPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Frost Fang card");
+            Assert.Equal("9,000", TownRun.Gold);
+            Assert.Equal(1, TownRun.OnServer(h => h.CardInventory.Count));
+            Assert.Equal(2, TownRun.OnServer(h => h.CardInventory[(int)target].m_level));
+        }
     }
 }
