@@ -21,7 +21,7 @@ namespace GameServer
 		public int CardGrowthExp = 100;
 		public int CardGrowthGold = 100;
 		public int CardExpPerLevel = 100;
-		public int MaxCardLevel = 5;
+		public int MaxCardLevel = 6;
 		public int MaxGrowthMaterials = 5;
 		/// <summary>
 		/// Card combine: the material card (of the same level) is used up and the target card

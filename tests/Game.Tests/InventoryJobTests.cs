@@ -348,5 +348,39 @@ namespace Game.Tests
             Assert.Equal(1, TownRun.OnServer(h => h.CardInventory.Count));
             Assert.Equal(2, TownRun.OnServer(h => h.CardInventory[(int)target].m_level));
         }
+
+        /// <summary>
+        /// L12: of six Frost Fang cards got by mail, one is upgraded with the five others to level
+        /// 6, where its popup offers evolution; the evolution popup shows the Table_CARD_EVOLUTION
+        /// gold, and the evolve button (REQ_CardEvolution) turns it into the Glacier Fang card,
+        /// revealed after the evolution effect, for the gold.
+        /// </summary>
+        [Fact]
+        public void L12_a_level_6_card_is_evolved_into_the_next_card()
+        {
+            const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/";
+            const string Etc = "CardDescriptionPopup(Clone)/Offset/Etc/";
+            TakeCardMails(281003, 6, "Frost Fang card");
+            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Line0/Card0/Lb_Name", "Frost Fang card");
+            TownRun.ClickUntil(Cards + "Line0/Card0", Etc + "Btn_2/Lb_Text", TableHelper.GetText(50066));
+            long target = UICamera.Find("CardDescriptionPopup(Clone)/Offset/Slot").GetComponent<CardSlot>().GetItemCard.CardInfo.m_index;
+            TownRun.Click(Etc + "Btn_2");
+            StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/Btn_Upgrade") != null);
+            foreach (CardSlot material in System.Array.FindAll(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target))
+                Assert.True(UICamera.Click(material.gameObject));
+            StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "500");
+            TownRun.Click("CardUpgradePopup(Clone)/Btn_Upgrade");
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "9,500");
+            StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
+            Assert.Equal(6, TownRun.OnServer(h => h.CardInventory[(int)target].m_level));
+            StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)") == null);
+
+            TownRun.ClickUntil(Cards + "Line0/Card0", Etc + "Btn_2/Lb_Text", TableHelper.GetText(14104));
+            TownRun.ClickUntil(Etc + "Btn_2", "CardEvolutionPopup(Clone)/Lb_Gold", "2000");
+            TownRun.ClickUntil("CardEvolutionPopup(Clone)/Btn_Evolution", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Glacier Fang card");
+            Assert.Equal("7,500", TownRun.Gold);
+            Assert.Equal(281004, TownRun.OnServer(h => h.CardInventory[(int)target].m_templateID));
+        }
     }
 }
