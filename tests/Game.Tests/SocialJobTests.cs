@@ -285,7 +285,8 @@ namespace Game.Tests
 
         /// <summary>
         /// H5: an empty line is refused; a line in the normal tab reaches the other players in the
-        /// town and shows in the panel; the other player's line shows in the panel; a whisper from the friend's row reaches only the named player.
+        /// town and shows in the panel; the other player's line shows in the panel and in a bubble over
+        /// its hero; a whisper from the friend's row reaches only the named player.
         /// </summary>
         [Fact]
         public void H5_chat_reaches_the_town_and_a_whisper_only_its_player()
@@ -316,6 +317,10 @@ namespace Game.Tests
                 bertLink.Proxy.REQ_Chat(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, QuavaRen.ChatType.Normal, "hi Alice");
                 RunUntil(() => ChatLines().Length == 2);
                 Assert.Equal("[Bert] hi Alice", ChatLines()[0]);
+                // its bubble over Bert's hero in the town
+                ChatMsgBubble bubble = Array.Find(UIManager.getinstance.PanelNGUI1.GetComponentsInChildren<ChatMsgBubble>(false), b => b.HeroIdx == bert.Index);
+                Assert.NotNull(bubble);
+                Assert.Equal("hi Alice", bubble.LabelMessage.text);
 
                 Click("ChatPanel(Clone)/Btn_Close");
                 RunUntil(() => UICamera.Find("ChatPanel(Clone)") == null);
