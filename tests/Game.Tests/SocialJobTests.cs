@@ -695,6 +695,50 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// F4: a member leaves (after the code's question) and sees the empty screen; a master
+        /// alone in its guild disbands it (the same request) and the guild is gone.
+        /// </summary>
+        [Fact]
+        public void F4_a_member_leaves_and_a_lone_master_disbands()
+        {
+            GameServer.Guild theirs = null;
+            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            {
+                theirs = GuildOf(Other("Bert"), "Theirs");
+                lock (GameServer.Server.Sync)
+                {
+                    theirs.Members.Add(hero.Index);
+                    theirs.Grades[hero.Index] = (int)GuildMemberPositionType.Member;
+                    hero.GuildID = theirs.ID;
+                }
+            });
+            const string info = Guild + "RightFrames/InfoFrame/";
+            OpenGuild();
+            Assert.Null(UICamera.Find(info + "DisbandBtn/On"));
+            // a plain member's right button is the leave one
+            Click(info + "CancelBtn/On");
+            Assert.Equal("Leave the guild?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => Text(Guild + "LeftFrames/ListFrame/Board") == "You are in no guild. Found one or find one to join.");
+            Assert.DoesNotContain(me.Index, OnServer(s => theirs.Members.ToArray()));
+            Assert.Equal(0, OnServer(s => me.GuildID));
+
+            GameServer.Guild ours = GuildOf(me, "Ours");
+            Input.HostSetKey(KeyCode.Escape, true);
+            EngineLoop.RunFrame();
+            Input.HostSetKey(KeyCode.Escape, false);
+            RunUntil(() => UICamera.Find("GuildPanel(Clone)") == null);
+            OpenGuild();
+            Assert.Equal("Ours", Text(info + "GuildName"));
+            Click(info + "DisbandBtn/On");
+            Assert.Equal("Disband Ours? This can't be undone.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => Text(Guild + "LeftFrames/ListFrame/Board") == "You are in no guild. Found one or find one to join.");
+            Assert.False(OnServer(s => s.Guilds.ContainsKey(ours.ID)));
+            Assert.Equal(0, OnServer(s => me.GuildID));
+        }
+
+        /// <summary>
         /// F5: the master's edit window saves a new notice, and levels the guild up for the gold
         /// its level's Table_GUILD_LV row asks (the level-up window shows the new level).
         /// </summary>
