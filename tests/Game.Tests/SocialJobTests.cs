@@ -242,6 +242,7 @@ namespace Game.Tests
                 m_Stub.RES_QuickEnterRoom = (remote, ctx, result, room) => m_InRoom = true;
                 m_Stub.RES_ChatAll = (remote, ctx, from, type, text) => { Heard.Add(type + " " + from.m_name + ": " + text); return true; };
                 m_Stub.NOTI_Wisper = (remote, ctx, info, msg) => { Heard.Add("Whisper " + info.send_heroName + ": " + msg); return true; };
+                m_Stub.NOTI_PvP3_WaitingRoomInvite = (remote, ctx, from, name, room) => { Heard.Add("PvPInvite " + name + " " + room); return true; };
                 m_Net.JoinServerCompleteHandler = (info, reply) => Proxy.REQ_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, account, credential);
                 m_Net.AttachProxy(Proxy);
                 m_Net.AttachStub(m_Stub);
@@ -464,6 +465,55 @@ namespace Game.Tests
                 Click("InviteNotiPopup(Clone)/FrameNoti/Btn_Accept");
                 RunUntil(() => Received("REQ_PvP3_WaitingRoomEntrance") == 1);
                 Assert.Equal(roomID, VData.Instance.PvP.RoomID);
+            }
+        }
+
+        /// <summary>
+        /// H6, the inviter's side: the 3:3 room's invite button lists the friends online (not the
+        /// one offline); Invite reaches the friend with the room's number and starts the row's
+        /// resend cooltime (its button off).
+        /// </summary>
+        [Fact]
+        public void H6_the_3v3_room_invites_an_online_friend()
+        {
+            // PvP asks for a weapon
+            GameServer.Hero me = EnterTownAtLevel("Alice", 1, hero =>
+            {
+                lock (GameServer.Server.Sync)
+                    hero.ItemEquip[(int)eEQUIP_SLOT.WEAPON] = new QuavaRen.CItemInfo { m_index = (int)eEQUIP_SLOT.WEAPON, m_templateID = 1101, m_count = 1 };
+            });
+            GameServer.Hero bert = Other("Bert"), carl = Other("Carl");
+            lock (GameServer.Server.Sync)
+                foreach (GameServer.Hero friend in new[] { bert, carl })
+                {
+                    me.Friends.Add(friend.Index);
+                    friend.Friends.Add(me.Index);
+                }
+            using (OtherLink bertLink = Join(bert))
+            {
+                Click("LeftPopup/Btn_Challenge");
+                RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonPvp") != null && !UIManager.getinstance.IsNetworkBlock);
+                Click("ChallengeMapPanel(Clone)/ChallengButtonPvp");
+                RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/BtnCreateRoomThreeToThree") != null && !UIManager.getinstance.IsNetworkBlock);
+                Click("PvPLobbyPanel(Clone)/InfoFrame/BtnCreateRoomThreeToThree");
+                RunUntil(() => UICamera.Find("PvPMakeRoomPopup(Clone)/BtnMakeRoom") != null);
+                Click("PvPMakeRoomPopup(Clone)/BtnMakeRoom");
+                RunUntil(() => UICamera.Find("PvPRoomPanel(Clone)/LeftBtns/BtnInvite") != null && !UIManager.getinstance.IsNetworkBlock);
+
+                Click("PvPRoomPanel(Clone)/LeftBtns/BtnInvite");
+                const string rows = "InvitePopup(Clone)/PopupList/ScrollView/Grid/";
+                RunUntil(() => UICamera.Find(rows + bert.Index + "/LabelName") != null);
+                Assert.Equal("Bert", Text(rows + bert.Index + "/LabelName"));
+                Assert.Equal("Lv.1", Text(rows + bert.Index + "/LabelLevel"));
+                Assert.Null(UICamera.Find(rows + carl.Index));
+                Click(rows + bert.Index + "/BtnInvite");
+                RunUntil(() => { bertLink.Pump(); return bertLink.Heard.Count == 1; });
+                Assert.Equal("PvPInvite Alice " + OnServer(s => me.PvP3WaitingRoom), bertLink.Heard[0]);
+                Assert.False(UICamera.Find(rows + bert.Index + "/BtnInvite").GetComponent<VButton>().isEnabled);
+                Assert.NotEqual("", Text(rows + bert.Index + "/LabelTimer"));
+
+                Click("InvitePopup(Clone)/Btn_Close");
+                RunUntil(() => UICamera.Find("InvitePopup(Clone)") == null);
             }
         }
 
