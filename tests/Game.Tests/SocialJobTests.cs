@@ -889,5 +889,41 @@ namespace Game.Tests
             Assert.Equal(200000, OnServer(s => ours.Gold));
             Assert.Equal("Grade 1, rank 1", Text(Guild + "RightFrames/EmblemCurFrame/BidRank"));
         }
+
+        /// <summary>
+        /// F7: last week's frame shows the guild's past rank; the reward of its grade is taken
+        /// once (by mail), after which its button is off.
+        /// </summary>
+        [Fact]
+        public void F7_last_weeks_frame_takes_the_ranks_reward_once()
+        {
+            int week = GameServer.BattleService.AuctionWeek(DateTime.Now) - 1;
+            GameServer.Guild alpha = GuildOf(Other("Bert"), "Alpha");
+            GameServer.Guild ours = null;
+            lock (GameServer.Server.Sync)
+                alpha.Bids[week] = 50000;
+            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            {
+                ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                    ours.Bids[week] = 100000;
+            });
+            OpenGuild();
+            Click(Guild + "Tabs/GuildEmblemPos/GuildInfo(Clone)");
+            RunUntil(() => UICamera.Find(Guild + "LeftFrames/BtnFrame/LastBtn/Off") != null && !UIManager.getinstance.IsNetworkBlock);
+            // the week not shown is the tab to press (its off side)
+            Click(Guild + "LeftFrames/BtnFrame/LastBtn/Off");
+            const string last = Guild + "RightFrames/EmblemLastFrame/";
+            RunUntil(() => UICamera.Find(last + "RewardBtn/On") != null);
+            Assert.Equal(new[] { "Ours", "Alpha" }, GuildRows("BidEmblemGuildList", "GuildName"));
+            Assert.Equal("Last week: grade 1, rank 1", Text(last + "BidRank"));
+            Assert.Equal("100,000", Text(last + "GoldBidTotal/LabelGold"));
+            int mails = OnServer(s => me.Mails.Count);
+            Click(last + "RewardBtn/On");
+            RunUntil(() => Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") == "The reward was sent to your mailbox.");
+            Assert.Equal(mails + 1, OnServer(s => me.Mails.Count));
+            Assert.Contains(week, OnServer(s => new System.Collections.Generic.List<int>(ours.EmblemRewardedWeeks)));
+            Assert.Null(UICamera.Find(last + "RewardBtn/On"));
+        }
     }
 }
