@@ -243,6 +243,7 @@ namespace Game.Tests
                 m_Stub.RES_ChatAll = (remote, ctx, from, type, text) => { Heard.Add(type + " " + from.m_name + ": " + text); return true; };
                 m_Stub.NOTI_Wisper = (remote, ctx, info, msg) => { Heard.Add("Whisper " + info.send_heroName + ": " + msg); return true; };
                 m_Stub.NOTI_PvP3_WaitingRoomInvite = (remote, ctx, from, name, room) => { Heard.Add("PvPInvite " + name + " " + room); return true; };
+                m_Stub.NOTI_RaidInvite = (remote, ctx, from, name, raid, room, invite) => { Heard.Add("RaidInvite " + name + " " + room); return true; };
                 m_Net.JoinServerCompleteHandler = (info, reply) => Proxy.REQ_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, account, credential);
                 m_Net.AttachProxy(Proxy);
                 m_Net.AttachStub(m_Stub);
@@ -514,6 +515,53 @@ namespace Game.Tests
 
                 Click("InvitePopup(Clone)/Btn_Close");
                 RunUntil(() => UICamera.Find("InvitePopup(Clone)") == null);
+            }
+        }
+
+        /// <summary>
+        /// H6, the inviter's side in a raid room: its invite button asks the raid server for the
+        /// friends; Invite reaches the friend in the town with the raid room's number.
+        /// </summary>
+        [Fact]
+        public void H6_the_raid_room_invites_an_online_friend()
+        {
+            // the first raid asks for a weapon, episode 1's chapters cleared and raid tickets
+            GameServer.Hero me = EnterTownAtLevel("Alice", 1, hero =>
+            {
+                lock (GameServer.Server.Sync)
+                {
+                    hero.ItemEquip[(int)eEQUIP_SLOT.WEAPON] = new QuavaRen.CItemInfo { m_index = (int)eEQUIP_SLOT.WEAPON, m_templateID = 1101, m_count = 1 };
+                    hero.Chapters[100101] = 3;
+                    hero.Chapters[100102] = 3;
+                    hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 5002, m_count = 3 };
+                }
+            });
+            GameServer.Hero bert = Other("Bert");
+            lock (GameServer.Server.Sync)
+            {
+                me.Friends.Add(bert.Index);
+                bert.Friends.Add(me.Index);
+            }
+            using (OtherLink bertLink = Join(bert))
+            {
+                Click("LeftPopup/Btn_Challenge");
+                RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonRaid") != null && !UIManager.getinstance.IsNetworkBlock);
+                Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
+                RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+                Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+                RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
+                Click("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom");
+                RunUntil(() => UICamera.Find("RaidRoomCreatePanel(Clone)/Btn_Create") != null);
+                Click("RaidRoomCreatePanel(Clone)/Btn_Create");
+                RunUntil(() => UICamera.Find("RaidRoomPanel(Clone)/BtnInvite") != null && !UIManager.getinstance.IsNetworkBlock);
+
+                Click("RaidRoomPanel(Clone)/BtnInvite");
+                const string rows = "InvitePopup(Clone)/PopupList/ScrollView/Grid/";
+                RunUntil(() => UICamera.Find(rows + bert.Index + "/BtnInvite") != null);
+                Assert.Equal("Bert", Text(rows + bert.Index + "/LabelName"));
+                Click(rows + bert.Index + "/BtnInvite");
+                RunUntil(() => { bertLink.Pump(); return bertLink.Heard.Count == 1; });
+                Assert.Equal("RaidInvite Alice " + OnServer(s => System.Linq.Enumerable.Max(s.RaidRooms.Keys)), bertLink.Heard[0]);
             }
         }
 
