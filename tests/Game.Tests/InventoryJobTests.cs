@@ -304,5 +304,83 @@ namespace Game.Tests
             StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
             Assert.Equal(2, UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL").GetComponent<CardSlot>().GetItemCard.CardInfo.m_level);
         }
+
+        // cards in mails from the server's operators, taken from the mailbox's item tab (each one revealed), then back to the town
+        static void TakeCardMails(int template, int count, string name)
+        {
+            const string Row0 = "MailPanel(Clone)/ScrollView/WrapContent/Row0/";
+            lock (GameServer.Server.Sync)
+                for (int i = 0; i < count; i++)
+                    GameServer.Server.State.SendMail(GameServer.Server.State.FindHero(VData.Instance.Player.index), (int)eREWARD_TYPE.ITEM, template, 1, "Gift", string.Empty);
+            TownRun.Click("Menu/Btn_Mail");
+            TownRun.ClickUntil("MailPanel(Clone)/TabItems", Row0 + "Lb_Title", "Gift");
+            for (int i = 0; i < count; i++)
+            {
+                TownRun.ClickUntil(Row0 + "Btn_Receive", "FXUI_OneCardEffect(Clone)/Lb_CardName", name);
+                TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
+            }
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            StartTests.RunUntil(() => UICamera.Find("MailPanel(Clone)") == null);
+        }
+
+        /// <summary>
+        /// L10: of two rare Frost Fang cards got by mail, the first's popup opens the combine
+        /// popup at the Table_CARD_CHANGE price; the other, picked in the list, is the material;
+        /// after the confirm (REQ_CardCombine) the gold is paid, the material is gone and the
+        /// combined card, a level up, is revealed.
+        /// </summary>
+        [Fact]
+        public void L10_two_rare_cards_are_combined_into_one()
+        {
+            const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
+            TakeCardMails(281003, 2, "Frost Fang card");
+            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Card1/Lb_Name", "Frost Fang card");
+            TownRun.ClickUntil(Cards + "Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Btn_1/Lb_Text", TableHelper.GetText(2500));
+            long target = UICamera.Find("CardDescriptionPopup(Clone)/Offset/Slot").GetComponent<CardSlot>().GetItemCard.CardInfo.m_index;
+            TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_1", "CardCombinePopup(Clone)/Lb_Cost", "1,000");
+            CardSlot material = System.Array.Find(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target);
+            Assert.True(UICamera.Click(material.gameObject));
+            StartTests.RunUntil(() => UICamera.Find("CardCombinePopup(Clone)/CardSlotMaterial").GetComponent<CardSlot>().GetItemCard != null);
+            TownRun.Click("CardCombinePopup(Clone)/Btn_Combine");
+            TownRun.ClickUntil("CardCombineAlertPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Frost Fang card");
+            Assert.Equal("9,000", TownRun.Gold);
+            Assert.Equal(1, TownRun.OnServer(h => h.CardInventory.Count));
+            Assert.Equal(2, TownRun.OnServer(h => h.CardInventory[(int)target].m_level));
+        }
+
+        /// <summary>
+        /// L12: of six Frost Fang cards got by mail, one is upgraded with the five others to level
+        /// 6, where its popup offers evolution; the evolution popup shows the Table_CARD_EVOLUTION
+        /// gold, and the evolve button (REQ_CardEvolution) turns it into the Glacier Fang card,
+        /// revealed after the evolution effect, for the gold.
+        /// </summary>
+        [Fact]
+        public void L12_a_level_6_card_is_evolved_into_the_next_card()
+        {
+            const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/";
+            const string Etc = "CardDescriptionPopup(Clone)/Offset/Etc/";
+            TakeCardMails(281003, 6, "Frost Fang card");
+            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Line0/Card0/Lb_Name", "Frost Fang card");
+            TownRun.ClickUntil(Cards + "Line0/Card0", Etc + "Btn_2/Lb_Text", TableHelper.GetText(50066));
+            long target = UICamera.Find("CardDescriptionPopup(Clone)/Offset/Slot").GetComponent<CardSlot>().GetItemCard.CardInfo.m_index;
+            TownRun.Click(Etc + "Btn_2");
+            StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/Btn_Upgrade") != null);
+            foreach (CardSlot material in System.Array.FindAll(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target))
+                Assert.True(UICamera.Click(material.gameObject));
+            StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "500");
+            TownRun.Click("CardUpgradePopup(Clone)/Btn_Upgrade");
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "9,500");
+            StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
+            Assert.Equal(6, TownRun.OnServer(h => h.CardInventory[(int)target].m_level));
+            StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)") == null);
+
+            TownRun.ClickUntil(Cards + "Line0/Card0", Etc + "Btn_2/Lb_Text", TableHelper.GetText(14104));
+            TownRun.ClickUntil(Etc + "Btn_2", "CardEvolutionPopup(Clone)/Lb_Gold", "2000");
+            TownRun.ClickUntil("CardEvolutionPopup(Clone)/Btn_Evolution", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Glacier Fang card");
+            Assert.Equal("7,500", TownRun.Gold);
+            Assert.Equal(281004, TownRun.OnServer(h => h.CardInventory[(int)target].m_templateID));
+        }
     }
 }
