@@ -242,6 +242,8 @@ namespace Game.Tests
                 m_Stub.RES_QuickEnterRoom = (remote, ctx, result, room) => m_InRoom = true;
                 m_Stub.RES_ChatAll = (remote, ctx, from, type, text) => { Heard.Add(type + " " + from.m_name + ": " + text); return true; };
                 m_Stub.NOTI_Wisper = (remote, ctx, info, msg) => { Heard.Add("Whisper " + info.send_heroName + ": " + msg); return true; };
+                m_Stub.NOTI_PvP3_WaitingRoomInvite = (remote, ctx, from, name, room) => { Heard.Add("PvPInvite " + name + " " + room); return true; };
+                m_Stub.NOTI_RaidInvite = (remote, ctx, from, name, raid, room, invite) => { Heard.Add("RaidInvite " + name + " " + room); return true; };
                 m_Net.JoinServerCompleteHandler = (info, reply) => Proxy.REQ_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, account, credential);
                 m_Net.AttachProxy(Proxy);
                 m_Net.AttachStub(m_Stub);
@@ -285,7 +287,8 @@ namespace Game.Tests
 
         /// <summary>
         /// H5: an empty line is refused; a line in the normal tab reaches the other players in the
-        /// town and shows in the panel; the other player's line shows in the panel; a whisper from the friend's row reaches only the named player.
+        /// town and shows in the panel; the other player's line shows in the panel and in a bubble over
+        /// its hero; a whisper from the friend's row reaches only the named player.
         /// </summary>
         [Fact]
         public void H5_chat_reaches_the_town_and_a_whisper_only_its_player()
@@ -316,6 +319,10 @@ namespace Game.Tests
                 bertLink.Proxy.REQ_Chat(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, QuavaRen.ChatType.Normal, "hi Alice");
                 RunUntil(() => ChatLines().Length == 2);
                 Assert.Equal("[Bert] hi Alice", ChatLines()[0]);
+                // its bubble over Bert's hero in the town
+                ChatMsgBubble bubble = Array.Find(UIManager.getinstance.PanelNGUI1.GetComponentsInChildren<ChatMsgBubble>(false), b => b.HeroIdx == bert.Index);
+                Assert.NotNull(bubble);
+                Assert.Equal("hi Alice", bubble.LabelMessage.text);
 
                 Click("ChatPanel(Clone)/Btn_Close");
                 RunUntil(() => UICamera.Find("ChatPanel(Clone)") == null);
@@ -459,6 +466,102 @@ namespace Game.Tests
                 Click("InviteNotiPopup(Clone)/FrameNoti/Btn_Accept");
                 RunUntil(() => Received("REQ_PvP3_WaitingRoomEntrance") == 1);
                 Assert.Equal(roomID, VData.Instance.PvP.RoomID);
+            }
+        }
+
+        /// <summary>
+        /// H6, the inviter's side: the 3:3 room's invite button lists the friends online (not the
+        /// one offline); Invite reaches the friend with the room's number and starts the row's
+        /// resend cooltime (its button off).
+        /// </summary>
+        [Fact]
+        public void H6_the_3v3_room_invites_an_online_friend()
+        {
+            // PvP asks for a weapon
+            GameServer.Hero me = EnterTownAtLevel("Alice", 1, hero =>
+            {
+                lock (GameServer.Server.Sync)
+                    hero.ItemEquip[(int)eEQUIP_SLOT.WEAPON] = new QuavaRen.CItemInfo { m_index = (int)eEQUIP_SLOT.WEAPON, m_templateID = 1101, m_count = 1 };
+            });
+            GameServer.Hero bert = Other("Bert"), carl = Other("Carl");
+            lock (GameServer.Server.Sync)
+                foreach (GameServer.Hero friend in new[] { bert, carl })
+                {
+                    me.Friends.Add(friend.Index);
+                    friend.Friends.Add(me.Index);
+                }
+            using (OtherLink bertLink = Join(bert))
+            {
+                Click("LeftPopup/Btn_Challenge");
+                RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonPvp") != null && !UIManager.getinstance.IsNetworkBlock);
+                Click("ChallengeMapPanel(Clone)/ChallengButtonPvp");
+                RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/BtnCreateRoomThreeToThree") != null && !UIManager.getinstance.IsNetworkBlock);
+                Click("PvPLobbyPanel(Clone)/InfoFrame/BtnCreateRoomThreeToThree");
+                RunUntil(() => UICamera.Find("PvPMakeRoomPopup(Clone)/BtnMakeRoom") != null);
+                Click("PvPMakeRoomPopup(Clone)/BtnMakeRoom");
+                RunUntil(() => UICamera.Find("PvPRoomPanel(Clone)/LeftBtns/BtnInvite") != null && !UIManager.getinstance.IsNetworkBlock);
+
+                Click("PvPRoomPanel(Clone)/LeftBtns/BtnInvite");
+                const string rows = "InvitePopup(Clone)/PopupList/ScrollView/Grid/";
+                RunUntil(() => UICamera.Find(rows + bert.Index + "/LabelName") != null);
+                Assert.Equal("Bert", Text(rows + bert.Index + "/LabelName"));
+                Assert.Equal("Lv.1", Text(rows + bert.Index + "/LabelLevel"));
+                Assert.Null(UICamera.Find(rows + carl.Index));
+                Click(rows + bert.Index + "/BtnInvite");
+                RunUntil(() => { bertLink.Pump(); return bertLink.Heard.Count == 1; });
+                Assert.Equal("PvPInvite Alice " + OnServer(s => me.PvP3WaitingRoom), bertLink.Heard[0]);
+                Assert.False(UICamera.Find(rows + bert.Index + "/BtnInvite").GetComponent<VButton>().isEnabled);
+                Assert.NotEqual("", Text(rows + bert.Index + "/LabelTimer"));
+
+                Click("InvitePopup(Clone)/Btn_Close");
+                RunUntil(() => UICamera.Find("InvitePopup(Clone)") == null);
+            }
+        }
+
+        /// <summary>
+        /// H6, the inviter's side in a raid room: its invite button asks the raid server for the
+        /// friends; Invite reaches the friend in the town with the raid room's number.
+        /// </summary>
+        [Fact]
+        public void H6_the_raid_room_invites_an_online_friend()
+        {
+            // the first raid asks for a weapon, episode 1's chapters cleared and raid tickets
+            GameServer.Hero me = EnterTownAtLevel("Alice", 1, hero =>
+            {
+                lock (GameServer.Server.Sync)
+                {
+                    hero.ItemEquip[(int)eEQUIP_SLOT.WEAPON] = new QuavaRen.CItemInfo { m_index = (int)eEQUIP_SLOT.WEAPON, m_templateID = 1101, m_count = 1 };
+                    hero.Chapters[100101] = 3;
+                    hero.Chapters[100102] = 3;
+                    hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 5002, m_count = 3 };
+                }
+            });
+            GameServer.Hero bert = Other("Bert");
+            lock (GameServer.Server.Sync)
+            {
+                me.Friends.Add(bert.Index);
+                bert.Friends.Add(me.Index);
+            }
+            using (OtherLink bertLink = Join(bert))
+            {
+                Click("LeftPopup/Btn_Challenge");
+                RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonRaid") != null && !UIManager.getinstance.IsNetworkBlock);
+                Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
+                RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+                Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+                RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
+                Click("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom");
+                RunUntil(() => UICamera.Find("RaidRoomCreatePanel(Clone)/Btn_Create") != null);
+                Click("RaidRoomCreatePanel(Clone)/Btn_Create");
+                RunUntil(() => UICamera.Find("RaidRoomPanel(Clone)/BtnInvite") != null && !UIManager.getinstance.IsNetworkBlock);
+
+                Click("RaidRoomPanel(Clone)/BtnInvite");
+                const string rows = "InvitePopup(Clone)/PopupList/ScrollView/Grid/";
+                RunUntil(() => UICamera.Find(rows + bert.Index + "/BtnInvite") != null);
+                Assert.Equal("Bert", Text(rows + bert.Index + "/LabelName"));
+                Click(rows + bert.Index + "/BtnInvite");
+                RunUntil(() => { bertLink.Pump(); return bertLink.Heard.Count == 1; });
+                Assert.Equal("RaidInvite Alice " + OnServer(s => System.Linq.Enumerable.Max(s.RaidRooms.Keys)), bertLink.Heard[0]);
             }
         }
 
@@ -690,6 +793,50 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// F4: a member leaves (after the code's question) and sees the empty screen; a master
+        /// alone in its guild disbands it (the same request) and the guild is gone.
+        /// </summary>
+        [Fact]
+        public void F4_a_member_leaves_and_a_lone_master_disbands()
+        {
+            GameServer.Guild theirs = null;
+            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            {
+                theirs = GuildOf(Other("Bert"), "Theirs");
+                lock (GameServer.Server.Sync)
+                {
+                    theirs.Members.Add(hero.Index);
+                    theirs.Grades[hero.Index] = (int)GuildMemberPositionType.Member;
+                    hero.GuildID = theirs.ID;
+                }
+            });
+            const string info = Guild + "RightFrames/InfoFrame/";
+            OpenGuild();
+            Assert.Null(UICamera.Find(info + "DisbandBtn/On"));
+            // a plain member's right button is the leave one
+            Click(info + "CancelBtn/On");
+            Assert.Equal("Leave the guild?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => Text(Guild + "LeftFrames/ListFrame/Board") == "You are in no guild. Found one or find one to join.");
+            Assert.DoesNotContain(me.Index, OnServer(s => theirs.Members.ToArray()));
+            Assert.Equal(0, OnServer(s => me.GuildID));
+
+            GameServer.Guild ours = GuildOf(me, "Ours");
+            Input.HostSetKey(KeyCode.Escape, true);
+            EngineLoop.RunFrame();
+            Input.HostSetKey(KeyCode.Escape, false);
+            RunUntil(() => UICamera.Find("GuildPanel(Clone)") == null);
+            OpenGuild();
+            Assert.Equal("Ours", Text(info + "GuildName"));
+            Click(info + "DisbandBtn/On");
+            Assert.Equal("Disband Ours? This can't be undone.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            RunUntil(() => Text(Guild + "LeftFrames/ListFrame/Board") == "You are in no guild. Found one or find one to join.");
+            Assert.False(OnServer(s => s.Guilds.ContainsKey(ours.ID)));
+            Assert.Equal(0, OnServer(s => me.GuildID));
+        }
+
+        /// <summary>
         /// F5: the master's edit window saves a new notice, and levels the guild up for the gold
         /// its level's Table_GUILD_LV row asks (the level-up window shows the new level).
         /// </summary>
@@ -789,6 +936,42 @@ namespace Game.Tests
             Assert.Equal(100000, OnServer(s => ours.Bids[week]));
             Assert.Equal(200000, OnServer(s => ours.Gold));
             Assert.Equal("Grade 1, rank 1", Text(Guild + "RightFrames/EmblemCurFrame/BidRank"));
+        }
+
+        /// <summary>
+        /// F7: last week's frame shows the guild's past rank; the reward of its grade is taken
+        /// once (by mail), after which its button is off.
+        /// </summary>
+        [Fact]
+        public void F7_last_weeks_frame_takes_the_ranks_reward_once()
+        {
+            int week = GameServer.BattleService.AuctionWeek(DateTime.Now) - 1;
+            GameServer.Guild alpha = GuildOf(Other("Bert"), "Alpha");
+            GameServer.Guild ours = null;
+            lock (GameServer.Server.Sync)
+                alpha.Bids[week] = 50000;
+            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            {
+                ours = GuildOf(hero, "Ours");
+                lock (GameServer.Server.Sync)
+                    ours.Bids[week] = 100000;
+            });
+            OpenGuild();
+            Click(Guild + "Tabs/GuildEmblemPos/GuildInfo(Clone)");
+            RunUntil(() => UICamera.Find(Guild + "LeftFrames/BtnFrame/LastBtn/Off") != null && !UIManager.getinstance.IsNetworkBlock);
+            // the week not shown is the tab to press (its off side)
+            Click(Guild + "LeftFrames/BtnFrame/LastBtn/Off");
+            const string last = Guild + "RightFrames/EmblemLastFrame/";
+            RunUntil(() => UICamera.Find(last + "RewardBtn/On") != null);
+            Assert.Equal(new[] { "Ours", "Alpha" }, GuildRows("BidEmblemGuildList", "GuildName"));
+            Assert.Equal("Last week: grade 1, rank 1", Text(last + "BidRank"));
+            Assert.Equal("100,000", Text(last + "GoldBidTotal/LabelGold"));
+            int mails = OnServer(s => me.Mails.Count);
+            Click(last + "RewardBtn/On");
+            RunUntil(() => Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") == "The reward was sent to your mailbox.");
+            Assert.Equal(mails + 1, OnServer(s => me.Mails.Count));
+            Assert.Contains(week, OnServer(s => new System.Collections.Generic.List<int>(ours.EmblemRewardedWeeks)));
+            Assert.Null(UICamera.Find(last + "RewardBtn/On"));
         }
 
         /// <summary>
