@@ -491,7 +491,7 @@ namespace GameServer
 				CUserChallenge challenge;
 				hero.Challenges.TryGetValue(templateID, out challenge);
 				int next = challenge == null || challenge.m_state != ChallengeState.ING ? 1 : challenge.m_stage + 1;
-				if (stage != next && !(challenge != null && challenge.m_state == ChallengeState.ING && stage == challenge.m_stage))
+				if (stage != next)
 					return Proxy.RES_ChallengeStageStart(remote, r, accountIndex, heroIndex, ChallengeStageStartResult.NOT_PRESTAGE_CLEAR, challenge ?? new CUserChallenge(), used);
 				JObject row = State.Tables.Row("Table_TOWER_OF_CHALLENGE", templateID);
 				if (row != null)
@@ -519,7 +519,8 @@ namespace GameServer
 					// a new climb starts at full HP (the client keeps the hero's HP to its maximum)
 					challenge.m_heroHP = int.MaxValue;
 				}
-				challenge.m_stage = stage;
+				// m_stage counts the stages cleared (the client plays m_stage + 1)
+				challenge.m_stage = stage - 1;
 				challenge.m_state = ChallengeState.ING;
 				return Proxy.RES_ChallengeStageStart(remote, r, accountIndex, heroIndex, ChallengeStageStartResult.OK, challenge, used);
 			};
@@ -532,7 +533,7 @@ namespace GameServer
 				if (hero == null)
 					return Proxy.RES_ChallengeStageEnd(remote, r, accountIndex, heroIndex, ChallengeStageEndResult.INVALID_HERO, new CUserChallenge(), new CRewardList());
 				CUserChallenge challenge;
-				if (!hero.Challenges.TryGetValue(templateID, out challenge) || challenge.m_state != ChallengeState.ING || challenge.m_stage != stage)
+				if (!hero.Challenges.TryGetValue(templateID, out challenge) || challenge.m_state != ChallengeState.ING || challenge.m_stage + 1 != stage)
 					return Proxy.RES_ChallengeStageEnd(remote, r, accountIndex, heroIndex, ChallengeStageEndResult.NOT_CURRENT_STAGE, challenge ?? new CUserChallenge(), Rewards(hero, RewardRoute.Tower_of_Challenge));
 				challenge.m_heroHP = heroHP;
 				challenge.m_heroOverDrivePoint = heroOverDrivePoint;
@@ -561,6 +562,7 @@ namespace GameServer
 					if (type != eREWARD_TYPE.NONE && count > 0)
 						list = Give(hero, RewardRoute.Tower_of_Challenge, type, Tables.CodeIndex(reward["reward_Codename"]), count);
 				}
+				challenge.m_stage = stage;
 				if (stages != null && stage >= stages.Count)
 					challenge.m_state = ChallengeState.REWARDED;
 				return Proxy.RES_ChallengeStageEnd(remote, r, accountIndex, heroIndex, ChallengeStageEndResult.OK, challenge, list);

@@ -156,11 +156,46 @@ namespace Game.Tests
 			lock (GameServer.Server.Sync)
 			{
 				Assert.Equal(ChallengeState.ING, hero.Challenges[1].m_state);
-				Assert.Equal(1, hero.Challenges[1].m_stage);
+				Assert.Equal(0, hero.Challenges[1].m_stage);
 				Assert.Equal(1, hero.ChallengeFreeUsed);
 			}
 			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is ChallengeTower_Running
 				&& UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Length > 0);
+		}
+
+		/// <summary>
+		/// E1: the started stage is fought as a chapter is (the skill key, then the attack button
+		/// with auto target) until its monsters are dead; the clear sends REQ_ChallengeStageEnd,
+		/// the server gives the stage's reward and the victory view shows it.
+		/// </summary>
+		[Fact]
+		public void Tower_stage_is_fought_to_its_end_and_shows_its_reward()
+		{
+			GameServer.Hero hero = EnterTown(true);
+			OpenChallengeMenu();
+			OpenTowerLevels();
+			OpenTowerStages();
+			Click("ChallengeTowerStageListPanel(Clone)/Btn_Enter");
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is ChallengeTower_Running
+				&& UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Length > 0);
+			EngineLoop.RunFor(1.5f);
+
+			Input.HostSetKey(KeyCode.Z, true);
+			EngineLoop.RunFrame();
+			Input.HostSetKey(KeyCode.Z, false);
+			Click("DungeonPanel(Clone)/GameUIManger/Btn_Auto");
+			for (int i = 0; i < 200 && Received(GameServer.Server.Battle, "REQ_ChallengeStageEnd") == 0; i++)
+			{
+				Click("DungeonPanel(Clone)/GameUIManger/Btn_Attack");
+				EngineLoop.RunFor(0.25f);
+			}
+			Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_ChallengeStageEnd"));
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is ChallengeTowerState_ResultSucceed
+				&& UICamera.Find("VictoryPanel(Clone)/Challenge/RewardItem/LabelReward") != null);
+			lock (GameServer.Server.Sync)
+				Assert.Equal(1, hero.Challenges[1].m_stage);
+			Assert.Equal("Stage 1 reward", Text("VictoryPanel(Clone)/Challenge/RewardItem/LabelReward"));
+			Assert.Equal("100", Text("VictoryPanel(Clone)/Challenge/RewardItem/VictoryRewardItem/ItemSlot/LblVal"));
 		}
 
 		/// <summary>
