@@ -100,7 +100,8 @@ public partial class NetworkManager
 	}
 
 	/// <summary>
-	/// An item's options are Table_OPTION indexes; AbilityCode reads their type and value.
+	/// An item's options are Table_OPTION indexes; AbilityCode reads their type and value. The
+	/// packet has no main ability: type -1 has Equipment take it from the item table.
 	/// </summary>
 	public static P_Item GetPItem(CItemInfo item)
 	{
@@ -111,7 +112,7 @@ public partial class NetworkManager
 		data.m_templateID = item.m_templateID;
 		data.m_count = item.m_count;
 		data.m_cardSlotCount = item.m_cardSlotCount;
-		data.m_ability = new AbilityCode();
+		data.m_ability = new AbilityCode(-1);
 		data.m_ability_0 = new AbilityCode(item.m_ability_0);
 		data.m_ability_1 = new AbilityCode(item.m_ability_1);
 		data.m_ability_2 = new AbilityCode(item.m_ability_2);

@@ -32,13 +32,24 @@ public partial class NetworkManager
 	}
 
 	/// <summary>
-	/// Puts a moved item into the InvenMng inventory it now sits in.
+	/// Puts a moved item into the InvenMng inventory it now sits in, or into the player's
+	/// equipment slot (m_index; an empty template clears the slot).
 	/// </summary>
 	public static void ItemMove(ItemInventory inventory, P_Item item)
 	{
 		eINVENTORY type;
 		if (ToInventory(inventory, out type))
 			Singleton<VData>.Instance.InvenMng.setInven(item, type);
+		else if (inventory == ItemInventory.Equip)
+		{
+			Equipment equip = null;
+			if (item.m_templateID > 0)
+			{
+				equip = new Equipment(TableManager.Get<Table_ITEM_INFO>(item.m_templateID));
+				equip.setItemInfo(item);
+			}
+			Singleton<VData>.Instance.Player.equipMng.setItem(equip, item.m_index);
+		}
 	}
 
 	public static void CardMove(CardInventory inventory, P_Item card)

@@ -13,6 +13,7 @@ namespace Game.Tests
         const string Shop = "ShopPanel(Clone)/";
         const string Equip = "InventoryPanel(Clone)/FrameLeft/InvenItemPanel/PanelObj/Slots/";
         const string List = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/";
+        const string Stat = "InventoryPanel(Clone)/FrameLeft/InvenItemPanel/PanelObj/";
         const string Popup = "ItemDescriptionPopup(Clone)/Popup/";
         const int Helmet = 280201;
         const string Alert = "AlertPopupPanel(Clone)/BasicPopup/Lb_Text";
@@ -51,7 +52,8 @@ namespace Game.Tests
 
         /// <summary>
         /// L1: a helmet bought in the shop is put on from its description popup (REQ_ItemMove):
-        /// it leaves the bag for the head slot; from the head slot's popup it comes off again.
+        /// it leaves the bag for the head slot and its 50 health shows in the stats; from the head
+        /// slot's popup it comes off again and the health is back.
         /// </summary>
         [Fact]
         public void L1_an_item_is_equipped_and_unequipped_from_its_popup()
@@ -59,13 +61,16 @@ namespace Game.Tests
             BuyItem(2, "9,500");
             ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
+            string hp = TownRun.Text(Stat + "Lb_Hp");
             ClickUntilShown(Popup + "Btn_EquipMain", Equip + "Slot_HEAD", Helmet);
+            Assert.Equal((int.Parse(hp) + 50).ToString(), TownRun.Text(Stat + "Lb_Hp"));
             Assert.Equal(0, Shown(List + "Line0/Slot0"));
             Assert.Equal(Helmet, TownRun.OnServer(h => h.ItemEquip[(int)eEQUIP_SLOT.HEAD].m_templateID));
 
             TownRun.ClickUntil(Equip + "Slot_HEAD", Popup + "Lb_Name", "Bronze helmet");
             ClickUntilShown(Popup + "Btn_EquipMain", List + "Line0/Slot0", Helmet);
             Assert.Equal(0, Shown(Equip + "Slot_HEAD"));
+            Assert.Equal(hp, TownRun.Text(Stat + "Lb_Hp"));
         }
         /// <summary>
         /// L2, L4: of three helmets bought, one is sold from its popup (its price confirmed on
