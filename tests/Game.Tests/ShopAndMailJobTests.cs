@@ -100,7 +100,8 @@ namespace Game.Tests
         /// <summary>
         /// J1: the shop opens on its package tab; the card tab lists its two packs; a pack bought
         /// through the buy popup costs its gold and reveals its card, which is in the card
-        /// inventory; an item bought lands in the item inventory.
+        /// inventory; an item bought lands in the item inventory, and so does a costume from the
+        /// costume tab's two.
         /// </summary>
         [Fact]
         public void J1_shop_buys_a_card_pack_with_its_reveal_and_an_item()
@@ -122,6 +123,14 @@ namespace Game.Tests
             TownRun.ClickUntil(Buy, "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "6,000");
             Assert.Equal(5, VData.Instance.AvatarInvenMng.GetInvenItem(0).ItemInfo.m_count);
             Assert.Equal(280101, TownRun.OnServer(h => h.ItemInventory[0].m_templateID));
+            StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
+
+            Tab("Costume");
+            Assert.Equal("Blue coat costume", TownRun.Text(Row("Costume", 0) + "Lb_Name"));
+            Assert.Equal("Red coat costume", TownRun.Text(Row("Costume", 1) + "Lb_Name"));
+            TownRun.Click(Row("Costume", 0) + "ShopButton/Btn_Buy");
+            TownRun.ClickUntil(Buy, "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "4,500");
+            Assert.Equal(280301, VData.Instance.AvatarInvenMng.GetInvenItem(1).ItemInfo.m_templateID);
         }
 
         /// <summary>
