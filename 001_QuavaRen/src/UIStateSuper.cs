@@ -6,8 +6,8 @@ using UnityEngine;
 /// Common part of UIState_Base (a screen set, run by UIStateManager) and UISubState_Base (a
 /// screen or popup). Every UI state holds its own popup stack (PopupFSM); Popup is the top of it,
 /// Parent the state whose stack holds this one.
-/// - SetPopup: closes the closable popups of the stack, the ones left are covered (OnInactive),
-///   then opens the new one on top.
+/// - SetPopup: covers the popups of the stack (OnInactive, their NextState the new one) and opens
+///   the new one on top; closing it shows the ones it covered again (OnActive).
 /// - AddPopup: opens the new one on top of the others, which stay as they are.
 /// - *Single*: an open popup of that type is brought to the top and gets SetOpen, else as above.
 /// - CloseAddPopup: closes the popups of one type below this state, then adds one.
@@ -36,7 +36,9 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 		/// </summary>
 		public UISubState_Base Peek(Type type)
 		{
-			return GetState(type) as UISubState_Base;
+			FiniteState<UIStateManager> state = GetState(type);
+			StoredStates.Insert(0, state);
+			return state as UISubState_Base;
 		}
 
 		public UISubState_Base Open(Type type, object[] nextParams)
@@ -238,7 +240,6 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 	{
 		if (isSet)
 		{
-			RemoveClosablePopups(null);
 			List<UISubState_Base> rest = GetStack();
 			UISubState_Base next = PopupFSM.Peek(type);
 			for (int i = 0; i < rest.Count; ++i)
@@ -265,7 +266,6 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 
 		if (isSet)
 		{
-			RemoveClosablePopups(popup);
 			List<UISubState_Base> rest = GetStack();
 			for (int i = 0; i < rest.Count; ++i)
 			{
@@ -312,8 +312,8 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 	}
 
 	/// <summary>
-	/// Closes one popup of this state's stack; when it was the top and isActive, the new top is
-	/// shown again (OnActive).
+	/// Closes one popup of this state's stack; with isActive, the popups it covered and (when it was
+	/// the top) the new top are shown again (OnActive).
 	/// </summary>
 	internal void RemoveSubPopup(UISubState_Base popup, bool isActive)
 	{
@@ -322,7 +322,15 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 		bool wasTop = popup == Popup;
 		InPopupFSM.SetRemoveStateImmediately(popup);
 		UISubState_Base top = Popup;
-		if (wasTop && isActive && top != null)
+		foreach (UISubState_Base covered in GetStack())
+		{
+			if (isActive && covered.IsCoveredBySibling && covered.NextState == popup)
+			{
+				covered.IsCoveredBySibling = false;
+				covered.ActivateTree();
+			}
+		}
+		if (wasTop && isActive && top != null && (top.IsCoveredBySibling || !top.IsActive))
 		{
 			top.IsCoveredBySibling = false;
 			top.ActivateTree();

@@ -99,7 +99,7 @@ public class UISubState_Base : UIStateSuper
 	}
 
 	/// <summary>
-	/// Replaces this popup (and its closable siblings) with a popup of type on the parent.
+	/// Covers this popup (and its siblings) with a popup of type on the parent.
 	/// </summary>
 	public UISubState_Base SetParentPopup(Type type, params object[] nextParams)
 	{
