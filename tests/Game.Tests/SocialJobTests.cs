@@ -1017,7 +1017,7 @@ namespace Game.Tests
         /// <summary>
         /// G1: the guild's master opens the world tree from the guild, buys it for guild gold, gives
         /// it the day's love (it levels up); the prism it grew (an hour on the server's clock) turns
-        /// the harvest on.
+        /// the harvest on, and the share screen gives it to a member by mail.
         /// </summary>
         [Fact]
         public void G1_the_world_tree_is_bought_grows_with_love_and_grows_a_prism()
@@ -1054,6 +1054,22 @@ namespace Game.Tests
             Assert.Equal("1", Text(tree + "InfoFrame/Harvest/LabelHarvestCount"));
 
             Assert.NotNull(UICamera.Find(tree + "InfoFrame/Harvest/HarvestBtn/On"));
+
+            // the harvest opens the share screen over the tree (its top bar stays); the master
+            // gives the prism to one member and shares it: it goes by mail, the tree has none left
+            const string share = "WorldTreeDistribution(Clone)/";
+            Click(tree + "InfoFrame/Harvest/HarvestBtn/On");
+            RunUntil(() => UICamera.Find(share + "DistributeBtn") != null);
+            Assert.Equal("Ours's World Tree", Text("WorldTreeTopBar(Clone)/LabelTitle"));
+            Assert.Equal("Alice", Text(share + "ScrollView/WrapContent/Member/LabelNick"));
+            Assert.NotNull(UICamera.Find(share + "DistributeBtn/Dim"));
+            Click(share + "ScrollView/WrapContent/Member/RightBtn");
+            Assert.Equal("1", Text(share + "ScrollView/WrapContent/Member/LabelDistributionCount"));
+            Assert.Equal("0/999", Text(share + "LabelRewardCount"));
+            Click(share + "DistributeBtn");
+            RunUntil(() => Text(tree + "InfoFrame/Harvest/LabelHarvestCount") == "0");
+            Assert.Equal(0, OnServer(s => s.GuildTrees[ours.ID].TotalPrism));
+            Assert.Equal(1, OnServer(s => s.FindHero("Alice").Mails.FindLast(m => m.Title == "Ours").Count));
         }
 
         /// <summary>
