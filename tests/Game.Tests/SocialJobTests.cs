@@ -1016,8 +1016,9 @@ namespace Game.Tests
 
         /// <summary>
         /// G1: the guild's master opens the world tree from the guild, buys it for guild gold, gives
-        /// it the day's love (it levels up); the prism it grew (an hour on the server's clock) turns
-        /// the harvest on, and the share screen gives it to a member by mail.
+        /// it the day's love (it levels up) and a weapon from the bag (item gift screen); the prism it
+        /// grew (an hour on the server's clock) turns the harvest on, and the share screen gives it
+        /// to a member by mail.
         /// </summary>
         [Fact]
         public void G1_the_world_tree_is_bought_grows_with_love_and_grows_a_prism()
@@ -1027,7 +1028,10 @@ namespace Game.Tests
             {
                 ours = GuildOf(hero, "Ours");
                 lock (GameServer.Server.Sync)
+                {
                     ours.Gold = 150000;
+                    hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 1101, m_count = 1 };
+                }
             });
             const string tree = "WorldTreePanel(Clone)/";
             OpenGuild();
@@ -1052,6 +1056,18 @@ namespace Game.Tests
             Assert.Equal("0 / 150", Text(tree + "InfoFrame/TreeLevel/LabelTreeExp"));
             Assert.NotNull(UICamera.Find(tree + "InfoFrame/Gift/ItemGiftBtn/On"));
             Assert.Equal("1", Text(tree + "InfoFrame/Harvest/LabelHarvestCount"));
+
+            // the item gift lists the bag's weapon; picked and given, it leaves the bag
+            const string gift = "WorldTreeInven(Clone)/";
+            Click(tree + "InfoFrame/Gift/ItemGiftBtn/On");
+            RunUntil(() => UICamera.Find(gift + "GiftBtn") != null);
+            Assert.Equal("0/10", Text(gift + "LabelSelectGiftCount"));
+            Click(gift + "ScrollView/WrapContent/Line0/Slot0");
+            Assert.Equal("1/10", Text(gift + "LabelSelectGiftCount"));
+            Click(gift + "GiftBtn");
+            RunUntil(() => OnServer(s => s.FindHero("Alice").ItemInventory.Count) == 0 && !UIManager.getinstance.IsNetworkBlock);
+            EngineLoop.RunFrames(5);
+            Assert.Null(Singleton<VData>.Instance.AvatarInvenMng.GetInvenItem(0));
 
             Assert.NotNull(UICamera.Find(tree + "InfoFrame/Harvest/HarvestBtn/On"));
 
