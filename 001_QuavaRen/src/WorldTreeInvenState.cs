@@ -78,6 +78,9 @@ public class WorldTreeInvenState : UISubState_Base
 			case "OnSortItemComboClick":
 				OnSortItemComboClick(exMsg.GetInParam<UILabel>(0));
 				break;
+			case "ClosePopup":
+				SelfRemove();
+				break;
 		}
 	}
 

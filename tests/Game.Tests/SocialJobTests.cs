@@ -1068,6 +1068,7 @@ namespace Game.Tests
             RunUntil(() => OnServer(s => s.FindHero("Alice").ItemInventory.Count) == 0 && !UIManager.getinstance.IsNetworkBlock);
             EngineLoop.RunFrames(5);
             Assert.Null(Singleton<VData>.Instance.AvatarInvenMng.GetInvenItem(0));
+            Assert.Null(UICamera.Find(gift + "GiftBtn"));
 
             Assert.NotNull(UICamera.Find(tree + "InfoFrame/Harvest/HarvestBtn/On"));
 
