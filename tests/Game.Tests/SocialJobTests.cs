@@ -1069,6 +1069,7 @@ namespace Game.Tests
             EngineLoop.RunFrames(5);
             Assert.Null(Singleton<VData>.Instance.AvatarInvenMng.GetInvenItem(0));
             Assert.Null(UICamera.Find(gift + "GiftBtn"));
+            Assert.Equal("20 / 150", Text(tree + "InfoFrame/TreeLevel/LabelTreeExp"));
 
             Assert.NotNull(UICamera.Find(tree + "InfoFrame/Harvest/HarvestBtn/On"));
 
