@@ -12,11 +12,19 @@ public partial class ActorData
     public SkillManager skillMng { get; protected set; }
 
     /// <summary>
-    /// What the equipment and cards add (EquipManager.finalAbility).
+    /// What the equipment and cards add (EquipManager and CardManager finalAbility).
     /// </summary>
     public Model_Ability AddAbility
     {
-        get { return equipMng != null ? equipMng.finalAbility : new Model_Ability(); }
+        get
+        {
+            Model_Ability sum = new Model_Ability();
+            if (equipMng != null)
+                sum.Sum(equipMng.finalAbility);
+            if (cardMng != null)
+                sum.Sum(cardMng.finalAbility);
+            return sum;
+        }
     }
 
     /// <summary>

@@ -52,11 +52,25 @@ public partial class NetworkManager
 		}
 	}
 
+	/// <summary>
+	/// Puts a moved card into the InvenMng inventory it now sits in, or into the player's
+	/// equipped card list (m_index; an empty template clears it).
+	/// </summary>
 	public static void CardMove(CardInventory inventory, P_Item card)
 	{
 		eINVENTORY type;
 		if (ToInventory(inventory, out type))
 			Singleton<VData>.Instance.InvenMng.setInven(card, type);
+		else if (inventory == CardInventory.Equip)
+		{
+			Equipment equip = null;
+			if (card.m_templateID > 0)
+			{
+				equip = new Equipment(TableManager.Get<Table_ITEM_INFO>(card.m_templateID));
+				equip.setItemInfo(card);
+			}
+			Singleton<VData>.Instance.Player.cardMng.setItem(equip, card.m_index);
+		}
 	}
 
 	static bool ToInventory(ItemInventory inventory, out eINVENTORY type)

@@ -175,7 +175,7 @@ namespace Game.Tests
         /// <summary>
         /// L8: the Stone Guard card drawn in the shop goes onto the worn helmet's card slot from
         /// the card's popup (equip, then the helmet frame's slot: REQ_CardMove), and comes off
-        /// again from the equipped card's popup.
+        /// again from the equipped card's popup; its 5 defence shows in the stats while it is on.
         /// </summary>
         [Fact]
         public void L8_a_card_is_put_on_the_worn_helmet_and_taken_off()
@@ -192,6 +192,7 @@ namespace Game.Tests
             ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
             ClickUntilShown(Popup + "Btn_EquipMain", Equip + "Slot_HEAD", Helmet);
+            string def = TownRun.Text(Stat + "Lb_Def");
 
             TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "/Lb_Name", "Stone Guard card");
             TownRun.ClickUntil(Cards, "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text", TableHelper.GetText(50055));
@@ -199,9 +200,13 @@ namespace Game.Tests
             TownRun.ClickUntil(HeadCard, HeadCard + "/Lb_Name", "Stone Guard card");
             Assert.Equal(281002, TownRun.OnServer(h => h.CardEquip[(int)eEQUIP_SLOT.HEAD * 3].m_templateID));
             Assert.Null(TownRun.Text(Cards + "/Lb_Name"));
+            // the card's level 1 option (Table_OPTION 29311) adds 5 defence
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabItem", Stat + "Lb_Def", (int.Parse(def) + 5).ToString());
 
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", HeadCard + "/Lb_Name", "Stone Guard card");
             TownRun.ClickUntil(HeadCard, "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text", TableHelper.GetText(50056));
             TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_4", Cards + "/Lb_Name", "Stone Guard card");
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabItem", Stat + "Lb_Def", def);
         }
         /// <summary>
         /// L3: a helmet bought in the shop is turned into materials from its popup
