@@ -1048,6 +1048,20 @@ namespace Game.Tests
             Assert.Equal(50000, OnServer(s => ours.Gold));
             Assert.NotNull(UICamera.Find(tree + "InfoFrame/Harvest/HarvestBtn/Off"));
 
+            // the top bar's help opens on the growth tab; the reward tab lists the levels' rewards; back closes it
+            const string help = "WorldTreeHelp(Clone)/";
+            Click("WorldTreeTopBar(Clone)/HelpBtn");
+            RunUntil(() => UICamera.Find(help + "GrowFrame") != null);
+            Assert.Equal("Each member gives the tree love once a day, and items from the bag, to fill its points.", Text(help + "HelpDescTop/LabelDescription"));
+            Click(help + "Tab2");
+            Assert.Equal("Each day, every member can take the reward of the tree's level.", Text(help + "HelpDescCenter/LabelDescription"));
+            Assert.Equal("Sapling LV.01", Text(help + "RewardFrame/ScrollView/WrapContent/Row/LabelTitle"));
+            Assert.Equal("1,000", Text(help + "RewardFrame/ScrollView/WrapContent/Row/RewardIcon0/LabelCount"));
+            Input.HostSetKey(KeyCode.Escape, true);
+            EngineLoop.RunFrame();
+            Input.HostSetKey(KeyCode.Escape, false);
+            RunUntil(() => UICamera.Find(help + "Tab2") == null);
+
             // an hour passes on the server: the tree grows its prism; the day's love levels it up
             lock (GameServer.Server.Sync)
                 GameServer.Server.State.GuildTrees[ours.ID].PrismTime = DateTime.Now.AddHours(-1);
