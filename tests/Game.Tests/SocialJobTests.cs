@@ -974,6 +974,11 @@ namespace Game.Tests
             Assert.Equal(mails + 1, OnServer(s => me.Mails.Count));
             Assert.Contains(week, OnServer(s => new System.Collections.Generic.List<int>(ours.EmblemRewardedWeeks)));
             Assert.Null(UICamera.Find(last + "RewardBtn/On"));
+
+            // the reward info lists the ranks' rewards in place of the guilds
+            Click(last + "RewardInfoBtn");
+            Assert.Equal(new[] { "The guild with the week's top bid", "The guilds ranked 2nd and 3rd", "The guilds ranked 4th to 10th" }, GuildRows("BidEmblemRewardList", "Desc"));
+            Assert.Equal(new[] { "100,000", "50,000", "10,000" }, GuildRows("BidEmblemRewardList", "RewardSlot/LabelCount"));
         }
 
         /// <summary>
