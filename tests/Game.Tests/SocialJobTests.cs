@@ -974,6 +974,11 @@ namespace Game.Tests
             Assert.Equal(mails + 1, OnServer(s => me.Mails.Count));
             Assert.Contains(week, OnServer(s => new System.Collections.Generic.List<int>(ours.EmblemRewardedWeeks)));
             Assert.Null(UICamera.Find(last + "RewardBtn/On"));
+
+            // the reward info lists the ranks' rewards in place of the guilds
+            Click(last + "RewardInfoBtn");
+            Assert.Equal(new[] { "The guild with the week's top bid", "The guilds ranked 2nd and 3rd", "The guilds ranked 4th to 10th" }, GuildRows("BidEmblemRewardList", "Desc"));
+            Assert.Equal(new[] { "100,000", "50,000", "10,000" }, GuildRows("BidEmblemRewardList", "RewardSlot/LabelCount"));
         }
 
         /// <summary>
@@ -1047,6 +1052,20 @@ namespace Game.Tests
             Assert.Equal("0 / 50", Text(tree + "InfoFrame/TreeLevel/LabelTreeExp"));
             Assert.Equal(50000, OnServer(s => ours.Gold));
             Assert.NotNull(UICamera.Find(tree + "InfoFrame/Harvest/HarvestBtn/Off"));
+
+            // the top bar's help opens on the growth tab; the reward tab lists the levels' rewards; back closes it
+            const string help = "WorldTreeHelp(Clone)/";
+            Click("WorldTreeTopBar(Clone)/HelpBtn");
+            RunUntil(() => UICamera.Find(help + "GrowFrame") != null);
+            Assert.Equal("Each member gives the tree love once a day, and items from the bag, to fill its points.", Text(help + "HelpDescTop/LabelDescription"));
+            Click(help + "Tab2");
+            Assert.Equal("Each day, every member can take the reward of the tree's level.", Text(help + "HelpDescCenter/LabelDescription"));
+            Assert.Equal("Sapling LV.01", Text(help + "RewardFrame/ScrollView/WrapContent/Row/LabelTitle"));
+            Assert.Equal("1,000", Text(help + "RewardFrame/ScrollView/WrapContent/Row/RewardIcon0/LabelCount"));
+            Input.HostSetKey(KeyCode.Escape, true);
+            EngineLoop.RunFrame();
+            Input.HostSetKey(KeyCode.Escape, false);
+            RunUntil(() => UICamera.Find(help + "Tab2") == null);
 
             // an hour passes on the server: the tree grows its prism; the day's love levels it up
             lock (GameServer.Server.Sync)
