@@ -18,24 +18,12 @@ namespace Game.Tests
 		const int Episode = 1001;
 		const int Chapter = 100101;
 
-		readonly StartTests m_Run = new StartTests();
-
-		public DungeonTests()
-		{
-			SceneManager.sceneLoaded += BuildLaterScene;
-		}
+		readonly JourneyTests m_Run = new JourneyTests();
 
 		public void Dispose()
 		{
 			Input.HostSetKey(KeyCode.UpArrow, false);
-			SceneManager.sceneLoaded -= BuildLaterScene;
 			m_Run.Dispose();
-		}
-
-		static void BuildLaterScene(Scene scene, LoadSceneMode mode)
-		{
-			if (scene.name != GameConf.TitleSceneName)
-				StartTests.BuildScene(scene.name);
 		}
 
 		static T Server<T>(Func<T> read)

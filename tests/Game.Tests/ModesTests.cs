@@ -1,6 +1,5 @@
 using QuavaRen;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
@@ -13,23 +12,11 @@ namespace Game.Tests
 	[Collection("Engine")]
 	public class ModesTests : System.IDisposable
 	{
-		readonly StartTests m_Run = new StartTests();
-
-		public ModesTests()
-		{
-			SceneManager.sceneLoaded += BuildLaterScene;
-		}
+		readonly JourneyTests m_Run = new JourneyTests();
 
 		public void Dispose()
 		{
-			SceneManager.sceneLoaded -= BuildLaterScene;
 			m_Run.Dispose();
-		}
-
-		static void BuildLaterScene(Scene scene, LoadSceneMode mode)
-		{
-			if (scene.name != GameConf.TitleSceneName)
-				StartTests.BuildScene(scene.name);
 		}
 
 		static void Click(string path)

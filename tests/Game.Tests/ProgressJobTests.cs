@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
@@ -11,23 +10,11 @@ namespace Game.Tests
     [Collection("Engine")]
     public class ProgressJobTests : System.IDisposable
     {
-        readonly StartTests m_Run = new StartTests();
-
-        public ProgressJobTests()
-        {
-            SceneManager.sceneLoaded += BuildLaterScene;
-        }
+        readonly JourneyTests m_Run = new JourneyTests();
 
         public void Dispose()
         {
-            SceneManager.sceneLoaded -= BuildLaterScene;
             m_Run.Dispose();
-        }
-
-        internal static void BuildLaterScene(Scene scene, LoadSceneMode mode)
-        {
-            if (scene.name != GameConf.TitleSceneName)
-                StartTests.BuildScene(scene.name);
         }
 
         // a tap comes in a later frame than the one before (objects destroyed in that frame are gone)

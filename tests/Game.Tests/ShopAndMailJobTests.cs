@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
@@ -11,11 +10,10 @@ namespace Game.Tests
     /// </summary>
     internal sealed class TownRun : IDisposable
     {
-        readonly StartTests m_Run = new StartTests();
+        readonly JourneyTests m_Run = new JourneyTests();
 
         public TownRun()
         {
-            SceneManager.sceneLoaded += BuildLaterScene;
             JourneyTests.EnterTown("Alice");
             // the town's entry notice (a web page the stand-in never loads) closes every popup when it opens
             StartTests.RunUntil(() => WebviewManager.Instance.IsCompleteTownInitWebview);
@@ -24,14 +22,7 @@ namespace Game.Tests
 
         public void Dispose()
         {
-            SceneManager.sceneLoaded -= BuildLaterScene;
             m_Run.Dispose();
-        }
-
-        static void BuildLaterScene(Scene scene, LoadSceneMode mode)
-        {
-            if (scene.name != GameConf.TitleSceneName)
-                StartTests.BuildScene(scene.name);
         }
 
         internal static int Received(string rmiName)

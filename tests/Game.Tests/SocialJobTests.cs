@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
@@ -14,27 +13,19 @@ namespace Game.Tests
     [Collection("Engine")]
     public class SocialJobTests : IDisposable
     {
-        readonly StartTests m_Run = new StartTests();
+        readonly JourneyTests m_Run = new JourneyTests();
         readonly StringWriter m_Log = new StringWriter();
         readonly TextWriter m_EngineLog = EngineLoop.LogWriter;
 
         public SocialJobTests()
         {
             EngineLoop.LogWriter = m_Log;
-            SceneManager.sceneLoaded += BuildLaterScene;
         }
 
         public void Dispose()
         {
-            SceneManager.sceneLoaded -= BuildLaterScene;
             EngineLoop.LogWriter = m_EngineLog;
             m_Run.Dispose();
-        }
-
-        static void BuildLaterScene(Scene scene, LoadSceneMode mode)
-        {
-            if (scene.name != GameConf.TitleSceneName)
-                StartTests.BuildScene(scene.name);
         }
 
         void RunUntil(Func<bool> done)

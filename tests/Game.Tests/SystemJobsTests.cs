@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
@@ -14,16 +13,10 @@ namespace Game.Tests
     [Collection("Engine")]
     public class SystemJobsTests : IDisposable
     {
-        readonly StartTests m_Run = new StartTests();
-
-        public SystemJobsTests()
-        {
-            SceneManager.sceneLoaded += ProgressJobTests.BuildLaterScene;
-        }
+        readonly JourneyTests m_Run = new JourneyTests();
 
         public void Dispose()
         {
-            SceneManager.sceneLoaded -= ProgressJobTests.BuildLaterScene;
             m_Run.Dispose();
         }
 

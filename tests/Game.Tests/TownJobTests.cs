@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Nettention.Proud;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
@@ -13,23 +12,11 @@ namespace Game.Tests
     [Collection("Engine")]
     public class TownJobTests : System.IDisposable
     {
-        readonly StartTests m_Run = new StartTests();
-
-        public TownJobTests()
-        {
-            SceneManager.sceneLoaded += BuildLaterScene;
-        }
+        readonly JourneyTests m_Run = new JourneyTests();
 
         public void Dispose()
         {
-            SceneManager.sceneLoaded -= BuildLaterScene;
             m_Run.Dispose();
-        }
-
-        static void BuildLaterScene(Scene scene, LoadSceneMode mode)
-        {
-            if (scene.name != GameConf.TitleSceneName)
-                StartTests.BuildScene(scene.name);
         }
 
         static int Received(GameServer.Service service, string rmiName)
