@@ -250,6 +250,48 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// N1, the advanced job: a knight (first job made) at the advanced job's level (Table_PC_RACE
+        /// job_Grade) is offered it by the entry popups, with its name, skills and the job's reward items
+        /// (Table_MAP_REWARD_ITEM_ICON); its button opens the skill panel, whose advanced view takes the
+        /// job's second grade for its gems (REQ_JobChange at job level 2) and plays its effect.
+        /// </summary>
+        [Fact]
+        public void N1_advanced_job_offered_at_its_level_and_taken_in_the_skill_panel()
+        {
+            const string Popup = "AdvancedJobChangePopup(Clone)/";
+            const string Job = "SkillPanel(Clone)/FrameJob/";
+            const string Frame = Job + "OffsetJob/FrameClass(Clone)/";
+            EnterTown(true, hero => { hero.Level = 5; hero.TutorialIndex = 1; hero.Job = (int)eREQUIREMENT_JOB.KNIGHT; hero.JobLevel = 1; });
+            int gem = VData.Instance.UserData.gem;
+            EntryPopupsUntil("AdvancedJobChangePopup(Clone)");
+            Assert.Equal("High Knight", Text(Popup + "Lb_Title"));
+            Assert.Equal("Advanced job skills", Text(Popup + "FrameLeft/Lb_Title"));
+            Assert.Equal("Become a High Knight", Text(Popup + "FrameRight/Lb_Title"));
+            Assert.True(Shown(Popup + "FrameRight/ScrollView/WrapContent/Item1/Spr_Bg"));
+            Assert.False(Shown(Popup + "FrameRight/ScrollView/WrapContent/Item2"));
+
+            Click(Popup + "Btn_Go");
+            StartTests.RunUntil(() => Shown(Frame + "Btn_Advanced"));
+            Assert.Equal("Reset Job", Text(Job + "Btn_Change/Lb_Change"));
+            Click(Frame + "Btn_Advanced");
+            Assert.Equal("High Knight", Text(Frame + "Lb_JobName"));
+            Assert.Equal("Change Job", Text(Job + "Btn_Change/Lb_Change"));
+            Assert.Equal("50", Text(Job + "Btn_Change/Lb_Price"));
+            Assert.False(Shown(Job + "Btn_Change/Spr_Off"));
+
+            Click(Job + "Btn_Change");
+            Assert.Equal("Become a High Knight?", Text("AlertPopupPanel(Clone)/PricePopup/LabelText"));
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => Shown("FXUI_JobChangeEffect(Clone)/UIFrame/OffsetJobName/Lb_Name"));
+            Assert.Equal("High Knight", Text("FXUI_JobChangeEffect(Clone)/UIFrame/OffsetJobName/Lb_Name"));
+            Assert.Equal(2, VData.Instance.Player.JobLevel);
+            Assert.Equal(gem - 50, VData.Instance.UserData.gem);
+            lock (GameServer.Server.Sync)
+                Assert.Equal(2, GameServer.Server.State.FindHero(VData.Instance.Player.index).JobLevel);
+            Assert.Empty(EngineLoop.Exceptions);
+        }
+
+        /// <summary>
         /// O3: with the server running Table_EVENT_STAMP's row 1 as its stamp event, the entry
         /// popups (after the notice) check it; its popup shows the week's rewards with day 1 stamped,
         /// whose reward goes to the mailbox, and closes.
@@ -328,6 +370,38 @@ namespace Game.Tests
             Click("AlertPopupPanel(Clone)/Btn_Center");
             Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
             StartTests.RunUntil(() => UICamera.Find("CardAlbumPanel(Clone)") == null && !Shown("LeftPopup/Btn_CardAlbum/Spr_New"));
+            Assert.Empty(EngineLoop.Exceptions);
+        }
+
+        /// <summary>
+        /// P1: a card tapped in the album opens its description (CardDescriptionPopup, album frame) with
+        /// its name, type, element and one star's stat; a star level picked from its list shows that
+        /// level's stat; the close button closes it over the album.
+        /// </summary>
+        [Fact]
+        public void P1_a_card_tapped_in_the_album_shows_its_description_and_closes()
+        {
+            const string Popup = "CardDescriptionPopup(Clone)/Offset/";
+            const string Slot = "CardAlbumPanel(Clone)/ScrollView/WrapContent/Line0/Slot0";
+            EnterTown();
+            Click("LeftPopup/Btn_CardAlbum");
+            StartTests.RunUntil(() => Shown(Slot + "/Spr_Grade"));
+            Click(Slot);
+            StartTests.RunUntil(() => Shown(Popup + "AlbumFrame/Lb_CardName"));
+            Assert.Equal("Flame Blade card", Text(Popup + "AlbumFrame/Lb_CardName"));
+            Assert.Equal("Weapon", Text(Popup + "AlbumFrame/Type/Lb_Value"));
+            Assert.Equal("Fire", Text(Popup + "AlbumFrame/Element/Lb_Value"));
+            Assert.Equal("B", Text(Popup + "AlbumFrame/Combo_Grade/Lb_Select"));
+            Assert.Equal("Attack +5", Text(Popup + "Stats/Lb_StatValue"));
+            Assert.False(Shown(Popup + "BasicFrame"));
+
+            Click(Popup + "AlbumFrame/Combo_Star");
+            Click(Popup + "AlbumFrame/Combo_Star/Box/3");
+            Assert.Equal("Attack +15", Text(Popup + "Stats/Lb_StatValue"));
+
+            Click(Popup + "Btn_Close");
+            StartTests.RunUntil(() => UICamera.Find("CardDescriptionPopup(Clone)") == null);
+            Assert.True(Shown(Slot));
             Assert.Empty(EngineLoop.Exceptions);
         }
     }
