@@ -292,6 +292,29 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// N1, the advanced job's own refusal: with fewer gems than its price the change button opens
+        /// the lack-of-gems alert and sends nothing; the job stays at its first grade.
+        /// </summary>
+        [Fact]
+        public void N1_advanced_job_refused_without_its_gems()
+        {
+            const string Job = "SkillPanel(Clone)/FrameJob/";
+            EnterTown(true, hero => { hero.Level = 5; hero.TutorialIndex = 1; hero.Job = (int)eREQUIREMENT_JOB.KNIGHT; hero.JobLevel = 1; hero.Cash = 40; });
+            EntryPopupsUntil("AdvancedJobChangePopup(Clone)");
+            Click("AdvancedJobChangePopup(Clone)/Btn_Go");
+            StartTests.RunUntil(() => Shown(Job + "OffsetJob/FrameClass(Clone)/Btn_Advanced"));
+            Click(Job + "OffsetJob/FrameClass(Clone)/Btn_Advanced");
+            int sent = Received("REQ_JobChange");
+            Click(Job + "Btn_Change");
+            StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)"));
+            Assert.Equal(TableHelper.GetText(50285), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            EngineLoop.RunFrames(10);
+            Assert.Equal(sent, Received("REQ_JobChange"));
+            Assert.Equal(1, VData.Instance.Player.JobLevel);
+            Assert.Equal(40, VData.Instance.UserData.gem);
+        }
+
+        /// <summary>
         /// O3: with the server running Table_EVENT_STAMP's row 1 as its stamp event, the entry
         /// popups (after the notice) check it; its popup shows the week's rewards with day 1 stamped,
         /// whose reward goes to the mailbox, and closes.
