@@ -17,7 +17,7 @@ namespace GameServer
 	/// the same play type (RES_PvP1_MatchingResult to both, on the link each asked on). The client
 	/// goes on to the PvP server only with a SUCCESS, which names an opponent (its loading card and
 	/// the match's other side), so a hero left alone for StandInOpponentSeconds is paired with a
-	/// server-side stand-in opponent (ServerState.NewStandIn) that never acts. 3:3: a waiting room
+	/// server-side stand-in opponent (ServerState.NewStandIn) that never walks. 3:3: a waiting room
 	/// whose members are all ready starts matching and is paired with another such room, or after
 	/// the same wait with one stand-in on the other side.
 	/// </summary>

@@ -14,16 +14,17 @@ namespace GameServer
 	/// and 4, as far as they have entered; the others get NOTI_PvP_EnterHero) → REQ_PvP_EndLoading
 	/// (when every player has loaded: NOTI_PvP_StartSync 0 and the match clock starts).
 	///
-	/// Hits and kills are worked out by a game rule the present client never reports to the
-	/// server (REQ_PvP_SkillUse is unsent), so no score is kept: when the clock runs out the match
-	/// ends with no winner, and a player who leaves first (REQ_PvP_OutRoom, a dropped link) loses
-	/// to the other side. The end is pushed as NOTI_PvP1_RewardResult_F (friendly),
-	/// NOTI_PvP1_RewardResult_I (ranked 1:1) or NOTI_PvP3_RewardResult_T (3:3), with the records,
-	/// rank points (Table_PVP_INFO win/lose_Reward_Point) and gold (pvp_Reward_Gold) it gives.
-	/// A stand-in opponent (see BattleService) only fills its side: it never moves, fights or
-	/// leaves, and turns down a rematch.
+	/// The client never reports its hits (REQ_PvP_SkillUse is unsent); the server works out a 1:1
+	/// match's fight from where the heroes stand and their level rows (PvPService.Fight): a hero
+	/// brought to 0 HP dies and its side loses at once. A 3:3 match keeps no score. When the clock
+	/// runs out the match ends with no winner, and a player who leaves first (REQ_PvP_OutRoom, a
+	/// dropped link) loses to the other side. The end is pushed as NOTI_PvP1_RewardResult_F
+	/// (friendly), NOTI_PvP1_RewardResult_I (ranked 1:1) or NOTI_PvP3_RewardResult_T (3:3), with
+	/// the records, rank points (Table_PVP_INFO win/lose_Reward_Point) and gold (pvp_Reward_Gold)
+	/// it gives. A stand-in opponent (see BattleService) fills its side: it never walks or leaves,
+	/// hits back by the fight's rule, and turns down a rematch.
 	/// </summary>
-	public class PvPService : Service
+	public partial class PvPService : Service
 	{
 		public readonly PvP_C2S.Stub Stub = new PvP_C2S.Stub();
 		public readonly PvP_S2C.Proxy Proxy = new PvP_S2C.Proxy();
@@ -245,6 +246,7 @@ namespace GameServer
 					due.Add(room);
 			foreach (PvPRoom room in due)
 				End(room, 0);
+			FightTick(now);
 		}
 
 		void Bind()
@@ -288,6 +290,9 @@ namespace GameServer
 				if (room.Ended)
 					return Proxy.RES_PvP_EnterRoom(remote, r, PvP_EnterRoomResult.ALREADY_PLAYING, new List<CBattleHeroInfo>(), new List<CBattleHeroInfo>());
 				State.Matching.RemoveAll(m => m.Hero == hero.Index);
+				Place(room, hero);
+				foreach (Hero standIn in room.StandIns.Values)
+					Place(room, standIn);
 				HostID[] others = Remotes(room, hero.Index, true);
 				room.Entered.Add(hero.Index);
 				if (others.Length > 0)
@@ -320,9 +325,8 @@ namespace GameServer
 					return true;
 				hero.Position = stop ? current_pos : next_pos;
 				hero.Dir = ratation;
-				HostID[] others = Remotes(room, hero.Index, true);
-				if (others.Length > 0)
-					Proxy.NOTI_PvP_HeroMove(others, r, hero.Index, stop, current_pos, next_pos, ratation, velocity);
+				// the match's heroes, the mover too: its sender checks each move's echo
+				Proxy.NOTI_PvP_HeroMove(Remotes(room, 0, true), r, hero.Index, stop, current_pos, next_pos, ratation, velocity);
 				return true;
 			};
 

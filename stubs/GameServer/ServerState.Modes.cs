@@ -91,8 +91,9 @@ namespace GameServer
 
 		/// <summary>
 		/// A server-side opponent for a PvP player nobody else was matched with: a hero of the
-		/// same class and level that belongs to no account and never acts. It is not kept in
-		/// Heroes (no list, ranking or login sees it).
+		/// same class and level with its class's starting weapon, that belongs to no account and
+		/// never walks (it fights only by PvPService's fight rule). It is not kept in Heroes (no
+		/// list, ranking or login sees it).
 		/// </summary>
 		public Hero NewStandIn(Hero like)
 		{
@@ -105,6 +106,7 @@ namespace GameServer
 			hero.JobLevel = like.JobLevel;
 			hero.Face = like.Face;
 			hero.Level = like.Level;
+			EquipStartWeapon(hero);
 			return hero;
 		}
 

@@ -1,0 +1,217 @@
+// Game server stand-in: the PvP service's fight (a 1:1 match's start places, hits and death, worked out on the match clock).
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
+using Nettention.Proud;
+using QuavaRen;
+using UnityEngine;
+
+namespace GameServer
+{
+	/// <summary>
+	/// The client takes a PvP match's hits and deaths from the server (NOTI_PvP_SkillHitBox with
+	/// the target's current HP, which its HP bars and deaths follow; NOTI_PvP_Dead) and reports only
+	/// where its hero walks (REQ_PvP_HeroMove), so the server works out a 1:1 match's fight from what
+	/// it knows. Each side starts at its own end of the map, StartDistance apart, facing the other. A
+	/// hero has the HP, attack and defence of its class's level row (Table_LV_*, as the client shows
+	/// them) and hits with its weapon's first default attack (Table_SKILL_WEAPON_GROUP; no weapon, no
+	/// hits). A hero within Reach of an enemy hero hits it every HitSeconds for its attack less the
+	/// enemy's defence (at least 1); the one that walked into reach strikes first, the other one
+	/// HitSeconds later. A hero brought to 0 HP dies and its side loses the match at once.
+	/// NOTI_PvP_SkillUse is not sent: the client would play the attack with its own hit volumes and
+	/// take that damage on top of the server's.
+	/// </summary>
+	public partial class PvPService
+	{
+		/// <summary>
+		/// How near an enemy a hero hits it (the basic attacks' skill_Distance_Max, 200 cm).
+		/// </summary>
+		public float Reach = 2f;
+		public double HitSeconds = 1;
+		public float StartDistance = 6f;
+
+		class Fighter
+		{
+			public int HP;
+			public int Attack;
+			public int Defence;
+			public int HitData;
+			public Vector3 Seen;
+			public DateTime Moved;
+			public bool InReach;
+			public DateTime NextHit;
+		}
+
+		/// <summary>
+		/// A running match's fighters by hero index; EndAt tells a rematch's new start.
+		/// </summary>
+		class Fight
+		{
+			public DateTime EndAt;
+			public readonly Dictionary<long, Fighter> Heroes = new Dictionary<long, Fighter>();
+		}
+
+		readonly Dictionary<int, Fight> m_fights = new Dictionary<int, Fight>();
+
+		/// <summary>
+		/// A hero's start place: side A at one end facing the other, side B at the other end;
+		/// a side's heroes stand 2 apart.
+		/// </summary>
+		void Place(PvPRoom room, Hero hero)
+		{
+			bool sideA = room.FactionOf(hero.Index) == PvPRoom.FactionA;
+			List<long> team = sideA ? room.TeamA : room.TeamB;
+			hero.Position = new Vector3(team.IndexOf(hero.Index) * 2f, 0f, (sideA ? -0.5f : 0.5f) * StartDistance);
+			hero.Dir = new Vector3(0f, sideA ? 0f : 180f, 0f);
+		}
+
+		Fighter FighterOf(Hero hero)
+		{
+			string table = null;
+			JObject race = State.Tables.Row("Table_PC_RACE", hero.TemplateID);
+			switch (race == null ? null : (string)race["class_Type"])
+			{
+				case "SWORDMAN": table = "Table_LV_SWORD_MAN"; break;
+				case "MAGICIAN": table = "Table_LV_MAGICIAN"; break;
+				case "THIEF": table = "Table_LV_THIEF"; break;
+			}
+			Fighter fighter = new Fighter();
+			fighter.HP = table == null ? 1 : State.Tables.GetInt(table, hero.Level, "hp", 1);
+			fighter.Attack = table == null ? 0 : State.Tables.GetInt(table, hero.Level, "attack_Power", 0);
+			fighter.Defence = table == null ? 0 : State.Tables.GetInt(table, hero.Level, "defence_Power", 0);
+			CItemInfo weapon;
+			if (hero.ItemEquip.TryGetValue((int)eEQUIP_SLOT.WEAPON, out weapon))
+			{
+				JObject item = State.Tables.Row("Table_ITEM_INFO", weapon.m_templateID);
+				JObject group = item == null ? null : State.Tables.Row("Table_SKILL_WEAPON_GROUP", Tables.CodeIndex(item["weapon_Skill_Group"]));
+				JArray attacks = group == null ? null : group["default_Attack"] as JArray;
+				JObject skill = attacks == null || attacks.Count == 0 ? null : State.Tables.Row("Table_SKILL_ACTIVE", Tables.CodeIndex(attacks[0]));
+				JArray hits = skill == null ? null : skill["hit_Data"] as JArray;
+				fighter.HitData = hits == null || hits.Count == 0 ? 0 : Tables.CodeIndex(hits[0]["hit_Data_Codename"]);
+			}
+			fighter.Seen = hero.Position;
+			return fighter;
+		}
+
+		/// <summary>
+		/// A started 1:1 match gets its fighters at full HP in their start places (again after a
+		/// rematch); the players still in it and the stand-ins fight.
+		/// </summary>
+		Fight FightOf(PvPRoom room)
+		{
+			Fight fight;
+			if (m_fights.TryGetValue(room.ID, out fight) && fight.EndAt == room.EndAt)
+				return fight;
+			fight = new Fight();
+			fight.EndAt = room.EndAt;
+			foreach (long index in room.All)
+			{
+				Hero hero = HeroIn(room, index);
+				if (hero == null)
+					continue;
+				Place(room, hero);
+				fight.Heroes.Add(index, FighterOf(hero));
+			}
+			m_fights[room.ID] = fight;
+			return fight;
+		}
+
+		bool InMatch(PvPRoom room, long index)
+		{
+			if (room.StandIns.ContainsKey(index))
+				return true;
+			Hero hero = State.FindHero(index);
+			return hero != null && hero.PendingPvPRoom == room.ID && room.Entered.Contains(index) && SessionOf(index) != null;
+		}
+
+		static float Distance(Vector3 a, Vector3 b)
+		{
+			float x = a.x - b.x, z = a.z - b.z;
+			return (float)Math.Sqrt(x * x + z * z);
+		}
+
+		/// <summary>
+		/// One step of every running 1:1 match's fight (on the service's tick).
+		/// </summary>
+		void FightTick(DateTime now)
+		{
+			List<int> gone = new List<int>();
+			foreach (int id in m_fights.Keys)
+				if (!State.PvPRooms.ContainsKey(id))
+					gone.Add(id);
+			foreach (int id in gone)
+				m_fights.Remove(id);
+			foreach (PvPRoom room in new List<PvPRoom>(State.PvPRooms.Values))
+				if (room.Started && !room.Ended && room.Type != PvpPlayType.PVP_3ON3)
+					Step(room, FightOf(room), now);
+		}
+
+		void Step(PvPRoom room, Fight fight, DateTime now)
+		{
+			foreach (KeyValuePair<long, Fighter> pair in fight.Heroes)
+			{
+				Vector3 at = HeroIn(room, pair.Key).Position;
+				if (Distance(at, pair.Value.Seen) > 0.001f)
+					pair.Value.Moved = now;
+				pair.Value.Seen = at;
+			}
+			foreach (KeyValuePair<long, Fighter> pair in fight.Heroes)
+			{
+				long index = pair.Key;
+				Fighter fighter = pair.Value;
+				if (fighter.HP <= 0 || fighter.HitData == 0 || !InMatch(room, index))
+					continue;
+				int faction = room.FactionOf(index);
+				long target = 0;
+				foreach (KeyValuePair<long, Fighter> other in fight.Heroes)
+					if (room.FactionOf(other.Key) != faction && other.Value.HP > 0 && InMatch(room, other.Key)
+						&& Distance(fighter.Seen, other.Value.Seen) <= Reach)
+					{
+						target = other.Key;
+						break;
+					}
+				if (target == 0)
+				{
+					fighter.InReach = false;
+					continue;
+				}
+				if (!fighter.InReach)
+				{
+					fighter.InReach = true;
+					fighter.NextHit = fighter.Moved >= fight.Heroes[target].Moved ? now : now.AddSeconds(HitSeconds);
+				}
+				if (now < fighter.NextHit)
+					continue;
+				fighter.NextHit = now.AddSeconds(HitSeconds);
+				if (Hit(room, index, fighter, target, fight.Heroes[target]))
+					return;
+			}
+		}
+
+		/// <summary>
+		/// One hit, told to everyone in the match; true when it killed and so ended the match.
+		/// </summary>
+		bool Hit(PvPRoom room, long index, Fighter fighter, long target, Fighter victim)
+		{
+			int damage = Math.Max(1, fighter.Attack - victim.Defence);
+			victim.HP = Math.Max(0, victim.HP - damage);
+			HostID[] all = Remotes(room, 0, true);
+			CHitBoxTarget hit = new CHitBoxTarget();
+			hit.type = (int)eGameObjectType.HERO;
+			hit.index = target;
+			hit.damageNormal = damage;
+			hit.currentHP = victim.HP;
+			hit.reaction_type = eTRIGGER_REACTION_TYPE.LIGHT;
+			hit.position = victim.Seen;
+			Log(string.Format("{0} hits {1} for {2}: {3} HP left", index, target, damage, victim.HP));
+			if (all.Length > 0)
+				Proxy.NOTI_PvP_SkillHitBox(all, r, index, fighter.HitData, new List<CHitBoxTarget> { hit });
+			if (victim.HP > 0)
+				return false;
+			if (all.Length > 0)
+				Proxy.NOTI_PvP_Dead(all, r, target, index);
+			End(room, room.FactionOf(index));
+			return true;
+		}
+	}
+}
