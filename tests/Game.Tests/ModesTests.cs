@@ -16,6 +16,7 @@ namespace Game.Tests
 
 		public void Dispose()
 		{
+			Input.HostSetKey(KeyCode.UpArrow, false);
 			m_Run.Dispose();
 		}
 
@@ -307,27 +308,41 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E3: a ranked 1v1 match's end (no winner when the clock runs out) opens the result
-		/// screen with the hero's record and the retry offer; going out returns to the town's PvP
-		/// lobby.
+		/// E3: a ranked 1v1 match is fought out: the sides start apart; the player walks up to the
+		/// stand-in opponent, and within reach each hits the other on the server's clock (the
+		/// server's hits set the HP bars); the one that walked in strikes first and, with the same
+		/// stats, wins. The result screen shows the win, its record and rank points and the retry
+		/// offer; going out returns to the town's PvP lobby with the new record.
 		/// </summary>
 		[Fact]
-		public void Ranked_match_shows_the_result_screen_and_goes_back_to_the_lobby()
+		public void Ranked_match_is_won_by_walking_up_to_the_opponent_and_goes_back_to_the_lobby()
 		{
-			GameServer.Server.PvP.PlayTimeSeconds = 3;
+			GameServer.Server.PvP.HitSeconds = 0.05;
 			EnterTown(true);
 			OpenPvPLobby();
 
 			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnRankOneToOne");
+			const string enemyHp = "DungeonPanel(Clone)/GameUIManger/EnemyPos1/PvPEnemyInfo(Clone)/HPGauge/LabelHP";
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is PvPState_Running && UICamera.Find(enemyHp) != null);
+			Assert.Equal("120/120", Text(enemyHp));
+			EngineLoop.RunFor(1f);
+			Assert.Equal("120/120", Text(enemyHp));
+
+			Input.HostSetKey(KeyCode.UpArrow, true);
+			StartTests.RunUntil(() => UICamera.Find(enemyHp) == null || Text(enemyHp) != "120/120");
+			EngineLoop.RunFor(1.5f);
+			Input.HostSetKey(KeyCode.UpArrow, false);
 			StartTests.RunUntil(() => UICamera.Find("PvPResultPanel(Clone)/AllTime/LblAllTimeRec") != null);
-			Assert.Equal("0W 0L", Text("PvPResultPanel(Clone)/AllTime/LblAllTimeRec"));
-			Assert.Equal("0 pts", Text("PvPResultPanel(Clone)/LblPoint"));
+			Assert.Equal("result_victory_001", UICamera.Find("PvPResultPanel(Clone)/SprResult").GetComponent<UISprite>().spriteName);
+			Assert.Equal("1W 0L", Text("PvPResultPanel(Clone)/AllTime/LblAllTimeRec"));
+			Assert.Equal("20 pts", Text("PvPResultPanel(Clone)/LblPoint"));
 			Assert.NotNull(UICamera.Find("PvPResultPanel(Clone)/BtnRetry"));
 
 			// The result's game state runs a frame after its screen opens.
 			EngineLoop.RunFrames(2);
 			Click("PvPResultPanel(Clone)/BtnGoOut");
 			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
+			Assert.Equal("1v1 1W 0L", Text("PvPLobbyPanel(Clone)/InfoFrame/LabelRecodeOneToOne"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_OutRoom"));
 		}
 
