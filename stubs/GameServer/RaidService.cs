@@ -406,26 +406,9 @@ namespace GameServer
 
 			Stub.REQ_Wisper = (remote, ctx, to_heroName, msg) =>
 			{
-				Hero hero = HeroOf(remote, "REQ_Wisper");
 				ChatInfo info = new ChatInfo();
-				if (hero == null)
-					return Proxy.RES_Wisper(remote, r, WisperResult.ACCOUNT_INFO_IS_WRONG, info, msg);
-				info.send_heroIndex = hero.Index;
-				info.send_heroName = hero.Name;
-				info.to_heroName = to_heroName;
-				Hero target = State.FindHero(to_heroName);
-				if (target == null)
-					return Proxy.RES_Wisper(remote, r, WisperResult.INVALID_HERO, info, msg);
-				info.to_heroIndex = target.Index;
-				if (target == hero)
-					return Proxy.RES_Wisper(remote, r, WisperResult.NOT_ALLOW_SELF_HERO, info, msg);
-				if (target.Blocks.Contains(hero.Index))
-					return Proxy.RES_Wisper(remote, r, WisperResult.BLOCKED_HERO, info, msg);
-				Session to = SessionOf(target.Index);
-				if (to == null)
-					return Proxy.RES_Wisper(remote, r, WisperResult.NOT_LOGIN_HERO, info, msg);
-				Proxy.NOTI_Wisper(to.Remote, r, info, msg);
-				return Proxy.RES_Wisper(remote, r, WisperResult.OK, info, msg);
+				WisperResult result = Wisper(remote, to_heroName, info, to => Proxy.NOTI_Wisper(to, r, info, msg));
+				return Proxy.RES_Wisper(remote, r, result, info, msg);
 			};
 
 			Stub.REQ_OptionChange = (remote, ctx, isRaidInviteReceive, isPvPInviteReceive) =>

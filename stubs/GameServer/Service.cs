@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;
+using QuavaRen;
 
 namespace GameServer
 {
@@ -95,6 +96,35 @@ namespace GameServer
 			session.Account = account;
 			session.Hero = hero;
 			return true;
+		}
+
+		/// <summary>
+		/// A whisper's answer, the same in every service: fills the ChatInfo and, when it goes
+		/// through, hands the target's link (on this service) to notify, the caller's NOTI_Wisper.
+		/// </summary>
+		protected WisperResult Wisper(HostID remote, string to_heroName, ChatInfo info, Action<HostID> notify)
+		{
+			Hero hero = HeroOf(remote, "REQ_Wisper");
+			if (hero == null)
+				return WisperResult.ACCOUNT_INFO_IS_WRONG;
+			info.send_heroIndex = hero.Index;
+			info.send_heroName = hero.Name;
+			info.to_heroName = to_heroName;
+			Hero target = State.FindHero(to_heroName);
+			if (target == null)
+				return WisperResult.INVALID_HERO;
+			info.to_heroIndex = target.Index;
+			if (target == hero)
+				return WisperResult.NOT_ALLOW_SELF_HERO;
+			if (target.Blocks.Contains(hero.Index))
+				return WisperResult.BLOCKED_HERO;
+			if (hero.Blocks.Contains(target.Index))
+				return WisperResult.BLOCK_HERO;
+			Session to = SessionOf(target.Index);
+			if (to == null)
+				return WisperResult.NOT_LOGIN_HERO;
+			notify(to.Remote);
+			return WisperResult.OK;
 		}
 
 		public static NamedAddrPort AddressOf(ushort port)
