@@ -59,42 +59,17 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The hero's monthly premiums still running, with the seconds they have left.
+		/// The hero's passes still running (its premiums or daily packages), each made into its
+		/// packet from the pass, its end time and the seconds it has left.
 		/// </summary>
-		List<CMonthlyPremiumInfo> PremiumInfos(Hero hero)
+		static List<T> PassInfos<T>(Hero hero, Func<Hero, List<OwnedPass>> passes, Func<OwnedPass, string, double, T> info)
 		{
-			List<CMonthlyPremiumInfo> list = new List<CMonthlyPremiumInfo>();
+			List<T> list = new List<T>();
 			DateTime now = DateTime.Now;
 			if (hero != null)
-				foreach (OwnedPass pass in hero.Premiums)
+				foreach (OwnedPass pass in passes(hero))
 					if (pass.End > now)
-					{
-						CMonthlyPremiumInfo info = new CMonthlyPremiumInfo();
-						info.m_premiumID = pass.ID;
-						info.m_endTime = pass.End.ToString("yyyy-MM-dd HH:mm:ss");
-						info.m_remainTimeSec = (pass.End - now).TotalSeconds;
-						list.Add(info);
-					}
-			return list;
-		}
-
-		/// <summary>
-		/// The hero's daily packages still running, with the seconds they have left.
-		/// </summary>
-		List<CFixedAmountPackInfo> PackageInfos(Hero hero)
-		{
-			List<CFixedAmountPackInfo> list = new List<CFixedAmountPackInfo>();
-			DateTime now = DateTime.Now;
-			if (hero != null)
-				foreach (OwnedPass pass in hero.Packages)
-					if (pass.End > now)
-					{
-						CFixedAmountPackInfo info = new CFixedAmountPackInfo();
-						info.m_packageID = pass.ID;
-						info.m_endTime = pass.End.ToString("yyyy-MM-dd HH:mm:ss");
-						info.m_remainTimeSec = (pass.End - now).TotalSeconds;
-						list.Add(info);
-					}
+						list.Add(info(pass, pass.End.ToString("yyyy-MM-dd HH:mm:ss"), (pass.End - now).TotalSeconds));
 			return list;
 		}
 

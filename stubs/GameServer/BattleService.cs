@@ -387,14 +387,18 @@ namespace GameServer
 			Stub.REQ_MonthlyPremiumInfo = (remote, ctx, accountIndex, heroIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_MonthlyPremiumInfo");
-				return Proxy.RES_MonthlyPremiumInfo(remote, r, PremiumInfos(hero), Rewards(hero, RewardRoute.Shop),
+				return Proxy.RES_MonthlyPremiumInfo(remote, r, PassInfos(hero, h => h.Premiums,
+					(pass, end, left) => new CMonthlyPremiumInfo { m_premiumID = pass.ID, m_endTime = end, m_remainTimeSec = left }),
+					Rewards(hero, RewardRoute.Shop),
 					hero == null ? MonthlyPremiumInfoResult.INVALID_HERO : MonthlyPremiumInfoResult.OK);
 			};
 
 			Stub.REQ_FixedAmountPackageInfo = (remote, ctx, accountIndex, heroIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_FixedAmountPackageInfo");
-				return Proxy.RES_FixedAmountPackageInfo(remote, r, PackageInfos(hero), Rewards(hero, RewardRoute.Shop),
+				return Proxy.RES_FixedAmountPackageInfo(remote, r, PassInfos(hero, h => h.Packages,
+					(pass, end, left) => new CFixedAmountPackInfo { m_packageID = pass.ID, m_endTime = end, m_remainTimeSec = left }),
+					Rewards(hero, RewardRoute.Shop),
 					hero == null ? FixedAmountPackageInfoResult.INVALID_HERO : FixedAmountPackageInfoResult.OK);
 			};
 
