@@ -161,14 +161,6 @@ public class CardOpenEffectState : UISubState_Base
         RemainShopEffTime = duration;
     }
 
-    public override void OnEvent(EventMessage msg)
-    {
-        base.OnEvent(msg);
-        // The reveal's close button sends ClosePopup once every card has been shown.
-        if (msg.Msg == "ClosePopup")
-            SelfRemove();
-    }
-
     public override void OnExit()
     {
         base.OnExit();

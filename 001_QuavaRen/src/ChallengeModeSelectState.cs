@@ -163,10 +163,6 @@ public class ChallengeModeSelectState : UISubState_Base
                 UIStateManager.SendEventMessage("ClosePopup");
                 break;
 
-            case "ClosePopup":
-                SelfRemove();
-                break;
-
             case "OpenInventory":
                 SetParentPopup(typeof(InventoryState), msgEx.InParams);
                 break;

@@ -110,10 +110,6 @@ public class ChallengeTowerRewardViewState : UISubState_Base
             case "CloseRewardPopup":
                 UIStateManager.SendEventMessage("ClosePopup");
                 break;
-
-            case "ClosePopup":
-                SelfRemove();
-                break;
         }
     }
 	#endregion

@@ -44,14 +44,6 @@ public class ShopBuyItemPopupState : UISubState_Base
 	{
 		base.OnUpdate();
 	}
-
-	public override void OnEvent( EventMessage msg )
-	{
-		base.OnEvent( msg );
-		// The popup's confirm and cancel send ClosePopup.
-		if( msg.Msg == "ClosePopup" )
-			SelfRemove();
-	}
 	
 	public override void OnActive()
 	{

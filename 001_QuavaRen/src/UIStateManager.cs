@@ -111,13 +111,19 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 	}
 
 	/// <summary>
-	/// Hands the event to the current state and to every active popup under it.
+	/// Hands the event to the current state and to every active popup under it. "ClosePopup" then
+	/// closes the top-most popup (when closable), unless a state answered it by opening or closing
+	/// a popup itself.
 	/// </summary>
 	public void OnEvent(EventMessage msg)
 	{
 		if (msg == null || CurState == null)
 			return;
+		UISubState_Base top = msg.Msg == "ClosePopup" ? CurState.TopPopup() : null;
+		int moves = UIStateSuper.PopupMoves;
 		CurState.DeliverEvent(msg);
+		if (top != null && moves == UIStateSuper.PopupMoves && top.IsPossibleClose())
+			top.SelfRemove();
 	}
 
 	/// <summary>

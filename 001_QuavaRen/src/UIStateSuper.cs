@@ -52,6 +52,7 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 			state.Parent = Container;
 			state.IsCoveredBySibling = false;
 			state.OpenCount++;
+			PopupMoves++;
 			state.SetParams(nextParams);
 			CurrentStates.Add(state);
 			if (state.IsOnEnter)
@@ -76,6 +77,12 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 	/// stood before it.
 	/// </summary>
 	internal int OpenCount;
+
+	/// <summary>
+	/// Counts the popups opened and closed anywhere (UIStateManager sees by it whether a state
+	/// answered "ClosePopup" itself).
+	/// </summary>
+	internal static int PopupMoves;
 
 	/// <summary>
 	/// The popup a SetPopup of the same parent opens over this one, set before this one's OnInactive.
@@ -320,6 +327,7 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 		if (popup == null || !IsInStack(popup))
 			return;
 		bool wasTop = popup == Popup;
+		PopupMoves++;
 		InPopupFSM.SetRemoveStateImmediately(popup);
 		UISubState_Base top = Popup;
 		foreach (UISubState_Base covered in GetStack())
@@ -443,6 +451,17 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 			top.ActivateTree();
 		}
 		return RemoveType.Nothing;
+	}
+
+	/// <summary>
+	/// The top-most popup below this state (the one the back key closes first), or null.
+	/// </summary>
+	public UISubState_Base TopPopup()
+	{
+		UISubState_Base top = Popup;
+		while (top != null && top.Popup != null)
+			top = top.Popup;
+		return top;
 	}
 
 	/// <summary>

@@ -78,9 +78,6 @@ public class WorldTreeInvenState : UISubState_Base
 			case "OnSortItemComboClick":
 				OnSortItemComboClick(exMsg.GetInParam<UILabel>(0));
 				break;
-			case "ClosePopup":
-				SelfRemove();
-				break;
 		}
 	}
 
