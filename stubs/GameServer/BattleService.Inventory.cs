@@ -133,18 +133,22 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Pays an extension; 0 done, 1 short of gold, 2 short of cash.
+		/// An extension of one of the four inventories by count: the result's number (the four
+		/// result enums share them) and, once paid, max raised.
 		/// </summary>
-		int PayExpand(Hero hero, eINVENTORY_TYPE type, int current, int count)
+		int Expand(Hero hero, eINVENTORY_TYPE type, ref int max, int count)
 		{
-			int[] price = ExpandPrice(type, current, count);
+			if (count <= 0 || max + count > MaxExpandCount)
+				return (int)CardInventoryExpand.ExpandCountMax;
+			int[] price = ExpandPrice(type, max, count);
 			if (hero.Cash < price[1])
-				return 2;
+				return (int)CardInventoryExpand.NotEnoughCash;
 			if (hero.Gold < price[0])
-				return 1;
+				return (int)CardInventoryExpand.NotEnoughGold;
 			hero.Gold -= price[0];
 			hero.Cash -= price[1];
-			return 0;
+			max += count;
+			return (int)CardInventoryExpand.OK;
 		}
 
 		public int MaxExpandCount = Convert.MaxSlots;
@@ -305,13 +309,8 @@ namespace GameServer
 				Hero hero = HeroOf(remote, "REQ_ItemInventoryExpand");
 				if (hero == null)
 					return Proxy.RES_ItemInventoryExpand(remote, r, ItemInventoryExpand.InvalidHeroInfo, 0, 0, 0);
-				if (expandCount <= 0 || hero.ItemInventoryMax + expandCount > MaxExpandCount)
-					return Proxy.RES_ItemInventoryExpand(remote, r, ItemInventoryExpand.ExpandCountMax, hero.ItemInventoryMax, hero.Gold, hero.Cash);
-				int paid = PayExpand(hero, eINVENTORY_TYPE.ITEM_INVENTORY, hero.ItemInventoryMax, expandCount);
-				if (paid != 0)
-					return Proxy.RES_ItemInventoryExpand(remote, r, paid == 1 ? ItemInventoryExpand.NotEnoughGold : ItemInventoryExpand.NotEnoughCash, hero.ItemInventoryMax, hero.Gold, hero.Cash);
-				hero.ItemInventoryMax += expandCount;
-				return Proxy.RES_ItemInventoryExpand(remote, r, ItemInventoryExpand.OK, hero.ItemInventoryMax, hero.Gold, hero.Cash);
+				ItemInventoryExpand result = (ItemInventoryExpand)Expand(hero, eINVENTORY_TYPE.ITEM_INVENTORY, ref hero.ItemInventoryMax, expandCount);
+				return Proxy.RES_ItemInventoryExpand(remote, r, result, hero.ItemInventoryMax, hero.Gold, hero.Cash);
 			};
 
 			Stub.REQ_CardInventoryExpand = (remote, ctx, expandCount) =>
@@ -319,13 +318,8 @@ namespace GameServer
 				Hero hero = HeroOf(remote, "REQ_CardInventoryExpand");
 				if (hero == null)
 					return Proxy.RES_CardInventoryExpand(remote, r, CardInventoryExpand.InvalidHeroInfo, 0, 0, 0);
-				if (expandCount <= 0 || hero.CardInventoryMax + expandCount > MaxExpandCount)
-					return Proxy.RES_CardInventoryExpand(remote, r, CardInventoryExpand.ExpandCountMax, hero.CardInventoryMax, hero.Gold, hero.Cash);
-				int paid = PayExpand(hero, eINVENTORY_TYPE.CARD_INVENTORY, hero.CardInventoryMax, expandCount);
-				if (paid != 0)
-					return Proxy.RES_CardInventoryExpand(remote, r, paid == 1 ? CardInventoryExpand.NotEnoughGold : CardInventoryExpand.NotEnoughCash, hero.CardInventoryMax, hero.Gold, hero.Cash);
-				hero.CardInventoryMax += expandCount;
-				return Proxy.RES_CardInventoryExpand(remote, r, CardInventoryExpand.OK, hero.CardInventoryMax, hero.Gold, hero.Cash);
+				CardInventoryExpand result = (CardInventoryExpand)Expand(hero, eINVENTORY_TYPE.CARD_INVENTORY, ref hero.CardInventoryMax, expandCount);
+				return Proxy.RES_CardInventoryExpand(remote, r, result, hero.CardInventoryMax, hero.Gold, hero.Cash);
 			};
 
 			Stub.REQ_ItemStorageExpand = (remote, ctx, expandCount) =>
@@ -333,13 +327,8 @@ namespace GameServer
 				Hero hero = HeroOf(remote, "REQ_ItemStorageExpand");
 				if (hero == null)
 					return Proxy.RES_ItemStorageExpand(remote, r, ItemStorageExpand.InvalidHeroInfo, 0, 0, 0);
-				if (expandCount <= 0 || hero.ItemStorageMax + expandCount > MaxExpandCount)
-					return Proxy.RES_ItemStorageExpand(remote, r, ItemStorageExpand.ExpandCountMax, hero.ItemStorageMax, hero.Gold, hero.Cash);
-				int paid = PayExpand(hero, eINVENTORY_TYPE.ITEM_STORAGE, hero.ItemStorageMax, expandCount);
-				if (paid != 0)
-					return Proxy.RES_ItemStorageExpand(remote, r, paid == 1 ? ItemStorageExpand.NotEnoughGold : ItemStorageExpand.NotEnoughCash, hero.ItemStorageMax, hero.Gold, hero.Cash);
-				hero.ItemStorageMax += expandCount;
-				return Proxy.RES_ItemStorageExpand(remote, r, ItemStorageExpand.OK, hero.ItemStorageMax, hero.Gold, hero.Cash);
+				ItemStorageExpand result = (ItemStorageExpand)Expand(hero, eINVENTORY_TYPE.ITEM_STORAGE, ref hero.ItemStorageMax, expandCount);
+				return Proxy.RES_ItemStorageExpand(remote, r, result, hero.ItemStorageMax, hero.Gold, hero.Cash);
 			};
 
 			Stub.REQ_CardStorageExpand = (remote, ctx, expandCount) =>
@@ -347,13 +336,8 @@ namespace GameServer
 				Hero hero = HeroOf(remote, "REQ_CardStorageExpand");
 				if (hero == null)
 					return Proxy.RES_CardStorageExpand(remote, r, CardStorageExpand.InvalidHeroInfo, 0, 0, 0);
-				if (expandCount <= 0 || hero.CardStorageMax + expandCount > MaxExpandCount)
-					return Proxy.RES_CardStorageExpand(remote, r, CardStorageExpand.ExpandCountMax, hero.CardStorageMax, hero.Gold, hero.Cash);
-				int paid = PayExpand(hero, eINVENTORY_TYPE.CARD_STORAGE, hero.CardStorageMax, expandCount);
-				if (paid != 0)
-					return Proxy.RES_CardStorageExpand(remote, r, paid == 1 ? CardStorageExpand.NotEnoughGold : CardStorageExpand.NotEnoughCash, hero.CardStorageMax, hero.Gold, hero.Cash);
-				hero.CardStorageMax += expandCount;
-				return Proxy.RES_CardStorageExpand(remote, r, CardStorageExpand.OK, hero.CardStorageMax, hero.Gold, hero.Cash);
+				CardStorageExpand result = (CardStorageExpand)Expand(hero, eINVENTORY_TYPE.CARD_STORAGE, ref hero.CardStorageMax, expandCount);
+				return Proxy.RES_CardStorageExpand(remote, r, result, hero.CardStorageMax, hero.Gold, hero.Cash);
 			};
 
 			Stub.REQ_ItemLock = (remote, ctx, invenType, arrItemIndex, isLock) =>

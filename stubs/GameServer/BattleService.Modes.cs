@@ -238,31 +238,6 @@ namespace GameServer
 			return info;
 		}
 
-		List<CBattleHeroInfo> RoomBattleHeroes(WaitingRoom room)
-		{
-			List<CBattleHeroInfo> list = new List<CBattleHeroInfo>();
-			foreach (long index in room.Slots)
-			{
-				Hero hero = State.FindHero(index);
-				list.Add(hero == null ? new CBattleHeroInfo() : BattleInfo(hero));
-			}
-			return list;
-		}
-
-		HostID[] RoomRemotes(WaitingRoom room, long except)
-		{
-			List<HostID> list = new List<HostID>();
-			foreach (long index in room.Slots)
-			{
-				if (index == 0 || index == except)
-					continue;
-				Session session = SessionOf(index);
-				if (session != null)
-					list.Add(session.Remote);
-			}
-			return list.ToArray();
-		}
-
 		void LeaveWaitingRoom(Hero hero)
 		{
 			WaitingRoom room;
@@ -280,7 +255,7 @@ namespace GameServer
 			room.ShopOpen.Remove(hero.Index);
 			room.InventoryOpen.Remove(hero.Index);
 			room.Matching = false;
-			HostID[] others = RoomRemotes(room, hero.Index);
+			HostID[] others = Remotes(room, hero.Index);
 			if (others.Length > 0)
 				Proxy.NOTI_PvP3_WaitingRoomExit(others, r, slot, hero.Index);
 			if (room.Count == 0)
@@ -321,7 +296,7 @@ namespace GameServer
 			hero.PvP3WaitingRoom = room.ID;
 			if (room.Owner == 0 || room.SlotOf(room.Owner) < 0)
 				room.Owner = hero.Index;
-			HostID[] others = RoomRemotes(room, hero.Index);
+			HostID[] others = Remotes(room, hero.Index);
 			if (others.Length > 0)
 				Proxy.NOTI_PvP3_WaitingRoomEntrance(others, r, slot, RoomHero(room, hero), BattleInfo(hero), hero.PvPWin3, hero.PvPLose3);
 			return PvP3_WaitingRoomEntranceResult.OK;
@@ -339,7 +314,7 @@ namespace GameServer
 					return;
 			room.Matching = true;
 			room.MatchingSince = DateTime.Now;
-			HostID[] all = RoomRemotes(room, 0);
+			HostID[] all = Remotes(room, 0);
 			if (all.Length > 0)
 				Proxy.NOTI_PvP3_MatchingStart(all, r, PvP3_MatchingStartResult.OK);
 		}
@@ -393,7 +368,7 @@ namespace GameServer
 				list.Add(Opponent(hero, PvpPlayType.PVP_3ON3));
 			room.Matching = false;
 			room.Ready.Clear();
-			HostID[] all = RoomRemotes(room, 0);
+			HostID[] all = Remotes(room, 0);
 			if (all.Length > 0)
 				Proxy.NOTI_PvP3_MatchingResult(all, r, PvP3_MatchingResult.SUCCESS, PvPAddress, match.ID, faction, list);
 		}
@@ -630,7 +605,7 @@ namespace GameServer
 				room.Owner = hero.Index;
 				Proxy.RES_PvP3_WaitingRoomCreate(remote, r, PvP3_WaitingRoomCreateResult.OK, room.ID);
 				PvP3_WaitingRoomEntranceResult entered = Enter(hero, room, false);
-				return Proxy.RES_PvP3_WaitingRoomEntrance(remote, r, entered, false, RoomInfo(room), RoomBattleHeroes(room));
+				return Proxy.RES_PvP3_WaitingRoomEntrance(remote, r, entered, false, RoomInfo(room), Heroes(room, true));
 			};
 
 			// A condition check (an invitation being accepted) answers without entering.
@@ -641,7 +616,7 @@ namespace GameServer
 				if (hero == null || !State.WaitingRooms.TryGetValue(waiting_room_index, out room))
 					return Proxy.RES_PvP3_WaitingRoomEntrance(remote, r, PvP3_WaitingRoomEntranceResult.INVALID_ROOM_ID, is_condition_check, new CPvP3_WaitingRoomInfo(), new List<CBattleHeroInfo>());
 				PvP3_WaitingRoomEntranceResult result = Enter(hero, room, is_condition_check);
-				return Proxy.RES_PvP3_WaitingRoomEntrance(remote, r, result, is_condition_check, RoomInfo(room), RoomBattleHeroes(room));
+				return Proxy.RES_PvP3_WaitingRoomEntrance(remote, r, result, is_condition_check, RoomInfo(room), Heroes(room, true));
 			};
 
 			// The first open room with a free slot that is not matching; none: refused.
@@ -659,7 +634,7 @@ namespace GameServer
 				if (found == null)
 					return Proxy.RES_PvP3_WaitingRoomEntrance(remote, r, PvP3_WaitingRoomEntranceResult.HAVE_NO_ROOMS, false, new CPvP3_WaitingRoomInfo(), new List<CBattleHeroInfo>());
 				PvP3_WaitingRoomEntranceResult result = Enter(hero, found, false);
-				return Proxy.RES_PvP3_WaitingRoomEntrance(remote, r, result, false, RoomInfo(found), RoomBattleHeroes(found));
+				return Proxy.RES_PvP3_WaitingRoomEntrance(remote, r, result, false, RoomInfo(found), Heroes(found, true));
 			};
 
 			Stub.REQ_PvP3_WaitingRoomExit = (remote, ctx) =>
@@ -684,7 +659,7 @@ namespace GameServer
 					room.Ready.Add(hero.Index);
 				else
 					room.Ready.Remove(hero.Index);
-				Proxy.NOTI_PvP3_WaitingRoomReady(RoomRemotes(room, 0), r, room.SlotOf(hero.Index), hero.Index, ready);
+				Proxy.NOTI_PvP3_WaitingRoomReady(Remotes(room, 0), r, room.SlotOf(hero.Index), hero.Index, ready);
 				CheckAllReady(room);
 				return true;
 			};
@@ -699,7 +674,7 @@ namespace GameServer
 					return Proxy.RES_PvP3_WaitingRoomSecretChange(remote, r, PvP3_WaitingRoomSecretChangeResult.NOT_OWNER);
 				room.Secret = secret;
 				Proxy.RES_PvP3_WaitingRoomSecretChange(remote, r, PvP3_WaitingRoomSecretChangeResult.OK);
-				return Proxy.NOTI_PvP3_WaitingRoomSecretChange(RoomRemotes(room, 0), r, secret);
+				return Proxy.NOTI_PvP3_WaitingRoomSecretChange(Remotes(room, 0), r, secret);
 			};
 
 			Stub.REQ_PvP3_WaitingRoomInventoryOpen = (remote, ctx, open) =>
@@ -712,7 +687,7 @@ namespace GameServer
 					room.InventoryOpen.Add(hero.Index);
 				else
 					room.InventoryOpen.Remove(hero.Index);
-				return Proxy.NOTI_PvP3_WaitingRoomInventoryOpen(RoomRemotes(room, 0), r, room.SlotOf(hero.Index), hero.Index, open);
+				return Proxy.NOTI_PvP3_WaitingRoomInventoryOpen(Remotes(room, 0), r, room.SlotOf(hero.Index), hero.Index, open);
 			};
 
 			Stub.REQ_PvP3_WaitingRoomShopOpen = (remote, ctx, open) =>
@@ -725,7 +700,7 @@ namespace GameServer
 					room.ShopOpen.Add(hero.Index);
 				else
 					room.ShopOpen.Remove(hero.Index);
-				return Proxy.NOTI_PvP3_WaitingRoomShopOpen(RoomRemotes(room, 0), r, room.SlotOf(hero.Index), hero.Index, open);
+				return Proxy.NOTI_PvP3_WaitingRoomShopOpen(Remotes(room, 0), r, room.SlotOf(hero.Index), hero.Index, open);
 			};
 
 			Stub.REQ_PvP_MyRankingInfo = (remote, ctx, accountIndex, heroIndex) =>

@@ -41,37 +41,6 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The sessions of the heroes in a room (except one).
-		/// </summary>
-		HostID[] Remotes(RaidRoom room, long except)
-		{
-			List<HostID> list = new List<HostID>();
-			foreach (long index in room.Slots)
-			{
-				if (index == 0 || index == except)
-					continue;
-				Session session = SessionOf(index);
-				if (session != null)
-					list.Add(session.Remote);
-			}
-			return list.ToArray();
-		}
-
-		List<CBattleHeroInfo> Heroes(RaidRoom room, bool emptySlots)
-		{
-			List<CBattleHeroInfo> list = new List<CBattleHeroInfo>();
-			foreach (long index in room.Slots)
-			{
-				Hero hero = State.FindHero(index);
-				if (hero != null)
-					list.Add(Battle.BattleInfo(hero));
-				else if (emptySlots)
-					list.Add(new CBattleHeroInfo());
-			}
-			return list;
-		}
-
-		/// <summary>
 		/// Takes a hero out of its room: the others are told, an owner who leaves hands the room
 		/// to the next hero, an empty room is closed.
 		/// </summary>

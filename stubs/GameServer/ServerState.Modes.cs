@@ -123,10 +123,12 @@ namespace GameServer
 		}
 	}
 
-	public class RaidRoom
+	/// <summary>
+	/// A room of slots (raid, 3:3 waiting room): its heroes by slot, its owner and who is ready.
+	/// </summary>
+	public class SlotRoom
 	{
 		public int ID;
-		public int RaidID;
 		public string Title;
 		public bool Secret;
 		public long Owner;
@@ -135,14 +137,8 @@ namespace GameServer
 		/// </summary>
 		public readonly long[] Slots;
 		public readonly HashSet<long> Ready = new HashSet<long>();
-		public readonly HashSet<long> Loaded = new HashSet<long>();
-		/// <summary>
-		/// Heroes that left the fight (REQ_RaidExit) but still hold their slot.
-		/// </summary>
-		public readonly HashSet<long> Gone = new HashSet<long>();
-		public bool Started;
 
-		public RaidRoom(int maxPlayer)
+		public SlotRoom(int maxPlayer)
 		{
 			Slots = new long[maxPlayer];
 		}
@@ -162,6 +158,21 @@ namespace GameServer
 						count++;
 				return count;
 			}
+		}
+	}
+
+	public class RaidRoom : SlotRoom
+	{
+		public int RaidID;
+		public readonly HashSet<long> Loaded = new HashSet<long>();
+		/// <summary>
+		/// Heroes that left the fight (REQ_RaidExit) but still hold their slot.
+		/// </summary>
+		public readonly HashSet<long> Gone = new HashSet<long>();
+		public bool Started;
+
+		public RaidRoom(int maxPlayer) : base(maxPlayer)
+		{
 		}
 
 		public CRaidRoomInfo Info()
@@ -220,39 +231,15 @@ namespace GameServer
 		}
 	}
 
-	public class WaitingRoom
+	public class WaitingRoom : SlotRoom
 	{
-		public int ID;
-		public string Title;
-		public bool Secret;
-		public long Owner;
-		public readonly long[] Slots;
-		public readonly HashSet<long> Ready = new HashSet<long>();
 		public readonly HashSet<long> ShopOpen = new HashSet<long>();
 		public readonly HashSet<long> InventoryOpen = new HashSet<long>();
 		public bool Matching;
 		public DateTime MatchingSince;
 
-		public WaitingRoom(int maxPlayer)
+		public WaitingRoom(int maxPlayer) : base(maxPlayer)
 		{
-			Slots = new long[maxPlayer];
-		}
-
-		public int SlotOf(long hero)
-		{
-			return Array.IndexOf(Slots, hero);
-		}
-
-		public int Count
-		{
-			get
-			{
-				int count = 0;
-				foreach (long hero in Slots)
-					if (hero != 0)
-						count++;
-				return count;
-			}
 		}
 	}
 

@@ -127,6 +127,40 @@ namespace GameServer
 			return WisperResult.OK;
 		}
 
+		/// <summary>
+		/// The links of a room's heroes on this service (less one).
+		/// </summary>
+		protected HostID[] Remotes(SlotRoom room, long except)
+		{
+			List<HostID> list = new List<HostID>();
+			foreach (long index in room.Slots)
+			{
+				if (index == 0 || index == except)
+					continue;
+				Session session = SessionOf(index);
+				if (session != null)
+					list.Add(session.Remote);
+			}
+			return list.ToArray();
+		}
+
+		/// <summary>
+		/// A room's heroes in slot order, with a blank one for each empty slot if asked.
+		/// </summary>
+		protected List<CBattleHeroInfo> Heroes(SlotRoom room, bool emptySlots)
+		{
+			List<CBattleHeroInfo> list = new List<CBattleHeroInfo>();
+			foreach (long index in room.Slots)
+			{
+				Hero hero = State.FindHero(index);
+				if (hero != null)
+					list.Add(Server.Battle.BattleInfo(hero));
+				else if (emptySlots)
+					list.Add(new CBattleHeroInfo());
+			}
+			return list;
+		}
+
 		public static NamedAddrPort AddressOf(ushort port)
 		{
 			NamedAddrPort addr = new NamedAddrPort();
