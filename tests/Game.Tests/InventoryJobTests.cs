@@ -36,6 +36,20 @@ namespace Game.Tests
             StartTests.RunUntil(() => TownRun.Text(Shop + "ScrollViewEtc/WrapContent/Row0/Lb_Name") == null);
         }
 
+        // count cards of the shop's card tab bought through its buy popup, each reveal closed, then back to the town
+        static void BuyCards(int row, string name, int count)
+        {
+            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            TownRun.Click(Shop + "ShopTabs/TabCard/TabShop(Clone)");
+            for (int i = 0; i < count; i++)
+            {
+                TownRun.Click(Shop + "ScrollViewCard/WrapContent/Row" + row + "/ShopButton/Btn_Buy");
+                TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", name);
+                TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
+            }
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+        }
+
         // the item a slot shows (0 for none)
         static int Shown(string slot)
         {
@@ -157,13 +171,7 @@ namespace Game.Tests
         public void L9_a_card_is_sold_from_its_popup()
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/";
-            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
-            TownRun.Click(Shop + "ShopTabs/TabCard/TabShop(Clone)");
-            TownRun.Click(Shop + "ScrollViewCard/WrapContent/Row0/ShopButton/Btn_Buy");
-            TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Flame Blade card");
-            TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
-            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
-
+            BuyCards(0, "Flame Blade card", 1);
             TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
             TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "ScrollView/ListSlots/Line0/Card0/Lb_Name", "Flame Blade card");
             TownRun.ClickUntil(Cards + "ScrollView/ListSlots/Line0/Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Lb_Gold", "150");
@@ -183,12 +191,7 @@ namespace Game.Tests
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/Card0";
             const string HeadCard = "InventoryPanel(Clone)/FrameLeft/FrameCardEquip/PanelObj/Frame1/Card0";
             BuyItem(2, "9,500");
-            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
-            TownRun.Click(Shop + "ShopTabs/TabCard/TabShop(Clone)");
-            TownRun.Click(Shop + "ScrollViewCard/WrapContent/Row1/ShopButton/Btn_Buy");
-            TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Stone Guard card");
-            TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
-            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            BuyCards(1, "Stone Guard card", 1);
             ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
             ClickUntilShown(Popup + "Btn_EquipMain", Equip + "Slot_HEAD", Helmet);
@@ -289,15 +292,7 @@ namespace Game.Tests
         public void L11_a_card_is_upgraded_with_another_for_gold()
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
-            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
-            TownRun.Click(Shop + "ShopTabs/TabCard/TabShop(Clone)");
-            for (int i = 0; i < 2; i++)
-            {
-                TownRun.Click(Shop + "ScrollViewCard/WrapContent/Row0/ShopButton/Btn_Buy");
-                TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Flame Blade card");
-                TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
-            }
-            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            BuyCards(0, "Flame Blade card", 2);
             TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
             TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Card1/Lb_Name", "Flame Blade card");
             TownRun.ClickUntil(Cards + "Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Btn_2/Lb_Text", TableHelper.GetText(50066));
