@@ -31,8 +31,6 @@ namespace GameServer
 			Bind();
 		}
 
-		static BattleService Battle { get { return Server.Battle; } }
-
 		CollectRoom RoomOf(Hero hero)
 		{
 			CollectRoom room;

@@ -47,8 +47,6 @@ namespace GameServer
 			Bind();
 		}
 
-		static BattleService Battle { get { return Server.Battle; } }
-
 		PvPRoom RoomOf(Hero hero)
 		{
 			PvPRoom room;

@@ -30,8 +30,6 @@ namespace GameServer
 			Bind();
 		}
 
-		static BattleService Battle { get { return Server.Battle; } }
-
 		RaidRoom RoomOf(Hero hero)
 		{
 			RaidRoom room;

@@ -37,6 +37,8 @@ namespace GameServer
 
 		public ushort Port { get { return Net.Port; } }
 
+		protected static BattleService Battle { get { return Server.Battle; } }
+
 		public bool Start(ushort port)
 		{
 			return Net.Start(port);
@@ -154,7 +156,7 @@ namespace GameServer
 			{
 				Hero hero = State.FindHero(index);
 				if (hero != null)
-					list.Add(Server.Battle.BattleInfo(hero));
+					list.Add(Battle.BattleInfo(hero));
 				else if (emptySlots)
 					list.Add(new CBattleHeroInfo());
 			}
