@@ -28,13 +28,14 @@ namespace Example
 			Screen.width = 1280;
 			Screen.height = 720;
 			// a second player joins the server stand-in the first one runs
-			int port = BuildInfo.Load().ServerPort;
+			BuildInfo settings = BuildInfo.Load();
+			int port = settings.ServerPort;
 			bool isServer = !IsListened(port);
 			if (isServer && !GameServer.Server.Start(port, Path.Combine(persistent, "ServerState.json")))
 				return 1;
 			if (!isServer)
 				Console.Error.WriteLine("example: the server stand-in on port " + port + " runs already; joining it");
-			Environment.SetEnvironmentVariable(BuildInfo.ENV_WEB_ADDRESS, GameServer.WebServer.Address);
+			Environment.SetEnvironmentVariable(BuildInfo.ENV_WEB_ADDRESS, settings.ServerIP + ":" + GameServer.WebServer.PortFor(port));
 
 			SceneManager.sceneLoaded += (scene, mode) => BuildScene(scene.name);
 			SceneManager.LoadScene(GameConf.OpenSceneName);

@@ -13,7 +13,8 @@ namespace GameServer
 	/// overrides it); the other services listen on the ports after it (Lobby +1, Battle +2), which
 	/// the Entry and Lobby services hand to the client (RES_LobbyList, RES_TownServerAddress), so
 	/// VData.ServerData names them; Raid (+3), PvP (+4) and Collect (+5) are handed out the same
-	/// way by the Battle requests that lead there. Start(0) takes free ports instead. One background thread pumps
+	/// way by the Battle requests that lead there; the web server takes the next (+6, WebServer.PortFor).
+	/// Start(0) takes free ports instead. One background thread pumps
 	/// every service (NetServer.FrameMove), so the state is only touched there; a caller that reads
 	/// or seeds State from another thread locks Server.Sync.
 	/// </summary>
@@ -106,7 +107,7 @@ namespace GameServer
 					}
 				}
 			}
-			WebServer.Start();
+			WebServer.Start(entryPort == 0 ? 0 : WebServer.PortFor(entryPort));
 			s_running = true;
 			Thread pump = new Thread(Pump);
 			pump.IsBackground = true;

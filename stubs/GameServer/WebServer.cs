@@ -9,8 +9,9 @@ using System.Threading;
 namespace GameServer
 {
 	/// <summary>
-	/// A small HTTP server (GET only) on 127.0.0.1, on a free port (Address). BuildInfo's web URLs
-	/// name it when the host sets QUAVAREN_WEB_ADDRESS to Address. /Config/ answers the front web
+	/// A small HTTP server (GET only) on 127.0.0.1, on the port after the services' (PortFor; a free
+	/// one when they take free ports) (Address). BuildInfo's web URLs name it when the host sets
+	/// QUAVAREN_WEB_ADDRESS to Address. /Config/ answers the front web
 	/// server's config, read at each request from FrontWebConfig.json in the game's
 	/// persistentDataPath (written there with an Open market on first use; a user sets Close, a
 	/// maintenance status or a higher apkVersion there). /patch/&lt;file&gt; answers the file under
@@ -40,11 +41,20 @@ namespace GameServer
 			get { return Path.Combine(UnityEngine.Application.persistentDataPath, ConfigFileName); }
 		}
 
-		public static void Start()
+		/// <summary>
+		/// The web server's port beside a server whose entry port is entryPort (the one after its
+		/// six services): a second player's process finds it from the same setting.
+		/// </summary>
+		public static int PortFor(int entryPort)
+		{
+			return entryPort + 6;
+		}
+
+		public static void Start(int port)
 		{
 			if (s_Listener != null)
 				return;
-			s_Listener = new TcpListener(IPAddress.Loopback, 0);
+			s_Listener = new TcpListener(IPAddress.Loopback, port);
 			s_Listener.Start();
 			Address = Server.Address + ":" + ((IPEndPoint)s_Listener.LocalEndpoint).Port;
 			TcpListener listener = s_Listener;
