@@ -125,10 +125,12 @@ namespace GameServer
 		}
 	}
 
-	public class RaidRoom
+	/// <summary>
+	/// A room of slots (raid, 3:3 waiting room): its heroes by slot, its owner and who is ready.
+	/// </summary>
+	public class SlotRoom
 	{
 		public int ID;
-		public int RaidID;
 		public string Title;
 		public bool Secret;
 		public long Owner;
@@ -137,14 +139,8 @@ namespace GameServer
 		/// </summary>
 		public readonly long[] Slots;
 		public readonly HashSet<long> Ready = new HashSet<long>();
-		public readonly HashSet<long> Loaded = new HashSet<long>();
-		/// <summary>
-		/// Heroes that left the fight (REQ_RaidExit) but still hold their slot.
-		/// </summary>
-		public readonly HashSet<long> Gone = new HashSet<long>();
-		public bool Started;
 
-		public RaidRoom(int maxPlayer)
+		public SlotRoom(int maxPlayer)
 		{
 			Slots = new long[maxPlayer];
 		}
@@ -164,6 +160,21 @@ namespace GameServer
 						count++;
 				return count;
 			}
+		}
+	}
+
+	public class RaidRoom : SlotRoom
+	{
+		public int RaidID;
+		public readonly HashSet<long> Loaded = new HashSet<long>();
+		/// <summary>
+		/// Heroes that left the fight (REQ_RaidExit) but still hold their slot.
+		/// </summary>
+		public readonly HashSet<long> Gone = new HashSet<long>();
+		public bool Started;
+
+		public RaidRoom(int maxPlayer) : base(maxPlayer)
+		{
 		}
 
 		public CRaidRoomInfo Info()
@@ -222,39 +233,15 @@ namespace GameServer
 		}
 	}
 
-	public class WaitingRoom
+	public class WaitingRoom : SlotRoom
 	{
-		public int ID;
-		public string Title;
-		public bool Secret;
-		public long Owner;
-		public readonly long[] Slots;
-		public readonly HashSet<long> Ready = new HashSet<long>();
 		public readonly HashSet<long> ShopOpen = new HashSet<long>();
 		public readonly HashSet<long> InventoryOpen = new HashSet<long>();
 		public bool Matching;
 		public DateTime MatchingSince;
 
-		public WaitingRoom(int maxPlayer)
+		public WaitingRoom(int maxPlayer) : base(maxPlayer)
 		{
-			Slots = new long[maxPlayer];
-		}
-
-		public int SlotOf(long hero)
-		{
-			return Array.IndexOf(Slots, hero);
-		}
-
-		public int Count
-		{
-			get
-			{
-				int count = 0;
-				foreach (long hero in Slots)
-					if (hero != 0)
-						count++;
-				return count;
-			}
 		}
 	}
 
