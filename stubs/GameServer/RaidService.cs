@@ -13,8 +13,8 @@ namespace GameServer
 	/// REQ_RaidReady / REQ_RaidReadyCancel from the others, REQ_RaidStart from the owner once all
 	/// are ready, REQ_EndLoading from each (when all have loaded, every hero gets
 	/// NOTI_OtherHeroes and NOTI_RaidStartSync 0), REQ_RaidExit / REQ_OutRoom, then
-	/// REQ_TownServerAddress and REQ_Move_Server back to Battle. The fight itself (monsters,
-	/// hits, rewards) is a game rule and is not played here.
+	/// REQ_TownServerAddress and REQ_Move_Server back to Battle. The fight is run by the plain
+	/// rule in RaidService.Fight.cs.
 	/// </summary>
 	public partial class RaidService : Service
 	{
@@ -108,7 +108,8 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Once every hero still in a started room has loaded, each gets the party and the start.
+		/// Once every hero still in a started room has loaded, each gets the party and the start,
+		/// and the fight begins (RaidService.Fight.cs).
 		/// </summary>
 		void CheckAllLoaded(RaidRoom room)
 		{
@@ -120,6 +121,7 @@ namespace GameServer
 				return;
 			Proxy.NOTI_OtherHeroes(all, r, Heroes(room, false));
 			Proxy.NOTI_RaidStartSync(all, r, 0);
+			BeginFight(room);
 		}
 
 		protected override void OnLeave(HostID remote, ErrorInfo info)
@@ -266,10 +268,8 @@ namespace GameServer
 					return true;
 				hero.Position = stop ? current_pos : next_pos;
 				hero.Dir = ratation;
-				HostID[] others = Remotes(room, hero.Index);
-				if (others.Length > 0)
-					Proxy.NOTI_HeroMove(others, r, hero.Index, stop, current_pos, next_pos, ratation, velocity);
-				return true;
+				// the party, the mover too: its sender checks each move's echo
+				return Proxy.NOTI_HeroMove(Remotes(room, 0), r, hero.Index, stop, current_pos, next_pos, ratation, velocity);
 			};
 
 			Stub.REQ_RaidRoomSecret = (remote, ctx, bSecret) =>

@@ -100,7 +100,7 @@ namespace GameServer
 			}
 		}
 
-		string LevelTable(int raceIndex)
+		internal string LevelTable(int raceIndex)
 		{
 			JObject race = Tables.Row("Table_PC_RACE", raceIndex);
 			switch (race == null ? null : (string)race["class_Type"])

@@ -514,6 +514,69 @@ namespace Game.Tests
 			net.Disconnect();
 		}
 
+		// The raid's screens from the town's challenge button to a room of one, started by its owner.
+		static void StartRaidAlone()
+		{
+			OpenChallengeMenu();
+			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
+			Click("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom");
+			StartTests.RunUntil(() => UICamera.Find("RaidRoomCreatePanel(Clone)/Btn_Create") != null);
+			Click("RaidRoomCreatePanel(Clone)/Btn_Create");
+			StartTests.RunUntil(() => UICamera.Find("RaidRoomPanel(Clone)/ButtonStart") != null && Idle());
+			Click("RaidRoomPanel(Clone)/ButtonStart");
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is RaidState_Running
+				&& UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Length == 3);
+		}
+
+		static int LivingMonsters()
+		{
+			int count = 0;
+			foreach (MonsterUnit unit in UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)))
+				if (!unit.IsDied())
+					count++;
+			return count;
+		}
+
+		/// <summary>
+		/// E2: the raid started by its owner alone is fought on the Raid server: the first
+		/// sector's three monsters come to the party standing at its start and fall, dropping
+		/// their gold; the party walks on (the arrow key) into the boss's sector, the boss comes
+		/// and falls; the result shows the raid's EXP and gold (given on the server) and its
+		/// return button takes the hero out of the raid and back to the town.
+		/// </summary>
+		[Fact]
+		public void Raid_is_fought_to_its_clear_and_leaving_returns_to_town()
+		{
+			GameServer.Hero hero = EnterTown(true, RaidReady);
+			long gold;
+			lock (GameServer.Server.Sync)
+				gold = hero.Gold;
+			StartRaidAlone();
+			StartTests.RunUntil(() => LivingMonsters() == 0 && Text("DungeonPanel(Clone)/GameUIManger/Gold/LabelGold") != "0");
+			Assert.NotEqual("120 / 120", Text("DungeonPanel(Clone)/GameUIManger/PlayerInfo/label_hp"));
+
+			Input.HostSetKey(KeyCode.UpArrow, true);
+			StartTests.RunUntil(() => System.Array.Exists(UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)), u => ((MonsterUnit)u).MobStatus.IsBossObject()));
+			Input.HostSetKey(KeyCode.UpArrow, false);
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is RaidState_ResultSucceed
+				&& UICamera.Find("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town") != null && VictoryStateManager.Instance.IsCompleteEffect);
+			Assert.Equal("100 EXP", Text("VictoryPanel(Clone)/Basic/RecordFrame/Exp/LabelValue"));
+			Assert.Equal("Return", Text("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town/Label"));
+			lock (GameServer.Server.Sync)
+			{
+				Assert.Equal(100, hero.Exp);
+				Assert.Equal((gold + int.Parse(Text("VictoryPanel(Clone)/Basic/RecordFrame/Gold/LabelValue"))).ToString(), hero.Gold.ToString());
+			}
+
+			EngineLoop.RunFrames(2);
+			Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town");
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is TownState_Running && Idle());
+			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_RaidExit"));
+		}
+
 		/// <summary>
 		/// E2: the room list shows an open room another player made (its raid and title).
 		/// </summary>
