@@ -25,7 +25,8 @@ namespace GameServer
 	/// is cleared (NOTI_RaidSectorClear: its door opens); a living hero inside the next sector's
 	/// box starts it. The last sector cleared ends the raid with its reward (Table_RAID
 	/// reward_Exp and reward_Money, given on the server, and the gold dropped); a party all dead
-	/// (NOTI_DeadAll) ends it failed. Either way every hero still in gets RES_RaidReward.
+	/// (NOTI_DeadAll) ends it failed. Either way every hero still in gets RES_RaidReward,
+	/// ResultSeconds after the last fall.
 	/// </summary>
 	public partial class RaidService
 	{
@@ -33,6 +34,12 @@ namespace GameServer
 		/// Seconds between two hits of a hero.
 		/// </summary>
 		public float HitSeconds = 0.4f;
+
+		/// <summary>
+		/// Seconds from the last monster's (or hero's) fall to the result: the fall and its gold
+		/// play out on the client first.
+		/// </summary>
+		public float ResultSeconds = 3f;
 
 		// Monster indexes are apart from the heroes' (the client finds both by index).
 		const long MobIndexBase = 1000000000L;
@@ -79,6 +86,8 @@ namespace GameServer
 			public int Sector;
 			public bool Cleared;
 			public bool Ended;
+			public bool Won;
+			public DateTime EndAt;
 			public List<RaidMob> Mobs = new List<RaidMob>();
 			public Dictionary<long, RaidFighter> Heroes = new Dictionary<long, RaidFighter>();
 			public DateTime StartedAt;
@@ -267,10 +276,16 @@ namespace GameServer
 			List<Hero> living = Living(fight);
 			if (all.Length == 0)
 				return;
+			if (fight.EndAt != DateTime.MinValue)
+			{
+				if (now >= fight.EndAt)
+					End(fight, fight.Won);
+				return;
+			}
 			if (living.Count == 0)
 			{
 				Proxy.NOTI_DeadAll(all, r);
-				End(fight, false);
+				fight.EndAt = now.AddSeconds(ResultSeconds);
 				return;
 			}
 			if (fight.Cleared)
@@ -334,7 +349,10 @@ namespace GameServer
 				Proxy.NOTI_RaidSectorClear(all, r, fight.Sector);
 				Log(string.Format("raid room {0}: sector {1} cleared", fight.Room.ID, fight.Sector));
 				if (fight.Sector + 1 >= fight.Sectors.Count)
-					End(fight, true);
+				{
+					fight.Won = true;
+					fight.EndAt = now.AddSeconds(ResultSeconds);
+				}
 				else
 					fight.Cleared = true;
 			}

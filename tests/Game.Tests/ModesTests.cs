@@ -540,10 +540,19 @@ namespace Game.Tests
 			return count;
 		}
 
+		// The raid sector's end wall has opened (its door).
+		static bool SectorDoorOpen(int sector)
+		{
+			foreach (SectorInfo wall in UnityEngine.Object.FindObjectsOfType(typeof(SectorInfo)))
+				if (wall.index == sector && !wall.type)
+					return wall.trigger;
+			return false;
+		}
+
 		/// <summary>
 		/// E2: the raid started by its owner alone is fought on the Raid server: the first
 		/// sector's three monsters come to the party standing at its start and fall, dropping
-		/// their gold; the party walks on (the arrow key) into the boss's sector, the boss comes
+		/// their gold, and the sector's door opens; the party walks on (the arrow key) into the boss's sector, the boss comes
 		/// and falls; the result shows the raid's EXP and gold (given on the server) and its
 		/// return button takes the hero out of the raid and back to the town.
 		/// </summary>
@@ -555,7 +564,8 @@ namespace Game.Tests
 			lock (GameServer.Server.Sync)
 				gold = hero.Gold;
 			StartRaidAlone();
-			StartTests.RunUntil(() => LivingMonsters() == 0 && Text("DungeonPanel(Clone)/GameUIManger/Gold/LabelGold") != "0");
+			Assert.False(SectorDoorOpen(0));
+			StartTests.RunUntil(() => LivingMonsters() == 0 && SectorDoorOpen(0) && Text("DungeonPanel(Clone)/GameUIManger/Gold/LabelGold") != "0");
 			Assert.NotEqual("120 / 120", Text("DungeonPanel(Clone)/GameUIManger/PlayerInfo/label_hp"));
 
 			Input.HostSetKey(KeyCode.UpArrow, true);
