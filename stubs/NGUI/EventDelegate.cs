@@ -10,7 +10,7 @@ public class EventDelegate
 	Callback mCallback;
 
 	// the form a view sets, as the library's inspector does: a method by name on a target, called
-	// with its parameters' objects
+	// with its parameters' objects (or a named field of one)
 	[UnityEngine.SerializeField] UnityEngine.MonoBehaviour mTarget;
 	[UnityEngine.SerializeField] string mMethodName;
 	[UnityEngine.SerializeField] Parameter[] mParameters;
@@ -19,6 +19,25 @@ public class EventDelegate
 	public class Parameter
 	{
 		public UnityEngine.Object obj;
+		// a field of obj (of a component of obj, for an object) whose value is passed instead of obj
+		public string field;
+
+		internal object value
+		{
+			get
+			{
+				if (obj == null || string.IsNullOrEmpty(field))
+					return obj;
+				UnityEngine.GameObject go = obj as UnityEngine.GameObject;
+				foreach (object source in go != null ? (object[])go.GetComponents<UnityEngine.Component>() : new object[] { obj })
+				{
+					FieldInfo f = source.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					if (f != null)
+						return f.GetValue(source);
+				}
+				return null;
+			}
+		}
 	}
 
 	public EventDelegate() { }
@@ -50,7 +69,7 @@ public class EventDelegate
 		{
 			object[] args = new object[mParameters == null ? 0 : mParameters.Length];
 			for (int i = 0; i < args.Length; ++i)
-				args[i] = mParameters[i] == null ? null : mParameters[i].obj;
+				args[i] = mParameters[i] == null ? null : mParameters[i].value;
 			mTarget.GetType().GetMethod(mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(mTarget, args);
 			return true;
 		}

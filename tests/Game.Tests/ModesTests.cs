@@ -514,12 +514,15 @@ namespace Game.Tests
 			net.Disconnect();
 		}
 
-		// The raid's screens from the town's challenge button to a room of one, started by its owner.
-		static void StartRaidAlone()
+		// The raid's screens from the town's challenge button to a room of one for the raid on the
+		// list's tab, started by its owner; the first sector's monsters come.
+		static void StartRaidAlone(int tab, int monsters)
 		{
 			OpenChallengeMenu();
 			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+			Click("RaidEnterPanel/RaidSelectBefore/ScrollView/WrapContent/RaidEnterTab(Clone)" + tab);
+			EngineLoop.RunFrames(2);
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
 			Click("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom");
@@ -528,7 +531,7 @@ namespace Game.Tests
 			StartTests.RunUntil(() => UICamera.Find("RaidRoomPanel(Clone)/ButtonStart") != null && Idle());
 			Click("RaidRoomPanel(Clone)/ButtonStart");
 			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is RaidState_Running
-				&& UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Length == 3);
+				&& UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Length == monsters);
 		}
 
 		static int LivingMonsters()
@@ -563,7 +566,7 @@ namespace Game.Tests
 			long gold;
 			lock (GameServer.Server.Sync)
 				gold = hero.Gold;
-			StartRaidAlone();
+			StartRaidAlone(1, 3);
 			Assert.False(SectorDoorOpen(0));
 			StartTests.RunUntil(() => LivingMonsters() == 0 && SectorDoorOpen(0) && Text("DungeonPanel(Clone)/GameUIManger/Gold/LabelGold") != "0");
 			Assert.NotEqual("120 / 120", Text("DungeonPanel(Clone)/GameUIManger/PlayerInfo/label_hp"));
@@ -583,6 +586,29 @@ namespace Game.Tests
 
 			EngineLoop.RunFrames(2);
 			Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town");
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is TownState_Running && Idle());
+			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_RaidExit"));
+		}
+
+		/// <summary>
+		/// E2's failed end: the list's second tab selects the harder raid (Frozen Halls); its boss
+		/// comes to the new hero standing at the start and fells it; the party all down, the raid
+		/// ends failed with no reward: the defeat popup's confirm button takes the hero out of the
+		/// raid and back to the town.
+		/// </summary>
+		[Fact]
+		public void Raid_party_felled_ends_failed_and_returns_to_town()
+		{
+			GameServer.Hero hero = EnterTown(true, RaidReady);
+			StartRaidAlone(2, 1);
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is RaidState_ResultFalied
+				&& UICamera.Find("DefeatPopUp(Clone)/BtnConfirm") != null);
+			Assert.Equal("Defeated", Text("DefeatPopUp(Clone)/FailedCtrl/Desc"));
+			Assert.Null(UICamera.Find("DefeatPopUp(Clone)/BtnRevive"));
+			lock (GameServer.Server.Sync)
+				Assert.Equal(0, hero.Exp);
+
+			Click("DefeatPopUp(Clone)/BtnConfirm");
 			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is TownState_Running && Idle());
 			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_RaidExit"));
 		}
