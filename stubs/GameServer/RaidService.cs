@@ -30,45 +30,12 @@ namespace GameServer
 			Bind();
 		}
 
-		static BattleService Battle { get { return Server.Battle; } }
-
 		RaidRoom RoomOf(Hero hero)
 		{
 			RaidRoom room;
 			if (hero == null || hero.PendingRaidRoom == 0 || !State.RaidRooms.TryGetValue(hero.PendingRaidRoom, out room) || room.SlotOf(hero.Index) < 0)
 				return null;
 			return room;
-		}
-
-		/// <summary>
-		/// The sessions of the heroes in a room (except one).
-		/// </summary>
-		HostID[] Remotes(RaidRoom room, long except)
-		{
-			List<HostID> list = new List<HostID>();
-			foreach (long index in room.Slots)
-			{
-				if (index == 0 || index == except)
-					continue;
-				Session session = SessionOf(index);
-				if (session != null)
-					list.Add(session.Remote);
-			}
-			return list.ToArray();
-		}
-
-		List<CBattleHeroInfo> Heroes(RaidRoom room, bool emptySlots)
-		{
-			List<CBattleHeroInfo> list = new List<CBattleHeroInfo>();
-			foreach (long index in room.Slots)
-			{
-				Hero hero = State.FindHero(index);
-				if (hero != null)
-					list.Add(Battle.BattleInfo(hero));
-				else if (emptySlots)
-					list.Add(new CBattleHeroInfo());
-			}
-			return list;
 		}
 
 		/// <summary>
@@ -406,26 +373,9 @@ namespace GameServer
 
 			Stub.REQ_Wisper = (remote, ctx, to_heroName, msg) =>
 			{
-				Hero hero = HeroOf(remote, "REQ_Wisper");
 				ChatInfo info = new ChatInfo();
-				if (hero == null)
-					return Proxy.RES_Wisper(remote, r, WisperResult.ACCOUNT_INFO_IS_WRONG, info, msg);
-				info.send_heroIndex = hero.Index;
-				info.send_heroName = hero.Name;
-				info.to_heroName = to_heroName;
-				Hero target = State.FindHero(to_heroName);
-				if (target == null)
-					return Proxy.RES_Wisper(remote, r, WisperResult.INVALID_HERO, info, msg);
-				info.to_heroIndex = target.Index;
-				if (target == hero)
-					return Proxy.RES_Wisper(remote, r, WisperResult.NOT_ALLOW_SELF_HERO, info, msg);
-				if (target.Blocks.Contains(hero.Index))
-					return Proxy.RES_Wisper(remote, r, WisperResult.BLOCKED_HERO, info, msg);
-				Session to = SessionOf(target.Index);
-				if (to == null)
-					return Proxy.RES_Wisper(remote, r, WisperResult.NOT_LOGIN_HERO, info, msg);
-				Proxy.NOTI_Wisper(to.Remote, r, info, msg);
-				return Proxy.RES_Wisper(remote, r, WisperResult.OK, info, msg);
+				WisperResult result = Wisper(remote, to_heroName, info, to => Proxy.NOTI_Wisper(to, r, info, msg));
+				return Proxy.RES_Wisper(remote, r, result, info, msg);
 			};
 
 			Stub.REQ_OptionChange = (remote, ctx, isRaidInviteReceive, isPvPInviteReceive) =>
