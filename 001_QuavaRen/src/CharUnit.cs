@@ -372,7 +372,8 @@ public partial class CharUnit : GameUnit
     /// Each skill clip (its Table_ANI_DATA row's state ATTACK1 on) gets the events of its skill pack
     /// (AniClipAddEvent, as AnimatorManager adds them): a hit at each hit's time and the skill move;
     /// the AniClipEvent on the animator's object hands them to the unit's events (OnHitEvent,
-    /// OnSkillMoveEvent). Needs both the controller and the skills.
+    /// OnSkillMoveEvent). Needs both the controller and the skills. A unit that the server moves
+    /// (IsNetwork) hits nothing itself: its hits come from the server (NOTI_SkillHitBox).
     /// </summary>
     protected void SetAniClipEvents()
     {
@@ -383,7 +384,11 @@ public partial class CharUnit : GameUnit
         if (animator.GetComponent<AniClipEvent>() == null)
         {
             AniClipEvent acEvt = animator.gameObject.AddComponent<AniClipEvent>();
-            acEvt.onEventHit.Subscribe(evt => AddEvent(typeof(OnHitEvent), evt));
+            acEvt.onEventHit.Subscribe(evt =>
+            {
+                if (!IsNetwork())
+                    AddEvent(typeof(OnHitEvent), evt);
+            });
             acEvt.onEventSkillMoveStart.Subscribe(evt => AddEvent(typeof(OnSkillMoveEvent), evt));
             acEvt.onEventSkillMoveEnd.Subscribe(evt => RemoveEvent(typeof(OnSkillMoveEvent)));
         }

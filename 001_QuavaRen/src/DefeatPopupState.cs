@@ -131,9 +131,12 @@ public class DefeatPopupState : UISubState_Base
 		}
 		else if (msg.Msg == "OnClickDefeatRevive")
 		{
-			// Revives on the spot for the gems (revival_Cash); RES_Revival brings the avatar back and
-			// closes the popup.
-			MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_Revival(NetworkManager.hostID1, Nettention.Proud.RmiContext.ReliableSend, Singleton<VData>.Instance.Player.index);
+			// Revives on the spot for the gems (revival_Cash), on the raid's link in a raid; RES_Revival
+			// brings the avatar back and closes the popup.
+			if (MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Raid != null)
+				MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Raid.Proxy.REQ_Revival(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, Singleton<VData>.Instance.Player.index);
+			else
+				MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_Revival(NetworkManager.hostID1, Nettention.Proud.RmiContext.ReliableSend, Singleton<VData>.Instance.Player.index);
 		}
 		else if (msg.Msg == "OnClickDefeatGiveUp")
 		{

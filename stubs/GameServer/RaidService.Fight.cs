@@ -147,6 +147,36 @@ namespace GameServer
 			return fighter;
 		}
 
+		/// <summary>
+		/// A fallen hero gets up again at full HP for the Battle server's RevivalCash gems, while
+		/// another of the party still fights (a party all fallen can't: ALL_DEAD).
+		/// </summary>
+		void BindFight()
+		{
+			Stub.REQ_Revival = (remote, ctx, heroIndex) =>
+			{
+				Hero hero = HeroOf(remote, "REQ_Revival");
+				RaidRoom room = RoomOf(hero);
+				RaidFight fight;
+				RaidFighter fighter;
+				if (room == null || !m_fights.TryGetValue(room.ID, out fight) || fight.Ended || !fight.Heroes.TryGetValue(hero.Index, out fighter))
+					return Proxy.RES_Revival(remote, r, RevivalResult.DISABLE_REVIVE, heroIndex, hero == null ? 0 : hero.Cash, Vector3.zero);
+				if (fighter.HP > 0)
+					return Proxy.RES_Revival(remote, r, RevivalResult.HERO_ALIVE, heroIndex, hero.Cash, hero.Position);
+				if (Living(fight).Count == 0)
+					return Proxy.RES_Revival(remote, r, RevivalResult.ALL_DEAD, heroIndex, hero.Cash, hero.Position);
+				if (hero.Cash < Battle.RevivalCash)
+					return Proxy.RES_Revival(remote, r, RevivalResult.NOT_ENOUGH_DIA, heroIndex, hero.Cash, hero.Position);
+				hero.Cash -= Battle.RevivalCash;
+				fighter.HP = Fighter(hero).HP;
+				Proxy.RES_Revival(remote, r, RevivalResult.OK, heroIndex, hero.Cash, hero.Position);
+				HostID[] others = Remotes(room, hero.Index);
+				if (others.Length > 0)
+					Proxy.NOTI_Revival(others, r, hero.Index, hero.Position, hero.Dir, fighter.HP, 0);
+				return true;
+			};
+		}
+
 		static int HitDataOf(JObject skill)
 		{
 			JArray hits = skill["hit_Data"] as JArray;

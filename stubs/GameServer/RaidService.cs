@@ -389,6 +389,7 @@ namespace GameServer
 			};
 
 			BindInvite();
+			BindFight();
 		}
 	}
 }

@@ -592,15 +592,23 @@ namespace Game.Tests
 
 		/// <summary>
 		/// E2's failed end: the list's second tab selects the harder raid (Frozen Halls); its boss
-		/// comes to the new hero standing at the start and fells it; the party all down, the raid
-		/// ends failed with no reward: the defeat popup's confirm button takes the hero out of the
-		/// raid and back to the town.
+		/// comes to the new hero standing at the start and fells it; the party all down, its revive
+		/// is refused (ALL_DEAD, no gems taken) and the raid ends failed with no reward: the defeat
+		/// popup's confirm button takes the hero out of the raid and back to the town.
 		/// </summary>
 		[Fact]
 		public void Raid_party_felled_ends_failed_and_returns_to_town()
 		{
 			GameServer.Hero hero = EnterTown(true, RaidReady);
+			GameServer.Server.Raid.ResultSeconds = 10f;
 			StartRaidAlone(2, 1);
+			// The fallen hero's revive goes to the Raid server, which refuses it: no one is left standing.
+			StartTests.RunUntil(() => UICamera.Find("DefeatPopUp(Clone)/BtnRevive") != null);
+			Click("DefeatPopUp(Clone)/BtnRevive");
+			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
+			Assert.Equal("RevivalResult.ALL_DEAD (2108)", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_Revival"));
+			Click("AlertPopupPanel(Clone)/Btn_Center");
 			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is RaidState_ResultFalied
 				&& UICamera.Find("DefeatPopUp(Clone)/BtnConfirm") != null);
 			Assert.Equal("Defeated", Text("DefeatPopUp(Clone)/FailedCtrl/Desc"));
@@ -611,6 +619,8 @@ namespace Game.Tests
 			Click("DefeatPopUp(Clone)/BtnConfirm");
 			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is TownState_Running && Idle());
 			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_RaidExit"));
+			lock (GameServer.Server.Sync)
+				Assert.Equal(100, hero.Cash);
 		}
 
 		/// <summary>
