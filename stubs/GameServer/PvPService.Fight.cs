@@ -18,8 +18,7 @@ namespace GameServer
 	/// hits). A hero within Reach of an enemy hero hits it every HitSeconds for its attack less the
 	/// enemy's defence (at least 1); the one that walked into reach strikes first, the other one
 	/// HitSeconds later. A hero brought to 0 HP dies and its side loses the match at once.
-	/// NOTI_PvP_SkillUse is not sent: the client would play the attack with its own hit volumes and
-	/// take that damage on top of the server's.
+	/// NOTI_PvP_SkillUse (the attack's animation) is not sent: the hit alone shows it.
 	/// </summary>
 	public partial class PvPService
 	{
@@ -30,16 +29,11 @@ namespace GameServer
 		public double HitSeconds = 1;
 		public float StartDistance = 6f;
 
-		class Fighter
+		class PvPFighter : Fighter
 		{
-			public int HP;
-			public int Attack;
-			public int Defence;
-			public int HitData;
 			public Vector3 Seen;
 			public DateTime Moved;
 			public bool InReach;
-			public DateTime NextHit;
 		}
 
 		/// <summary>
@@ -48,7 +42,7 @@ namespace GameServer
 		class Fight
 		{
 			public DateTime EndAt;
-			public readonly Dictionary<long, Fighter> Heroes = new Dictionary<long, Fighter>();
+			public readonly Dictionary<long, PvPFighter> Heroes = new Dictionary<long, PvPFighter>();
 		}
 
 		readonly Dictionary<int, Fight> m_fights = new Dictionary<int, Fight>();
@@ -63,34 +57,6 @@ namespace GameServer
 			List<long> team = sideA ? room.TeamA : room.TeamB;
 			hero.Position = new Vector3(team.IndexOf(hero.Index) * 2f, 0f, (sideA ? -0.5f : 0.5f) * StartDistance);
 			hero.Dir = new Vector3(0f, sideA ? 0f : 180f, 0f);
-		}
-
-		Fighter FighterOf(Hero hero)
-		{
-			string table = null;
-			JObject race = State.Tables.Row("Table_PC_RACE", hero.TemplateID);
-			switch (race == null ? null : (string)race["class_Type"])
-			{
-				case "SWORDMAN": table = "Table_LV_SWORD_MAN"; break;
-				case "MAGICIAN": table = "Table_LV_MAGICIAN"; break;
-				case "THIEF": table = "Table_LV_THIEF"; break;
-			}
-			Fighter fighter = new Fighter();
-			fighter.HP = table == null ? 1 : State.Tables.GetInt(table, hero.Level, "hp", 1);
-			fighter.Attack = table == null ? 0 : State.Tables.GetInt(table, hero.Level, "attack_Power", 0);
-			fighter.Defence = table == null ? 0 : State.Tables.GetInt(table, hero.Level, "defence_Power", 0);
-			CItemInfo weapon;
-			if (hero.ItemEquip.TryGetValue((int)eEQUIP_SLOT.WEAPON, out weapon))
-			{
-				JObject item = State.Tables.Row("Table_ITEM_INFO", weapon.m_templateID);
-				JObject group = item == null ? null : State.Tables.Row("Table_SKILL_WEAPON_GROUP", Tables.CodeIndex(item["weapon_Skill_Group"]));
-				JArray attacks = group == null ? null : group["default_Attack"] as JArray;
-				JObject skill = attacks == null || attacks.Count == 0 ? null : State.Tables.Row("Table_SKILL_ACTIVE", Tables.CodeIndex(attacks[0]));
-				JArray hits = skill == null ? null : skill["hit_Data"] as JArray;
-				fighter.HitData = hits == null || hits.Count == 0 ? 0 : Tables.CodeIndex(hits[0]["hit_Data_Codename"]);
-			}
-			fighter.Seen = hero.Position;
-			return fighter;
 		}
 
 		/// <summary>
@@ -110,7 +76,9 @@ namespace GameServer
 				if (hero == null)
 					continue;
 				Place(room, hero);
-				fight.Heroes.Add(index, FighterOf(hero));
+				PvPFighter fighter = FighterOf<PvPFighter>(hero);
+				fighter.Seen = hero.Position;
+				fight.Heroes.Add(index, fighter);
 			}
 			m_fights[room.ID] = fight;
 			return fight;
@@ -122,12 +90,6 @@ namespace GameServer
 				return true;
 			Hero hero = State.FindHero(index);
 			return hero != null && hero.PendingPvPRoom == room.ID && room.Entered.Contains(index) && SessionOf(index) != null;
-		}
-
-		static float Distance(Vector3 a, Vector3 b)
-		{
-			float x = a.x - b.x, z = a.z - b.z;
-			return (float)Math.Sqrt(x * x + z * z);
 		}
 
 		/// <summary>
@@ -148,24 +110,24 @@ namespace GameServer
 
 		void Step(PvPRoom room, Fight fight, DateTime now)
 		{
-			foreach (KeyValuePair<long, Fighter> pair in fight.Heroes)
+			foreach (KeyValuePair<long, PvPFighter> pair in fight.Heroes)
 			{
 				Vector3 at = HeroIn(room, pair.Key).Position;
-				if (Distance(at, pair.Value.Seen) > 0.001f)
+				if (Flat(at, pair.Value.Seen) > 0.001f)
 					pair.Value.Moved = now;
 				pair.Value.Seen = at;
 			}
-			foreach (KeyValuePair<long, Fighter> pair in fight.Heroes)
+			foreach (KeyValuePair<long, PvPFighter> pair in fight.Heroes)
 			{
 				long index = pair.Key;
-				Fighter fighter = pair.Value;
+				PvPFighter fighter = pair.Value;
 				if (fighter.HP <= 0 || fighter.HitData == 0 || !InMatch(room, index))
 					continue;
 				int faction = room.FactionOf(index);
 				long target = 0;
-				foreach (KeyValuePair<long, Fighter> other in fight.Heroes)
+				foreach (KeyValuePair<long, PvPFighter> other in fight.Heroes)
 					if (room.FactionOf(other.Key) != faction && other.Value.HP > 0 && InMatch(room, other.Key)
-						&& Distance(fighter.Seen, other.Value.Seen) <= Reach)
+						&& Flat(fighter.Seen, other.Value.Seen) <= Reach)
 					{
 						target = other.Key;
 						break;
@@ -191,7 +153,7 @@ namespace GameServer
 		/// <summary>
 		/// One hit, told to everyone in the match; true when it killed and so ended the match.
 		/// </summary>
-		bool Hit(PvPRoom room, long index, Fighter fighter, long target, Fighter victim)
+		bool Hit(PvPRoom room, long index, PvPFighter fighter, long target, PvPFighter victim)
 		{
 			int damage = Math.Max(1, fighter.Attack - victim.Defence);
 			victim.HP = Math.Max(0, victim.HP - damage);

@@ -69,16 +69,6 @@ namespace GameServer
 			public bool Moving;
 		}
 
-		class RaidFighter
-		{
-			public int HP;
-			public int Attack;
-			public int Defence;
-			public int HitData;
-			public float Reach;
-			public DateTime NextHit;
-		}
-
 		class RaidFight
 		{
 			public RaidRoom Room;
@@ -89,7 +79,7 @@ namespace GameServer
 			public bool Won;
 			public DateTime EndAt;
 			public List<RaidMob> Mobs = new List<RaidMob>();
-			public Dictionary<long, RaidFighter> Heroes = new Dictionary<long, RaidFighter>();
+			public Dictionary<long, Fighter> Heroes = new Dictionary<long, Fighter>();
 			public DateTime StartedAt;
 			public int Kills;
 			public int BossKills;
@@ -117,34 +107,11 @@ namespace GameServer
 			{
 				Hero hero = State.FindHero(index);
 				if (hero != null)
-					fight.Heroes[index] = Fighter(hero);
+					fight.Heroes[index] = FighterOf<Fighter>(hero);
 			}
 			m_fights[room.ID] = fight;
 			if (fight.Sectors.Count > 0)
 				StartSector(fight, 0);
-		}
-
-		RaidFighter Fighter(Hero hero)
-		{
-			RaidFighter fighter = new RaidFighter();
-			string table = State.LevelTable(hero.TemplateID);
-			fighter.HP = Math.Max(1, State.Tables.GetInt(table, hero.Level, "hp", 1));
-			fighter.Attack = State.Tables.GetInt(table, hero.Level, "attack_Power", 0);
-			fighter.Defence = State.Tables.GetInt(table, hero.Level, "defence_Power", 0);
-			// The weapon's first normal attack: its reach and hit data.
-			CItemInfo weapon;
-			if (hero.ItemEquip.TryGetValue((int)eEQUIP_SLOT.WEAPON, out weapon))
-			{
-				JObject item = State.Tables.Row("Table_ITEM_INFO", weapon.m_templateID);
-				JArray attacks = item == null ? null : State.Tables.Row("Table_SKILL_WEAPON_GROUP", Tables.CodeIndex(item["weapon_Skill_Group"]))?["default_Attack"] as JArray;
-				JObject skill = attacks == null || attacks.Count == 0 ? null : State.Tables.Row("Table_SKILL_ACTIVE", Tables.CodeIndex(attacks[0]));
-				if (skill != null)
-				{
-					fighter.Reach = (skill.Value<float?>("skill_Distance_Max") ?? 0f) * 0.01f;
-					fighter.HitData = HitDataOf(skill);
-				}
-			}
-			return fighter;
 		}
 
 		/// <summary>
@@ -158,7 +125,7 @@ namespace GameServer
 				Hero hero = HeroOf(remote, "REQ_Revival");
 				RaidRoom room = RoomOf(hero);
 				RaidFight fight;
-				RaidFighter fighter;
+				Fighter fighter;
 				if (room == null || !m_fights.TryGetValue(room.ID, out fight) || fight.Ended || !fight.Heroes.TryGetValue(hero.Index, out fighter))
 					return Proxy.RES_Revival(remote, r, RevivalResult.DISABLE_REVIVE, heroIndex, hero == null ? 0 : hero.Cash, Vector3.zero);
 				if (fighter.HP > 0)
@@ -168,19 +135,13 @@ namespace GameServer
 				if (hero.Cash < Battle.RevivalCash)
 					return Proxy.RES_Revival(remote, r, RevivalResult.NOT_ENOUGH_DIA, heroIndex, hero.Cash, hero.Position);
 				hero.Cash -= Battle.RevivalCash;
-				fighter.HP = Fighter(hero).HP;
+				fighter.HP = FighterOf<Fighter>(hero).HP;
 				Proxy.RES_Revival(remote, r, RevivalResult.OK, heroIndex, hero.Cash, hero.Position);
 				HostID[] others = Remotes(room, hero.Index);
 				if (others.Length > 0)
 					Proxy.NOTI_Revival(others, r, hero.Index, hero.Position, hero.Dir, fighter.HP, 0);
 				return true;
 			};
-		}
-
-		static int HitDataOf(JObject skill)
-		{
-			JArray hits = skill["hit_Data"] as JArray;
-			return hits == null || hits.Count == 0 ? 0 : Tables.CodeIndex(hits[0]["hit_Data_Codename"]);
 		}
 
 		/// <summary>
@@ -195,7 +156,7 @@ namespace GameServer
 			Vector3 start = Vec(sector?["start_Box_Pos"]);
 			start.y = 0f;
 			List<long> party = new List<long>();
-			foreach (KeyValuePair<long, RaidFighter> pair in fight.Heroes)
+			foreach (KeyValuePair<long, Fighter> pair in fight.Heroes)
 			{
 				Hero hero = State.FindHero(pair.Key);
 				if (hero == null || pair.Value.HP <= 0)
@@ -263,19 +224,13 @@ namespace GameServer
 			return new Vector3(value.Value<float?>("x") ?? 0f, value.Value<float?>("y") ?? 0f, value.Value<float?>("z") ?? 0f);
 		}
 
-		static float Flat(Vector3 a, Vector3 b)
-		{
-			float x = a.x - b.x, z = a.z - b.z;
-			return (float)Math.Sqrt(x * x + z * z);
-		}
-
 		/// <summary>
 		/// The heroes still fighting: in the room, linked, not gone out, alive.
 		/// </summary>
 		List<Hero> Living(RaidFight fight)
 		{
 			List<Hero> list = new List<Hero>();
-			foreach (KeyValuePair<long, RaidFighter> pair in fight.Heroes)
+			foreach (KeyValuePair<long, Fighter> pair in fight.Heroes)
 			{
 				Hero hero = State.FindHero(pair.Key);
 				if (hero != null && pair.Value.HP > 0 && fight.Room.SlotOf(pair.Key) >= 0 && !fight.Room.Gone.Contains(pair.Key) && SessionOf(pair.Key) != null)
@@ -333,7 +288,7 @@ namespace GameServer
 			}
 			foreach (Hero hero in living)
 			{
-				RaidFighter fighter = fight.Heroes[hero.Index];
+				Fighter fighter = fight.Heroes[hero.Index];
 				if (fighter.HitData == 0 || now < fighter.NextHit)
 					continue;
 				RaidMob target = Nearest(fight.Mobs, hero.Position);
@@ -424,7 +379,7 @@ namespace GameServer
 
 		void Bite(RaidFight fight, RaidMob mob, Hero hero, HostID[] all)
 		{
-			RaidFighter fighter = fight.Heroes[hero.Index];
+			Fighter fighter = fight.Heroes[hero.Index];
 			Vector3 facing = new Vector3(0f, (float)(Math.Atan2(hero.Position.x - mob.Position.x, hero.Position.z - mob.Position.z) * 180.0 / Math.PI), 0f);
 			Proxy.NOTI_SkillUse(all, r, (int)eGameObjectType.MONSTER, mob.Index, mob.Skill, mob.Position, facing, Vector3.zero, hero.Position);
 			int damage = Math.Max(1, mob.Attack - fighter.Defence);
