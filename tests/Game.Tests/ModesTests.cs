@@ -470,6 +470,37 @@ namespace Game.Tests
 		}
 
 		/// <summary>
+		/// E2: a hero who cleared the raid's episode but holds no raid ticket is told so (10252);
+		/// the shop's etc tab sells three for 500 gold, and with them the raid's room list opens.
+		/// </summary>
+		[Fact]
+		public void Raid_needs_a_ticket_which_the_shop_sells()
+		{
+			EnterTown(true, h => { h.Chapters[100101] = 3; h.Chapters[100102] = 3; });
+			OpenChallengeMenu();
+			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
+			Assert.Equal("You need a raid ticket.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
+			Click("AlertPopupPanel(Clone)/Btn_Center");
+
+			TownRun.ClickUntil("ChallengeMapPanel(Clone)/BtnShop", "ShopPanel(Clone)/ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+			TownRun.Click("ShopPanel(Clone)/ShopTabs/TabEtc/TabShop(Clone)");
+			StartTests.RunUntil(() => TownRun.Text("ShopPanel(Clone)/ScrollViewEtc/WrapContent/Row3/Lb_Name") == "3 raid tickets");
+			TownRun.Click("ShopPanel(Clone)/ScrollViewEtc/WrapContent/Row3/ShopButton/Btn_Buy");
+			TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "9,500");
+			Assert.Equal(3, VData.Instance.AvatarInvenMng.GetInvenItemSumCountByTemplateID(5002));
+			StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
+			Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
+			Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
+		}
+
+		/// <summary>
 		/// E2: a hero who cleared the raid's episode and holds a raid ticket selects the raid, gets
 		/// its (empty) room list, makes a private room on the popup; the client moves to the Raid
 		/// server and shows the room with the hero's stats. A second player (its own client's
