@@ -477,9 +477,7 @@ namespace Game.Tests
 		public void Raid_needs_a_ticket_which_the_shop_sells()
 		{
 			EnterTown(true, h => { h.Chapters[100101] = 3; h.Chapters[100102] = 3; });
-			OpenChallengeMenu();
-			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
-			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+			OpenRaidList();
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
 			Assert.Equal("You need a raid ticket.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
@@ -511,9 +509,7 @@ namespace Game.Tests
 		public void Raid_room_is_made_joined_readied_and_started_on_the_raid_server()
 		{
 			EnterTown(true, RaidReady);
-			OpenChallengeMenu();
-			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
-			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+			OpenRaidList();
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
 			Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
@@ -562,11 +558,17 @@ namespace Game.Tests
 
 		// The raid's screens from the town's challenge button to a room of one for the raid on the
 		// list's tab, started by its owner; the first sector's monsters come.
-		static void StartRaidAlone(int tab, int monsters)
+		// The challenge menu's raid button: the raid list with the first raid's select button.
+		static void OpenRaidList()
 		{
 			OpenChallengeMenu();
 			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+		}
+
+		static void StartRaidAlone(int tab, int monsters)
+		{
+			OpenRaidList();
 			Click("RaidEnterPanel/RaidSelectBefore/ScrollView/WrapContent/RaidEnterTab(Clone)" + tab);
 			EngineLoop.RunFrames(2);
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
@@ -682,9 +684,7 @@ namespace Game.Tests
 			bob.REQ_RaidMakeRoom(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 101, "Bob's raid", false);
 			StartTests.RunUntil(() => { net.FrameMove(); lock (GameServer.Server.Sync) return GameServer.Server.State.RaidRooms.Count == 1; });
 
-			OpenChallengeMenu();
-			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
-			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+			OpenRaidList();
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title") != null && Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title").Length > 0);
 			Assert.Equal("101.Bob's raid", Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title"));
