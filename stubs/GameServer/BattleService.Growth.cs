@@ -16,7 +16,9 @@ namespace GameServer
 	{
 		/// <summary>
 		/// Card growth: each material card gives CardGrowthExp × its level (plus its own EXP) and
-		/// costs CardGrowthGold × its level; CardExpPerLevel EXP make a level, up to MaxCardLevel.
+		/// costs the target's Table_ITEM_INFO material_Cost (CardGrowthGold without it) times a
+		/// running CARD_ENCHANT_ZENY_EVENT's rate, as the client prices it; CardExpPerLevel EXP make
+		/// a level, up to MaxCardLevel.
 		/// </summary>
 		public int CardGrowthExp = 100;
 		public int CardGrowthGold = 100;
@@ -154,6 +156,7 @@ namespace GameServer
 					return Proxy.RES_CardGrowth(remote, r, CardGrowth.ALREADY_MAX_LEVEL_CARD, (int)targetInven, target, hero.Gold, removed, events);
 				long cost = 0;
 				int exp = 0;
+				int price = (int)Math.Floor(State.Tables.GetInt("Table_ITEM_INFO", target.m_templateID, "material_Cost", CardGrowthGold) * EventRate(eEVENT_TYPE.CARD_ENCHANT_ZENY_EVENT));
 				List<CCardInfo> materials = new List<CCardInfo>();
 				foreach (int index in materialIndex)
 				{
@@ -164,7 +167,7 @@ namespace GameServer
 						return Proxy.RES_CardGrowth(remote, r, CardGrowth.InvalidCard, (int)targetInven, target, hero.Gold, removed, events);
 					materials.Add(material);
 					int level = Math.Max(1, material.m_level);
-					cost += (long)CardGrowthGold * level;
+					cost += price;
 					exp += CardGrowthExp * level + material.m_exp;
 				}
 				if (hero.Gold < cost)

@@ -278,8 +278,12 @@ namespace GameServer
 				if (!from.TryGetValue(sourceIndex, out card))
 					return Proxy.RES_CardMove(remote, r, QuavaRen.CardMove.SourceCardEmpty, source, EmptyCard(sourceIndex), target, EmptyCard(targetIndex), hero.Gold);
 				int max = target == CardInventory.Inventory ? hero.CardInventoryMax : target == CardInventory.Storage ? hero.CardStorageMax : int.MaxValue;
-				if (targetIndex < 0)
+				// A card taken off or moved between the bag and storage goes to a free slot (the
+				// client sends 0); a full one refuses.
+				if (targetIndex < 0 || target != source && target != CardInventory.Equip)
 					targetIndex = target == CardInventory.Inventory ? hero.NextFreeSlot(hero.CardInventory, max) : target == CardInventory.Storage ? hero.NextFreeSlot(hero.CardStorage, max) : -1;
+				if (targetIndex < 0 && target != CardInventory.Equip)
+					return Proxy.RES_CardMove(remote, r, QuavaRen.CardMove.TargetInventoryNotEmpty, source, card, target, EmptyCard(targetIndex), hero.Gold);
 				if (targetIndex < 0 || targetIndex >= max)
 					return Proxy.RES_CardMove(remote, r, QuavaRen.CardMove.InvalidTargetIndex, source, card, target, EmptyCard(targetIndex), hero.Gold);
 				CCardInfo swapped;

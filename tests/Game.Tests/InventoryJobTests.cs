@@ -285,8 +285,9 @@ namespace Game.Tests
         }
         /// <summary>
         /// L11: of two Flame Blade cards drawn in the shop, one is upgraded from its popup with
-        /// the other as material (REQ_CardGrowth): the gold is paid and the card reaches level 2,
-        /// shown on the level-up effect.
+        /// the other as material (REQ_CardGrowth): the gold shown (material_Cost 100 at the card
+        /// enchant event's rate 0.2) is paid and the card reaches level 2, shown on the level-up
+        /// effect.
         /// </summary>
         [Fact]
         public void L11_a_card_is_upgraded_with_another_for_gold()
@@ -301,9 +302,9 @@ namespace Game.Tests
             StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/Btn_Upgrade") != null);
             CardSlot material = System.Array.Find(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target);
             Assert.True(UICamera.Click(material.gameObject));
-            StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "100");
+            StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "20");
             TownRun.Click("CardUpgradePopup(Clone)/Btn_Upgrade");
-            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "3,900");
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "3,980");
             StartTests.RunUntil(() => TownRun.OnServer(h => h.CardInventory.Count) == 1);
             Assert.Equal(2, TownRun.OnServer(h => h.CardInventory[(int)target].m_level));
             StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
@@ -374,9 +375,9 @@ namespace Game.Tests
             StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/Btn_Upgrade") != null);
             foreach (CardSlot material in System.Array.FindAll(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target))
                 Assert.True(UICamera.Click(material.gameObject));
-            StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "500");
+            StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "100");
             TownRun.Click("CardUpgradePopup(Clone)/Btn_Upgrade");
-            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "9,500");
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "9,900");
             StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
             Assert.Equal(6, TownRun.OnServer(h => h.CardInventory[(int)target].m_level));
             StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)") == null);
@@ -384,7 +385,7 @@ namespace Game.Tests
             TownRun.ClickUntil(Cards + "Line0/Card0", Etc + "Btn_2/Lb_Text", TableHelper.GetText(14104));
             TownRun.ClickUntil(Etc + "Btn_2", "CardEvolutionPopup(Clone)/Lb_Gold", "2000");
             TownRun.ClickUntil("CardEvolutionPopup(Clone)/Btn_Evolution", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Glacier Fang card");
-            Assert.Equal("7,500", TownRun.Gold);
+            Assert.Equal("7,900", TownRun.Gold);
             Assert.Equal(281004, TownRun.OnServer(h => h.CardInventory[(int)target].m_templateID));
         }
     }
