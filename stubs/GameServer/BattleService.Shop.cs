@@ -208,7 +208,8 @@ namespace GameServer
 			}
 			else if (codename == 0)
 				return ShopBuyResult.INVALID_TABLE_DATA;
-			if (rewardType == eREWARD_TYPE.ITEM && hero.NextFreeSlot(hero.ItemInventory, hero.ItemInventoryMax) < 0 && !IsCard(codename))
+			bool pass = product == ePRODUCT_TYPE.PREMIUM || product == ePRODUCT_TYPE.DAILY_PACKAGE;
+			if (rewardType == eREWARD_TYPE.ITEM && !pass && hero.NextFreeSlot(hero.ItemInventory, hero.ItemInventoryMax) < 0 && !IsCard(codename))
 				return ShopBuyResult.INVALID_EQUIP_ITEM_DATA;
 			if (priceType == ePRICE_TYPE.GOLD)
 				hero.Gold -= price;
@@ -216,6 +217,8 @@ namespace GameServer
 				hero.Cash -= price;
 			if (product == ePRODUCT_TYPE.PACKAGE_ITEM)
 				return BuyPackage(hero, shopTemplateID, row, codename, count, info);
+			if (pass)
+				return BuyPass(hero, shopTemplateID, product, codename, info);
 			info.m_rewardList = Give(hero, RewardRoute.Shop, rewardType, codename, count);
 			info.m_cardList = new List<CCardInfo>(info.m_rewardList.m_lstChangedCard);
 			hero.BoughtShopItems.Add(shopTemplateID);

@@ -1,6 +1,7 @@
-// Game server stand-in: the Battle service's town answers and pushes (the operator's signboard notices on town entry, action points coming back over time, the hero's premiums and daily packages, the operator's bonus events).
+// Game server stand-in: the Battle service's town answers and pushes (the operator's signboard notices on town entry, action points coming back over time, the hero's premiums and daily packages, bought and their daily rewards mailed, the operator's bonus events).
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
 using Nettention.Proud;
 using QuavaRen;
 
@@ -70,6 +71,61 @@ namespace GameServer
 				foreach (OwnedPass pass in passes(hero))
 					if (pass.End > now)
 						list.Add(info(pass, pass.End.ToString("yyyy-MM-dd HH:mm:ss"), (pass.End - now).TotalSeconds));
+			return list;
+		}
+
+		/// <summary>
+		/// A premium or daily package bought in the shop (its Table_SHOP_INFO product_Codename
+		/// names the Table_PREMIUM or Table_DAILY_PACKAGE row): held for the row's days more,
+		/// and answered with its pass.
+		/// </summary>
+		ShopBuyResult BuyPass(Hero hero, long shopTemplateID, ePRODUCT_TYPE product, int id, CShopBuyInfo info)
+		{
+			bool premium = product == ePRODUCT_TYPE.PREMIUM;
+			List<OwnedPass> passes = premium ? hero.Premiums : hero.Packages;
+			DateTime now = DateTime.Now;
+			OwnedPass pass = passes.Find(p => p.ID == id && p.End > now);
+			if (pass == null)
+			{
+				pass = new OwnedPass { ID = id, End = now };
+				passes.Add(pass);
+			}
+			pass.End = pass.End.AddDays(State.Tables.GetInt(premium ? "Table_PREMIUM" : "Table_DAILY_PACKAGE", id, "day", 30));
+			string end = pass.End.ToString("yyyy-MM-dd HH:mm:ss");
+			double left = (pass.End - now).TotalSeconds;
+			if (premium)
+				info.m_premiumInfo = new CMonthlyPremiumInfo { m_premiumID = id, m_endTime = end, m_remainTimeSec = left };
+			else
+				info.m_fixedPackageInfo = new CFixedAmountPackInfo { m_packageID = id, m_endTime = end, m_remainTimeSec = left };
+			info.m_rewardList = Rewards(hero, RewardRoute.Shop);
+			info.m_cardList = new List<CCardInfo>();
+			hero.BoughtShopItems.Add(shopTemplateID);
+			return ShopBuyResult.OK;
+		}
+
+		/// <summary>
+		/// The day's rewards of the hero's running passes (the table's daily_Reward_*), mailed once
+		/// a day each, as the reward list the premium and package answers carry.
+		/// </summary>
+		CRewardList PassRewards(Hero hero, List<OwnedPass> passes, string table, string title)
+		{
+			CRewardList list = Rewards(hero, RewardRoute.Shop);
+			DateTime now = DateTime.Now;
+			string today = now.ToString("yyyy-MM-dd");
+			foreach (OwnedPass pass in passes)
+			{
+				JObject row = State.Tables.Row(table, pass.ID);
+				if (pass.End <= now || pass.LastRewardDate == today || row == null)
+					continue;
+				pass.LastRewardDate = today;
+				CRewardData data = new CRewardData();
+				data.m_reward_Type = Tables.EnumOf(row["daily_Reward_Type"], eREWARD_TYPE.NONE);
+				data.m_reward_Codename_Index = Tables.CodeIndex(row["daily_Reward_Codename"]);
+				data.m_reward_Count = State.Tables.GetInt(table, pass.ID, "daily_Reward_Count", 0);
+				data.m_bSendMail = true;
+				State.SendMail(hero, (int)data.m_reward_Type, data.m_reward_Codename_Index, data.m_reward_Count, title, "Daily reward");
+				list.m_lstReward.Add(data);
+			}
 			return list;
 		}
 

@@ -389,7 +389,7 @@ namespace GameServer
 				Hero hero = HeroOf(remote, "REQ_MonthlyPremiumInfo");
 				return Proxy.RES_MonthlyPremiumInfo(remote, r, PassInfos(hero, h => h.Premiums,
 					(pass, end, left) => new CMonthlyPremiumInfo { m_premiumID = pass.ID, m_endTime = end, m_remainTimeSec = left }),
-					Rewards(hero, RewardRoute.Shop),
+					hero == null ? Rewards(hero, RewardRoute.Shop) : PassRewards(hero, hero.Premiums, "Table_PREMIUM", "Monthly premium"),
 					hero == null ? MonthlyPremiumInfoResult.INVALID_HERO : MonthlyPremiumInfoResult.OK);
 			};
 
@@ -398,7 +398,7 @@ namespace GameServer
 				Hero hero = HeroOf(remote, "REQ_FixedAmountPackageInfo");
 				return Proxy.RES_FixedAmountPackageInfo(remote, r, PassInfos(hero, h => h.Packages,
 					(pass, end, left) => new CFixedAmountPackInfo { m_packageID = pass.ID, m_endTime = end, m_remainTimeSec = left }),
-					Rewards(hero, RewardRoute.Shop),
+					hero == null ? Rewards(hero, RewardRoute.Shop) : PassRewards(hero, hero.Packages, "Table_DAILY_PACKAGE", "Daily package"),
 					hero == null ? FixedAmountPackageInfoResult.INVALID_HERO : FixedAmountPackageInfoResult.OK);
 			};
 

@@ -126,11 +126,13 @@ namespace GameServer
 	}
 
 	/// <summary>
-	/// A bought premium or package: its table index and when it ends.
+	/// A bought premium or package: its table index, when it ends and the day (yyyy-MM-dd) its
+	/// daily reward was last mailed.
 	/// </summary>
 	public class OwnedPass
 	{
 		public long ID;
 		public DateTime End;
+		public string LastRewardDate;
 	}
 }
