@@ -60,10 +60,11 @@ public class TownMainManager : MonoSingleton<TownMainManager>
 
 	public void UpdateGoods()
 	{
-		// Only gold, ruby and the two rank points are refreshed. These four fields have no null
-		// check and must be assigned.
+		// Gold, ruby, action points and the two rank points are refreshed. These fields have no
+		// null check and must be assigned.
 		TownMenuGold.OnReflash();
 		TownMenuRuby.OnReflash();
+		TownMenuActionPoint.OnReflash();
 		TownMenuRankPoint1.OnReflash();
 		TownMenuRankPoint2.OnReflash();
 	}
