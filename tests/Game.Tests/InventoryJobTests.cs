@@ -120,6 +120,34 @@ namespace Game.Tests
             Assert.True(TownRun.OnServer(h => h.ItemInventory[locked.ItemInfo.m_index].m_isLock));
         }
         /// <summary>
+        /// L2, L7: of five stones bought, two are sold from the stack's popup by its count popup
+        /// (one more than the one it starts at, priced 100 before the alert); then the bag's "sell
+        /// all" popup counts the two helmets, none with its class unticked, and sells them.
+        /// </summary>
+        [Fact]
+        public void L2_a_stack_is_sold_by_count_and_the_helmets_sold_all()
+        {
+            const string Frame = "InvenCleanupPopup(Clone)/ItemSellAll/";
+            BuyItem(0, "9,000");
+            BuyItem(2, "8,500");
+            BuyItem(2, "8,000");
+            TownRun.Click("Menu/Btn_Equip");
+            StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot2") != null && Shown(List + "Line0/Slot2") != 0);
+            ItemSlot stones = System.Array.Find(UICamera.Find(List + "Line0").GetComponentsInChildren<ItemSlot>(), i => i.GetItemUnit != null && i.GetItemUnit.ItemInfo.m_templateID == 280101);
+            Assert.True(UICamera.Click(stones.gameObject));
+            TownRun.ClickUntil(Popup + "Btn_Sell", "ExpandItemSellPopup(Clone)/AmountFrame/Lb_Price", "50");
+            TownRun.ClickUntil("ExpandItemSellPopup(Clone)/Btn_Plus1", "ExpandItemSellPopup(Clone)/AmountFrame/Lb_Price", "100");
+            TownRun.ClickUntil("ExpandItemSellPopup(Clone)/Btn_Confirm", "AlertPopupPanel(Clone)/PricePopup/LabelPrice", "100");
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "8,100");
+            Assert.Equal(3, TownRun.OnServer(h => h.ItemInventory[stones.GetItemUnit.ItemInfo.m_index].m_count));
+
+            TownRun.ClickUntil("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_SellAll", Frame + "Lb_Price", "400");
+            TownRun.ClickUntil(Frame + "SprCheck_0", Frame + "Lb_Count", string.Format(TableHelper.GetText(10333), 0));
+            TownRun.ClickUntil(Frame + "SprCheck_0", Frame + "Lb_Count", string.Format(TableHelper.GetText(10333), 2));
+            TownRun.ClickUntil(Frame + "Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "8,500");
+            Assert.Equal(1, TownRun.OnServer(h => h.ItemInventory.Count));
+        }
+        /// <summary>
         /// L5: the bag's expand popup takes one slot for its Table_INVENTORY price in gold
         /// (REQ_ItemInventoryExpand); ten more cost more gold than is left, and the popup's own
         /// check refuses with the lack-of-gold alert.
@@ -138,6 +166,15 @@ namespace Game.Tests
             TownRun.ClickUntil("ExtendInvenPopup(Clone)/Btn_Plus10", "ExtendInvenPopup(Clone)/AmountFrame/Lb_Gold", "11,000");
             TownRun.ClickUntil("ExtendInvenPopup(Clone)/Btn_Confirm", Alert, TableHelper.GetText(50284));
             Assert.Equal(51, TownRun.OnServer(h => h.ItemInventoryMax));
+
+            // the card bag by its own rows (REQ_CardInventoryExpand)
+            TownRun.Click("AlertPopupPanel(Clone)/Btn_Cancel");
+            TownRun.Click("ExtendInvenPopup(Clone)/Btn_Close");
+            StartTests.RunUntil(() => UICamera.Find("ExtendInvenPopup(Clone)") == null);
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/Btn_Extend", "ExtendInvenPopup(Clone)/AmountFrame/Lb_Gold", "1,000");
+            TownRun.ClickUntil("ExtendInvenPopup(Clone)/Btn_Confirm", "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/Lb_Count", "(0/51)");
+            Assert.Equal("8,000", TownRun.Gold);
         }
         /// <summary>
         /// M1: the craft catalogue lists its two helmet recipes; with five stones bought in the
@@ -183,62 +220,89 @@ namespace Game.Tests
         /// <summary>
         /// L8: the Stone Guard card drawn in the shop goes onto the worn helmet's card slot from
         /// the card's popup (equip, then the helmet frame's slot: REQ_CardMove), and comes off
-        /// again from the equipped card's popup; its 5 defence shows in the stats while it is on.
+        /// again from the equipped card's popup into a free slot, the Flame Blade card drawn first
+        /// staying in the bag's first; its 5 defence shows in the stats while it is on.
         /// </summary>
         [Fact]
         public void L8_a_card_is_put_on_the_worn_helmet_and_taken_off()
         {
-            const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/Card0";
             const string HeadCard = "InventoryPanel(Clone)/FrameLeft/FrameCardEquip/PanelObj/Frame1/Card0";
             BuyItem(2, "9,500");
+            BuyCards(0, "Flame Blade card", 1);
             BuyCards(1, "Stone Guard card", 1);
             ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
             ClickUntilShown(Popup + "Btn_EquipMain", Equip + "Slot_HEAD", Helmet);
             string def = TownRun.Text(Stat + "Lb_Def");
 
-            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "/Lb_Name", "Stone Guard card");
-            TownRun.ClickUntil(Cards, "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text", TableHelper.GetText(50055));
+            TownRun.Click("InventoryPanel(Clone)/TabCard");
+            StartTests.RunUntil(() => CardInList(281002) != null);
+            Assert.True(UICamera.Click(CardInList(281002).gameObject));
+            StartTests.RunUntil(() => TownRun.Text("CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text") == TableHelper.GetText(50055));
             TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_4", "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text", TableHelper.GetText(50038));
             TownRun.ClickUntil(HeadCard, HeadCard + "/Lb_Name", "Stone Guard card");
             Assert.Equal(281002, TownRun.OnServer(h => h.CardEquip[(int)eEQUIP_SLOT.HEAD * 3].m_templateID));
-            Assert.Null(TownRun.Text(Cards + "/Lb_Name"));
+            Assert.Null(CardInList(281002));
             // the card's level 1 option (Table_OPTION 29311) adds 5 defence
             TownRun.ClickUntil("InventoryPanel(Clone)/TabItem", Stat + "Lb_Def", (int.Parse(def) + 5).ToString());
 
             TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", HeadCard + "/Lb_Name", "Stone Guard card");
             TownRun.ClickUntil(HeadCard, "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4/Lb_Text", TableHelper.GetText(50056));
-            TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_4", Cards + "/Lb_Name", "Stone Guard card");
+            TownRun.Click("CardDescriptionPopup(Clone)/Offset/Etc/Btn_4");
+            StartTests.RunUntil(() => CardInList(281002) != null);
+            Assert.Null(TownRun.Text(HeadCard + "/Lb_Name"));
+            Assert.False(TownRun.OnServer(h => h.CardEquip.ContainsKey((int)eEQUIP_SLOT.HEAD * 3)));
+            Assert.Equal(new[] { 281001, 281002 }, TownRun.OnServer(h => new[] { h.CardInventory[0].m_templateID, h.CardInventory[1].m_templateID }));
             TownRun.ClickUntil("InventoryPanel(Clone)/TabItem", Stat + "Lb_Def", def);
         }
+
+        // the card bag's slot that shows a card of that template (null for none)
+        static CardSlot CardInList(int templateID)
+        {
+            GameObject list = UICamera.Find("InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots");
+            return list == null ? null : System.Array.Find(list.GetComponentsInChildren<CardSlot>(), c => c.gameObject.activeInHierarchy && c.GetItemCard != null && c.GetItemCard.CardInfo.m_templateID == templateID);
+        }
         /// <summary>
-        /// L3: a helmet bought in the shop is turned into materials from its popup
+        /// L3: of two helmets bought in the shop, one is turned into materials from its popup
         /// (REQ_ItemExtraction): after the confirm and the extraction effect the bag holds the
-        /// enhancement stone it gives instead, shown on the reward effect.
+        /// enhancement stone it gives instead, shown on the reward effect; the other goes by the
+        /// bag's "extract all" popup (its own class checked), and the stones stack.
         /// </summary>
         [Fact]
         public void L3_an_item_is_extracted_into_materials()
         {
             BuyItem(2, "9,500");
+            BuyItem(2, "9,000");
             ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
             TownRun.Click(Popup + "Btn_Extraction");
             StartTests.RunUntil(() => TownRun.Text(Alert) == string.Format(TableHelper.GetText(TableHelper.GetSetCodes(Helmet) == null ? 31001 : 31003), 1));
             TownRun.Click("AlertPopupPanel(Clone)/Btn_Confirm");
             StartTests.RunUntil(() => UICamera.Find("FXUI_CommonRewardEffect(Clone)") != null);
-            StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot0") != null && Shown(List + "Line0/Slot0") == 280101);
-            Assert.Equal(280101, TownRun.OnServer(h => h.ItemInventory[0].m_templateID));
+            StartTests.RunUntil(() => TownRun.OnServer(h => h.ItemInventory.Count) == 2);
+            TownRun.Click("FXUI_CommonRewardEffect(Clone)");
+            StartTests.RunUntil(() => UICamera.Find("FXUI_CommonRewardEffect(Clone)") == null);
+
+            TownRun.ClickUntil("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_Extract", "InvenCleanupPopup(Clone)/ItemExtract/Lb_Count", string.Format(TableHelper.GetText(10333), 1));
+            TownRun.Click("InvenCleanupPopup(Clone)/ItemExtract/Btn_Confirm");
+            StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot0") != null && Shown(List + "Line0/Slot0") == 280101 && Shown(List + "Line0/Slot1") == 0);
+            Assert.Equal(2, TownRun.OnServer(h => h.ItemInventory[0].m_count));
+            Assert.Null(UICamera.Find("InvenCleanupPopup(Clone)"));
         }
         /// <summary>
         /// L6: the bag's storage button opens the storage frame; a helmet bought in the shop goes
         /// from the bag into storage from its popup, and back again from the storage's popup
-        /// (REQ_ItemMove between the bag and storage).
+        /// (REQ_ItemMove between the bag and storage); the card tab then opens the card storage,
+        /// where a card goes and comes back the same way (REQ_CardMove).
         /// </summary>
         [Fact]
         public void L6_an_item_goes_to_storage_and_back()
         {
             const string Storage = "InventoryPanel(Clone)/FrameLeft/FrameItemStorage/PanelObj/ScrollView/ListSlots/";
-            BuyItem(2, "9,500");
+            const string CardStorage = "InventoryPanel(Clone)/FrameLeft/FrameCardStorage/PanelObj/ScrollView/ListSlots/Line0/Card0";
+            const string Btn4 = "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4";
+            BuyCards(0, "Flame Blade card", 1);
+            BuyItem(2, "6,500");
             ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
             TownRun.Click("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_Storage");
             StartTests.RunUntil(() => UICamera.Find(Storage + "Line0/Slot0") != null && UICamera.Find(Storage + "Line0/Slot0").activeInHierarchy);
@@ -250,6 +314,18 @@ namespace Game.Tests
             TownRun.ClickUntil(Storage + "Line0/Slot0", Popup + "Btn_EquipMain/Lb_Text", TableHelper.GetText(50138));
             ClickUntilShown(Popup + "Btn_EquipMain", List + "Line0/Slot0", Helmet);
             Assert.Equal(0, TownRun.OnServer(h => h.ItemStorage.Count));
+
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", "InventoryPanel(Clone)/FrameLeft/FrameCardStorage/PanelObj/Lb_Count", "(0/20)");
+            StartTests.RunUntil(() => CardInList(281001) != null);
+            Assert.True(UICamera.Click(CardInList(281001).gameObject));
+            StartTests.RunUntil(() => TownRun.Text(Btn4 + "/Lb_Text") == TableHelper.GetText(50099));
+            TownRun.ClickUntil(Btn4, CardStorage + "/Lb_Name", "Flame Blade card");
+            Assert.Null(CardInList(281001));
+            Assert.Equal(281001, TownRun.OnServer(h => h.CardStorage[0].m_templateID));
+            TownRun.ClickUntil(CardStorage, Btn4 + "/Lb_Text", TableHelper.GetText(50138));
+            TownRun.Click(Btn4);
+            StartTests.RunUntil(() => CardInList(281001) != null);
+            Assert.Equal(0, TownRun.OnServer(h => h.CardStorage.Count));
         }
         /// <summary>
         /// L7: the bag's order button flips the order (LocalAppInfo.IsDescendOrderItem) and the

@@ -149,6 +149,37 @@ namespace Game.Tests
             StartTests.RunUntil(() => UICamera.Find(Shop + "ScrollViewCash").activeInHierarchy);
         }
         /// <summary>
+        /// J1, C11: 50 action points bought for gems show on the HUD at once; the package tab's
+        /// monthly premium and daily gem package bought for gems are held for their 30 days, the
+        /// town shows their icons and the shop's package row then tells its days left.
+        /// </summary>
+        [Fact]
+        public void C11_action_points_and_passes_bought_for_gems_show_at_once()
+        {
+            TownRun.ClickUntil("Menu/Btn_Shop", Row("Package", 0) + "Lb_Name", "Starter package");
+            Tab("ActionPoint");
+            TownRun.Click(Row("ActionPoint", 0) + "ShopButton/Btn_Buy");
+            TownRun.ClickUntil(Buy, "TownMainPanel(Clone)/Goods/ActionPoint/Lb_Count", "150/100");
+            StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
+
+            Tab("Package");
+            Assert.Equal("Monthly premium", TownRun.Text(Row("Package", 2) + "Lb_Name"));
+            TownRun.Click(Row("Package", 2) + "ShopButton/Btn_Buy");
+            TownRun.ClickUntil(Buy, "TownMainPanel(Clone)/Goods/Ruby/Lb_Count", "40");
+            StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
+            Assert.Equal("Daily gem package", TownRun.Text(Row("Package", 3) + "Lb_Name"));
+            TownRun.Click(Row("Package", 3) + "ShopButton/Btn_Buy");
+            TownRun.ClickUntil(Buy, "TownMainPanel(Clone)/Goods/Ruby/Lb_Count", "10");
+            StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
+            Assert.Equal(new long[] { 1, 1 }, TownRun.OnServer(h => new[] { h.Premiums[0].ID, h.Packages[0].ID }));
+            Assert.InRange(TownRun.OnServer(h => (h.Premiums[0].End - DateTime.Now).TotalDays), 29.9, 30);
+
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            StartTests.RunUntil(() => UICamera.Find("PremiumFrame/PremiumIcon(Clone)") != null && UICamera.Find("PremiumFrame/PremiumIcon(Clone)").activeInHierarchy);
+            Assert.Equal("icon_buf_atk_001", UICamera.Find("PremiumFrame/PremiumIcon").GetComponent<UISprite>().spriteName);
+            TownRun.ClickUntil("Menu/Btn_Shop", Row("Package", 3) + "ShopButton/Btn_Buy/Lb_Price", string.Format(TableHelper.GetText(33018), "30" + TableHelper.GetText(98401)));
+        }
+        /// <summary>
         /// J2: the cash tab lists the money products the store sells (REQ_GetShopInfoByBilling on
         /// the Battle link); buying one is refused on the shop's own check (4504), nothing is
         /// sent, and the billing stand-in still answers unpaid.

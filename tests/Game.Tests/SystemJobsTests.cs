@@ -76,13 +76,16 @@ namespace Game.Tests
 
         /// <summary>
         /// U1: the title scene holds DevCheatManager (kept over the scene loads); in the town a
-        /// four-finger touch opens its console, "AddGold 500" shows on the HUD and "AddItem 1101"
-        /// makes the weapon on the server (REQ_AddGold, REQ_ItemCreate); "AddCard 0" is refused.
+        /// four-finger touch opens its console, "AddGold 500" shows on the HUD, "AddItem 1101"
+        /// and "AddCard 281001" show in the open bag at once (REQ_ItemCreate, REQ_CardCreate and
+        /// their RES_ItemChange, RES_CardChange); "AddCard 0" is refused.
         /// </summary>
         [Fact]
         public void U1_dev_console_opens_on_four_fingers_and_its_cheats_show()
         {
             ProgressJobTests.EnterTown();
+            Assert.True(UICamera.Click("Menu/Btn_Equip"));
+            StartTests.RunUntil(() => ProgressJobTests.Shown("InventoryPanel(Clone)"));
             Assert.NotNull(DevCheatManager.GetCheat<CheatGoods>());
             Assert.False(DevConsole.Console.isOpen);
             Touch[] touches = new Touch[4];
@@ -97,12 +100,15 @@ namespace Game.Tests
             long gold = VData.Instance.UserData.gold;
             Assert.True(DevConsole.Console.RunCommand("AddGold 500"));
             StartTests.RunUntil(() => ProgressJobTests.Text("TownMainPanel(Clone)/Goods/Gold/Lb_Count") == (gold + 500).ToString("n0"));
-            // the client takes a made item only from its next hero info (RES_ItemCreate's OK does nothing)
             Assert.True(DevConsole.Console.RunCommand("AddItem 1101"));
-            StartTests.RunUntil(() => BattleCount("REQ_ItemCreate") == 1);
-            EngineLoop.RunFrames(5);
+            StartTests.RunUntil(() => UICamera.Find("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/Line0/Slot0").GetComponent<ItemSlot>().GetItemUnit != null
+                && UICamera.Find("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/Line0/Slot0").GetComponent<ItemSlot>().GetItemUnit.ItemInfo.m_templateID == 1101);
             lock (GameServer.Server.Sync)
                 Assert.Contains(GameServer.Server.State.FindHero(VData.Instance.Player.index).ItemInventory.Values, item => item.m_templateID == 1101);
+            Assert.True(UICamera.Click("InventoryPanel(Clone)/TabCard"));
+            Assert.True(DevConsole.Console.RunCommand("AddCard 281001"));
+            StartTests.RunUntil(() => ProgressJobTests.Shown("InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/Card0/Lb_Name")
+                && ProgressJobTests.Text("InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/Card0/Lb_Name") == "Flame Blade card");
             // a card without a template is refused with the code's alert
             Assert.True(DevConsole.Console.RunCommand("AddCard 0"));
             StartTests.RunUntil(() => ProgressJobTests.Shown("AlertPopupPanel(Clone)"));

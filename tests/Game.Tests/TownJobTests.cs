@@ -189,7 +189,8 @@ namespace Game.Tests
 
         /// <summary>
         /// C11: a monthly premium and a daily package the hero has bought show as two icons on
-        /// PremiumFrame, the premium with its buff; a tap on it opens its stat frame.
+        /// PremiumFrame, the premium with its buff; a tap on it opens its stat frame. After the
+        /// entry's attendance each pass's day reward (daily_Reward_*) shows, mailed.
         /// </summary>
         [Fact]
         public void C11_bought_premium_and_package_show_their_icons_and_the_premiums_buff()
@@ -210,6 +211,14 @@ namespace Game.Tests
             Assert.Equal("Monthly Premium", Find("PremiumFrame/Stat/Lb_Title").GetComponent<UILabel>().text);
             Assert.Equal("29d", Find("PremiumFrame/Stat/Lb_Time").GetComponent<UILabel>().text);
             Assert.Equal("Gold x1000 every day\nAttack +5%\n1 free card draws", Find("PremiumFrame/Stat/Lb_Desc").GetComponent<UILabel>().text);
+
+            StartTests.RunUntil(() => Find("AttendancePopup(Clone)/Btn_Close") != null);
+            Click("AttendancePopup(Clone)/Btn_Close");
+            StartTests.RunUntil(() => Find("FXUI_CommonRewardEffect(Clone)/Lb_Title") != null && Find("FXUI_CommonRewardEffect(Clone)/Lb_Title").GetComponent<UILabel>().text == TableHelper.GetText(33011));
+            StartTests.RunUntil(() => Find("FXUI_CommonRewardEffect(Clone)/Grid/Offset_0/RewardSlot(Clone)/IconSlot/Lb_Count") != null && Find("FXUI_CommonRewardEffect(Clone)/Grid/Offset_0/RewardSlot(Clone)/IconSlot/Lb_Count").GetComponent<UILabel>().text == "1,000");
+            Click("FXUI_CommonRewardEffect(Clone)");
+            StartTests.RunUntil(() => Find("FXUI_CommonRewardEffect(Clone)/Lb_Title") != null && Find("FXUI_CommonRewardEffect(Clone)/Lb_Title").GetComponent<UILabel>().text == TableHelper.GetText(33019));
+            Assert.Equal(new[] { "Monthly premium", "Daily package" }, OnServer(hero => hero.Mails.FindAll(m => m.Text == "Daily reward").ConvertAll(m => m.Title).ToArray()));
         }
 
         /// <summary>
