@@ -174,7 +174,14 @@ public partial class ActorData
         Table_SKILL_WEAPON_GROUP group = weaponGroup != null ? TableManager.Get<Table_SKILL_WEAPON_GROUP>(weaponGroup.index) : null;
         if (group == null || group.skill == null)
             return new CHeroSkillInfo[0];
-        return FindSkills(skillList, group.skill.ToArray());
+        CHeroSkillInfo[] slots = FindSkills(skillList, group.skill.ToArray());
+        // slot 4 is the overdrive (SkillStateManager.GetSkillGroupIndex)
+        if (group.over_Drive_Skill != null)
+        {
+            System.Array.Resize(ref slots, System.Math.Max(slots.Length, 5));
+            slots[4] = FindSkill(skillList, group.over_Drive_Skill);
+        }
+        return slots;
     }
     #endregion
 

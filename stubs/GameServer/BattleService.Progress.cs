@@ -470,6 +470,14 @@ namespace GameServer
 				hero.Cash -= price;
 				hero.Job = job_type;
 				hero.JobLevel = job_level;
+				// the job's passive skills (its class row's job_1_ or job_2_Passive_Skill_1-3) come with it, at level 1
+				string job = race == null ? null : (string)race["job_1"] == ((eREQUIREMENT_JOB)job_type).ToString() ? "job_1" : (string)race["job_2"] == ((eREQUIREMENT_JOB)job_type).ToString() ? "job_2" : null;
+				for (int i = 1; job != null && i <= 3; i++)
+				{
+					int group = Tables.CodeIndex(race[job + "_Passive_Skill_" + i]);
+					if (group > 0 && !hero.Skills.Exists(s => s.m_skillGroupID == group))
+						hero.Skills.Add(new CHeroSkillInfo { m_skillGroupID = group, m_skillLevel = 1, m_isNew = true });
+				}
 				return Proxy.RES_JobChange(remote, r, accountIndex, heroIndex, JobChangeResult.OK, JobChange(hero));
 			};
 

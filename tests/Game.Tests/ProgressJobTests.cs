@@ -131,6 +131,24 @@ namespace Game.Tests
             StartTests.RunUntil(() => Text(Panel + "Lb_Sp") == "1");
             Assert.Equal("Lv 1", Text(Panel + "FrameJob/FrameClass/Slot0/SkillSlot(Clone)/LevelFrame/Lb_Level"));
             Assert.Equal(gem - TableHelper.GetConfigData(100).need_Skill_Reset_Cash, VData.Instance.UserData.gem);
+
+            // the weapon tab: the sword and shield's Power Slash (learnt) raised with the point, its overdrive's guide
+            Click(Panel + "Tab_Weapon");
+            StartTests.RunUntil(() => Shown(Panel + "FrameActive/FrameWeapon1/Slot4/SkillSlot(Clone)"));
+            Assert.Equal("Sword and Shield", Text(Panel + "FrameActive/FrameWeapon1/Lb_JobName"));
+            Assert.Equal("Lv.2 Power Slash", Text(Panel + "FrameEnchant/ScrollView/WrapContent/Row1/Lb_Name"));
+            Click(Panel + "FrameEnchant/ScrollView/WrapContent/Row1/Btn_Learn");
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => Text(Panel + "Lb_Sp") == "0");
+            Assert.Equal("Lv 2", Text(Panel + "FrameActive/FrameWeapon1/Slot0/SkillSlot(Clone)/LevelFrame/Lb_Level"));
+            Click(Panel + "FrameActive/FrameWeapon1/Slot4/SkillSlot(Clone)/Btn_Slot");
+            Assert.Equal("Lv.1 Bulwark", Text(Panel + "FrameEnchant/ScrollView/WrapContent/Row0/Lb_Name"));
+            Click(Panel + "FrameActive/FrameWeapon1/Slot4/Btn_OverdriveGuide");
+            StartTests.RunUntil(() => Shown("OverdriveGuidePopup(Clone)/Lb_Desc"));
+            Assert.StartsWith(TableHelper.GetText(98166), Text("OverdriveGuidePopup(Clone)/Lb_Desc"));
+            Click("OverdriveGuidePopup(Clone)/Btn_Close");
+            StartTests.RunUntil(() => UICamera.Find("OverdriveGuidePopup(Clone)") == null);
+            Assert.Empty(EngineLoop.Exceptions);
         }
 
         /// <summary>
@@ -223,6 +241,7 @@ namespace Game.Tests
             int gem = VData.Instance.UserData.gem;
             EntryPopupsUntil("JopChangePopup(Clone)");
             Assert.Equal("Change your job from level 5!", Text("JopChangePopup(Clone)/Lb_Title"));
+            Assert.Equal("A knight guards the line.", Text("JopChangePopup(Clone)/FrameLeft/Lb_Desc"));
             Click("JopChangePopup(Clone)/Btn_Go");
             StartTests.RunUntil(() => Shown(Job + "Btn_Change"));
             Assert.Equal("Change Job", Text(Job + "Btn_Change/Lb_Change"));
@@ -239,6 +258,9 @@ namespace Game.Tests
             Click("FXUI_JobChangeEffect(Clone)/UIFrame/Btn_Confirm");
             StartTests.RunUntil(() => UICamera.Find("FXUI_JobChangeEffect(Clone)") == null);
             Assert.Equal("Reset Job", Text(Job + "Btn_Change/Lb_Change"));
+            // the job's passives came with the answer: the job frame shows them learnt
+            for (int i = 0; i < 3; i++)
+                Assert.Equal("Lv 1", Text(Job + "OffsetJob/FrameClass(Clone)/Slot" + i + "/SkillSlot(Clone)/LevelFrame/Lb_Level"));
             Assert.Equal("50", Text(Job + "Btn_Change/Lb_Price"));
 
             Click(Job + "Btn_Change");
