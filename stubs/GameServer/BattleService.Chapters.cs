@@ -55,6 +55,7 @@ namespace GameServer
 					hero.Gold += gold;
 					rewards.Add(reward);
 				}
+				CountMissions(remote, hero, eCONDITON.CHAPTER_CLEAR_COUNT, clearCount);
 				return Proxy.RES_ResultSingleChapter_atOnce(remote, r, ChapterAtOnceResult.OK, heroIndex, BattleInfo(hero), rewards, RefreshQuests(hero), new List<CProbabilityEventInfo>());
 			};
 		}

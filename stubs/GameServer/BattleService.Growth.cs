@@ -183,6 +183,7 @@ namespace GameServer
 				}
 				if (target.m_level >= MaxCardLevel)
 					target.m_exp = 0;
+				CountMissions(remote, hero, eCONDITON.CARD_UPGRADE, 1);
 				return Proxy.RES_CardGrowth(remote, r, CardGrowth.OK, (int)targetInven, target, hero.Gold, removed, events);
 			};
 

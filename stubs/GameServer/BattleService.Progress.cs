@@ -263,6 +263,7 @@ namespace GameServer
 				OpenNextEpisodeIfCleared(hero, episode);
 				EpisodeState state;
 				List<CChapterEnterInfo> chapters = ChapterList(hero, episode, out state);
+				CountMissions(remote, hero, eCONDITON.CHAPTER_CLEAR_COUNT, 1);
 				return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.OK, reward, BattleInfo(hero), RefreshQuests(hero), chapters, new List<CProbabilityEventInfo>());
 			};
 

@@ -190,6 +190,49 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// O1's progress: a sweep of five chapter clears counts toward the daily chapter mission (3,
+        /// done) and the event's (5, done), pushed by the server (NOTI_UserMissionChange,
+        /// NOTI_EventMissionChanged): the list shows them done and the daily one's claim pays.
+        /// </summary>
+        [Fact]
+        public void O1_chapter_clears_count_toward_the_missions_and_the_done_one_is_claimed()
+        {
+            const string Rows = "MissionPanel(Clone)/ScrollView/WrapContent/";
+            EnterTown(true, hero =>
+            {
+                hero.OpenEpisodes.Add(1001);
+                hero.Chapters[100101] = 3;
+                GameServer.Server.Battle.AddItem(hero, GameServer.BattleService.ChapterClearTicket, 5);
+            });
+            Click("TownSubPanel(Clone)/LeftPopup/Btn_Acade");
+            Click("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0");
+            StartTests.RunUntil(() => Shown("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1"));
+            Click("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1");
+            Click("ChapterPanel(Clone)/Btn_BattlePass");
+            Click("BattlePassSelectPopup(Clone)/Btn_PassFive");
+            StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Center"));
+            EngineLoop.RunFor(3f);
+            Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Center");
+            // back from the chapter panel and map to the town
+            for (int i = 0; i < 4 && !Shown("TownSubPanel(Clone)/LeftPopup/Btn_Mission"); i++)
+                Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            StartTests.RunUntil(() => Shown("TownSubPanel(Clone)/LeftPopup/Btn_Mission"));
+
+            long gold = VData.Instance.UserData.gold;
+            Click("TownSubPanel(Clone)/LeftPopup/Btn_Mission");
+            StartTests.RunUntil(() => Shown(Rows + "Row1"));
+            Assert.Equal("Chapter runner", Text(Rows + "Row1/Lb_Title"));
+            Assert.Equal("3 / 3", Text(Rows + "Row1/Progress/Lb_Gauge"));
+            Click(Rows + "Row1/Btn_Reward");
+            StartTests.RunUntil(() => VData.Instance.UserData.gold == gold + 500);
+
+            Click("MissionPanel(Clone)/Tab_Event");
+            StartTests.RunUntil(() => Text(Rows + "Row1/Lb_Title") == "Welcome week: clear chapters");
+            Assert.Equal("5 / 5", Text(Rows + "Row1/Progress/Lb_Gauge"));
+            Assert.Equal("Claim", Text(Rows + "Row1/Btn_Reward/Lb_Reward"));
+        }
+
+        /// <summary>
         /// O2: the first check of the day (the entry popups' or the attendance button's) stamps day 1,
         /// whose reward goes to the mailbox, and shows the week's stamps; closing lets the entry
         /// popups go on (the event stamp check); the button's second check the same day shows
