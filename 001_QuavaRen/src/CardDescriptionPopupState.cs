@@ -80,7 +80,6 @@ public class CardDescriptionPopupState : UISubState_Base
                     break;
                 case "OpenCardAlbumArea":
                     {
-                        // AcquireMask is never assigned in this class, so this always passes 0.
                         CloseAddPopup(typeof(CardAlbumAreaState), AcquireMask);
                     }
                     break;
@@ -193,6 +192,7 @@ public class CardDescriptionPopupState : UISubState_Base
                     CardPopup.OnEnter(GetParam<ItemCard>(1));
 
                     CardPopup.SetAlbumInfo(GetParam<ItemCard>(1));
+                    AcquireMask = GetParam<int>(2);
                     // The album view always opens at one star.
                     CardPopup.OnStarChange(1);
                 }

@@ -487,6 +487,16 @@ namespace Game.Tests
             Click(Popup + "AlbumFrame/Combo_Star/Box/3");
             Assert.Equal("Attack +15", Text(Popup + "Stats/Lb_StatValue"));
 
+            // where to get: its album row's places (Table_CARD_ALBUM drop_Tower, drop_Raid, drop_Shop_Card)
+            Click(Popup + "AlbumFrame/Btn_Area");
+            StartTests.RunUntil(() => Shown("CardAlbumAreaPopup(Clone)/Grid/Item_Shop"));
+            Assert.Equal("Where to get", Text("CardAlbumAreaPopup(Clone)/Lb_Title"));
+            Assert.Equal("Tower of Challenge", Text("CardAlbumAreaPopup(Clone)/Grid/Item_Tower/Lb_Title"));
+            Assert.Equal("Raids", Text("CardAlbumAreaPopup(Clone)/Grid/Item_Raid/Lb_Title"));
+            Assert.Equal("Card shop", Text("CardAlbumAreaPopup(Clone)/Grid/Item_Shop/Lb_Title"));
+            Click("CardAlbumAreaPopup(Clone)/Btn_Close");
+            StartTests.RunUntil(() => UICamera.Find("CardAlbumAreaPopup(Clone)") == null);
+
             Click(Popup + "Btn_Close");
             StartTests.RunUntil(() => UICamera.Find("CardDescriptionPopup(Clone)") == null);
             Assert.True(Shown(Slot));
