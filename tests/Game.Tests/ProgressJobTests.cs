@@ -131,6 +131,24 @@ namespace Game.Tests
             StartTests.RunUntil(() => Text(Panel + "Lb_Sp") == "1");
             Assert.Equal("Lv 1", Text(Panel + "FrameJob/FrameClass/Slot0/SkillSlot(Clone)/LevelFrame/Lb_Level"));
             Assert.Equal(gem - TableHelper.GetConfigData(100).need_Skill_Reset_Cash, VData.Instance.UserData.gem);
+
+            // the weapon tab: the sword and shield's Power Slash (learnt) raised with the point, its overdrive's guide
+            Click(Panel + "Tab_Weapon");
+            StartTests.RunUntil(() => Shown(Panel + "FrameActive/FrameWeapon1/Slot4/SkillSlot(Clone)"));
+            Assert.Equal("Sword and Shield", Text(Panel + "FrameActive/FrameWeapon1/Lb_JobName"));
+            Assert.Equal("Lv.2 Power Slash", Text(Panel + "FrameEnchant/ScrollView/WrapContent/Row1/Lb_Name"));
+            Click(Panel + "FrameEnchant/ScrollView/WrapContent/Row1/Btn_Learn");
+            Click("AlertPopupPanel(Clone)/Btn_Confirm");
+            StartTests.RunUntil(() => Text(Panel + "Lb_Sp") == "0");
+            Assert.Equal("Lv 2", Text(Panel + "FrameActive/FrameWeapon1/Slot0/SkillSlot(Clone)/LevelFrame/Lb_Level"));
+            Click(Panel + "FrameActive/FrameWeapon1/Slot4/SkillSlot(Clone)/Btn_Slot");
+            Assert.Equal("Lv.1 Bulwark", Text(Panel + "FrameEnchant/ScrollView/WrapContent/Row0/Lb_Name"));
+            Click(Panel + "FrameActive/FrameWeapon1/Slot4/Btn_OverdriveGuide");
+            StartTests.RunUntil(() => Shown("OverdriveGuidePopup(Clone)/Lb_Desc"));
+            Assert.StartsWith(TableHelper.GetText(98166), Text("OverdriveGuidePopup(Clone)/Lb_Desc"));
+            Click("OverdriveGuidePopup(Clone)/Btn_Close");
+            StartTests.RunUntil(() => UICamera.Find("OverdriveGuidePopup(Clone)") == null);
+            Assert.Empty(EngineLoop.Exceptions);
         }
 
         /// <summary>
@@ -169,6 +187,49 @@ namespace Game.Tests
             Click(Rows + "Row0/Btn_Reward");
             StartTests.RunUntil(() => Text(Rows + "Row1/Btn_Reward/Lb_Reward") == "Claimed");
             Assert.Equal(gem + 20, VData.Instance.UserData.gem);
+        }
+
+        /// <summary>
+        /// O1's progress: a sweep of five chapter clears counts toward the daily chapter mission (3,
+        /// done) and the event's (5, done), pushed by the server (NOTI_UserMissionChange,
+        /// NOTI_EventMissionChanged): the list shows them done and the daily one's claim pays.
+        /// </summary>
+        [Fact]
+        public void O1_chapter_clears_count_toward_the_missions_and_the_done_one_is_claimed()
+        {
+            const string Rows = "MissionPanel(Clone)/ScrollView/WrapContent/";
+            EnterTown(true, hero =>
+            {
+                hero.OpenEpisodes.Add(1001);
+                hero.Chapters[100101] = 3;
+                GameServer.Server.Battle.AddItem(hero, GameServer.BattleService.ChapterClearTicket, 5);
+            });
+            Click("TownSubPanel(Clone)/LeftPopup/Btn_Acade");
+            Click("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0");
+            StartTests.RunUntil(() => Shown("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1"));
+            Click("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1");
+            Click("ChapterPanel(Clone)/Btn_BattlePass");
+            Click("BattlePassSelectPopup(Clone)/Btn_PassFive");
+            StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Center"));
+            EngineLoop.RunFor(3f);
+            Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Center");
+            // back from the chapter panel and map to the town
+            for (int i = 0; i < 4 && !Shown("TownSubPanel(Clone)/LeftPopup/Btn_Mission"); i++)
+                Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            StartTests.RunUntil(() => Shown("TownSubPanel(Clone)/LeftPopup/Btn_Mission"));
+
+            long gold = VData.Instance.UserData.gold;
+            Click("TownSubPanel(Clone)/LeftPopup/Btn_Mission");
+            StartTests.RunUntil(() => Shown(Rows + "Row1"));
+            Assert.Equal("Chapter runner", Text(Rows + "Row1/Lb_Title"));
+            Assert.Equal("3 / 3", Text(Rows + "Row1/Progress/Lb_Gauge"));
+            Click(Rows + "Row1/Btn_Reward");
+            StartTests.RunUntil(() => VData.Instance.UserData.gold == gold + 500);
+
+            Click("MissionPanel(Clone)/Tab_Event");
+            StartTests.RunUntil(() => Text(Rows + "Row1/Lb_Title") == "Welcome week: clear chapters");
+            Assert.Equal("5 / 5", Text(Rows + "Row1/Progress/Lb_Gauge"));
+            Assert.Equal("Claim", Text(Rows + "Row1/Btn_Reward/Lb_Reward"));
         }
 
         /// <summary>
@@ -223,6 +284,7 @@ namespace Game.Tests
             int gem = VData.Instance.UserData.gem;
             EntryPopupsUntil("JopChangePopup(Clone)");
             Assert.Equal("Change your job from level 5!", Text("JopChangePopup(Clone)/Lb_Title"));
+            Assert.Equal("A knight guards the line.", Text("JopChangePopup(Clone)/FrameLeft/Lb_Desc"));
             Click("JopChangePopup(Clone)/Btn_Go");
             StartTests.RunUntil(() => Shown(Job + "Btn_Change"));
             Assert.Equal("Change Job", Text(Job + "Btn_Change/Lb_Change"));
@@ -239,6 +301,9 @@ namespace Game.Tests
             Click("FXUI_JobChangeEffect(Clone)/UIFrame/Btn_Confirm");
             StartTests.RunUntil(() => UICamera.Find("FXUI_JobChangeEffect(Clone)") == null);
             Assert.Equal("Reset Job", Text(Job + "Btn_Change/Lb_Change"));
+            // the job's passives came with the answer: the job frame shows them learnt
+            for (int i = 0; i < 3; i++)
+                Assert.Equal("Lv 1", Text(Job + "OffsetJob/FrameClass(Clone)/Slot" + i + "/SkillSlot(Clone)/LevelFrame/Lb_Level"));
             Assert.Equal("50", Text(Job + "Btn_Change/Lb_Price"));
 
             Click(Job + "Btn_Change");
@@ -421,6 +486,16 @@ namespace Game.Tests
             Click(Popup + "AlbumFrame/Combo_Star");
             Click(Popup + "AlbumFrame/Combo_Star/Box/3");
             Assert.Equal("Attack +15", Text(Popup + "Stats/Lb_StatValue"));
+
+            // where to get: its album row's places (Table_CARD_ALBUM drop_Tower, drop_Raid, drop_Shop_Card)
+            Click(Popup + "AlbumFrame/Btn_Area");
+            StartTests.RunUntil(() => Shown("CardAlbumAreaPopup(Clone)/Grid/Item_Shop"));
+            Assert.Equal("Where to get", Text("CardAlbumAreaPopup(Clone)/Lb_Title"));
+            Assert.Equal("Tower of Challenge", Text("CardAlbumAreaPopup(Clone)/Grid/Item_Tower/Lb_Title"));
+            Assert.Equal("Raids", Text("CardAlbumAreaPopup(Clone)/Grid/Item_Raid/Lb_Title"));
+            Assert.Equal("Card shop", Text("CardAlbumAreaPopup(Clone)/Grid/Item_Shop/Lb_Title"));
+            Click("CardAlbumAreaPopup(Clone)/Btn_Close");
+            StartTests.RunUntil(() => UICamera.Find("CardAlbumAreaPopup(Clone)") == null);
 
             Click(Popup + "Btn_Close");
             StartTests.RunUntil(() => UICamera.Find("CardDescriptionPopup(Clone)") == null);
