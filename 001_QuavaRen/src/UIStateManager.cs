@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Runs the current UI screen set (one UIState_Base at a time, with its popups) and hands UI
@@ -9,7 +10,8 @@ using UnityEngine;
 public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 {
 	/// <summary>
-	/// Pools the screen-set states by type (a state keeps its fields between entries).
+	/// Pools the screen-set states by type (a state keeps its fields between entries until a scene
+	/// loads: a scene's states start afresh, as its objects do).
 	/// </summary>
 	private class StateMachine : MultiFiniteStateMachine<UIStateManager>
 	{
@@ -54,6 +56,22 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 		base.Awake();
 		if (UIFSM == null)
 			UIFSM = new StateMachine(this);
+		SceneManager.sceneLoaded += OnSceneLoaded;
+	}
+
+	protected override void OnDestroy()
+	{
+		SceneManager.sceneLoaded -= OnSceneLoaded;
+		base.OnDestroy();
+	}
+
+	/// <summary>
+	/// The pooled states (with their own popups) go; the running one stays.
+	/// </summary>
+	void OnSceneLoaded(Scene scene, LoadSceneMode mode)
+	{
+		if (UIFSM != null)
+			UIFSM.StoredStates.Clear();
 	}
 
 	/// <summary>

@@ -148,6 +148,25 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// B4: the town's character select button goes back to the character scene, whose states
+        /// start afresh; Start there enters the town again, twice in a row.
+        /// </summary>
+        [Fact]
+        public void Back_to_the_character_select_and_start_again_twice()
+        {
+            EnterTown("Alice");
+            for (int i = 0; i < 2; ++i)
+            {
+                Click("LeftPopup/Btn_CharacterSelect");
+                StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
+                Assert.Equal("Lv.1\nAlice", UICamera.Find("CharacterSelectPanel(Clone)/Center/Lb_NameShadow").GetComponent<UILabel>().text);
+                Click("Center/Btn_Center");
+                StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received(GameServer.Server.Battle, "REQ_AttendanceStampCheck") == i + 1);
+            }
+            Assert.Empty(EngineLoop.Exceptions);
+        }
+
+        /// <summary>
         /// C1: the town waits for the episode chain (NetworkManager.LoadEpisode = -1), then its UI
         /// runs, the end of loading is sent and the HUD shows the player's goods.
         /// </summary>
