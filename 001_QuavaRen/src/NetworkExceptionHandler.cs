@@ -17,14 +17,14 @@ public partial class NetworkExceptionHandler : MonoSingletonWithCreateDontDestor
 	public void OnErrorExceptionResult(object result)
 	{
 		string text = ResultText(result);
-		Debug.LogError(string.Format("Network result error : {0}", text));
+		Debug.LogError(string.Format("Network result error : {0} {1}", result, text));
 		ShowErrorPopup(text);
 	}
 
 	public void OnErrorUnexpected(object result)
 	{
 		string text = ResultText(result);
-		Debug.LogError(string.Format("Network unexpected : {0}", text));
+		Debug.LogError(string.Format("Network unexpected : {0} {1}", result, text));
 		ShowErrorPopup(text);
 	}
 
@@ -34,7 +34,7 @@ public partial class NetworkExceptionHandler : MonoSingletonWithCreateDontDestor
 	public void OnCommonErrorExceptionResult(QuavaRen.CommonREQErrorResult result)
 	{
 		string text = ResultText(result);
-		Debug.LogError(string.Format("Network common error : {0}", text));
+		Debug.LogError(string.Format("Network common error : {0} {1}", result, text));
 		ShowErrorPopup(text);
 	}
 
@@ -83,12 +83,16 @@ public partial class NetworkExceptionHandler : MonoSingletonWithCreateDontDestor
 			PendingMsgs.Remove(msg);
 	}
 
+	/// <summary>
+	/// A result code's value is its text id (as the handlers show one: TableHelper.GetText((int)result));
+	/// any other report as it is.
+	/// </summary>
 	static string ResultText(object result)
 	{
 		if (result == null)
 			return "null";
-		if (result is System.Enum)
-			return string.Format("{0}.{1} ({2})", result.GetType().Name, result, System.Convert.ToInt64(result));
+		if (result is System.Enum || result is int)
+			return TableHelper.GetText(System.Convert.ToInt32(result));
 		return result.ToString();
 	}
 

@@ -654,7 +654,7 @@ namespace Game.Tests
 			StartTests.RunUntil(() => UICamera.Find("DefeatPopUp(Clone)/BtnRevive") != null);
 			Click("DefeatPopUp(Clone)/BtnRevive");
 			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
-			Assert.Equal("RevivalResult.ALL_DEAD (2108)", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(TableHelper.GetText(2108), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
 			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_Revival"));
 			Click("AlertPopupPanel(Clone)/Btn_Center");
 			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is RaidState_ResultFalied

@@ -385,7 +385,7 @@ namespace Game.Tests
             // a set not full: the server's refusal shows, and nothing is mailed
             Click(Album + "Reward/Btn_Reward");
             StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)"));
-            Assert.Contains("NOT_REWARD", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal(TableHelper.GetText(30002), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
             lock (GameServer.Server.Sync)
                 Assert.DoesNotContain(GameServer.Server.State.FindHero(VData.Instance.Player.index).Mails, m => m.Count == 20);
 

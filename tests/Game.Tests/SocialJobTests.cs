@@ -127,7 +127,7 @@ namespace Game.Tests
             RunUntil(() => !UIManager.getinstance.IsNetworkBlock && UICamera.Find("AlertPopupPanel(Clone)/Btn_Center") != null);
             Click("AlertPopupPanel(Clone)/Btn_Center");
             Click("FriendPanel(Clone)/ButtonBatch");
-            RunUntil(() => (Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") ?? "").Contains("ALEADY_TODAY_GIFT_HERO"));
+            RunUntil(() => Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") == TableHelper.GetText(12058));
             Click("AlertPopupPanel(Clone)/Btn_Center");
 
             Click(Friends + "Item1/GridButton/ButtonDelete");

@@ -334,7 +334,7 @@ namespace Game.Tests
 
             // the first client's link is cut; its reconnect on the old credential is refused
             StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
-            Assert.Contains("Not_Reconnect", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal(TableHelper.GetText(3), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
             proxy.REQ_AccountAuthentication(server, Nettention.Proud.RmiContext.ReliableSend, id, password, 0);
             StartTests.RunUntil(() => { net.FrameMove(); return answers.Count == 2; });
             Assert.Equal(QuavaRen.AccountAuth.OK, answers[1]);
