@@ -480,7 +480,8 @@ public class CameraMapAlphaManager : MonoSingletonWithCreate<CameraMapAlphaManag
             if (MonoSingletonWithCreateDontDestory<GameUnitManager>.IsValid())
             {
                 var char1 = MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar;
-                if (char1 != null)
+                // No main camera while the opening replays (OpeningState disables it): no check then.
+                if (char1 != null && UnityEngine.Camera.main != null)
                 {
                     // The cast aims 1.5 units above the avatar's position.
                     var avatarPos = char1.GetPosition() + Vector3.up * 1.5f;
