@@ -318,7 +318,8 @@ namespace Game.Tests
 		/// <summary>
 		/// D5: the cleared chapter sends REQ_ResultSingleChapter; the result shows the stars won,
 		/// the EXP and the gold (the chapter's reward and what was picked up), the first-clear
-		/// rewards come in; Town goes back to the town with the new gold and level.
+		/// rewards come in; Town goes back to the town with the new gold and level, where the completed
+		/// quest's talk plays.
 		/// </summary>
 		[Fact]
 		public void D5_the_clear_shows_the_result_and_the_town_has_the_new_gold_and_level()
@@ -349,6 +350,8 @@ namespace Game.Tests
 			Assert.Equal(gold + won + 500, VData.Instance.Player.gold);
 			Assert.Equal(2, VData.Instance.Player.level);
 			Assert.Equal(2, Server(() => Hero.Level));
+			// the chapter's quest is complete: its talk plays on the town entry
+			StartTests.RunUntil(() => Shown("TalkWindow(Clone)/TextBg/LblText") && Label("TalkWindow(Clone)/TextBg/LblText").text == "The Road Out is complete! The road out of town is clear. Claim your reward in the quest list.");
 		}
 
 		// D6: the player stands still and the sector's monsters attack until the hero falls and the
