@@ -19,7 +19,8 @@ public partial class NetworkManager
 	}
 
 	/// <summary>
-	/// Replaces (clear) or fills one inventory of InvenMng with the given items.
+	/// Replaces (clear) or fills one inventory of InvenMng with the given items; an empty slot (no
+	/// template) takes out the entry of its index.
 	/// </summary>
 	public static void SetItemStorage(eINVENTORY type, List<P_Item> items, bool clear)
 	{
@@ -28,7 +29,12 @@ public partial class NetworkManager
 		if (items == null)
 			return;
 		for (int i = 0; i < items.Count; i++)
-			Singleton<VData>.Instance.InvenMng.setInven(items[i], type);
+		{
+			if (items[i].m_templateID > 0)
+				Singleton<VData>.Instance.InvenMng.setInven(items[i], type);
+			else
+				Singleton<VData>.Instance.InvenMng.removeItem(type, items[i].m_index);
+		}
 	}
 
 	/// <summary>
