@@ -418,6 +418,7 @@ public class GuildJoinedState : GuildBaseState
 			break;
 		case "RES_GuildMemberExpulsion":
 			this.RemoveReqMember();
+			MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_memberCount = MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildMembers.Count;
 			MainWnd.LeftFrames.ListFrame.MemberList.SetListInfo(MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildMembers, true, false);
 			this.OnClickEditMember();
 			break;
@@ -609,8 +610,10 @@ public class GuildJoinedState : GuildBaseState
 			// is re-sorted so it is ordered the next time it is shown.
 			this.RemoveReqJoinMember();
 			MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildMembers.Add(hero);
+			MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_memberCount = MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildMembers.Count;
 			MainWnd.LeftFrames.ListFrame.ReqJoinList.RefeshList();
 			this.SortMemberList();
+			this.SetGuildInfo();
 		}
 	}
 

@@ -759,6 +759,7 @@ namespace Game.Tests
             ClickIn(GuildRow("ReqJoinList", "Bert"), "AcceptBtn");
             RunUntil(() => GuildRow("ReqJoinList", "Bert") == null);
             Assert.Contains(bert.Index, OnServer(s => ours.Members.ToArray()));
+            Assert.Equal("3/30", Text(info + "GuildTotalBox/GuildTotalRoot/GuildTotal"));
             ClickIn(GuildRow("ReqJoinList", "Dora"), "DenyBtn");
             Assert.Equal("Accept Dora into the guild?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
             Click("AlertPopupPanel(Clone)/Btn_Confirm");
@@ -782,6 +783,7 @@ namespace Game.Tests
             Click("AlertPopupPanel(Clone)/Btn_Confirm");
             RunUntil(() => GuildRow("MemberList", "Carl") == null);
             Assert.DoesNotContain(carl.Index, OnServer(s => ours.Members.ToArray()));
+            Assert.Equal("2/30", Text(info + "GuildTotalBox/GuildTotalRoot/GuildTotal"));
             Assert.NotNull(GuildRow("MemberList", "Bert"));
         }
 
