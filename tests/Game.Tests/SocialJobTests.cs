@@ -847,6 +847,19 @@ namespace Game.Tests
             });
             const string info = Guild + "RightFrames/InfoFrame/";
             OpenGuild();
+            // the back key and the close button close the window, the guild screen stays
+            Click(info + "EditBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "EditWnd/CloseBtn") != null);
+            Input.HostSetKey(KeyCode.Escape, true);
+            EngineLoop.RunFrame();
+            Input.HostSetKey(KeyCode.Escape, false);
+            RunUntil(() => UICamera.Find(Guild + "EditWnd") == null);
+            Assert.NotNull(UICamera.Find(info + "EditBtn/On"));
+            Click(info + "EditBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "EditWnd/CloseBtn") != null);
+            Click(Guild + "EditWnd/CloseBtn");
+            RunUntil(() => UICamera.Find(Guild + "EditWnd") == null);
+            Assert.NotNull(UICamera.Find(info + "EditBtn/On"));
             Click(info + "EditBtn/On");
             RunUntil(() => UICamera.Find(Guild + "EditWnd/Noti") != null);
             Assert.Equal("Lv. 1", Text(Guild + "EditWnd/Cur/Level"));
