@@ -24,6 +24,7 @@ public class GuildDonationStamp : MonoBehaviour
 		var ani = gameObject.GetComponent<UIPlayAnimation>();
 		if (ani != null)
 		{
+			SetStamp(true, true);
 			this.IsPlaying = true;
 			ani.Play(true, false);
 		}

@@ -133,6 +133,11 @@ namespace GameServer
 			info.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_1 = hero.GuildDayDonateCounts[0];
 			info.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_2 = hero.GuildDayDonateCounts[1];
 			info.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_3 = hero.GuildDayDonateCounts[2];
+			double untilTomorrow = (DateTime.Today.AddDays(1) - DateTime.Now).TotalSeconds;
+			info.m_memberInfo.m_weekDonateInfo.m_weekDonateRemainSec = untilTomorrow;
+			info.m_memberInfo.m_weekDonateInfo.m_dayDonateRemainSec_1 = untilTomorrow;
+			info.m_memberInfo.m_weekDonateInfo.m_dayDonateRemainSec_2 = untilTomorrow;
+			info.m_memberInfo.m_weekDonateInfo.m_dayDonateRemainSec_3 = untilTomorrow;
 			return info;
 		}
 

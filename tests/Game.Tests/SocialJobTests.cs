@@ -900,12 +900,11 @@ namespace Game.Tests
             Assert.Null(UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/Stamps/StampSlot1/Stamp"));
             Click(Guild + "LeftFrames/ListFrame/DonationRoot/DonationBtn1");
             RunUntil(() => VData.Instance.UserData.gold == 40000 && !UIManager.getinstance.IsNetworkBlock);
-            // the stamp's animation plays (no clip headless); the donation view shows the stamps
-            // as the server counts them when it opens again
-            Click(Guild + "LeftFrames/BtnFrame/InfoBtn/On");
-            RunUntil(() => UICamera.Find(Guild + "LeftFrames/BtnFrame/DonationBtn/On") != null);
-            Click(Guild + "LeftFrames/BtnFrame/DonationBtn/On");
+            // the answer stamps the first slot; the week's reward counts down to the day's end
             RunUntil(() => UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/Stamps/StampSlot1/Stamp") != null);
+            System.Text.RegularExpressions.Match shown = System.Text.RegularExpressions.Regex.Match(Text(Guild + "LeftFrames/ListFrame/DonationRoot/RewardRemainDesc"), @"^0d (\d+)h (\d+)m left$");
+            Assert.True(shown.Success);
+            Assert.InRange(int.Parse(shown.Groups[1].Value) * 60 + int.Parse(shown.Groups[2].Value), (int)(DateTime.Today.AddDays(1) - DateTime.Now).TotalMinutes - 1, (int)(DateTime.Today.AddDays(1) - DateTime.Now).TotalMinutes);
             Assert.Equal(40000, OnServer(s => me.Gold));
             Assert.Equal(10000, OnServer(s => ours.Gold));
             Assert.Equal(40000, VData.Instance.UserData.gold);
