@@ -353,7 +353,10 @@ namespace GameServer
 				guild.Grades.Remove(expulsionIndex);
 				Hero member = State.FindHero(expulsionIndex);
 				if (member != null)
+				{
 					member.GuildID = 0;
+					SendGuildTag(member);
+				}
 				return Proxy.RES_GuildMemberExpulsion(remote, r, GuildMemberExpulsionResult.OK);
 			};
 

@@ -461,11 +461,8 @@ namespace GameServer
 				State.Guilds.Add(guild.ID, guild);
 				hero.GuildID = guild.ID;
 				hero.RequestedGuild = 0;
-				CShortGuildInfo shortInfo = ShortGuild(hero);
-				List<HostID> others = Others(hero);
-				if (others.Count > 0)
-					Proxy.NOTI_GuildShortInfo(others.ToArray(), r, hero.Index, shortInfo);
-				return Proxy.RES_GuildMake(remote, r, GuildInfo(guild), shortInfo, changed, GuildMakeResult.OK);
+				SendGuildTag(hero);
+				return Proxy.RES_GuildMake(remote, r, GuildInfo(guild), ShortGuild(hero), changed, GuildMakeResult.OK);
 			};
 
 			Stub.REQ_GuildSearch = (remote, ctx, accountIndex, heroIndex, guildName) =>
@@ -523,6 +520,7 @@ namespace GameServer
 					CGuildRequestJoinInfo joined = new CGuildRequestJoinInfo();
 					joined.m_guildInfo = GuildInfo(guild);
 					joined.m_requestJoinDate = Now();
+					SendGuildTag(hero);
 					return Proxy.RES_GuildRequestJoin(remote, r, joined, ShortGuild(hero), GuildRequestJoinResult.OK);
 				}
 				hero.RequestedGuild = guildID;
@@ -592,6 +590,7 @@ namespace GameServer
 				guild.Grades[other.Index] = GuildMemberGrade;
 				other.GuildID = guild.ID;
 				other.RequestedGuild = 0;
+				SendGuildTag(other);
 				return Proxy.RES_GuildAllowJoin(remote, r, GuildHero(guild, other), GuildAllowJoinResult.OK);
 			};
 
@@ -629,6 +628,7 @@ namespace GameServer
 				hero.GuildID = 0;
 				if (guild.Members.Count == 0)
 					State.Guilds.Remove(guild.ID);
+				SendGuildTag(hero);
 				return Proxy.RES_GuildWithdrawal(remote, r, GuildWithdrawalResult.OK);
 			};
 		}

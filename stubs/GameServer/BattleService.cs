@@ -86,6 +86,20 @@ namespace GameServer
 			return list;
 		}
 
+		/// <summary>
+		/// The hero's guild tag (NOTI_GuildShortInfo: its guild now, or none) goes to its own link
+		/// and to the others in its room, so each name tag follows a join, a leave or an expulsion.
+		/// </summary>
+		void SendGuildTag(Hero hero)
+		{
+			List<HostID> to = Others(hero);
+			Session own = SessionOf(hero.Index);
+			if (own != null)
+				to.Add(own.Remote);
+			if (to.Count > 0)
+				Proxy.NOTI_GuildShortInfo(to.ToArray(), r, hero.Index, ShortGuild(hero));
+		}
+
 		void JoinRoom(Session session, Room room)
 		{
 			Hero hero = session.Hero;

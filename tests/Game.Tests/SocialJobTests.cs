@@ -651,6 +651,10 @@ namespace Game.Tests
             RunUntil(() => UICamera.Find(Guild + "EffectCreateWnd") == null);
             Assert.Equal("Ours", Text(info + "GuildName"));
             Assert.Equal("Welcome", Text(info + "GuildNoti"));
+            // the player's own name tag shows the guild
+            GameObject tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(me.Index).GoNameTag;
+            Assert.True(tag.transform.Find("Up").gameObject.activeSelf);
+            Assert.Equal("Ours", tag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
         }
 
         // the labels of a guild list's shown rows, in order
@@ -1004,6 +1008,9 @@ namespace Game.Tests
                 Assert.Equal("Bert", tag.GoNameTag.transform.Find("Down/Lb_HeroName").GetComponent<UILabel>().text);
                 Assert.True(tag.GoNameTag.transform.Find("Up").gameObject.activeSelf);
                 Assert.Equal("Alpha", tag.GoNameTag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
+                // the master alone disbands its guild: the tag loses it
+                link.Proxy.REQ_GuildWithdrawal(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, bert.AccountIndex, bert.Index, bert.GuildID);
+                RunUntil(() => { link.Pump(); return !tag.GoNameTag.transform.Find("Up").gameObject.activeSelf; });
             }
             // a player already in the town founds a guild: its tag takes the guild's name
             GameServer.Hero carl = Other("Carl");
