@@ -651,6 +651,10 @@ namespace Game.Tests
             RunUntil(() => UICamera.Find(Guild + "EffectCreateWnd") == null);
             Assert.Equal("Ours", Text(info + "GuildName"));
             Assert.Equal("Welcome", Text(info + "GuildNoti"));
+            // the player's own name tag shows the guild
+            GameObject tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(me.Index).GoNameTag;
+            Assert.True(tag.transform.Find("Up").gameObject.activeSelf);
+            Assert.Equal("Ours", tag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
         }
 
         // the labels of a guild list's shown rows, in order
@@ -759,6 +763,7 @@ namespace Game.Tests
             ClickIn(GuildRow("ReqJoinList", "Bert"), "AcceptBtn");
             RunUntil(() => GuildRow("ReqJoinList", "Bert") == null);
             Assert.Contains(bert.Index, OnServer(s => ours.Members.ToArray()));
+            Assert.Equal("3/30", Text(info + "GuildTotalBox/GuildTotalRoot/GuildTotal"));
             ClickIn(GuildRow("ReqJoinList", "Dora"), "DenyBtn");
             Assert.Equal("Accept Dora into the guild?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
             Click("AlertPopupPanel(Clone)/Btn_Confirm");
@@ -782,6 +787,7 @@ namespace Game.Tests
             Click("AlertPopupPanel(Clone)/Btn_Confirm");
             RunUntil(() => GuildRow("MemberList", "Carl") == null);
             Assert.DoesNotContain(carl.Index, OnServer(s => ours.Members.ToArray()));
+            Assert.Equal("2/30", Text(info + "GuildTotalBox/GuildTotalRoot/GuildTotal"));
             Assert.NotNull(GuildRow("MemberList", "Bert"));
         }
 
@@ -845,6 +851,19 @@ namespace Game.Tests
             });
             const string info = Guild + "RightFrames/InfoFrame/";
             OpenGuild();
+            // the back key and the close button close the window, the guild screen stays
+            Click(info + "EditBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "EditWnd/CloseBtn") != null);
+            Input.HostSetKey(KeyCode.Escape, true);
+            EngineLoop.RunFrame();
+            Input.HostSetKey(KeyCode.Escape, false);
+            RunUntil(() => UICamera.Find(Guild + "EditWnd") == null);
+            Assert.NotNull(UICamera.Find(info + "EditBtn/On"));
+            Click(info + "EditBtn/On");
+            RunUntil(() => UICamera.Find(Guild + "EditWnd/CloseBtn") != null);
+            Click(Guild + "EditWnd/CloseBtn");
+            RunUntil(() => UICamera.Find(Guild + "EditWnd") == null);
+            Assert.NotNull(UICamera.Find(info + "EditBtn/On"));
             Click(info + "EditBtn/On");
             RunUntil(() => UICamera.Find(Guild + "EditWnd/Noti") != null);
             Assert.Equal("Lv. 1", Text(Guild + "EditWnd/Cur/Level"));
@@ -885,12 +904,11 @@ namespace Game.Tests
             Assert.Null(UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/Stamps/StampSlot1/Stamp"));
             Click(Guild + "LeftFrames/ListFrame/DonationRoot/DonationBtn1");
             RunUntil(() => VData.Instance.UserData.gold == 40000 && !UIManager.getinstance.IsNetworkBlock);
-            // the stamp's animation plays (no clip headless); the donation view shows the stamps
-            // as the server counts them when it opens again
-            Click(Guild + "LeftFrames/BtnFrame/InfoBtn/On");
-            RunUntil(() => UICamera.Find(Guild + "LeftFrames/BtnFrame/DonationBtn/On") != null);
-            Click(Guild + "LeftFrames/BtnFrame/DonationBtn/On");
+            // the answer stamps the first slot; the week's reward counts down to the day's end
             RunUntil(() => UICamera.Find(Guild + "LeftFrames/ListFrame/DonationRoot/Stamps/StampSlot1/Stamp") != null);
+            System.Text.RegularExpressions.Match shown = System.Text.RegularExpressions.Regex.Match(Text(Guild + "LeftFrames/ListFrame/DonationRoot/RewardRemainDesc"), @"^0d (\d+)h (\d+)m left$");
+            Assert.True(shown.Success);
+            Assert.InRange(int.Parse(shown.Groups[1].Value) * 60 + int.Parse(shown.Groups[2].Value), (int)(DateTime.Today.AddDays(1) - DateTime.Now).TotalMinutes - 1, (int)(DateTime.Today.AddDays(1) - DateTime.Now).TotalMinutes);
             Assert.Equal(40000, OnServer(s => me.Gold));
             Assert.Equal(10000, OnServer(s => ours.Gold));
             Assert.Equal(40000, VData.Instance.UserData.gold);
@@ -990,6 +1008,9 @@ namespace Game.Tests
                 Assert.Equal("Bert", tag.GoNameTag.transform.Find("Down/Lb_HeroName").GetComponent<UILabel>().text);
                 Assert.True(tag.GoNameTag.transform.Find("Up").gameObject.activeSelf);
                 Assert.Equal("Alpha", tag.GoNameTag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
+                // the master alone disbands its guild: the tag loses it
+                link.Proxy.REQ_GuildWithdrawal(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, bert.AccountIndex, bert.Index, bert.GuildID);
+                RunUntil(() => { link.Pump(); return !tag.GoNameTag.transform.Find("Up").gameObject.activeSelf; });
             }
             // a player already in the town founds a guild: its tag takes the guild's name
             GameServer.Hero carl = Other("Carl");
