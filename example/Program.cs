@@ -20,8 +20,9 @@ namespace Example
 		const float FightStretch = 1f;
 		const float FightQuiet = 0.25f;
 		static int s_Reported;
-		// in a networked fight (raid, PvP) each frame's game time passes on the wall clock too, as the
-		// server stand-in's fights run on it: when the next frame is due
+		// in a fight each frame's game time passes on the wall clock too, as the server stand-in times
+		// fights on it (a chapter's stars and play time, the raid's and PvP's fights): when the next
+		// frame is due
 		static readonly Stopwatch s_Wall = Stopwatch.StartNew();
 		static double s_FrameDue;
 
@@ -214,13 +215,13 @@ namespace Example
 			return GameStateManager.IsValid() && GameStateManager.Instance.GetCurrentState() is DungeonState_Running && GameStateManager.Instance.Loading == null;
 		}
 
-		// one frame, a moment for the server's replies (in a networked fight, until the wall clock has
-		// caught up with the game's), and the game's exceptions into the log
+		// one frame, a moment for the server's replies (in a fight, until the wall clock has caught up
+		// with the game's), and the game's exceptions into the log
 		static void Frame()
 		{
 			EngineLoop.RunFrame();
 			double now = s_Wall.Elapsed.TotalSeconds;
-			if (GameStateManager.IsValid() && (GameStateManager.Instance.GetCurrentState() is RaidState_Running || GameStateManager.Instance.GetCurrentState() is PvPState_Running))
+			if (Fighting())
 			{
 				s_FrameDue = Math.Max(s_FrameDue, now - EngineLoop.FrameDelta) + EngineLoop.FrameDelta;
 				Thread.Sleep(Math.Max(1, (int)((s_FrameDue - now) * 1000)));
