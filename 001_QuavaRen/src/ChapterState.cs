@@ -46,6 +46,23 @@ public class ChapterState : GameSubState_Base
 	}
 
 	/// <summary>
+	/// The door (end box) of the first sector not yet cleared, which auto battle walks to; false
+	/// when there is none.
+	/// </summary>
+	public bool GetNextDoor(ref UnityEngine.Vector3 door)
+	{
+		for (int i = 0; i < Sectors.Count; ++i)
+		{
+			if (!Sectors[i].IsOpened && Sectors[i].SectorInfo != null)
+			{
+				door = Sectors[i].SectorInfo.end_Box_Pos;
+				return true;
+			}
+		}
+		return false;
+	}
+
+	/// <summary>
 	/// Never clear here: a chapter type that is won in play says when.
 	/// </summary>
 	public virtual bool IsClear()

@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// AI control, idle until it has a target: while no reason holds the brain off (NoBrainEvent), it
-/// takes the nearest enemy as its attack target and goes on to choose a skill (TargetSelect).
+/// AI control: while no reason holds the brain off (NoBrainEvent), it takes the nearest enemy as its
+/// attack target and goes on to choose a skill (TargetSelect); with none, the avatar moves on
+/// through the chapter (MoveOn) and another unit stands idle.
 /// </summary>
 public partial class CharCtrlState_Auto : CharCtrlState
 {
@@ -46,8 +47,11 @@ public partial class CharCtrlState_Auto : CharCtrlState
 
 		if (Owner.AtkTarget != null)
 			SetNextState(typeof(CharCtrlState_TargetSelect));
+		else
+			MoveOn();
 	}
 
 	// CharCtrlState_Auto.Search.cs
 	partial void FindTarget(ref GameUnit target);
+	partial void MoveOn();
 }
