@@ -138,6 +138,7 @@ public class ChapterInfoState : UISubState_Base
 				// UpdateGoodsText를 BattlePassSelectPopupState에서 전송할시 문제가 연쇄적으로 발생되어
 				// ChapterInfoState에서 메시지를 1개 더 전송후 BattlePassSelectPopupState로 돌아가는 형식으로 처리한다
 				UIStateManager.SendEventMessage("UpdateGoodsText");
+				UIStateManager.SendEventMessage("NotiChargeActionPoint");
 				ChapterMng.RenewalEnter();
 				CloseAddPopup(typeof(BattlePassSelectPopupState), typeof(BattlePassPopupState), extMsg.InParams);
 				break;

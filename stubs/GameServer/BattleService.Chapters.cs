@@ -18,7 +18,7 @@ namespace GameServer
 		void BindChapters()
 		{
 			// The sweep: each run of a chapter cleared on three stars takes a ticket and the
-			// chapter's action points and gives its clear gold.
+			// chapter's action points and gives its clear gold and EXP.
 			Stub.REQ_ResultSingleChapter_atOnce = (remote, ctx, heroIndex, episodeID, chapterID, clearCount) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_ResultSingleChapter_atOnce");
@@ -50,6 +50,8 @@ namespace GameServer
 					reward.m_bClear = 1;
 					reward.m_star_result = 3;
 					reward.m_reward_Gold = gold;
+					reward.m_reward_Exp = ChapterExp(chapterID);
+					State.GiveExp(hero, reward.m_reward_Exp);
 					reward.m_reward_ItemList = new List<CItemInfo>();
 					reward.m_first_reward_list = Rewards(hero, RewardRoute.Fail);
 					hero.Gold += gold;

@@ -248,7 +248,8 @@ namespace GameServer
 				hero.Gold += gold;
 				int stars;
 				hero.Chapters.TryGetValue(chapterID, out stars);
-				int earned = ClearStars(chapterID, (DateTime.Now - hero.ChapterEnterTime).TotalSeconds);
+				double seconds = (DateTime.Now - hero.ChapterEnterTime).TotalSeconds;
+				int earned = ClearStars(chapterID, seconds);
 				hero.Chapters[chapterID] = Math.Max(stars, earned);
 				reward.m_star_result = earned;
 				reward.m_episodeID = episode;
@@ -257,9 +258,13 @@ namespace GameServer
 				reward.m_reward_Gold = gold;
 				reward.m_reward_Exp = ChapterExp(chapterID);
 				State.GiveExp(hero, reward.m_reward_Exp);
+				reward.m_playTime = (int)(seconds * 100);
 				reward.m_reward_ItemList = new List<CItemInfo>();
 				reward.m_bChapterFirstReward = stars == 0 ? 1 : 0;
 				reward.m_first_reward_list = FirstClearRewards(hero, chapterID, stars == 0);
+				foreach (CRewardData given in reward.m_first_reward_list.m_lstReward)
+					if (given.m_reward_Type == eREWARD_TYPE.ITEM)
+						reward.m_reward_ItemList.Add(new CItemInfo { m_index = -1, m_templateID = given.m_reward_Codename_Index, m_count = given.m_reward_Count });
 				OpenNextEpisodeIfCleared(hero, episode);
 				EpisodeState state;
 				List<CChapterEnterInfo> chapters = ChapterList(hero, episode, out state);
