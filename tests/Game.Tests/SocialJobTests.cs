@@ -760,7 +760,7 @@ namespace Game.Tests
             RunUntil(() => GuildRow("ReqJoinList", "Bert") == null);
             Assert.Contains(bert.Index, OnServer(s => ours.Members.ToArray()));
             ClickIn(GuildRow("ReqJoinList", "Dora"), "DenyBtn");
-            Assert.Equal("Accept Dora into the guild?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal("Turn down Dora's request to join?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
             Click("AlertPopupPanel(Clone)/Btn_Confirm");
             RunUntil(() => GuildRow("ReqJoinList", "Dora") == null);
             Assert.Empty(OnServer(s => ours.Requests.ToArray()));
