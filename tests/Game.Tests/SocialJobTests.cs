@@ -765,7 +765,7 @@ namespace Game.Tests
             Assert.Contains(bert.Index, OnServer(s => ours.Members.ToArray()));
             Assert.Equal("3/30", Text(info + "GuildTotalBox/GuildTotalRoot/GuildTotal"));
             ClickIn(GuildRow("ReqJoinList", "Dora"), "DenyBtn");
-            Assert.Equal("Accept Dora into the guild?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal("Turn down Dora's request to join?", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
             Click("AlertPopupPanel(Clone)/Btn_Confirm");
             RunUntil(() => GuildRow("ReqJoinList", "Dora") == null);
             Assert.Empty(OnServer(s => ours.Requests.ToArray()));
