@@ -118,19 +118,45 @@ namespace Game.Tests
 
         /// <summary>
         /// R1: a level-2 hero's town entry ends its entry popups with the skill tutorial (Table_TUTORIAL
-        /// 1), whose talk shows; its skip sends REQ_TutorialCheck, and the next entry has no tutorial.
+        /// 1) and it runs to its end: its talk, the town's SKILL button (which opens the skill panel),
+        /// the weapon tab, Learn (shown on the client only), the reset's alert and the last talk; the end
+        /// sends REQ_TutorialCheck, and the next entry has no tutorial.
         /// </summary>
         [Fact]
-        public void R1_the_skill_tutorial_starts_in_town_at_level_2_and_a_skip_ends_it()
+        public void R1_the_skill_tutorial_runs_from_the_town_at_level_2_to_its_end()
         {
             const string Talk = "TalkWindow(Clone)/";
+            const string Rows = "SkillPanel(Clone)/FrameEnchant/ScrollView/WrapContent/";
+            // each line read for half a second (the first talk closes the town's popups 0.4 s after it opens)
+            System.Action<string> say = text =>
+            {
+                StartTests.RunUntil(() => ProgressJobTests.Shown(Talk + "NextBtn") && ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith(text));
+                EngineLoop.RunFor(0.5f);
+                ProgressJobTests.Click(Talk + "NextBtn");
+            };
             ProgressJobTests.EnterTown(true, hero => hero.Level = 2);
             ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
-            StartTests.RunUntil(() => ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith("Alice, you have grown!"));
-            Assert.True(TutorialManager.Instance.IsPlaying);
-
-            ProgressJobTests.Click(Talk + "SkipBtn");
+            say("Alice, you have grown!");
+            say("Open the skill menu");
+            StartTests.RunUntil(() => ProgressJobTests.Shown("TutorialFocusPanel(Clone)"));
+            ProgressJobTests.Click("Menu/Btn_Skill");
+            say("This is the skill window.");
+            say("Your class skills");
+            say("Your weapons have their own skills.");
+            ProgressJobTests.Click("SkillPanel(Clone)/Tab_Weapon/Off");
+            say("Each weapon slot");
+            say("Now spend a skill point");
+            Assert.Equal("Lv.2 Power Slash", ProgressJobTests.Text(Rows + "Row1/Lb_Name"));
+            ProgressJobTests.Click(Rows + "Row1/Btn_Learn");
+            say("Well done!");
+            say("If you want to spend your points again");
+            ProgressJobTests.Click("SkillPanel(Clone)/Btn_ResetSkill");
+            StartTests.RunUntil(() => ProgressJobTests.Shown("AlertPopupPanel(Clone)/PointPopup/LabelText"));
+            Assert.Equal("The skill was reset.", ProgressJobTests.Text("AlertPopupPanel(Clone)/PointPopup/LabelText"));
+            ProgressJobTests.Click("AlertPopupPanel(Clone)/Btn_Center");
+            say("That is all about skills.");
             StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 1 && !TutorialManager.Instance.IsPlaying);
+            Assert.Equal(0, BattleCount("REQ_SkillLevelUp") + BattleCount("REQ_SkillReset"));
             lock (GameServer.Server.Sync)
                 Assert.Equal(1L, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
             StartTests.RunUntil(() => !ProgressJobTests.Shown("TalkWindow(Clone)"));
