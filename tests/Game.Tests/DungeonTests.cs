@@ -316,24 +316,32 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D5: the cleared chapter sends REQ_ResultSingleChapter; the result shows the stars won,
-		/// the EXP and the gold (the chapter's reward and what was picked up), the first-clear
-		/// rewards come in; Town goes back to the town with the new gold and level.
+		/// D4, D5: with the chapter panel's control on auto battle, the hero with no input walks out
+		/// of the start box, fights the sector's monsters and clears it; the cleared chapter sends
+		/// REQ_ResultSingleChapter; the result shows the stars won, the play time, the EXP and the
+		/// gold (the chapter's reward and what was picked up), the first-clear rewards come in and
+		/// their tickets show in the reward frame; Town goes back to the town with the new gold and
+		/// level.
 		/// </summary>
 		[Fact]
-		public void D5_the_clear_shows_the_result_and_the_town_has_the_new_gold_and_level()
+		public void D5_the_auto_battle_clears_the_chapter_and_the_result_shows_it()
 		{
 			EnterTown();
 			long gold = VData.Instance.Player.gold;
 			OpenChapterMap();
 			OpenChapter(1);
+			Click("ChapterPanel(Clone)/Btn_Control");
 			EnterDungeon();
 			TalkThrough();
-			SpawnSector();
-			AttackUntilCleared();
+			Assert.Equal(TableHelper.GetText(1000), Label(Hud + "Btn_Auto/LabelPanel/LabelAutoButton").text);
+			StartTests.RunUntil(() => GameMain.Instance.GetIschapterClear());
+			Assert.All(Monsters(), m => Assert.True(m.IsDied()));
 
 			StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town"));
 			EngineLoop.RunFor(3f);
+			// the play time the server measured (the test's frames outrun the wall clock: under a second here)
+			Assert.True(VData.Instance.Dungeon.reward.m_playTime > 0);
+			Assert.Equal("3", Label("VictoryPanel(Clone)/Basic/RewardFrame/ScrollView/Grid/Slot_1/VictoryRewardItem(Clone)/ItemSlot/LblVal").text);
 			Assert.Equal(1, Server(() => GameServer.Server.Battle.Received.FindAll(n => n == "REQ_ResultSingleChapter").Count));
 			int stars = Server(() => Hero.Chapters[Chapter]);
 			Assert.InRange(stars, 1, 3);
@@ -398,6 +406,36 @@ namespace Game.Tests
 			Click("DefeatPopUp(Clone)/BtnGiveUp");
 			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Acade") != null);
 			Assert.Equal("TownScene", SceneManager.GetActiveScene().name);
+		}
+
+		/// <summary>
+		/// D6: the HUD's stop button opens the pause menu and stops the game's time; the back key
+		/// goes on; its town button asks (50462) and goes back to the town.
+		/// </summary>
+		[Fact]
+		public void D6_the_pause_menu_goes_on_and_goes_back_to_town()
+		{
+			EnterTown();
+			OpenChapterMap();
+			OpenChapter(1);
+			EnterDungeon();
+			TalkThrough();
+
+			Click(Hud + "Btn_Stop");
+			StartTests.RunUntil(() => Shown("PausePopupPanel(Clone)/Btn_Lobby"));
+			Assert.Equal(0f, Time.timeScale);
+			Key(KeyCode.Escape);
+			StartTests.RunUntil(() => UICamera.Find("PausePopupPanel(Clone)") == null);
+			Assert.Equal(1f, Time.timeScale);
+
+			Click(Hud + "Btn_Stop");
+			StartTests.RunUntil(() => Shown("PausePopupPanel(Clone)/Btn_Lobby"));
+			Click("PausePopupPanel(Clone)/Btn_Lobby");
+			StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/Btn_Confirm"));
+			Assert.Equal(TableHelper.GetText(50462), Label("AlertPopupPanel(Clone)/BasicPopup/Lb_Text").text);
+			Click("AlertPopupPanel(Clone)/Btn_Confirm");
+			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Acade") != null);
+			Assert.Equal(1f, Time.timeScale);
 		}
 
 		/// <summary>
@@ -487,9 +525,11 @@ namespace Game.Tests
 			int runGold = TableManager.Get<Table_MAP_CHAPTER>(Chapter).reward_Money;
 			StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/RecordFrame/Gold/LabelValue"));
 			Assert.Equal((runGold * 5).ToString(), Label("VictoryPanel(Clone)/Basic/RecordFrame/Gold/LabelValue").text);
+			Assert.Equal(runGold * 5 + " EXP", Label("VictoryPanel(Clone)/Basic/RecordFrame/Exp/LabelValue").text);
 			Assert.Equal(gold + runGold * 5, VData.Instance.Player.gold);
 			Assert.Equal(gold + runGold * 5, Server(() => Hero.Gold));
 			Assert.Equal(actionPoint - 5, VData.Instance.Player.actionPoint);
+			Assert.StartsWith((actionPoint - 5) + "/", Label("TownMainPanel(Clone)/Goods/ActionPoint/Lb_Count").text);
 			Assert.Equal(1, VData.Instance.AvatarInvenMng.GetEtcItemCount(eETC_TYPE.CHAPTER_CLEAR_TICKET));
 		}
 

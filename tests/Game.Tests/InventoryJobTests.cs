@@ -87,6 +87,32 @@ namespace Game.Tests
             Assert.Equal(hp, TownRun.Text(Stat + "Lb_Hp"));
         }
         /// <summary>
+        /// D11: a costume bought in the shop's costume tab and put on; the inventory's costume
+        /// toggle sends REQ_CostumeSkinCheck and its answer turns the skin on (the toggle's sprite,
+        /// the hero's flag here and on the server).
+        /// </summary>
+        [Fact]
+        public void D11_the_costume_toggle_turns_the_costume_skin_on()
+        {
+            const int Costume = 280301;
+            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            TownRun.Click(Shop + "ShopTabs/TabCostume/TabShop(Clone)");
+            TownRun.Click(Shop + "ScrollViewCostume/WrapContent/Row0/ShopButton/Btn_Buy");
+            TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "8,500");
+            StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Costume);
+            TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Blue coat costume");
+            ClickUntilShown(Popup + "Btn_EquipMain", Equip + "Slot_COSTUME", Costume);
+            UISprite toggle = UICamera.Find(Stat + "SprCosBtn").GetComponent<UISprite>();
+            Assert.Equal("Icon_cos_001", toggle.spriteName);
+
+            TownRun.Click(Stat + "SprCosBtn");
+            StartTests.RunUntil(() => VData.Instance.Player.IsCostumeSkin);
+            Assert.Equal("Icon_cos_002", toggle.spriteName);
+            Assert.True(TownRun.OnServer(h => h.IsCostumeSkin));
+        }
+        /// <summary>
         /// L2, L4: of three helmets bought, one is sold from its popup (its price confirmed on
         /// the alert); one is locked (REQ_ItemLock), which hides its popup's sale and keeps it out
         /// of the sell-all selection, so "sell" in sell mode sells the other one only.
