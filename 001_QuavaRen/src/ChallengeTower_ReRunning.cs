@@ -62,7 +62,7 @@ public class ChallengeTower_ReRunning : ChallengeTower_RunningBase
     {
         InitDungeon();
 
-        while (MonoSingleton<GameMain>.IsValid() == false) yield return null;
+        while (MonoSingleton<GameMain>.IsValid() == false || MonoSingleton<GameUIManger>.IsValid() == false) yield return null;
 
         PlayerUnit playerUnit = MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar;
         MonoSingleton<GameMain>.Instance.SetAvatarCamera(playerUnit.transform, false);
@@ -77,6 +77,8 @@ public class ChallengeTower_ReRunning : ChallengeTower_RunningBase
         // Auto is turned off here. StartStage turns it back on after the countdown if the UI is in
         // AutoBattle mode.
         MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar.SetAuto(false);
+        // the last stage's victory pose ends: the hero stands ready for this one
+        playerUnit.AddCtrlState(typeof(CharCtrlState_Ready));
     }
 
     public override void OnUpdate()

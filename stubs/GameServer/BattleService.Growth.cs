@@ -479,9 +479,10 @@ namespace GameServer
 				return Proxy.RES_Revival(remote, r, RevivalResult.OK, heroIndex, hero.Cash);
 			};
 
-			// A tower's stages are played in order: stage 1, or the one after the last cleared.
-			// Table_TOWER_OF_CHALLENGE (when it has the row) names the level range and the entry
-			// item, taken at stage 1 once the free tries are used.
+			// A tower's stages are played in order: stage 1, or the one after the last cleared (the
+			// last again once all are cleared, as the client asks); stage 1, or any entry after a
+			// climb ended, starts a new climb. Table_TOWER_OF_CHALLENGE (when it has the row) names
+			// the level range and the entry item, taken for a new climb once the free tries are used.
 			Stub.REQ_ChallengeStageStart = (remote, ctx, accountIndex, heroIndex, templateID, stage) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_ChallengeStageStart");
@@ -490,10 +491,14 @@ namespace GameServer
 					return Proxy.RES_ChallengeStageStart(remote, r, accountIndex, heroIndex, ChallengeStageStartResult.INVALID_HERO, new CUserChallenge(), used);
 				CUserChallenge challenge;
 				hero.Challenges.TryGetValue(templateID, out challenge);
-				int next = challenge == null || challenge.m_state != ChallengeState.ING ? 1 : challenge.m_stage + 1;
+				JObject row = State.Tables.Row("Table_TOWER_OF_CHALLENGE", templateID);
+				JArray list = row == null ? null : row["stage_List"] as JArray;
+				int next = challenge == null ? 1 : challenge.m_stage + 1;
+				if (list != null && next > list.Count)
+					next = list.Count;
 				if (stage != next)
 					return Proxy.RES_ChallengeStageStart(remote, r, accountIndex, heroIndex, ChallengeStageStartResult.NOT_PRESTAGE_CLEAR, challenge ?? new CUserChallenge(), used);
-				JObject row = State.Tables.Row("Table_TOWER_OF_CHALLENGE", templateID);
+				bool climb = challenge == null || challenge.m_state != ChallengeState.ING || stage == 1;
 				if (row != null)
 				{
 					int min = IntOf(row, "requirement_Level", 0);
@@ -502,16 +507,16 @@ namespace GameServer
 						return Proxy.RES_ChallengeStageStart(remote, r, accountIndex, heroIndex, ChallengeStageStartResult.NOT_ALLOW_LEVEL, challenge ?? new CUserChallenge(), used);
 					int item = Tables.CodeIndex(row["enter_Item_Codename"]);
 					int count = IntOf(row, "enter_Item_Num", 0);
-					if (stage == 1 && FreeChallenges(hero) > 0)
+					if (climb && FreeChallenges(hero) > 0)
 						hero.ChallengeFreeUsed++;
-					else if (stage == 1 && item != 0 && count > 0)
+					else if (climb && item != 0 && count > 0)
 					{
 						if (CountItem(hero, item) < count)
 							return Proxy.RES_ChallengeStageStart(remote, r, accountIndex, heroIndex, ChallengeStageStartResult.NOT_ENOUGH_STAGE_ITEM, challenge ?? new CUserChallenge(), used);
 						TakeItem(hero, item, count, used);
 					}
 				}
-				if (challenge == null || stage == 1)
+				if (climb)
 				{
 					challenge = new CUserChallenge();
 					challenge.m_templateID = templateID;
@@ -526,7 +531,8 @@ namespace GameServer
 			};
 
 			// Records the stage's end (HPs, overdrive); a cleared stage gives its
-			// Table_TOWER_OF_CHALLENGE_STAGE reward (the tower's stage_List names the rows).
+			// Table_TOWER_OF_CHALLENGE_STAGE reward (the tower's stage_List names the rows); a stage
+			// ended with the hero dead (HP 0) is no clear.
 			Stub.REQ_ChallengeStageEnd = (remote, ctx, accountIndex, heroIndex, templateID, stage, heroHP, heroOverDrivePoint, isClear, arrayObjectHP) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_ChallengeStageEnd");
@@ -546,7 +552,7 @@ namespace GameServer
 				challenge.m_objectHP6 = hp[6]; challenge.m_objectHP7 = hp[7]; challenge.m_objectHP8 = hp[8];
 				challenge.m_objectHP9 = hp[9];
 				CRewardList list = Rewards(hero, RewardRoute.Tower_of_Challenge);
-				if (!isClear)
+				if (!isClear || heroHP <= 0)
 				{
 					challenge.m_state = ChallengeState.DISABLE;
 					return Proxy.RES_ChallengeStageEnd(remote, r, accountIndex, heroIndex, ChallengeStageEndResult.OK, challenge, list);

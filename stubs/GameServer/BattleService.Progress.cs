@@ -489,11 +489,13 @@ namespace GameServer
 				return Proxy.RES_JobReset(remote, r, accountIndex, heroIndex, JobResetResult.OK, BattleInfo(hero));
 			};
 
+			// The tower's levels, the free tries and the hero's HP maximum (its level row's), which caps
+			// the HP a stage's clear reports.
 			Stub.REQ_ChallengeList = (remote, ctx, accountIndex, heroIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_ChallengeList");
 				return Proxy.RES_ChallengeList(remote, r, accountIndex, heroIndex, hero == null ? ChallengeListResult.INVALID_HERO : ChallengeListResult.OK,
-					hero == null ? new List<CUserChallenge>() : ChallengeList(hero), hero == null ? 0 : FreeChallenges(hero), 0);
+					hero == null ? new List<CUserChallenge>() : ChallengeList(hero), hero == null ? 0 : FreeChallenges(hero), hero == null ? 0 : FighterOf<Fighter>(hero).HP);
 			};
 		}
 
