@@ -1,6 +1,7 @@
 // The start: does the engine's part for the game and no more (see the README): the server address
 // setting, the game server's stand-in, each scene's objects, frames, and the player's commands.
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -14,7 +15,15 @@ namespace Example
 		// a command waits until the screen has stood still this long (game seconds), at most SettleMax
 		const float SettleQuiet = 3f;
 		const float SettleMax = 60f;
+		// while a fight runs, a command comes back after FightStretch game seconds, or sooner once the
+		// screen has stood still FightQuiet
+		const float FightStretch = 1f;
+		const float FightQuiet = 0.25f;
 		static int s_Reported;
+		// in a networked fight (raid, PvP) each frame's game time passes on the wall clock too, as the
+		// server stand-in's fights run on it: when the next frame is due
+		static readonly Stopwatch s_Wall = Stopwatch.StartNew();
+		static double s_FrameDue;
 
 		static int Main(string[] args)
 		{
@@ -182,9 +191,10 @@ namespace Example
 		// text (mm:ss, hh:mm:ss) is no change
 		static void Settle()
 		{
+			bool fight = Fighting();
 			string last = StillScreen();
 			float quiet = 0f;
-			for (float t = 0f; t < SettleMax && quiet < SettleQuiet && !EngineLoop.QuitRequested; t += EngineLoop.FrameDelta)
+			for (float t = 0f; t < (fight ? FightStretch : SettleMax) && quiet < (fight ? FightQuiet : SettleQuiet) && !EngineLoop.QuitRequested; t += EngineLoop.FrameDelta)
 			{
 				Frame();
 				string now = StillScreen();
@@ -198,11 +208,25 @@ namespace Example
 			return Regex.Replace(UIScreen.Describe(), @"\d+(:\d\d)+", "#:##");
 		}
 
-		// one frame, a moment for the server's replies, and the game's exceptions into the log
+		// a fight's scene is loaded and runs (a scenario chapter, the tower, a raid, PvP)
+		static bool Fighting()
+		{
+			return GameStateManager.IsValid() && GameStateManager.Instance.GetCurrentState() is DungeonState_Running && GameStateManager.Instance.Loading == null;
+		}
+
+		// one frame, a moment for the server's replies (in a networked fight, until the wall clock has
+		// caught up with the game's), and the game's exceptions into the log
 		static void Frame()
 		{
 			EngineLoop.RunFrame();
-			Thread.Sleep(1);
+			double now = s_Wall.Elapsed.TotalSeconds;
+			if (GameStateManager.IsValid() && (GameStateManager.Instance.GetCurrentState() is RaidState_Running || GameStateManager.Instance.GetCurrentState() is PvPState_Running))
+			{
+				s_FrameDue = Math.Max(s_FrameDue, now - EngineLoop.FrameDelta) + EngineLoop.FrameDelta;
+				Thread.Sleep(Math.Max(1, (int)((s_FrameDue - now) * 1000)));
+			}
+			else
+				Thread.Sleep(1);
 			for (; s_Reported < EngineLoop.Exceptions.Count; s_Reported++)
 				Console.Error.WriteLine("exception: " + EngineLoop.Exceptions[s_Reported]);
 		}
