@@ -154,7 +154,9 @@ namespace Game.Tests
 		/// <summary>
 		/// E1: the started stage is fought as a chapter is (the skill key, then the attack button
 		/// with auto target) until its monsters are dead; the clear sends REQ_ChallengeStageEnd,
-		/// the server gives the stage's reward and the victory view shows it.
+		/// the server gives the stage's reward and the victory view shows it. Its next-stage button
+		/// plays stage 2 on the same map to its clear; once both are cleared the tower is entered
+		/// again (its last stage), and the hero left standing falls: the defeat popup says so.
 		/// </summary>
 		[Fact]
 		public void Tower_stage_is_fought_to_its_end_and_shows_its_reward()
@@ -184,6 +186,32 @@ namespace Game.Tests
 				Assert.Equal(1, hero.Challenges[1].m_stage);
 			Assert.Equal("Stage 1 reward", Text("VictoryPanel(Clone)/Challenge/RewardItem/LabelReward"));
 			Assert.Equal("100", Text("VictoryPanel(Clone)/Challenge/RewardItem/VictoryRewardItem/ItemSlot/LblVal"));
+
+			EngineLoop.RunFrames(2);
+			Click("VictoryPanel(Clone)/Challenge/ButtonFrame/Btn_Next");
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is ChallengeTower_ReRunning && LivingMonsters() == 2);
+			Click("DungeonPanel(Clone)/GameUIManger/Btn_Auto");
+			for (int i = 0; i < 200 && Received(GameServer.Server.Battle, "REQ_ChallengeStageEnd") == 1; i++)
+			{
+				Click("DungeonPanel(Clone)/GameUIManger/Btn_Attack");
+				EngineLoop.RunFor(0.25f);
+			}
+			StartTests.RunUntil(() => UICamera.Find("VictoryPanel(Clone)/Challenge/RewardItem/LabelReward") != null);
+			Assert.Equal("Stage 2 reward", Text("VictoryPanel(Clone)/Challenge/RewardItem/LabelReward"));
+			lock (GameServer.Server.Sync)
+				Assert.Equal(ChallengeState.REWARDED, hero.Challenges[1].m_state);
+
+			EngineLoop.RunFrames(2);
+			Click("VictoryPanel(Clone)/Challenge/ButtonFrame/Btn_Out");
+			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Idle());
+			OpenChallengeMenu();
+			OpenTowerLevels();
+			OpenTowerStages();
+			Click("ChallengeTowerStageListPanel(Clone)/Btn_Enter");
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is ChallengeTower_Running && LivingMonsters() == 2);
+			Assert.Equal(3, Received(GameServer.Server.Battle, "REQ_ChallengeStageStart"));
+			StartTests.RunUntil(() => { EngineLoop.RunFor(1f); return UICamera.Find("DefeatPopUp(Clone)/FailedCtrl/Desc") != null; });
+			Assert.Equal("Stage failed", Text("DefeatPopUp(Clone)/FailedCtrl/Desc"));
 		}
 
 		/// <summary>
