@@ -474,8 +474,9 @@ namespace Game.Tests
 
 		/// <summary>
 		/// E2: the raid button asks the raid groups; the list shows both shipped groups and the
-		/// first one's boss, recommended power, entry levels and cost; the code's own refusal: a
-		/// hero who hasn't cleared the raid's episode is told so and no room list is asked.
+		/// first one's boss, recommended power, entry levels, cost and its normal tab; the code's
+		/// own refusal: a hero who hasn't cleared the raid's episode is told so and no room list is
+		/// asked.
 		/// </summary>
 		[Fact]
 		public void Raid_list_shows_the_groups_and_refuses_an_uncleared_episode()
@@ -490,6 +491,7 @@ namespace Game.Tests
 			Assert.Equal("100", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelRecommendATK"));
 			Assert.Equal("Level 1 ~ 99", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelEntranceLevel"));
 			Assert.Equal("x5", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelTicketActionPoint"));
+			Assert.Equal("Normal", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/TabNormal/Active/Label"));
 
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelectDisabled");
 			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
@@ -549,6 +551,7 @@ namespace Game.Tests
 			Click("RaidRoomCreatePanel(Clone)/Btn_Create");
 			StartTests.RunUntil(() => UICamera.Find("RaidRoomPanel(Clone)/RaidPlayerStatPanel(Clone)/LeftParent/Slot/Stat/NameTag/LblPlayer") != null && Idle());
 			Assert.Equal("1.Alice's raid", Text("RaidRoomPanel(Clone)/Lb_RoomName"));
+			Assert.Equal("Start", Text("RaidRoomPanel(Clone)/ButtonStart/Lb_Start"));
 			Assert.Equal("LV.1 Alice", Text("RaidRoomPanel(Clone)/RaidPlayerStatPanel(Clone)/LeftParent/Slot/Stat/NameTag/LblPlayer"));
 			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_EnterRoom"));
 
@@ -676,7 +679,6 @@ namespace Game.Tests
 		public void Raid_party_felled_ends_failed_and_returns_to_town()
 		{
 			GameServer.Hero hero = EnterTown(true, RaidReady);
-			GameServer.Server.Raid.ResultSeconds = 10f;
 			StartRaidAlone(2, 1);
 			// The fallen hero's revive goes to the Raid server, which refuses it: no one is left standing.
 			StartTests.RunUntil(() => UICamera.Find("DefeatPopUp(Clone)/BtnRevive") != null);
@@ -709,13 +711,13 @@ namespace Game.Tests
 			Nettention.Proud.NetClient net;
 			long account, credential;
 			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", RaidReady, new BATTLE_S2C.Stub(), out net, out account, out credential);
-			bob.REQ_RaidMakeRoom(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 101, "Bob's raid", false);
+			bob.REQ_RaidMakeRoom(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 100, "Bob's raid", false);
 			StartTests.RunUntil(() => { net.FrameMove(); lock (GameServer.Server.Sync) return GameServer.Server.State.RaidRooms.Count == 1; });
 
 			OpenRaidList();
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title") != null && Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title").Length > 0);
-			Assert.Equal("101.Bob's raid", Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title"));
+			Assert.Equal("100.Bob's raid", Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title"));
 			net.Disconnect();
 		}
 	}
