@@ -321,7 +321,9 @@ namespace GameServer
 				PvPRoom room = RoomOf(hero);
 				if (room == null)
 					return true;
-				hero.Position = stop ? current_pos : next_pos;
+				// where the hero is (a running hero's next_pos lies a step ahead: it would be in
+				// reach before it is, and out of it again once it stops)
+				hero.Position = current_pos;
 				hero.Dir = ratation;
 				// the match's heroes, the mover too: its sender checks each move's echo
 				Proxy.NOTI_PvP_HeroMove(Remotes(room, 0, true), r, hero.Index, stop, current_pos, next_pos, ratation, velocity);

@@ -307,13 +307,12 @@ namespace Game.Tests
 		/// <summary>
 		/// E3: a friendly 1v1 match from the lobby: the server pairs the lone player with its
 		/// stand-in opponent, the client moves to the PvP server, loads the match with both heroes
-		/// on its score board, and when the match clock runs out (no winner) shows the result with
-		/// the rematch offer; the stand-in turns the rematch down.
+		/// on its score board; the player walks up and wins the fight, and the result offers the
+		/// rematch, which the stand-in turns down.
 		/// </summary>
 		[Fact]
 		public void Friendly_match_loads_fights_and_offers_a_rematch()
 		{
-			GameServer.Server.PvP.PlayTimeSeconds = 3;
 			EnterTown(true);
 			OpenPvPLobby();
 
@@ -324,8 +323,8 @@ namespace Game.Tests
 			Assert.Equal(Text("ScoreBoard/Frame1vs1/LblHeroNameEnemy"), Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
 
-			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm") != null);
-			Assert.Equal("Defeat", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Lb_TitleOutline"));
+			WalkUpAndFight(() => UICamera.Find("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm") != null);
+			Assert.Equal("Victory", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Lb_TitleOutline"));
 			Assert.Equal("Rematch", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm/Lb_Confirm"));
 			Assert.Equal("Leave", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Cancel/Lb_Cancel"));
 
@@ -340,12 +339,12 @@ namespace Game.Tests
 		/// stand-in opponent, and within reach each hits the other on the server's clock (the
 		/// server's hits set the HP bars); the one that walked in strikes first and, with the same
 		/// stats, wins. The result screen shows the win, its record and rank points and the retry
-		/// offer; going out returns to the town's PvP lobby with the new record.
+		/// offer; going out returns to the town's PvP lobby with the new record, and the ranking
+		/// lists the hero with its points.
 		/// </summary>
 		[Fact]
 		public void Ranked_match_is_won_by_walking_up_to_the_opponent_and_goes_back_to_the_lobby()
 		{
-			GameServer.Server.PvP.HitSeconds = 0.05;
 			EnterTown(true);
 			OpenPvPLobby();
 
@@ -356,11 +355,7 @@ namespace Game.Tests
 			EngineLoop.RunFor(1f);
 			Assert.Equal("120/120", Text(enemyHp));
 
-			Input.HostSetKey(KeyCode.UpArrow, true);
-			StartTests.RunUntil(() => UICamera.Find(enemyHp) == null || Text(enemyHp) != "120/120");
-			EngineLoop.RunFor(1.5f);
-			Input.HostSetKey(KeyCode.UpArrow, false);
-			StartTests.RunUntil(() => UICamera.Find("PvPResultPanel(Clone)/AllTime/LblAllTimeRec") != null);
+			WalkUpAndFight(() => UICamera.Find("PvPResultPanel(Clone)/AllTime/LblAllTimeRec") != null);
 			Assert.Equal("result_victory_001", UICamera.Find("PvPResultPanel(Clone)/SprResult").GetComponent<UISprite>().spriteName);
 			Assert.Equal("1W 0L", Text("PvPResultPanel(Clone)/AllTime/LblAllTimeRec"));
 			Assert.Equal("20 pts", Text("PvPResultPanel(Clone)/LblPoint"));
@@ -372,6 +367,29 @@ namespace Game.Tests
 			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
 			Assert.Equal("1v1 1W 0L", Text("PvPLobbyPanel(Clone)/InfoFrame/LabelRecodeOneToOne"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_OutRoom"));
+			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange").Length > 0);
+			Assert.Equal("Alice", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+			Assert.Equal("20 pts", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelPoint"));
+		}
+
+		// The hero walks up to the 1:1 opponent (the enemy's HP bar takes the first hit), and the
+		// fight goes on until done; the frames keep to the wall clock, as the host's do in PvP, whose
+		// fight the server works out on it (a hit a second).
+		static void WalkUpAndFight(System.Func<bool> done)
+		{
+			const string enemyHp = "DungeonPanel(Clone)/GameUIManger/EnemyPos1/PvPEnemyInfo(Clone)/HPGauge/LabelHP";
+			System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+			Input.HostSetKey(KeyCode.UpArrow, true);
+			for (bool walking = true; !done(); )
+			{
+				Assert.True(clock.Elapsed.TotalSeconds < 60, "the fight didn't end");
+				Assert.Empty(EngineLoop.Exceptions);
+				EngineLoop.RunFrame();
+				System.Threading.Thread.Sleep((int)(EngineLoop.FrameDelta * 1000));
+				if (walking && (UICamera.Find(enemyHp) == null || Text(enemyHp) != "120/120"))
+					Input.HostSetKey(KeyCode.UpArrow, walking = false);
+			}
+			Input.HostSetKey(KeyCode.UpArrow, false);
 		}
 
 		/// <summary>
@@ -456,6 +474,8 @@ namespace Game.Tests
 			Assert.Equal("No.1   Alice's room", Text("PvPRoomPanel(Clone)/LblTitle"));
 			Assert.Equal("LV.1 Alice", Text("PvPRoomPanel(Clone)/Slots/Slot1/NameTag/LblPlayer"));
 			Assert.NotNull(UICamera.Find("PvPRoomPanel(Clone)/CheckBox/SprOpenRoomChk"));
+			StartTests.RunUntil(() => Text("PvPRoomPanel(Clone)/BtnReady/LblReadyBtn").Length > 0);
+			Assert.Equal("Ready", Text("PvPRoomPanel(Clone)/BtnReady/LblReadyBtn"));
 
 			Nettention.Proud.NetClient net;
 			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", out net);
