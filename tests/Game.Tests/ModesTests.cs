@@ -154,7 +154,9 @@ namespace Game.Tests
 		/// <summary>
 		/// E1: the started stage is fought as a chapter is (the skill key, then the attack button
 		/// with auto target) until its monsters are dead; the clear sends REQ_ChallengeStageEnd,
-		/// the server gives the stage's reward and the victory view shows it.
+		/// the server gives the stage's reward and the victory view shows it. Its next-stage button
+		/// plays stage 2 on the same map to its clear; once both are cleared the tower is entered
+		/// again (its last stage), and the hero left standing falls: the defeat popup says so.
 		/// </summary>
 		[Fact]
 		public void Tower_stage_is_fought_to_its_end_and_shows_its_reward()
@@ -184,6 +186,32 @@ namespace Game.Tests
 				Assert.Equal(1, hero.Challenges[1].m_stage);
 			Assert.Equal("Stage 1 reward", Text("VictoryPanel(Clone)/Challenge/RewardItem/LabelReward"));
 			Assert.Equal("100", Text("VictoryPanel(Clone)/Challenge/RewardItem/VictoryRewardItem/ItemSlot/LblVal"));
+
+			EngineLoop.RunFrames(2);
+			Click("VictoryPanel(Clone)/Challenge/ButtonFrame/Btn_Next");
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is ChallengeTower_ReRunning && LivingMonsters() == 2);
+			Click("DungeonPanel(Clone)/GameUIManger/Btn_Auto");
+			for (int i = 0; i < 200 && Received(GameServer.Server.Battle, "REQ_ChallengeStageEnd") == 1; i++)
+			{
+				Click("DungeonPanel(Clone)/GameUIManger/Btn_Attack");
+				EngineLoop.RunFor(0.25f);
+			}
+			StartTests.RunUntil(() => UICamera.Find("VictoryPanel(Clone)/Challenge/RewardItem/LabelReward") != null);
+			Assert.Equal("Stage 2 reward", Text("VictoryPanel(Clone)/Challenge/RewardItem/LabelReward"));
+			lock (GameServer.Server.Sync)
+				Assert.Equal(ChallengeState.REWARDED, hero.Challenges[1].m_state);
+
+			EngineLoop.RunFrames(2);
+			Click("VictoryPanel(Clone)/Challenge/ButtonFrame/Btn_Out");
+			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Idle());
+			OpenChallengeMenu();
+			OpenTowerLevels();
+			OpenTowerStages();
+			Click("ChallengeTowerStageListPanel(Clone)/Btn_Enter");
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is ChallengeTower_Running && LivingMonsters() == 2);
+			Assert.Equal(3, Received(GameServer.Server.Battle, "REQ_ChallengeStageStart"));
+			StartTests.RunUntil(() => { EngineLoop.RunFor(1f); return UICamera.Find("DefeatPopUp(Clone)/FailedCtrl/Desc") != null; });
+			Assert.Equal("Stage failed", Text("DefeatPopUp(Clone)/FailedCtrl/Desc"));
 		}
 
 		/// <summary>
@@ -279,13 +307,12 @@ namespace Game.Tests
 		/// <summary>
 		/// E3: a friendly 1v1 match from the lobby: the server pairs the lone player with its
 		/// stand-in opponent, the client moves to the PvP server, loads the match with both heroes
-		/// on its score board, and when the match clock runs out (no winner) shows the result with
-		/// the rematch offer; the stand-in turns the rematch down.
+		/// on its score board; the player walks up and wins the fight, and the result offers the
+		/// rematch, which the stand-in turns down.
 		/// </summary>
 		[Fact]
 		public void Friendly_match_loads_fights_and_offers_a_rematch()
 		{
-			GameServer.Server.PvP.PlayTimeSeconds = 3;
 			EnterTown(true);
 			OpenPvPLobby();
 
@@ -296,8 +323,8 @@ namespace Game.Tests
 			Assert.Equal(Text("ScoreBoard/Frame1vs1/LblHeroNameEnemy"), Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
 
-			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm") != null);
-			Assert.Equal("Defeat", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Lb_TitleOutline"));
+			WalkUpAndFight(() => UICamera.Find("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm") != null);
+			Assert.Equal("Victory", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Lb_TitleOutline"));
 			Assert.Equal("Rematch", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm/Lb_Confirm"));
 			Assert.Equal("Leave", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Cancel/Lb_Cancel"));
 
@@ -312,12 +339,12 @@ namespace Game.Tests
 		/// stand-in opponent, and within reach each hits the other on the server's clock (the
 		/// server's hits set the HP bars); the one that walked in strikes first and, with the same
 		/// stats, wins. The result screen shows the win, its record and rank points and the retry
-		/// offer; going out returns to the town's PvP lobby with the new record.
+		/// offer; going out returns to the town's PvP lobby with the new record, and the ranking
+		/// lists the hero with its points.
 		/// </summary>
 		[Fact]
 		public void Ranked_match_is_won_by_walking_up_to_the_opponent_and_goes_back_to_the_lobby()
 		{
-			GameServer.Server.PvP.HitSeconds = 0.05;
 			EnterTown(true);
 			OpenPvPLobby();
 
@@ -328,11 +355,7 @@ namespace Game.Tests
 			EngineLoop.RunFor(1f);
 			Assert.Equal("120/120", Text(enemyHp));
 
-			Input.HostSetKey(KeyCode.UpArrow, true);
-			StartTests.RunUntil(() => UICamera.Find(enemyHp) == null || Text(enemyHp) != "120/120");
-			EngineLoop.RunFor(1.5f);
-			Input.HostSetKey(KeyCode.UpArrow, false);
-			StartTests.RunUntil(() => UICamera.Find("PvPResultPanel(Clone)/AllTime/LblAllTimeRec") != null);
+			WalkUpAndFight(() => UICamera.Find("PvPResultPanel(Clone)/AllTime/LblAllTimeRec") != null);
 			Assert.Equal("result_victory_001", UICamera.Find("PvPResultPanel(Clone)/SprResult").GetComponent<UISprite>().spriteName);
 			Assert.Equal("1W 0L", Text("PvPResultPanel(Clone)/AllTime/LblAllTimeRec"));
 			Assert.Equal("20 pts", Text("PvPResultPanel(Clone)/LblPoint"));
@@ -344,6 +367,29 @@ namespace Game.Tests
 			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
 			Assert.Equal("1v1 1W 0L", Text("PvPLobbyPanel(Clone)/InfoFrame/LabelRecodeOneToOne"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_OutRoom"));
+			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange").Length > 0);
+			Assert.Equal("Alice", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+			Assert.Equal("20 pts", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelPoint"));
+		}
+
+		// The hero walks up to the 1:1 opponent (the enemy's HP bar takes the first hit), and the
+		// fight goes on until done; the frames keep to the wall clock, as the host's do in PvP, whose
+		// fight the server works out on it (a hit a second).
+		static void WalkUpAndFight(System.Func<bool> done)
+		{
+			const string enemyHp = "DungeonPanel(Clone)/GameUIManger/EnemyPos1/PvPEnemyInfo(Clone)/HPGauge/LabelHP";
+			System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+			Input.HostSetKey(KeyCode.UpArrow, true);
+			for (bool walking = true; !done(); )
+			{
+				Assert.True(clock.Elapsed.TotalSeconds < 60, "the fight didn't end");
+				Assert.Empty(EngineLoop.Exceptions);
+				EngineLoop.RunFrame();
+				System.Threading.Thread.Sleep((int)(EngineLoop.FrameDelta * 1000));
+				if (walking && (UICamera.Find(enemyHp) == null || Text(enemyHp) != "120/120"))
+					Input.HostSetKey(KeyCode.UpArrow, walking = false);
+			}
+			Input.HostSetKey(KeyCode.UpArrow, false);
 		}
 
 		/// <summary>
@@ -428,6 +474,8 @@ namespace Game.Tests
 			Assert.Equal("No.1   Alice's room", Text("PvPRoomPanel(Clone)/LblTitle"));
 			Assert.Equal("LV.1 Alice", Text("PvPRoomPanel(Clone)/Slots/Slot1/NameTag/LblPlayer"));
 			Assert.NotNull(UICamera.Find("PvPRoomPanel(Clone)/CheckBox/SprOpenRoomChk"));
+			StartTests.RunUntil(() => Text("PvPRoomPanel(Clone)/BtnReady/LblReadyBtn").Length > 0);
+			Assert.Equal("Ready", Text("PvPRoomPanel(Clone)/BtnReady/LblReadyBtn"));
 
 			Nettention.Proud.NetClient net;
 			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", out net);
@@ -446,8 +494,9 @@ namespace Game.Tests
 
 		/// <summary>
 		/// E2: the raid button asks the raid groups; the list shows both shipped groups and the
-		/// first one's boss, recommended power, entry levels and cost; the code's own refusal: a
-		/// hero who hasn't cleared the raid's episode is told so and no room list is asked.
+		/// first one's boss, recommended power, entry levels, cost and its normal tab; the code's
+		/// own refusal: a hero who hasn't cleared the raid's episode is told so and no room list is
+		/// asked.
 		/// </summary>
 		[Fact]
 		public void Raid_list_shows_the_groups_and_refuses_an_uncleared_episode()
@@ -462,6 +511,7 @@ namespace Game.Tests
 			Assert.Equal("100", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelRecommendATK"));
 			Assert.Equal("Level 1 ~ 99", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelEntranceLevel"));
 			Assert.Equal("x5", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelTicketActionPoint"));
+			Assert.Equal("Normal", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/TabNormal/Active/Label"));
 
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelectDisabled");
 			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
@@ -521,6 +571,7 @@ namespace Game.Tests
 			Click("RaidRoomCreatePanel(Clone)/Btn_Create");
 			StartTests.RunUntil(() => UICamera.Find("RaidRoomPanel(Clone)/RaidPlayerStatPanel(Clone)/LeftParent/Slot/Stat/NameTag/LblPlayer") != null && Idle());
 			Assert.Equal("1.Alice's raid", Text("RaidRoomPanel(Clone)/Lb_RoomName"));
+			Assert.Equal("Start", Text("RaidRoomPanel(Clone)/ButtonStart/Lb_Start"));
 			Assert.Equal("LV.1 Alice", Text("RaidRoomPanel(Clone)/RaidPlayerStatPanel(Clone)/LeftParent/Slot/Stat/NameTag/LblPlayer"));
 			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_EnterRoom"));
 
@@ -648,7 +699,6 @@ namespace Game.Tests
 		public void Raid_party_felled_ends_failed_and_returns_to_town()
 		{
 			GameServer.Hero hero = EnterTown(true, RaidReady);
-			GameServer.Server.Raid.ResultSeconds = 10f;
 			StartRaidAlone(2, 1);
 			// The fallen hero's revive goes to the Raid server, which refuses it: no one is left standing.
 			StartTests.RunUntil(() => UICamera.Find("DefeatPopUp(Clone)/BtnRevive") != null);
@@ -681,13 +731,13 @@ namespace Game.Tests
 			Nettention.Proud.NetClient net;
 			long account, credential;
 			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", RaidReady, new BATTLE_S2C.Stub(), out net, out account, out credential);
-			bob.REQ_RaidMakeRoom(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 101, "Bob's raid", false);
+			bob.REQ_RaidMakeRoom(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 100, "Bob's raid", false);
 			StartTests.RunUntil(() => { net.FrameMove(); lock (GameServer.Server.Sync) return GameServer.Server.State.RaidRooms.Count == 1; });
 
 			OpenRaidList();
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title") != null && Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title").Length > 0);
-			Assert.Equal("101.Bob's raid", Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title"));
+			Assert.Equal("100.Bob's raid", Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title"));
 			net.Disconnect();
 		}
 	}
