@@ -556,22 +556,23 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D11: a potion in the first expand slot shows in the dungeon with its count; a press sends
-		/// REQ_UsePotion, whose answer uses one up on the server and in the slot and starts its cool
-		/// time.
+		/// D11: a potion bought in the shop's items tab and put in the first expand slot from its
+		/// description popup ("Equip 1") shows in the dungeon with its count; hit by the monsters,
+		/// the hero presses it: REQ_UsePotion's answer uses one up on the server and in the slot,
+		/// raises the HP on the HUD and starts its cool time.
 		/// </summary>
 		[Fact]
 		public void D11_a_potion_in_the_expand_slot_is_used_in_the_dungeon()
 		{
-			const int Potion = 60001;
-			EnterTown(hero =>
-			{
-				QuavaRen.CItemInfo potion = new QuavaRen.CItemInfo();
-				potion.m_index = (int)eEQUIP_SLOT.EXPEND_1;
-				potion.m_templateID = Potion;
-				potion.m_count = 3;
-				hero.ItemEquip[potion.m_index] = potion;
-			});
+			const string Popup = "ItemDescriptionPopup(Clone)/Popup/";
+			const string Bag = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/Line0/Slot0";
+			EnterTown();
+			TownRun.AfterEntryNotice();
+			TownRun.BuyItem(4, "9,900");
+			TownRun.ClickUntil("Menu/Btn_Equip", Bag + "/Lb_Val", "3");
+			TownRun.ClickUntil(Bag, Popup + "Btn_EquipMain/Lb_Text", "Equip 1");
+			TownRun.ClickUntil(Popup + "Btn_EquipMain", "InventoryPanel(Clone)/FrameLeft/InvenItemPanel/PanelObj/Slots/Slot_EXPEND_1/Lb_Val", "3");
+			Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
 			OpenChapterMap();
 			OpenChapter(1);
 			EnterDungeon();
@@ -580,12 +581,17 @@ namespace Game.Tests
 			const string slot = "DungeonPanel(Clone)/GameUIManger/Expand_1/";
 			Assert.Equal("3", Label(slot + "label_cnt").text);
 			Assert.False(Shown("DungeonPanel(Clone)/GameUIManger/Expand_2"));
+			SpawnSector();
+			PlayerUnit avatar = GameUnitManager.Instance.Avatar;
+			StartTests.RunUntil(() => avatar.Status.CurHp <= avatar.Status.MaxHp - 50);
+			int hp = avatar.Status.CurHp;
 
 			Assert.True(UICamera.Click(slot + "spr_bg"));
 			StartTests.RunUntil(() => VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.EXPEND_1).Count == 2);
 			Assert.Equal(2, Server(() => Hero.ItemEquip[(int)eEQUIP_SLOT.EXPEND_1].m_count));
-			Assert.True(GameUnitManager.Instance.Avatar.PcStatus.GetRemainCoolTime(eEQUIP_SLOT.EXPEND_1) > 0);
-			Assert.Equal(GameUnitManager.Instance.Avatar.Status.MaxHp, GameUnitManager.Instance.Avatar.Status.CurHp);
+			Assert.True(avatar.PcStatus.GetRemainCoolTime(eEQUIP_SLOT.EXPEND_1) > 0);
+			Assert.True(avatar.Status.CurHp > hp);
+			Assert.Equal(avatar.Status.CurHp + " / " + avatar.Status.MaxHp, Label(Hud + "PlayerInfo/label_hp").text);
 		}
 	}
 }

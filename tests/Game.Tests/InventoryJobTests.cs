@@ -24,18 +24,6 @@ namespace Game.Tests
             m_Town.Dispose();
         }
 
-        // a product of the shop's item tab bought through its buy popup, then back to the town
-        static void BuyItem(int row, string goldAfter)
-        {
-            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
-            TownRun.Click(Shop + "ShopTabs/TabEtc/TabShop(Clone)");
-            TownRun.Click(Shop + "ScrollViewEtc/WrapContent/Row" + row + "/ShopButton/Btn_Buy");
-            TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", goldAfter);
-            StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
-            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
-            StartTests.RunUntil(() => TownRun.Text(Shop + "ScrollViewEtc/WrapContent/Row0/Lb_Name") == null);
-        }
-
         // count cards of the shop's card tab bought through its buy popup, each reveal closed, then back to the town
         static void BuyCards(int row, string name, int count)
         {
@@ -72,7 +60,7 @@ namespace Game.Tests
         [Fact]
         public void L1_an_item_is_equipped_and_unequipped_from_its_popup()
         {
-            BuyItem(2, "9,500");
+            TownRun.BuyItem(2, "9,500");
             ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
             string hp = TownRun.Text(Stat + "Lb_Hp");
@@ -120,9 +108,9 @@ namespace Game.Tests
         [Fact]
         public void L2_items_are_sold_one_then_by_selection_and_a_locked_one_is_kept()
         {
-            BuyItem(2, "9,500");
-            BuyItem(2, "9,000");
-            BuyItem(2, "8,500");
+            TownRun.BuyItem(2, "9,500");
+            TownRun.BuyItem(2, "9,000");
+            TownRun.BuyItem(2, "8,500");
             ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot2", Helmet);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
             TownRun.ClickUntil(Popup + "Btn_Sell", "AlertPopupPanel(Clone)/PricePopup/LabelPrice", "200");
@@ -154,9 +142,9 @@ namespace Game.Tests
         public void L2_a_stack_is_sold_by_count_and_the_helmets_sold_all()
         {
             const string Frame = "InvenCleanupPopup(Clone)/ItemSellAll/";
-            BuyItem(0, "9,000");
-            BuyItem(2, "8,500");
-            BuyItem(2, "8,000");
+            TownRun.BuyItem(0, "9,000");
+            TownRun.BuyItem(2, "8,500");
+            TownRun.BuyItem(2, "8,000");
             TownRun.Click("Menu/Btn_Equip");
             StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot2") != null && Shown(List + "Line0/Slot2") != 0);
             ItemSlot stones = System.Array.Find(UICamera.Find(List + "Line0").GetComponentsInChildren<ItemSlot>(), i => i.GetItemUnit != null && i.GetItemUnit.ItemInfo.m_templateID == 280101);
@@ -211,7 +199,7 @@ namespace Game.Tests
         [Fact]
         public void M1_a_recipe_is_crafted_and_one_without_the_materials_is_off()
         {
-            BuyItem(0, "9,000");
+            TownRun.BuyItem(0, "9,000");
             const string List = "ItemCraftPanel(Clone)/ListScrollView/WarpContent";
             TownRun.ClickUntil("LeftPopup/Btn_Craft", "ItemCraftPanel(Clone)/Grid_CraftButton/CatalogueBtn(Clone)/Lb_Name", TableHelper.GetText(32001));
             ItemCraftInfo[] recipes = UICamera.Find(List).GetComponentsInChildren<ItemCraftInfo>();
@@ -253,7 +241,7 @@ namespace Game.Tests
         public void L8_a_card_is_put_on_the_worn_helmet_and_taken_off()
         {
             const string HeadCard = "InventoryPanel(Clone)/FrameLeft/FrameCardEquip/PanelObj/Frame1/Card0";
-            BuyItem(2, "9,500");
+            TownRun.BuyItem(2, "9,500");
             BuyCards(0, "Flame Blade card", 1);
             BuyCards(1, "Stone Guard card", 1);
             ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
@@ -297,8 +285,8 @@ namespace Game.Tests
         [Fact]
         public void L3_an_item_is_extracted_into_materials()
         {
-            BuyItem(2, "9,500");
-            BuyItem(2, "9,000");
+            TownRun.BuyItem(2, "9,500");
+            TownRun.BuyItem(2, "9,000");
             ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
             TownRun.Click(Popup + "Btn_Extraction");
@@ -328,7 +316,7 @@ namespace Game.Tests
             const string CardStorage = "InventoryPanel(Clone)/FrameLeft/FrameCardStorage/PanelObj/ScrollView/ListSlots/Line0/Card0";
             const string Btn4 = "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4";
             BuyCards(0, "Flame Blade card", 1);
-            BuyItem(2, "6,500");
+            TownRun.BuyItem(2, "6,500");
             ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
             TownRun.Click("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_Storage");
             StartTests.RunUntil(() => UICamera.Find(Storage + "Line0/Slot0") != null && UICamera.Find(Storage + "Line0/Slot0").activeInHierarchy);
@@ -362,8 +350,8 @@ namespace Game.Tests
         public void L7_the_order_and_the_filter_are_applied_and_the_order_kept()
         {
             const string Bag = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/";
-            BuyItem(0, "9,000");
-            BuyItem(2, "8,500");
+            TownRun.BuyItem(0, "9,000");
+            TownRun.BuyItem(2, "8,500");
             TownRun.Click("Menu/Btn_Equip");
             StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot1") != null && Shown(List + "Line0/Slot1") != 0);
             int first = Shown(List + "Line0/Slot0"), second = Shown(List + "Line0/Slot1");

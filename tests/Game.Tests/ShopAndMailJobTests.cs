@@ -10,12 +10,18 @@ namespace Game.Tests
     /// </summary>
     internal sealed class TownRun : IDisposable
     {
+        const string Shop = "ShopPanel(Clone)/";
         readonly JourneyTests m_Run = new JourneyTests();
 
         public TownRun()
         {
             JourneyTests.EnterTown("Alice");
-            // the town's entry notice (a web page the stand-in never loads) closes every popup when it opens
+            AfterEntryNotice();
+        }
+
+        // the town's entry notice (a web page the stand-in never loads) closes every popup when it opens
+        internal static void AfterEntryNotice()
+        {
             StartTests.RunUntil(() => WebviewManager.Instance.IsCompleteTownInitWebview);
             EngineLoop.RunFrames(10);
         }
@@ -55,6 +61,18 @@ namespace Game.Tests
         {
             GameObject go = UICamera.Find(path);
             return go != null && go.activeInHierarchy ? go.GetComponent<UILabel>().text : null;
+        }
+
+        // a product of the shop's item tab bought through its buy popup, then back to the town
+        internal static void BuyItem(int row, string goldAfter)
+        {
+            ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            Click(Shop + "ShopTabs/TabEtc/TabShop(Clone)");
+            Click(Shop + "ScrollViewEtc/WrapContent/Row" + row + "/ShopButton/Btn_Buy");
+            ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", goldAfter);
+            StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
+            Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            StartTests.RunUntil(() => Text(Shop + "ScrollViewEtc/WrapContent/Row0/Lb_Name") == null);
         }
 
         internal static string Gold { get { return Text("TownMainPanel(Clone)/Goods/Gold/Lb_Count"); } }
