@@ -1047,7 +1047,7 @@ namespace Game.Tests
                 lock (GameServer.Server.Sync)
                 {
                     ours.Gold = 150000;
-                    hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 1101, m_count = 1 };
+                    hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 280201, m_count = 1 };
                 }
             });
             const string tree = "WorldTreePanel(Clone)/";
@@ -1088,7 +1088,7 @@ namespace Game.Tests
             Assert.NotNull(UICamera.Find(tree + "InfoFrame/Gift/ItemGiftBtn/On"));
             Assert.Equal("1", Text(tree + "InfoFrame/Harvest/LabelHarvestCount"));
 
-            // the item gift lists the bag's weapon; picked and given, it leaves the bag
+            // the item gift lists the bag's helmet (bought in the shop); picked and given, it leaves the bag
             const string gift = "WorldTreeInven(Clone)/";
             Click(tree + "InfoFrame/Gift/ItemGiftBtn/On");
             RunUntil(() => UICamera.Find(gift + "GiftBtn") != null);
