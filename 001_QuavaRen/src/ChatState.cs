@@ -156,7 +156,7 @@ public class ChatState : UISubState_Base
             {
                 case "OnClickChattingTabWhisper":
                     {
-                        if (msgEx.IsInParam(0))
+                        if (msgEx.IsInParam(0) && msgEx.InParams[0] is ChatUserInfo)
                             PanelChat.OnClickTab(ChatType.Whisper, msgEx.GetInParam<ChatUserInfo>(0));
                         else
                             PanelChat.OnClickTab(ChatType.Whisper);

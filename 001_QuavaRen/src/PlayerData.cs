@@ -237,7 +237,7 @@ public class PlayerData : ActorData
     #region Checks
     public bool IsGuild
     {
-        get { return guildID != 0; }
+        get { return ShortGuildInfo != null && ShortGuildInfo.m_guildID > 0; }
     }
 
     /// <summary>

@@ -327,6 +327,11 @@ namespace Game.Tests
                 Assert.Equal("Whisper Alice: psst", bertLink.Heard[2]);
                 Assert.Equal(2, carlLink.Heard.Count);
                 Assert.Equal(new[] { "[Alice] psst" }, ChatLines());
+                // the whisper tab's button takes the panel back to the whispers
+                Click("ChatPanel(Clone)/Tabs/TabNormal");
+                Click("ChatPanel(Clone)/Tabs/TabWhisper");
+                RunUntil(() => UICamera.Find("ChatPanel(Clone)/InputWhisper/Input") != null);
+                Assert.Equal(new[] { "[Alice] psst" }, ChatLines());
             }
         }
 
@@ -655,6 +660,15 @@ namespace Game.Tests
             GameObject tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(me.Index).GoNameTag;
             Assert.True(tag.transform.Find("Up").gameObject.activeSelf);
             Assert.Equal("Ours", tag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
+            // and the chat's guild tab opens for the new guild
+            Input.HostSetKey(KeyCode.Escape, true);
+            EngineLoop.RunFrame();
+            Input.HostSetKey(KeyCode.Escape, false);
+            RunUntil(() => UICamera.Find("GuildPanel(Clone)") == null);
+            Click("TownMainPanel(Clone)/Menu/Btn_Chat");
+            RunUntil(() => UICamera.Find("ChatPanel(Clone)/Tabs/TabGuild") != null);
+            Click("ChatPanel(Clone)/Tabs/TabGuild");
+            RunUntil(() => UICamera.Find("ChatPanel(Clone)/InputGuild/Input") != null);
         }
 
         // the labels of a guild list's shown rows, in order
