@@ -327,6 +327,11 @@ namespace Game.Tests
                 Assert.Equal("Whisper Alice: psst", bertLink.Heard[2]);
                 Assert.Equal(2, carlLink.Heard.Count);
                 Assert.Equal(new[] { "[Alice] psst" }, ChatLines());
+                // the whisper tab's button takes the panel back to the whispers
+                Click("ChatPanel(Clone)/Tabs/TabNormal");
+                Click("ChatPanel(Clone)/Tabs/TabWhisper");
+                RunUntil(() => UICamera.Find("ChatPanel(Clone)/InputWhisper/Input") != null);
+                Assert.Equal(new[] { "[Alice] psst" }, ChatLines());
             }
         }
 
@@ -655,6 +660,15 @@ namespace Game.Tests
             GameObject tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(me.Index).GoNameTag;
             Assert.True(tag.transform.Find("Up").gameObject.activeSelf);
             Assert.Equal("Ours", tag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
+            // and the chat's guild tab opens for the new guild
+            Input.HostSetKey(KeyCode.Escape, true);
+            EngineLoop.RunFrame();
+            Input.HostSetKey(KeyCode.Escape, false);
+            RunUntil(() => UICamera.Find("GuildPanel(Clone)") == null);
+            Click("TownMainPanel(Clone)/Menu/Btn_Chat");
+            RunUntil(() => UICamera.Find("ChatPanel(Clone)/Tabs/TabGuild") != null);
+            Click("ChatPanel(Clone)/Tabs/TabGuild");
+            RunUntil(() => UICamera.Find("ChatPanel(Clone)/InputGuild/Input") != null);
         }
 
         // the labels of a guild list's shown rows, in order
@@ -1047,7 +1061,7 @@ namespace Game.Tests
                 lock (GameServer.Server.Sync)
                 {
                     ours.Gold = 150000;
-                    hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 1101, m_count = 1 };
+                    hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 280201, m_count = 1 };
                 }
             });
             const string tree = "WorldTreePanel(Clone)/";
@@ -1088,7 +1102,7 @@ namespace Game.Tests
             Assert.NotNull(UICamera.Find(tree + "InfoFrame/Gift/ItemGiftBtn/On"));
             Assert.Equal("1", Text(tree + "InfoFrame/Harvest/LabelHarvestCount"));
 
-            // the item gift lists the bag's weapon; picked and given, it leaves the bag
+            // the item gift lists the bag's helmet (bought in the shop); picked and given, it leaves the bag
             const string gift = "WorldTreeInven(Clone)/";
             Click(tree + "InfoFrame/Gift/ItemGiftBtn/On");
             RunUntil(() => UICamera.Find(gift + "GiftBtn") != null);
