@@ -59,7 +59,7 @@ public class UICamera : MonoBehaviour
 		for (int i = 0; i < t.childCount; ++i)
 		{
 			Transform c = t.GetChild(i);
-			if (c.name != parts[index]) continue;
+			if (!Matches(c, parts[index])) continue;
 			Transform found = Walk(c, parts, index + 1);
 			if (found == null) continue;
 			if (found.gameObject.activeInHierarchy) return found;
@@ -71,7 +71,7 @@ public class UICamera : MonoBehaviour
 	static Transform FindEnd(Transform t, string[] parts)
 	{
 		if (!t.gameObject.activeSelf) return null;
-		if (t.name == parts[parts.Length - 1] && EndsWith(t, parts)) return t;
+		if (Matches(t, parts[parts.Length - 1]) && EndsWith(t, parts)) return t;
 		for (int i = 0; i < t.childCount; ++i)
 		{
 			Transform found = FindEnd(t.GetChild(i), parts);
@@ -84,9 +84,20 @@ public class UICamera : MonoBehaviour
 	{
 		for (int i = parts.Length - 1; i >= 0; --i, t = t.parent)
 		{
-			if (t == null || t.name != parts[i]) return false;
+			if (t == null || !Matches(t, parts[i])) return false;
 		}
 		return true;
+	}
+
+	/// <summary>
+	/// A path part is a name, or a name with the place among its same-named siblings, "Name[2]"
+	/// (the third), as the screen writes it where siblings share a name.
+	/// </summary>
+	static bool Matches(Transform t, string part)
+	{
+		int open = part.EndsWith("]") ? part.LastIndexOf('[') : -1;
+		if (open < 0) return t.name == part;
+		return t.name == part.Substring(0, open) && part.Substring(open + 1, part.Length - open - 2) == UIScreen.SameNameIndex(t).ToString();
 	}
 
 	/// <summary>

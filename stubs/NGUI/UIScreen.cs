@@ -54,8 +54,21 @@ public static class UIScreen
 		for (int i = 0; i < t.childCount; ++i)
 		{
 			Transform c = t.GetChild(i);
-			Describe(c, path + "/" + c.name, alpha, sb);
+			int k = SameNameIndex(c);
+			Describe(c, path + "/" + c.name + (k > 0 ? "[" + k + "]" : ""), alpha, sb);
 		}
+	}
+
+	/// <summary>
+	/// The place of an object among its parent's children of the same name (0 for the first).
+	/// </summary>
+	public static int SameNameIndex(Transform t)
+	{
+		int k = 0;
+		if (t.parent == null) return 0;
+		for (int i = 0; i < t.parent.childCount && t.parent.GetChild(i) != t; ++i)
+			if (t.parent.GetChild(i).name == t.name) ++k;
+		return k;
 	}
 
 	static bool Clickable(GameObject go)
