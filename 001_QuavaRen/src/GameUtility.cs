@@ -253,7 +253,8 @@ public static class GameUtility
 	}
 
 	/// <summary>
-	/// Depth-first search of the children (not the root) for the first one with that name.
+	/// Depth-first search of the children (not the root) for the first one with that name; an
+	/// instantiated view counts under its prefab's name (the tutorials find panels so).
 	/// </summary>
 	public static Transform FindChild(Transform root, string name)
 	{
@@ -263,7 +264,7 @@ public static class GameUtility
 		for (int i = 0; i < root.childCount; ++i)
 		{
 			Transform child = root.GetChild(i);
-			if (child.name == name)
+			if (child.name == name || child.name == name + "(Clone)")
 				return child;
 
 			Transform found = FindChild(child, name);

@@ -357,7 +357,12 @@ namespace GameServer
 				Hero hero = HeroOf(remote, "REQ_TutorialCheck");
 				if (hero == null)
 					return Proxy.RES_TutorialCheck(remote, r, TutorialCheckResult.UNKNOWN_ERROR, Rewards(null, RewardRoute.Fail));
+				// a tutorial finished (not skipped) the first time gives its Table_TUTORIAL reward
+				JObject row = isSkip || tutorialIndex <= hero.TutorialIndex ? null : State.Tables.Row("Table_TUTORIAL", tutorialIndex);
 				hero.TutorialIndex = Math.Max(hero.TutorialIndex, tutorialIndex);
+				if (row != null && row["reward_Type"] != null)
+					return Proxy.RES_TutorialCheck(remote, r, TutorialCheckResult.OK, Give(hero, RewardRoute.Fail, Tables.EnumOf(row["reward_Type"], eREWARD_TYPE.NONE),
+						Tables.CodeIndex(row["reward_Codename"]), row.Value<int?>("reward_Count") ?? 0));
 				return Proxy.RES_TutorialCheck(remote, r, TutorialCheckResult.OK, Rewards(hero, RewardRoute.Fail));
 			};
 

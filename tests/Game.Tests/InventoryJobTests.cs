@@ -11,9 +11,9 @@ namespace Game.Tests
     public class InventoryJobTests : System.IDisposable
     {
         const string Shop = "ShopPanel(Clone)/";
-        const string Equip = "InventoryPanel(Clone)/FrameLeft/InvenItemPanel/PanelObj/Slots/";
+        const string Equip = "InventoryPanel(Clone)/FrameLeft/FrameItemEquip/PanelObj/Slots/";
         const string List = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/";
-        const string Stat = "InventoryPanel(Clone)/FrameLeft/InvenItemPanel/PanelObj/";
+        const string Stat = "InventoryPanel(Clone)/FrameLeft/FrameItemEquip/PanelObj/";
         const string Popup = "ItemDescriptionPopup(Clone)/Popup/";
         const int Helmet = 280201;
         const string Alert = "AlertPopupPanel(Clone)/BasicPopup/Lb_Text";
@@ -32,7 +32,7 @@ namespace Game.Tests
             TownRun.Click(Shop + "ScrollViewEtc/WrapContent/Row" + row + "/ShopButton/Btn_Buy");
             TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", goldAfter);
             StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
-            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/btn_back");
             StartTests.RunUntil(() => TownRun.Text(Shop + "ScrollViewEtc/WrapContent/Row0/Lb_Name") == null);
         }
 
@@ -47,7 +47,7 @@ namespace Game.Tests
                 TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "FXUI_OneCardEffect(Clone)/Lb_CardName", name);
                 TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
             }
-            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/btn_back");
         }
 
         // the item a slot shows (0 for none)
@@ -73,7 +73,7 @@ namespace Game.Tests
         public void L1_an_item_is_equipped_and_unequipped_from_its_popup()
         {
             BuyItem(2, "9,500");
-            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
+            ClickUntilShown("Menu/Bag", List + "Line0/Slot0", Helmet);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
             string hp = TownRun.Text(Stat + "Lb_Hp");
             ClickUntilShown(Popup + "Btn_EquipMain", Equip + "Slot_HEAD", Helmet);
@@ -97,7 +97,7 @@ namespace Game.Tests
             BuyItem(2, "9,500");
             BuyItem(2, "9,000");
             BuyItem(2, "8,500");
-            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot2", Helmet);
+            ClickUntilShown("Menu/Bag", List + "Line0/Slot2", Helmet);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
             TownRun.ClickUntil(Popup + "Btn_Sell", "AlertPopupPanel(Clone)/PricePopup/LabelPrice", "200");
             TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "8,700");
@@ -131,7 +131,7 @@ namespace Game.Tests
             BuyItem(0, "9,000");
             BuyItem(2, "8,500");
             BuyItem(2, "8,000");
-            TownRun.Click("Menu/Btn_Equip");
+            TownRun.Click("Menu/Bag");
             StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot2") != null && Shown(List + "Line0/Slot2") != 0);
             ItemSlot stones = System.Array.Find(UICamera.Find(List + "Line0").GetComponentsInChildren<ItemSlot>(), i => i.GetItemUnit != null && i.GetItemUnit.ItemInfo.m_templateID == 280101);
             Assert.True(UICamera.Click(stones.gameObject));
@@ -156,7 +156,7 @@ namespace Game.Tests
         public void L5_the_bag_is_expanded_for_its_price_and_refused_without_the_gold()
         {
             const string Expand = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_Extend";
-            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("Menu/Bag", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
             TownRun.ClickUntil(Expand, "ExtendInvenPopup(Clone)/AmountFrame/Lb_Gold", "1,000");
             TownRun.ClickUntil("ExtendInvenPopup(Clone)/Btn_Confirm", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/51)");
             Assert.Equal("9,000", TownRun.Gold);
@@ -209,7 +209,7 @@ namespace Game.Tests
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/";
             BuyCards(0, "Flame Blade card", 1);
-            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("Menu/Bag", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
             TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "ScrollView/ListSlots/Line0/Card0/Lb_Name", "Flame Blade card");
             TownRun.ClickUntil(Cards + "ScrollView/ListSlots/Line0/Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Lb_Gold", "150");
             TownRun.ClickUntil("CardDescriptionPopup(Clone)/Offset/Etc/Btn_3", "AlertPopupPanel(Clone)/PricePopup/LabelText", TableHelper.GetText(10246));
@@ -230,7 +230,7 @@ namespace Game.Tests
             BuyItem(2, "9,500");
             BuyCards(0, "Flame Blade card", 1);
             BuyCards(1, "Stone Guard card", 1);
-            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
+            ClickUntilShown("Menu/Bag", List + "Line0/Slot0", Helmet);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
             ClickUntilShown(Popup + "Btn_EquipMain", Equip + "Slot_HEAD", Helmet);
             string def = TownRun.Text(Stat + "Lb_Def");
@@ -273,7 +273,7 @@ namespace Game.Tests
         {
             BuyItem(2, "9,500");
             BuyItem(2, "9,000");
-            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
+            ClickUntilShown("Menu/Bag", List + "Line0/Slot0", Helmet);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Lb_Name", "Bronze helmet");
             TownRun.Click(Popup + "Btn_Extraction");
             StartTests.RunUntil(() => TownRun.Text(Alert) == string.Format(TableHelper.GetText(TableHelper.GetSetCodes(Helmet) == null ? 31001 : 31003), 1));
@@ -303,7 +303,7 @@ namespace Game.Tests
             const string Btn4 = "CardDescriptionPopup(Clone)/Offset/Etc/Btn_4";
             BuyCards(0, "Flame Blade card", 1);
             BuyItem(2, "6,500");
-            ClickUntilShown("Menu/Btn_Equip", List + "Line0/Slot0", Helmet);
+            ClickUntilShown("Menu/Bag", List + "Line0/Slot0", Helmet);
             TownRun.Click("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_Storage");
             StartTests.RunUntil(() => UICamera.Find(Storage + "Line0/Slot0") != null && UICamera.Find(Storage + "Line0/Slot0").activeInHierarchy);
             TownRun.ClickUntil(List + "Line0/Slot0", Popup + "Btn_EquipMain/Lb_Text", TableHelper.GetText(50099));
@@ -338,7 +338,7 @@ namespace Game.Tests
             const string Bag = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/";
             BuyItem(0, "9,000");
             BuyItem(2, "8,500");
-            TownRun.Click("Menu/Btn_Equip");
+            TownRun.Click("Menu/Bag");
             StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot1") != null && Shown(List + "Line0/Slot1") != 0);
             int first = Shown(List + "Line0/Slot0"), second = Shown(List + "Line0/Slot1");
             Assert.Equal(new[] { 280101, Helmet }, new[] { System.Math.Min(first, second), System.Math.Max(first, second) });
@@ -354,9 +354,9 @@ namespace Game.Tests
             ItemSlot stones = System.Array.Find(UICamera.Find(List + "Line0").GetComponentsInChildren<ItemSlot>(), s => s.GetItemUnit != null && s.GetItemUnit.ItemInfo.m_templateID == 280101);
             Assert.Equal(ItemSlot.StateMode.Dim, stones.Mode);
 
-            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/btn_back");
             StartTests.RunUntil(() => UICamera.Find("InventoryPanel(Clone)") == null);
-            TownRun.ClickUntil("Menu/Btn_Equip", Bag + "Lb_Order", order);
+            TownRun.ClickUntil("Menu/Bag", Bag + "Lb_Order", order);
             Assert.Equal(!descend, ApplicationManager.Instance.LocalInfo.IsDescendOrderItem);
         }
         /// <summary>
@@ -370,7 +370,7 @@ namespace Game.Tests
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
             BuyCards(0, "Flame Blade card", 2);
-            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("Menu/Bag", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
             TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Card1/Lb_Name", "Flame Blade card");
             TownRun.ClickUntil(Cards + "Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Btn_2/Lb_Text", TableHelper.GetText(50066));
             long target = UICamera.Find("CardDescriptionPopup(Clone)/Offset/Slot").GetComponent<CardSlot>().GetItemCard.CardInfo.m_index;
@@ -401,7 +401,7 @@ namespace Game.Tests
                 TownRun.ClickUntil(Row0 + "Btn_Receive", "FXUI_OneCardEffect(Clone)/Lb_CardName", name);
                 TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
             }
-            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/btn_back");
             StartTests.RunUntil(() => UICamera.Find("MailPanel(Clone)") == null);
         }
 
@@ -416,7 +416,7 @@ namespace Game.Tests
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
             TakeCardMails(281003, 2, "Frost Fang card");
-            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("Menu/Bag", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
             TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Card1/Lb_Name", "Frost Fang card");
             TownRun.ClickUntil(Cards + "Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Btn_1/Lb_Text", TableHelper.GetText(2500));
             long target = UICamera.Find("CardDescriptionPopup(Clone)/Offset/Slot").GetComponent<CardSlot>().GetItemCard.CardInfo.m_index;
@@ -443,7 +443,7 @@ namespace Game.Tests
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/";
             const string Etc = "CardDescriptionPopup(Clone)/Offset/Etc/";
             TakeCardMails(281003, 6, "Frost Fang card");
-            TownRun.ClickUntil("Menu/Btn_Equip", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
+            TownRun.ClickUntil("Menu/Bag", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
             TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Line0/Card0/Lb_Name", "Frost Fang card");
             TownRun.ClickUntil(Cards + "Line0/Card0", Etc + "Btn_2/Lb_Text", TableHelper.GetText(50066));
             long target = UICamera.Find("CardDescriptionPopup(Clone)/Offset/Slot").GetComponent<CardSlot>().GetItemCard.CardInfo.m_index;

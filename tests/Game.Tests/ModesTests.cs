@@ -103,7 +103,7 @@ namespace Game.Tests
 			Assert.Null(UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonCollect"));
 			Assert.Equal("Challenge", Text("TownMainPanel(Clone)/WindowMode/Lb_Title"));
 
-			Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+			Click("TownMainPanel(Clone)/WindowMode/btn_back");
 			StartTests.RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)") == null);
 			Assert.NotNull(UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Challenge"));
 
@@ -491,7 +491,7 @@ namespace Game.Tests
 			TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "9,500");
 			Assert.Equal(3, VData.Instance.AvatarInvenMng.GetInvenItemSumCountByTemplateID(5002));
 			StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
-			Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+			Click("TownMainPanel(Clone)/WindowMode/btn_back");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);

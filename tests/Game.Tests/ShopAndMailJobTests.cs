@@ -174,7 +174,7 @@ namespace Game.Tests
             Assert.Equal(new long[] { 1, 1 }, TownRun.OnServer(h => new[] { h.Premiums[0].ID, h.Packages[0].ID }));
             Assert.InRange(TownRun.OnServer(h => (h.Premiums[0].End - DateTime.Now).TotalDays), 29.9, 30);
 
-            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/btn_back");
             StartTests.RunUntil(() => UICamera.Find("PremiumFrame/PremiumIcon(Clone)") != null && UICamera.Find("PremiumFrame/PremiumIcon(Clone)").activeInHierarchy);
             Assert.Equal("icon_buf_atk_001", UICamera.Find("PremiumFrame/PremiumIcon").GetComponent<UISprite>().spriteName);
             TownRun.ClickUntil("Menu/Btn_Shop", Row("Package", 3) + "ShopButton/Btn_Buy/Lb_Price", string.Format(TableHelper.GetText(33018), "30" + TableHelper.GetText(98401)));
@@ -265,7 +265,7 @@ namespace Game.Tests
             Assert.Equal(110, VData.Instance.Player.actionPoint);
             Assert.Equal(0, TownRun.OnServer(h => h.Mails.Count));
 
-            TownRun.Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+            TownRun.Click("TownMainPanel(Clone)/WindowMode/btn_back");
             StartTests.RunUntil(() => !badge.activeSelf);
         }
     }

@@ -84,7 +84,7 @@ namespace Game.Tests
         public void U1_dev_console_opens_on_four_fingers_and_its_cheats_show()
         {
             ProgressJobTests.EnterTown();
-            Assert.True(UICamera.Click("Menu/Btn_Equip"));
+            Assert.True(UICamera.Click("Menu/Bag"));
             StartTests.RunUntil(() => ProgressJobTests.Shown("InventoryPanel(Clone)"));
             Assert.NotNull(DevCheatManager.GetCheat<CheatGoods>());
             Assert.False(DevConsole.Console.isOpen);

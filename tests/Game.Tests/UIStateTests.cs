@@ -47,11 +47,11 @@ public class UIStateTests : System.IDisposable
 	{
 		JourneyTests.EnterTown("Alice");
 		JourneyTests.Click("LeftPopup/Btn_Challenge");
-		StartTests.RunUntil(() => Shown("TownMainPanel(Clone)/WindowMode/Btn_Return"));
+		StartTests.RunUntil(() => Shown("TownMainPanel(Clone)/WindowMode/btn_back"));
 		Assert.False(Shown("TownSubPanel(Clone)/Pad"));
 		Assert.Equal(TableHelper.GetText(50026), UICamera.Find("WindowMode/Lb_Title").GetComponent<UILabel>().text);
 
-		JourneyTests.Click("WindowMode/Btn_Return");
+		JourneyTests.Click("WindowMode/btn_back");
 		StartTests.RunUntil(() => Shown("TownSubPanel(Clone)/Pad"));
 		Assert.False(Shown("TownMainPanel(Clone)/WindowMode"));
 		Assert.IsType<TownSubState>(UIStateManager.Instance.GetCurState().Popup.Popup);
