@@ -108,14 +108,28 @@ public class TalkWindow : MonoBehaviour
 			go.SetActive(isActive);
 	}
 
+	// the parts Hide turned off; the window itself stays active, so that the talk's exit
+	// (a coroutine on it) still runs while it is hidden
+	readonly System.Collections.Generic.List<GameObject> HiddenParts = new System.Collections.Generic.List<GameObject>();
+
 	public void Show()
 	{
 		gameObject.SetActive(true);
+		for (int i = 0; i < HiddenParts.Count; ++i)
+			SetActive(HiddenParts[i], true);
+		HiddenParts.Clear();
 	}
 
 	public void Hide()
 	{
-		gameObject.SetActive(false);
+		for (int i = 0; i < transform.childCount; ++i)
+		{
+			GameObject part = transform.GetChild(i).gameObject;
+			if (!part.activeSelf)
+				continue;
+			HiddenParts.Add(part);
+			part.SetActive(false);
+		}
 	}
 
 	public void SetSkipBtn(bool isActive)

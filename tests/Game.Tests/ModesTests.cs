@@ -69,20 +69,20 @@ namespace Game.Tests
 		// The tower's levels; the stage list of level 1 once it has centred on the stage to play (the enter button takes that one).
 		static void OpenTowerLevels()
 		{
-			Click("ChallengeMapPanel(Clone)/ChallengButtonChallengeTower");
-			StartTests.RunUntil(() => UICamera.Find("ChallengeTowerPanel(Clone)/1/LevelBtn") != null);
+			Click("ChallengeMapPanel(Clone)/ChallengeTower/Btn");
+			StartTests.RunUntil(() => UICamera.Find("ChallengeTowerPanel(Clone)/ScrollView/WrapContent_Level/1/Btn") != null);
 		}
 
 		static void OpenTowerStages()
 		{
-			Click("ChallengeTowerPanel(Clone)/1/LevelBtn");
-			StartTests.RunUntil(() => UICamera.Find("ChallengeTowerStageListPanel(Clone)/ScrollView/Grid") != null
-				&& UICamera.Find("ChallengeTowerStageListPanel(Clone)/ScrollView/Grid").GetComponent<UICenterOnChild>().centeredObject != null);
+			Click("ChallengeTowerPanel(Clone)/ScrollView/WrapContent_Level/1/Btn");
+			StartTests.RunUntil(() => UICamera.Find("ChallengeTowerStageListPanel(Clone)/StageList/Grid") != null
+				&& UICamera.Find("ChallengeTowerStageListPanel(Clone)/StageList/Grid").GetComponent<UICenterOnChild>().centeredObject != null);
 		}
 
 		static void OpenChallengeMenu()
 		{
-			Click("LeftPopup/Btn_Challenge");
+			Click("LeftPopup/Challenge/Btn");
 			StartTests.RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonPvp/LabelButton") != null && Text("ChallengeMapPanel(Clone)/ChallengButtonPvp/LabelButton").Length > 0);
 		}
 
@@ -98,19 +98,19 @@ namespace Game.Tests
 			OpenChallengeMenu();
 
 			Assert.Equal("Raid", Text("ChallengeMapPanel(Clone)/ChallengButtonRaid/LabelButton"));
-			Assert.Equal("Tower of Challenge", Text("ChallengeMapPanel(Clone)/ChallengButtonChallengeTower/LabelButton"));
+			Assert.Equal("Tower of Challenge", Text("ChallengeMapPanel(Clone)/ChallengeTower/Btn/LabelButton"));
 			Assert.Equal("PvP", Text("ChallengeMapPanel(Clone)/ChallengButtonPvp/LabelButton"));
 			Assert.Null(UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonCollect"));
 			Assert.Equal("Challenge", Text("TownMainPanel(Clone)/WindowMode/Lb_Title"));
 
 			Click("TownMainPanel(Clone)/WindowMode/btn_back");
 			StartTests.RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)") == null);
-			Assert.NotNull(UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Challenge"));
+			Assert.NotNull(UICamera.Find("TownSubPanel(Clone)/LeftPopup/Challenge/Btn"));
 
 			OpenChallengeMenu();
 			Click("ChallengeMapPanel(Clone)/Btn_Close");
 			StartTests.RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)") == null);
-			Assert.NotNull(UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Challenge"));
+			Assert.NotNull(UICamera.Find("TownSubPanel(Clone)/LeftPopup/Challenge/Btn"));
 		}
 
 		/// <summary>
@@ -124,13 +124,13 @@ namespace Game.Tests
 			GameServer.Hero hero = EnterTown(true);
 			OpenChallengeMenu();
 			OpenTowerLevels();
-			Assert.Equal("Novice", Text("ChallengeTowerPanel(Clone)/1/LevelOutLine"));
-			Assert.Equal("1 ~ 99", Text("ChallengeTowerPanel(Clone)/1/LevelReqLimit"));
+			Assert.Equal("Novice", Text("ChallengeTowerPanel(Clone)/ScrollView/WrapContent_Level/1/LevelOutLine"));
+			Assert.Equal("1 ~ 20", Text("ChallengeTowerPanel(Clone)/ScrollView/WrapContent_Level/1/LevelReqLimit"));
 
 			OpenTowerStages();
-			Assert.Equal("1", Text("ChallengeTowerStageListPanel(Clone)/ScrollView/Grid/0/Lb_StageNum"));
-			Assert.Equal("2", Text("ChallengeTowerStageListPanel(Clone)/ScrollView/Grid/1/Lb_StageNum"));
-			Assert.Equal("Free entry 3/1", Text("ChallengeTowerStageListPanel(Clone)/Btn_Enter/Lb_EnterBtn"));
+			Assert.Equal("1", Text("ChallengeTowerStageListPanel(Clone)/StageList/Grid/0/Lb_StageNum"));
+			Assert.Equal("2", Text("ChallengeTowerStageListPanel(Clone)/StageList/Grid/1/Lb_StageNum"));
+			Assert.Equal("Free entry 3/1", Text("ChallengeTowerStageListPanel(Clone)/EnterBtn/Lb_EnterBtn"));
 
 			Click("ChallengeTowerStageListPanel(Clone)/Btn_Reward");
 			StartTests.RunUntil(() => UICamera.Find("RewardPopupPanel(Clone)/Grid") != null);
@@ -139,7 +139,7 @@ namespace Game.Tests
 			Click("RewardPopupPanel(Clone)/Btn_Close");
 			StartTests.RunUntil(() => UICamera.Find("RewardPopupPanel(Clone)") == null);
 
-			Click("ChallengeTowerStageListPanel(Clone)/Btn_Enter");
+			Click("ChallengeTowerStageListPanel(Clone)/EnterBtn");
 			StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_ChallengeStageStart") == 1 && Idle() && !(GameStateManager.Instance.GetCurrentState() is TownState_Running));
 			lock (GameServer.Server.Sync)
 			{
@@ -163,7 +163,7 @@ namespace Game.Tests
 			OpenChallengeMenu();
 			OpenTowerLevels();
 			OpenTowerStages();
-			Click("ChallengeTowerStageListPanel(Clone)/Btn_Enter");
+			Click("ChallengeTowerStageListPanel(Clone)/EnterBtn");
 			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is ChallengeTower_Running
 				&& UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Length > 0);
 			EngineLoop.RunFor(1.5f);
@@ -197,7 +197,7 @@ namespace Game.Tests
 			OpenTowerLevels();
 			OpenTowerStages();
 
-			Click("ChallengeTowerStageListPanel(Clone)/Btn_Enter");
+			Click("ChallengeTowerStageListPanel(Clone)/EnterBtn");
 			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
 			Assert.Equal("Equip a weapon first.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
 			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_ChallengeStageStart"));

@@ -485,7 +485,7 @@ namespace Game.Tests
                 }
             using (OtherLink bertLink = Join(bert))
             {
-                Click("LeftPopup/Btn_Challenge");
+                Click("LeftPopup/Challenge/Btn");
                 RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonPvp") != null && !UIManager.getinstance.IsNetworkBlock);
                 Click("ChallengeMapPanel(Clone)/ChallengButtonPvp");
                 RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/BtnCreateRoomThreeToThree") != null && !UIManager.getinstance.IsNetworkBlock);
@@ -537,7 +537,7 @@ namespace Game.Tests
             }
             using (OtherLink bertLink = Join(bert))
             {
-                Click("LeftPopup/Btn_Challenge");
+                Click("LeftPopup/Challenge/Btn");
                 RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonRaid") != null && !UIManager.getinstance.IsNetworkBlock);
                 Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
                 RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);

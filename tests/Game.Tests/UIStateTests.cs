@@ -46,7 +46,7 @@ public class UIStateTests : System.IDisposable
 	public void Return_button_takes_a_town_screen_back_to_the_town()
 	{
 		JourneyTests.EnterTown("Alice");
-		JourneyTests.Click("LeftPopup/Btn_Challenge");
+		JourneyTests.Click("LeftPopup/Challenge/Btn");
 		StartTests.RunUntil(() => Shown("TownMainPanel(Clone)/WindowMode/btn_back"));
 		Assert.False(Shown("TownSubPanel(Clone)/Pad"));
 		Assert.Equal(TableHelper.GetText(50026), UICamera.Find("WindowMode/Lb_Title").GetComponent<UILabel>().text);
