@@ -171,6 +171,62 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// R1: after the skill tutorial (row 1, whose reward is the guide's potions), the next town
+        /// entry runs the battle tutorial (the bag, the potion into a quick slot, back) and the one
+        /// after it the tower's (the challenge menu, the tower's levels, a stage's enter button); each
+        /// end sends REQ_TutorialCheck and moves the hero's tutorial on.
+        /// </summary>
+        [Fact]
+        public void R1_the_battle_and_tower_tutorials_follow_on_the_next_town_entries()
+        {
+            const string Talk = "TalkWindow(Clone)/";
+            System.Action<string> say = text =>
+            {
+                StartTests.RunUntil(() => ProgressJobTests.Shown(Talk + "NextBtn") && ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith(text));
+                EngineLoop.RunFor(0.5f);
+                ProgressJobTests.Click(Talk + "NextBtn");
+            };
+            ProgressJobTests.EnterTown(true, hero => { hero.Level = 2; hero.TutorialIndex = 1; hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 10010, m_count = 5 }; });
+            ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
+            say("Alice, potions keep you standing");
+            say("Open your bag.");
+            StartTests.RunUntil(() => ProgressJobTests.Shown("TutorialFocusPanel(Clone)"));
+            ProgressJobTests.Click("Menu/Bag");
+            say("This is your bag.");
+            say("Tap the guide's HP potion.");
+            ProgressJobTests.Click("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/Line0/Slot0");
+            say("Put it in a quick slot");
+            ProgressJobTests.Click("ItemDescriptionPopup(Clone)/Popup/Btn_EquipMain");
+            say("Well done!");
+            ProgressJobTests.Click("WindowMode/btn_back");
+            StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 1 && !TutorialManager.Instance.IsPlaying);
+            Assert.Equal(10010, VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.EXPEND_1).ItemInfo.m_templateID);
+            lock (GameServer.Server.Sync)
+                Assert.Equal(2L, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
+
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            ProgressJobTests.EnterTown(false);
+            ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
+            say("Alice, you are ready for the Tower");
+            say("Open the challenge menu.");
+            ProgressJobTests.Click("LeftPopup/Challenge/Btn");
+            ProgressJobTests.Click("ChallengeMapPanel(Clone)/ChallengeTower/Btn");
+            say("This is the tower.");
+            say("Pick the floors");
+            ProgressJobTests.Click("ChallengeTowerPanel(Clone)/ScrollView/WrapContent_Level/1/Btn");
+            say("Each floor is a stage.");
+            say("Your free tries");
+            say("Enter the stage");
+            ProgressJobTests.Click("ChallengeTowerStageListPanel(Clone)/EnterBtn");
+            say("Beat the stage");
+            say("That is all about the tower.");
+            StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 2 && !TutorialManager.Instance.IsPlaying);
+            lock (GameServer.Server.Sync)
+                Assert.Equal(3L, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
+        }
+
+        /// <summary>
         /// A10 on the town's link: the battle server drops it; TryReconnect("Battle") joins again
         /// and the join sends REQ_Reconnect_User, whose answer (Battle_Reconnect_User) keeps the
         /// credential and ends the reconnect.
