@@ -50,6 +50,17 @@ namespace Game.Tests
             return hero;
         }
 
+        const string Talk = "TalkWindow(Clone)/";
+
+        // a tutorial talk's line, read for half a second (the first talk closes the town's popups
+        // 0.4 s after it opens), then its next button
+        static void Say(string text)
+        {
+            StartTests.RunUntil(() => ProgressJobTests.Shown(Talk + "NextBtn") && ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith(text));
+            EngineLoop.RunFor(0.5f);
+            ProgressJobTests.Click(Talk + "NextBtn");
+        }
+
         static int BattleCount(string rmiName)
         {
             lock (GameServer.Server.Sync)
@@ -125,36 +136,28 @@ namespace Game.Tests
         [Fact]
         public void R1_the_skill_tutorial_runs_from_the_town_at_level_2_to_its_end()
         {
-            const string Talk = "TalkWindow(Clone)/";
             const string Rows = "SkillPanel(Clone)/FrameEnchant/ScrollView/WrapContent/";
-            // each line read for half a second (the first talk closes the town's popups 0.4 s after it opens)
-            System.Action<string> say = text =>
-            {
-                StartTests.RunUntil(() => ProgressJobTests.Shown(Talk + "NextBtn") && ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith(text));
-                EngineLoop.RunFor(0.5f);
-                ProgressJobTests.Click(Talk + "NextBtn");
-            };
             ProgressJobTests.EnterTown(true, hero => hero.Level = 2);
             ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
-            say("Alice, you have grown!");
-            say("Open the skill menu");
+            Say("Alice, you have grown!");
+            Say("Open the skill menu");
             StartTests.RunUntil(() => ProgressJobTests.Shown("TutorialFocusPanel(Clone)"));
             ProgressJobTests.Click("Menu/Btn_Skill");
-            say("This is the skill window.");
-            say("Your class skills");
-            say("Your weapons have their own skills.");
+            Say("This is the skill window.");
+            Say("Your class skills");
+            Say("Your weapons have their own skills.");
             ProgressJobTests.Click("SkillPanel(Clone)/Tab_Weapon/Off");
-            say("Each weapon slot");
-            say("Now spend a skill point");
+            Say("Each weapon slot");
+            Say("Now spend a skill point");
             Assert.Equal("Lv.2 Power Slash", ProgressJobTests.Text(Rows + "Row1/Lb_Name"));
             ProgressJobTests.Click(Rows + "Row1/Btn_Learn");
-            say("Well done!");
-            say("If you want to spend your points again");
+            Say("Well done!");
+            Say("If you want to spend your points again");
             ProgressJobTests.Click("SkillPanel(Clone)/Btn_ResetSkill");
             StartTests.RunUntil(() => ProgressJobTests.Shown("AlertPopupPanel(Clone)/PointPopup/LabelText"));
             Assert.Equal("The skill was reset.", ProgressJobTests.Text("AlertPopupPanel(Clone)/PointPopup/LabelText"));
             ProgressJobTests.Click("AlertPopupPanel(Clone)/Btn_Center");
-            say("That is all about skills.");
+            Say("That is all about skills.");
             StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 1 && !TutorialManager.Instance.IsPlaying);
             Assert.Equal(0, BattleCount("REQ_SkillLevelUp") + BattleCount("REQ_SkillReset"));
             lock (GameServer.Server.Sync)
@@ -179,25 +182,18 @@ namespace Game.Tests
         [Fact]
         public void R1_the_battle_and_tower_tutorials_follow_on_the_next_town_entries()
         {
-            const string Talk = "TalkWindow(Clone)/";
-            System.Action<string> say = text =>
-            {
-                StartTests.RunUntil(() => ProgressJobTests.Shown(Talk + "NextBtn") && ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith(text));
-                EngineLoop.RunFor(0.5f);
-                ProgressJobTests.Click(Talk + "NextBtn");
-            };
             ProgressJobTests.EnterTown(true, hero => { hero.Level = 2; hero.TutorialIndex = 1; hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 10010, m_count = 5 }; });
             ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
-            say("Alice, potions keep you standing");
-            say("Open your bag.");
+            Say("Alice, potions keep you standing");
+            Say("Open your bag.");
             StartTests.RunUntil(() => ProgressJobTests.Shown("TutorialFocusPanel(Clone)"));
             ProgressJobTests.Click("Menu/Bag");
-            say("This is your bag.");
-            say("Tap the guide's HP potion.");
+            Say("This is your bag.");
+            Say("Tap the guide's HP potion.");
             ProgressJobTests.Click("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/Line0/Slot0");
-            say("Put it in a quick slot");
+            Say("Put it in a quick slot");
             ProgressJobTests.Click("ItemDescriptionPopup(Clone)/Popup/Btn_EquipMain");
-            say("Well done!");
+            Say("Well done!");
             ProgressJobTests.Click("WindowMode/btn_back");
             StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 1 && !TutorialManager.Instance.IsPlaying);
             Assert.Equal(10010, VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.EXPEND_1).ItemInfo.m_templateID);
@@ -208,19 +204,19 @@ namespace Game.Tests
             VData.Instance.Clear();
             ProgressJobTests.EnterTown(false);
             ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
-            say("Alice, you are ready for the Tower");
-            say("Open the challenge menu.");
+            Say("Alice, you are ready for the Tower");
+            Say("Open the challenge menu.");
             ProgressJobTests.Click("LeftPopup/Challenge/Btn");
             ProgressJobTests.Click("ChallengeMapPanel(Clone)/ChallengeTower/Btn");
-            say("This is the tower.");
-            say("Pick the floors");
+            Say("This is the tower.");
+            Say("Pick the floors");
             ProgressJobTests.Click("ChallengeTowerPanel(Clone)/ScrollView/WrapContent_Level/1/Btn");
-            say("Each floor is a stage.");
-            say("Your free tries");
-            say("Enter the stage");
+            Say("Each floor is a stage.");
+            Say("Your free tries");
+            Say("Enter the stage");
             ProgressJobTests.Click("ChallengeTowerStageListPanel(Clone)/EnterBtn");
-            say("Beat the stage");
-            say("That is all about the tower.");
+            Say("Beat the stage");
+            Say("That is all about the tower.");
             StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 2 && !TutorialManager.Instance.IsPlaying);
             lock (GameServer.Server.Sync)
                 Assert.Equal(3L, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
