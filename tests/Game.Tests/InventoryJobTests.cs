@@ -187,7 +187,12 @@ namespace Game.Tests
         {
             BuyItem(0, "9,000");
             const string List = "ItemCraftPanel(Clone)/ListScrollView/WarpContent";
-            TownRun.ClickUntil("LeftPopup/Btn_Craft", "ItemCraftPanel(Clone)/Grid_CraftButton/CatalogueBtn(Clone)/Lb_Name", TableHelper.GetText(32001));
+            // the screen opens on the first catalogue (the shards'); the helmets' is the second
+            TownRun.ClickUntil("LeftPopup/Craft", "ItemCraftPanel(Clone)/Grid_CraftButton/CatalogueBtn(Clone)/Lb_Name", TableHelper.GetText(32002));
+            CraftCatalogueButton helmets = System.Array.Find(UICamera.Find("ItemCraftPanel(Clone)/Grid_CraftButton").GetComponentsInChildren<CraftCatalogueButton>(),
+                b => b.GetComponentInChildren<UILabel>().text == TableHelper.GetText(32001));
+            Assert.True(UICamera.Click(helmets.gameObject));
+            StartTests.RunUntil(() => UICamera.Find(List).GetComponentsInChildren<ItemCraftInfo>().Length == 2);
             ItemCraftInfo[] recipes = UICamera.Find(List).GetComponentsInChildren<ItemCraftInfo>();
             Assert.Equal(new[] { "Bronze helmet", "Iron helmet" }, System.Array.ConvertAll(recipes, r => r.Lb_Title.text));
             Assert.True(recipes[1].Spr_BtnOff.gameObject.activeSelf);

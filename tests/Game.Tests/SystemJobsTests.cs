@@ -61,6 +61,14 @@ namespace Game.Tests
             ProgressJobTests.Click(Talk + "NextBtn");
         }
 
+        // a tap on what the tutorial's highlight points at, a second after it is up
+        static void Tap(string path)
+        {
+            StartTests.RunUntil(() => ProgressJobTests.Shown("TutorialFocusPanel(Clone)"));
+            EngineLoop.RunFor(1f);
+            ProgressJobTests.Click(path);
+        }
+
         static int BattleCount(string rmiName)
         {
             lock (GameServer.Server.Sync)
@@ -175,26 +183,26 @@ namespace Game.Tests
 
         /// <summary>
         /// R1: after the skill tutorial (row 1, whose reward is the guide's potions), the next town
-        /// entry runs the battle tutorial (the bag, the potion into a quick slot, back) and the one
-        /// after it the tower's (the challenge menu, the tower's levels, a stage's enter button); each
-        /// end sends REQ_TutorialCheck and moves the hero's tutorial on.
+        /// entry runs the battle tutorial (the bag, the potion into a quick slot, back), the one after
+        /// it the tower's (the challenge menu, the tower's levels, a stage's enter button) and the
+        /// next the craft's (extraction and a craft shown on a stand-in bag, the real one back after);
+        /// each end sends REQ_TutorialCheck and moves the hero's tutorial on.
         /// </summary>
         [Fact]
-        public void R1_the_battle_and_tower_tutorials_follow_on_the_next_town_entries()
+        public void R1_the_battle_tower_and_craft_tutorials_follow_on_the_next_town_entries()
         {
             ProgressJobTests.EnterTown(true, hero => { hero.Level = 2; hero.TutorialIndex = 1; hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 10010, m_count = 5 }; });
             ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
             Say("Alice, potions keep you standing");
             Say("Open your bag.");
-            StartTests.RunUntil(() => ProgressJobTests.Shown("TutorialFocusPanel(Clone)"));
-            ProgressJobTests.Click("Menu/Bag");
+            Tap("Menu/Bag");
             Say("This is your bag.");
             Say("Tap the guide's HP potion.");
-            ProgressJobTests.Click("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/Line0/Slot0");
+            Tap("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/Line0/Slot0");
             Say("Put it in a quick slot");
-            ProgressJobTests.Click("ItemDescriptionPopup(Clone)/Popup/Btn_EquipMain");
+            Tap("ItemDescriptionPopup(Clone)/Popup/Btn_EquipMain");
             Say("Well done!");
-            ProgressJobTests.Click("WindowMode/btn_back");
+            Tap("WindowMode/btn_back");
             StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 1 && !TutorialManager.Instance.IsPlaying);
             Assert.Equal(10010, VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.EXPEND_1).ItemInfo.m_templateID);
             lock (GameServer.Server.Sync)
@@ -206,20 +214,50 @@ namespace Game.Tests
             ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
             Say("Alice, you are ready for the Tower");
             Say("Open the challenge menu.");
-            ProgressJobTests.Click("LeftPopup/Challenge/Btn");
-            ProgressJobTests.Click("ChallengeMapPanel(Clone)/ChallengeTower/Btn");
+            Tap("LeftPopup/Challenge/Btn");
+            Tap("ChallengeMapPanel(Clone)/ChallengeTower/Btn");
             Say("This is the tower.");
             Say("Pick the floors");
-            ProgressJobTests.Click("ChallengeTowerPanel(Clone)/ScrollView/WrapContent_Level/1/Btn");
+            Tap("ChallengeTowerPanel(Clone)/ScrollView/WrapContent_Level/1/Btn");
             Say("Each floor is a stage.");
             Say("Your free tries");
             Say("Enter the stage");
-            ProgressJobTests.Click("ChallengeTowerStageListPanel(Clone)/EnterBtn");
+            Tap("ChallengeTowerStageListPanel(Clone)/EnterBtn");
             Say("Beat the stage");
             Say("That is all about the tower.");
             StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 2 && !TutorialManager.Instance.IsPlaying);
             lock (GameServer.Server.Sync)
                 Assert.Equal(3L, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
+
+            // the craft tutorial's extraction and craft are shown on a stand-in bag, which goes back
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            ProgressJobTests.EnterTown(false);
+            ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
+            Say("Alice, gear you do not need");
+            Say("Open your bag.");
+            Tap("Menu/Bag");
+            Say("Here is an old helmet.");
+            Tap("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/Line0/Slot0");
+            Say("Extract it");
+            Tap("ItemDescriptionPopup(Clone)/Popup/Btn_Extraction");
+            Say("You got iron shards!");
+            Say("Shards make new gear.");
+            Tap("WindowMode/btn_back");
+            Say("Open the workshop.");
+            Tap("LeftPopup/Craft");
+            Say("This is the workshop.");
+            Say("Each tab makes a kind of gear.");
+            Tap("ItemCraftPanel(Clone)/Grid_CraftButton/CatalogueBtn(Clone)/Spr_Bg");
+            Say("A recipe shows");
+            Say("You have enough shards.");
+            Tap("ItemCraftPanel(Clone)/ListScrollView/WarpContent/ItemCratInfo(Clone)/Btn_Craft");
+            Say("Well done! That is all about crafting.");
+            StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 3 && !TutorialManager.Instance.IsPlaying);
+            Assert.Equal(0, BattleCount("REQ_ItemExtraction") + BattleCount("REQ_ItemCraft"));
+            Assert.Equal(10010, VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.EXPEND_1).ItemInfo.m_templateID);
+            lock (GameServer.Server.Sync)
+                Assert.Equal(4L, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
         }
 
         /// <summary>
