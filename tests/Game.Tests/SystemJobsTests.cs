@@ -69,6 +69,24 @@ namespace Game.Tests
             ProgressJobTests.Click(path);
         }
 
+        // the hero's next town entry (a new run), up to its tutorial's first talk
+        static void NextTownEntryTalk()
+        {
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            ProgressJobTests.EnterTown(false);
+            ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
+        }
+
+        // the running tutorial closed on the server, the count-th REQ_TutorialCheck, and the hero's
+        // tutorial is that row
+        static void Closed(int count, long row)
+        {
+            StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == count && !TutorialManager.Instance.IsPlaying);
+            lock (GameServer.Server.Sync)
+                Assert.Equal(row, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
+        }
+
         static int BattleCount(string rmiName)
         {
             lock (GameServer.Server.Sync)
@@ -203,19 +221,16 @@ namespace Game.Tests
             Tap("ItemDescriptionPopup(Clone)/Popup/Btn_EquipMain");
             Say("Well done!");
             Tap("WindowMode/btn_back");
-            StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 1 && !TutorialManager.Instance.IsPlaying);
+            Closed(1, 2);
             Assert.Equal(10010, VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.EXPEND_1).ItemInfo.m_templateID);
-            lock (GameServer.Server.Sync)
-                Assert.Equal(2L, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
 
-            EngineLoop.ResetWorld();
-            VData.Instance.Clear();
-            ProgressJobTests.EnterTown(false);
-            ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
+            NextTownEntryTalk();
             Say("Alice, you are ready for the Tower");
             Say("Open the challenge menu.");
             Tap("LeftPopup/Challenge/Btn");
             Tap("ChallengeMapPanel(Clone)/ChallengeTower/Btn");
+            // the talk waits on the tower's levels (the server's list) as the player does
+            StartTests.RunUntil(() => UICamera.Find("ChallengeTowerPanel(Clone)/ScrollView/WrapContent_Level/1/Btn") != null);
             Say("This is the tower.");
             Say("Pick the floors");
             Tap("ChallengeTowerPanel(Clone)/ScrollView/WrapContent_Level/1/Btn");
@@ -225,15 +240,10 @@ namespace Game.Tests
             Tap("ChallengeTowerStageListPanel(Clone)/EnterBtn");
             Say("Beat the stage");
             Say("That is all about the tower.");
-            StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 2 && !TutorialManager.Instance.IsPlaying);
-            lock (GameServer.Server.Sync)
-                Assert.Equal(3L, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
+            Closed(2, 3);
 
             // the craft tutorial's extraction and craft are shown on a stand-in bag, which goes back
-            EngineLoop.ResetWorld();
-            VData.Instance.Clear();
-            ProgressJobTests.EnterTown(false);
-            ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
+            NextTownEntryTalk();
             Say("Alice, gear you do not need");
             Say("Open your bag.");
             Tap("Menu/Bag");
@@ -253,11 +263,9 @@ namespace Game.Tests
             Say("You have enough shards.");
             Tap("ItemCraftPanel(Clone)/ListScrollView/WarpContent/ItemCratInfo(Clone)/Btn_Craft");
             Say("Well done! That is all about crafting.");
-            StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 3 && !TutorialManager.Instance.IsPlaying);
+            Closed(3, 4);
             Assert.Equal(0, BattleCount("REQ_ItemExtraction") + BattleCount("REQ_ItemCraft"));
             Assert.Equal(10010, VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.EXPEND_1).ItemInfo.m_templateID);
-            lock (GameServer.Server.Sync)
-                Assert.Equal(4L, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
         }
 
         /// <summary>
