@@ -569,10 +569,10 @@ namespace Game.Tests
 			EnterTown();
 			TownRun.AfterEntryNotice();
 			TownRun.BuyItem(4, "9,900");
-			TownRun.ClickUntil("Menu/Btn_Equip", Bag + "/Lb_Val", "3");
+			TownRun.ClickUntil("Menu/Bag", Bag + "/Lb_Val", "3");
 			TownRun.ClickUntil(Bag, Popup + "Btn_EquipMain/Lb_Text", "Equip 1");
-			TownRun.ClickUntil(Popup + "Btn_EquipMain", "InventoryPanel(Clone)/FrameLeft/InvenItemPanel/PanelObj/Slots/Slot_EXPEND_1/Lb_Val", "3");
-			Click("TownMainPanel(Clone)/WindowMode/Btn_Return");
+			TownRun.ClickUntil(Popup + "Btn_EquipMain", "InventoryPanel(Clone)/FrameLeft/FrameItemEquip/PanelObj/Slots/Slot_EXPEND_1/Lb_Val", "3");
+			Click("TownMainPanel(Clone)/WindowMode/btn_back");
 			OpenChapterMap();
 			OpenChapter(1);
 			EnterDungeon();

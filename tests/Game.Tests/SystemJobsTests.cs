@@ -50,6 +50,43 @@ namespace Game.Tests
             return hero;
         }
 
+        const string Talk = "TalkWindow(Clone)/";
+
+        // a tutorial talk's line, read for half a second (the first talk closes the town's popups
+        // 0.4 s after it opens), then its next button
+        static void Say(string text)
+        {
+            StartTests.RunUntil(() => ProgressJobTests.Shown(Talk + "NextBtn") && ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith(text));
+            EngineLoop.RunFor(0.5f);
+            ProgressJobTests.Click(Talk + "NextBtn");
+        }
+
+        // a tap on what the tutorial's highlight points at, a second after it is up
+        static void Tap(string path)
+        {
+            StartTests.RunUntil(() => ProgressJobTests.Shown("TutorialFocusPanel(Clone)"));
+            EngineLoop.RunFor(1f);
+            ProgressJobTests.Click(path);
+        }
+
+        // the hero's next town entry (a new run), up to its tutorial's first talk
+        static void NextTownEntryTalk()
+        {
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            ProgressJobTests.EnterTown(false);
+            ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
+        }
+
+        // the running tutorial closed on the server, the count-th REQ_TutorialCheck, and the hero's
+        // tutorial is that row
+        static void Closed(int count, long row)
+        {
+            StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == count && !TutorialManager.Instance.IsPlaying);
+            lock (GameServer.Server.Sync)
+                Assert.Equal(row, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
+        }
+
         static int BattleCount(string rmiName)
         {
             lock (GameServer.Server.Sync)
@@ -84,7 +121,7 @@ namespace Game.Tests
         public void U1_dev_console_opens_on_four_fingers_and_its_cheats_show()
         {
             ProgressJobTests.EnterTown();
-            Assert.True(UICamera.Click("Menu/Btn_Equip"));
+            Assert.True(UICamera.Click("Menu/Bag"));
             StartTests.RunUntil(() => ProgressJobTests.Shown("InventoryPanel(Clone)"));
             Assert.NotNull(DevCheatManager.GetCheat<CheatGoods>());
             Assert.False(DevConsole.Console.isOpen);
@@ -125,36 +162,28 @@ namespace Game.Tests
         [Fact]
         public void R1_the_skill_tutorial_runs_from_the_town_at_level_2_to_its_end()
         {
-            const string Talk = "TalkWindow(Clone)/";
             const string Rows = "SkillPanel(Clone)/FrameEnchant/ScrollView/WrapContent/";
-            // each line read for half a second (the first talk closes the town's popups 0.4 s after it opens)
-            System.Action<string> say = text =>
-            {
-                StartTests.RunUntil(() => ProgressJobTests.Shown(Talk + "NextBtn") && ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith(text));
-                EngineLoop.RunFor(0.5f);
-                ProgressJobTests.Click(Talk + "NextBtn");
-            };
             ProgressJobTests.EnterTown(true, hero => hero.Level = 2);
             ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
-            say("Alice, you have grown!");
-            say("Open the skill menu");
+            Say("Alice, you have grown!");
+            Say("Open the skill menu");
             StartTests.RunUntil(() => ProgressJobTests.Shown("TutorialFocusPanel(Clone)"));
             ProgressJobTests.Click("Menu/Btn_Skill");
-            say("This is the skill window.");
-            say("Your class skills");
-            say("Your weapons have their own skills.");
+            Say("This is the skill window.");
+            Say("Your class skills");
+            Say("Your weapons have their own skills.");
             ProgressJobTests.Click("SkillPanel(Clone)/Tab_Weapon/Off");
-            say("Each weapon slot");
-            say("Now spend a skill point");
+            Say("Each weapon slot");
+            Say("Now spend a skill point");
             Assert.Equal("Lv.2 Power Slash", ProgressJobTests.Text(Rows + "Row1/Lb_Name"));
             ProgressJobTests.Click(Rows + "Row1/Btn_Learn");
-            say("Well done!");
-            say("If you want to spend your points again");
+            Say("Well done!");
+            Say("If you want to spend your points again");
             ProgressJobTests.Click("SkillPanel(Clone)/Btn_ResetSkill");
             StartTests.RunUntil(() => ProgressJobTests.Shown("AlertPopupPanel(Clone)/PointPopup/LabelText"));
             Assert.Equal("The skill was reset.", ProgressJobTests.Text("AlertPopupPanel(Clone)/PointPopup/LabelText"));
             ProgressJobTests.Click("AlertPopupPanel(Clone)/Btn_Center");
-            say("That is all about skills.");
+            Say("That is all about skills.");
             StartTests.RunUntil(() => BattleCount("REQ_TutorialCheck") == 1 && !TutorialManager.Instance.IsPlaying);
             Assert.Equal(0, BattleCount("REQ_SkillLevelUp") + BattleCount("REQ_SkillReset"));
             lock (GameServer.Server.Sync)
@@ -168,6 +197,75 @@ namespace Game.Tests
             EngineLoop.RunFor(5f);
             Assert.False(ProgressJobTests.Shown("TalkWindow(Clone)"));
             Assert.False(TutorialManager.Instance.IsPlaying);
+        }
+
+        /// <summary>
+        /// R1: after the skill tutorial (row 1, whose reward is the guide's potions), the next town
+        /// entry runs the battle tutorial (the bag, the potion into a quick slot, back), the one after
+        /// it the tower's (the challenge menu, the tower's levels, a stage's enter button) and the
+        /// next the craft's (extraction and a craft shown on a stand-in bag, the real one back after);
+        /// each end sends REQ_TutorialCheck and moves the hero's tutorial on.
+        /// </summary>
+        [Fact]
+        public void R1_the_battle_tower_and_craft_tutorials_follow_on_the_next_town_entries()
+        {
+            ProgressJobTests.EnterTown(true, hero => { hero.Level = 2; hero.TutorialIndex = 1; hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 10010, m_count = 5 }; });
+            ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
+            Say("Alice, potions keep you standing");
+            Say("Open your bag.");
+            Tap("Menu/Bag");
+            Say("This is your bag.");
+            Say("Tap the guide's HP potion.");
+            Tap("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/Line0/Slot0");
+            Say("Put it in a quick slot");
+            Tap("ItemDescriptionPopup(Clone)/Popup/Btn_EquipMain");
+            Say("Well done!");
+            Tap("WindowMode/btn_back");
+            Closed(1, 2);
+            Assert.Equal(10010, VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.EXPEND_1).ItemInfo.m_templateID);
+
+            NextTownEntryTalk();
+            Say("Alice, you are ready for the Tower");
+            Say("Open the challenge menu.");
+            Tap("LeftPopup/Challenge/Btn");
+            Tap("ChallengeMapPanel(Clone)/ChallengeTower/Btn");
+            // the talk waits on the tower's levels (the server's list) as the player does
+            StartTests.RunUntil(() => UICamera.Find("ChallengeTowerPanel(Clone)/ScrollView/WrapContent_Level/1/Btn") != null);
+            Say("This is the tower.");
+            Say("Pick the floors");
+            Tap("ChallengeTowerPanel(Clone)/ScrollView/WrapContent_Level/1/Btn");
+            Say("Each floor is a stage.");
+            Say("Your free tries");
+            Say("Enter the stage");
+            Tap("ChallengeTowerStageListPanel(Clone)/EnterBtn");
+            Say("Beat the stage");
+            Say("That is all about the tower.");
+            Closed(2, 3);
+
+            // the craft tutorial's extraction and craft are shown on a stand-in bag, which goes back
+            NextTownEntryTalk();
+            Say("Alice, gear you do not need");
+            Say("Open your bag.");
+            Tap("Menu/Bag");
+            Say("Here is an old helmet.");
+            Tap("InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/Line0/Slot0");
+            Say("Extract it");
+            Tap("ItemDescriptionPopup(Clone)/Popup/Btn_Extraction");
+            Say("You got iron shards!");
+            Say("Shards make new gear.");
+            Tap("WindowMode/btn_back");
+            Say("Open the workshop.");
+            Tap("LeftPopup/Craft");
+            Say("This is the workshop.");
+            Say("Each tab makes a kind of gear.");
+            Tap("ItemCraftPanel(Clone)/Grid_CraftButton/CatalogueBtn(Clone)/Spr_Bg");
+            Say("A recipe shows");
+            Say("You have enough shards.");
+            Tap("ItemCraftPanel(Clone)/ListScrollView/WarpContent/ItemCratInfo(Clone)/Btn_Craft");
+            Say("Well done! That is all about crafting.");
+            Closed(3, 4);
+            Assert.Equal(0, BattleCount("REQ_ItemExtraction") + BattleCount("REQ_ItemCraft"));
+            Assert.Equal(10010, VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.EXPEND_1).ItemInfo.m_templateID);
         }
 
         /// <summary>
