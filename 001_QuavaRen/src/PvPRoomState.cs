@@ -244,6 +244,9 @@ public class PvPRoomState : UISubState_Base
 		case "RES_Move_Server_PvP":
 			RES_Move_Server_PvP();
 			break;
+		case "RES_PvP_HeroInfo":
+			MonoSingletonWithCreateDontDestory<GameStateManager>.Instance.SetNextState(typeof(PvPState_Ready));
+			break;
 		case "RES_PvP3_WaitingRoomExit":
 			SetPossibleClose(true);
 			SelfRemove(true);

@@ -458,10 +458,11 @@ namespace Game.Tests
 		/// <summary>
 		/// E4: the lobby's 3v3 room button makes a room (title, private) and enters it; a second
 		/// player enters it and readies, which the room shows in the second slot; the maker's ready
-		/// starts the room's matching on the server.
+		/// starts the room's matching on the server, which matches the room (with a stand-in on the
+		/// other side); both move to the PvP server and the match starts on its clock.
 		/// </summary>
 		[Fact]
-		public void Team_room_is_made_joined_and_readied()
+		public void Team_room_is_made_joined_readied_and_its_match_started()
 		{
 			EnterTown(true);
 			OpenPvPLobby();
@@ -478,7 +479,11 @@ namespace Game.Tests
 			Assert.Equal("Ready", Text("PvPRoomPanel(Clone)/BtnReady/LblReadyBtn"));
 
 			Nettention.Proud.NetClient net;
-			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", out net);
+			long account, credential;
+			int match = 0;
+			BATTLE_S2C.Stub bobStub = new BATTLE_S2C.Stub();
+			bobStub.NOTI_PvP3_MatchingResult = (remote, ctx, result, addr, room, faction, opponents) => { match = room; return true; };
+			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", null, bobStub, out net, out account, out credential);
 			bob.REQ_PvP3_WaitingRoomEntrance(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 1, false, false);
 			StartTests.RunUntil(() => { net.FrameMove(); return UICamera.Find("PvPRoomPanel(Clone)/Slots/Slot2/NameTag/LblPlayer") != null; });
 			Assert.Equal("LV.1 Bob", Text("PvPRoomPanel(Clone)/Slots/Slot2/NameTag/LblPlayer"));
@@ -489,6 +494,20 @@ namespace Game.Tests
 			StartTests.RunUntil(() => { net.FrameMove(); return Received(GameServer.Server.Battle, "REQ_PvP3_WaitingRoomReady") == 2 && Idle(); });
 			lock (GameServer.Server.Sync)
 				Assert.True(GameServer.Server.State.WaitingRooms[1].Matching);
+
+			StartTests.RunUntil(() => { net.FrameMove(); return match != 0; });
+			PvP_C2S.Proxy pvp = new PvP_C2S.Proxy();
+			Nettention.Proud.NetClient pvpNet = Join(pvp, new PvP_S2C.Stub(), GameServer.Server.PvPPort);
+			pvp.REQ_PvP_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, account, credential);
+			pvp.REQ_PvP_EnterRoom(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, match);
+			pvp.REQ_PvP_EndLoading(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend);
+			StartTests.RunUntil(() => { pvpNet.FrameMove(); return GameStateManager.Instance.GetCurrentState() is PvPState_Running
+				&& UICamera.Find("EnemyPos1/PvPEnemyInfo(Clone)/LabelName") != null && UICamera.Find("ScoreBoard/Frame3vs3") != null; });
+			Assert.Equal("Bob", Text("AllyPos1/RaidPlayerInfo(Clone)/LabelName"));
+			Assert.StartsWith("Sparring", Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));
+			Assert.Null(UICamera.Find("ScoreBoard/Frame1vs1"));
+			Assert.Equal(2, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
+			pvpNet.Disconnect();
 			net.Disconnect();
 		}
 
