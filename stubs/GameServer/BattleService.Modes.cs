@@ -166,6 +166,81 @@ namespace GameServer
 			return list;
 		}
 
+		/// <summary>
+		/// This week's ranking as the rank list shows it.
+		/// </summary>
+		List<CPvpRanking> Ranking()
+		{
+			List<CPvpRanking> list = new List<CPvpRanking>();
+			List<Hero> ranked = Ranked();
+			for (int i = 0; i < ranked.Count; i++)
+			{
+				Hero other = ranked[i];
+				CPvpRanking rank = new CPvpRanking();
+				rank.m_heroIndex = other.Index;
+				rank.m_job = other.Job;
+				rank.m_jobLevel = other.JobLevel;
+				rank.m_name = other.Name;
+				rank.m_level = other.Level;
+				rank.m_win = other.PvPWin1 + other.PvPWin3;
+				rank.m_lose = other.PvPLose1 + other.PvPLose3;
+				rank.m_win_straight = other.PvPWinStreak;
+				rank.m_guild_name = GuildName(other);
+				rank.m_guild_grade = string.Empty;
+				rank.m_pvp_point = (int)other.PvPRankPoint;
+				rank.m_rank = i + 1;
+				rank.m_rank_percent = 100f * (i + 1) / ranked.Count;
+				rank.m_templateID = other.TemplateID;
+				rank.m_pvp_grade = other.PvPGrade;
+				list.Add(rank);
+			}
+			return list;
+		}
+
+		/// <summary>
+		/// A hero's place in an ended week's ranking, or null.
+		/// </summary>
+		CPvpRanking WeekRank(int week, Hero hero)
+		{
+			List<CPvpRanking> list;
+			if (!State.PvPWeeks.TryGetValue(week, out list))
+				return null;
+			return list.Find(m => m.m_heroIndex == hero.Index);
+		}
+
+		/// <summary>
+		/// The Table_PVP_RANK_REWARD row of a week's rank: the first whose pvp_Rank reaches it,
+		/// or null.
+		/// </summary>
+		JObject RankReward(int rank)
+		{
+			JObject rows = State.Tables.Get("Table_PVP_RANK_REWARD");
+			JObject found = null;
+			if (rows == null || rank <= 0)
+				return null;
+			foreach (KeyValuePair<string, JToken> pair in rows)
+			{
+				JObject row = pair.Value as JObject;
+				int reach = row == null ? 0 : IntOf(row, "pvp_Rank", 0);
+				if (reach >= rank && (found == null || reach < IntOf(found, "pvp_Rank", 0)))
+					found = row;
+			}
+			return found;
+		}
+
+		/// <summary>
+		/// When the server's clock enters another week, the ended week's ranking is kept.
+		/// </summary>
+		void RollPvPWeek(DateTime now)
+		{
+			int week = State.Week(now);
+			if (State.PvPWeek == week)
+				return;
+			if (State.PvPWeek != 0)
+				State.PvPWeeks[State.PvPWeek] = Ranking();
+			State.PvPWeek = week;
+		}
+
 		internal CPvPRankingInfo RankingInfo(Hero hero)
 		{
 			CPvPRankingInfo info = new CPvPRankingInfo();
@@ -178,17 +253,25 @@ namespace GameServer
 			DateTime now = DateTime.Now;
 			List<Hero> ranked = Ranked();
 			info.m_curr_ranking = new CMyPvpInfo();
-			info.m_curr_ranking.m_week = ServerState.Week(now);
+			info.m_curr_ranking.m_week = State.Week(now);
 			info.m_curr_ranking.m_pvp_point = hero.PvPRankPoint;
-			info.m_curr_ranking.m_end_week_time = ServerState.SecondsToWeekEnd(now);
+			info.m_curr_ranking.m_end_week_time = State.SecondsToWeekEnd(now);
 			info.m_curr_ranking.m_rank_state = PvpRankingState.ING;
 			int rank = ranked.IndexOf(hero);
 			info.m_curr_ranking.m_rank = rank + 1;
 			info.m_curr_ranking.m_rank_percent = rank < 0 ? 0f : 100f * (rank + 1) / ranked.Count;
-			// The server keeps no past weeks: last week has no ranking and no reward.
+			// last week's place in the ranking kept when that week ended, and its reward
 			info.m_prev_ranking = new CMyPvpInfo();
 			info.m_prev_ranking.m_week = info.m_curr_ranking.m_week - 1;
-			info.m_prev_ranking.m_reward = hero.PvPRewardedWeeks.Contains(info.m_prev_ranking.m_week) ? PvpRankingRewardState.REWARD_END : PvpRankingRewardState.NONE;
+			CPvpRanking prev = WeekRank(info.m_prev_ranking.m_week, hero);
+			if (prev != null)
+			{
+				info.m_prev_ranking.m_pvp_point = prev.m_pvp_point;
+				info.m_prev_ranking.m_rank = prev.m_rank;
+				info.m_prev_ranking.m_rank_percent = prev.m_rank_percent;
+			}
+			info.m_prev_ranking.m_reward = hero.PvPRewardedWeeks.Contains(info.m_prev_ranking.m_week) ? PvpRankingRewardState.REWARD_END
+				: prev != null && RankReward(prev.m_rank) != null ? PvpRankingRewardState.REWARD : PvpRankingRewardState.NONE;
 			info.m_entry_count = hero.PvPEnterPoint;
 			info.m_entry_count_max = PvPEnterPointMax;
 			info.m_play_count = hero.PvPWin1 + hero.PvPLose1 + hero.PvPWin3 + hero.PvPLose3;
@@ -420,6 +503,7 @@ namespace GameServer
 		protected override void Tick(DateTime now)
 		{
 			ChargeActionPoints(now);
+			RollPvPWeek(now);
 			for (int i = 0; i < State.Matching.Count; i++)
 			{
 				MatchEntry a = State.Matching[i];
@@ -709,55 +793,43 @@ namespace GameServer
 				return Proxy.RES_PvP_MyRankingInfo(remote, r, hero == null ? new CPvPRankingInfo() : RankingInfo(hero));
 			};
 
-			// This week's ranking (the server keeps no past weeks: another week is empty).
+			// This week's ranking, or an ended week's as it was kept (a week not kept is empty).
 			Stub.REQ_PvpRankingList = (remote, ctx, accountIndex, heroIndex, week) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_PvpRankingList");
 				List<CPvpRanking> list = new List<CPvpRanking>();
 				if (hero == null)
 					return Proxy.RES_PvpRankingList(remote, r, PvpRankingListResult.INVALID_HERO, week, list);
-				int now = ServerState.Week(DateTime.Now);
+				int now = State.Week(DateTime.Now);
 				if (week > now)
 					return Proxy.RES_PvpRankingList(remote, r, PvpRankingListResult.INVALID_WEEK, week, list);
 				if (week != now && week != 0)
-					return Proxy.RES_PvpRankingList(remote, r, PvpRankingListResult.OK, week, list);
-				List<Hero> ranked = Ranked();
-				for (int i = 0; i < ranked.Count; i++)
-				{
-					Hero other = ranked[i];
-					CPvpRanking rank = new CPvpRanking();
-					rank.m_heroIndex = other.Index;
-					rank.m_job = other.Job;
-					rank.m_jobLevel = other.JobLevel;
-					rank.m_name = other.Name;
-					rank.m_level = other.Level;
-					rank.m_win = other.PvPWin1 + other.PvPWin3;
-					rank.m_lose = other.PvPLose1 + other.PvPLose3;
-					rank.m_win_straight = other.PvPWinStreak;
-					rank.m_guild_name = GuildName(other);
-					rank.m_guild_grade = string.Empty;
-					rank.m_pvp_point = (int)other.PvPRankPoint;
-					rank.m_rank = i + 1;
-					rank.m_rank_percent = 100f * (i + 1) / ranked.Count;
-					rank.m_templateID = other.TemplateID;
-					rank.m_pvp_grade = other.PvPGrade;
-					list.Add(rank);
-				}
-				return Proxy.RES_PvpRankingList(remote, r, PvpRankingListResult.OK, week, list);
+					return Proxy.RES_PvpRankingList(remote, r, PvpRankingListResult.OK, week, State.PvPWeeks.TryGetValue(week, out list) ? list : new List<CPvpRanking>());
+				return Proxy.RES_PvpRankingList(remote, r, PvpRankingListResult.OK, week, Ranking());
 			};
 
-			// Only last week's reward can be taken, once; the server keeps no past weeks, so a
-			// hero without a ranking then has nothing to take.
+			// Only last week's reward can be taken, once: its rank's Table_PVP_RANK_REWARD row
+			// (a hero ranked below every row has nothing to take).
 			Stub.REQ_PvpRankingReward = (remote, ctx, accountIndex, heroIndex, week) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_PvpRankingReward");
 				if (hero == null)
 					return Proxy.RES_PvpRankingReward(remote, r, PvpRankingRewardResult.INVALID_HERO, week, new CRewardList());
-				if (week != ServerState.Week(DateTime.Now) - 1)
+				if (week != State.Week(DateTime.Now) - 1)
 					return Proxy.RES_PvpRankingReward(remote, r, PvpRankingRewardResult.INVALID_WEEK, week, Rewards(hero, RewardRoute.Fail));
 				if (hero.PvPRewardedWeeks.Contains(week))
 					return Proxy.RES_PvpRankingReward(remote, r, PvpRankingRewardResult.ALREADY_GET, week, Rewards(hero, RewardRoute.Fail));
-				return Proxy.RES_PvpRankingReward(remote, r, PvpRankingRewardResult.NOT_REWARD, week, Rewards(hero, RewardRoute.Fail));
+				CPvpRanking rank = WeekRank(week, hero);
+				JObject row = rank == null ? null : RankReward(rank.m_rank);
+				if (row == null)
+					return Proxy.RES_PvpRankingReward(remote, r, PvpRankingRewardResult.NOT_REWARD, week, Rewards(hero, RewardRoute.Fail));
+				hero.PvPRewardedWeeks.Add(week);
+				List<CRewardData> got = new List<CRewardData>();
+				for (int i = 1; row["reward_Type_" + i] != null; i++)
+					got.AddRange(Give(hero, RewardRoute.Fail, Tables.EnumOf(row["reward_Type_" + i], eREWARD_TYPE.NONE), 0, IntOf(row, "reward_Count_" + i, 0)).m_lstReward);
+				CRewardList list = Rewards(hero, RewardRoute.Fail);
+				list.m_lstReward.AddRange(got);
+				return Proxy.RES_PvpRankingReward(remote, r, PvpRankingRewardResult.OK, week, list);
 			};
 
 			Stub.REQ_CDungeonEntrance = (remote, ctx) =>

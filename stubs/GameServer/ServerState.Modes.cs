@@ -1,4 +1,4 @@
-// Game server stand-in: the in-memory rooms of the raid, PvP (1:1 matching, 3:3 waiting rooms, matches) and collection dungeon.
+// Game server stand-in: the in-memory rooms of the raid, PvP (1:1 matching, 3:3 waiting rooms, matches) and collection dungeon, and the PvP ranking's weeks.
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;
@@ -111,16 +111,30 @@ namespace GameServer
 		}
 
 		/// <summary>
+		/// The length of a PvP ranking week in seconds (0: the calendar week from Monday); a run
+		/// sets a few minutes in ServerState.json to see a week end.
+		/// </summary>
+		public int PvPWeekSeconds = 0;
+		/// <summary>
+		/// The week the ranking runs in, and each ended week's ranking, kept when the week rolls
+		/// over (BattleService.RollPvPWeek).
+		/// </summary>
+		public int PvPWeek;
+		public readonly Dictionary<int, List<CPvpRanking>> PvPWeeks = new Dictionary<int, List<CPvpRanking>>();
+
+		/// <summary>
 		/// The PvP ranking week a moment falls in (weeks counted from 2000-01-03, a Monday).
 		/// </summary>
-		public static int Week(DateTime when)
+		public int Week(DateTime when)
 		{
+			if (PvPWeekSeconds > 0)
+				return (int)((when - new DateTime(2000, 1, 3)).TotalSeconds / PvPWeekSeconds) + 1;
 			return (int)((when.Date - new DateTime(2000, 1, 3)).TotalDays / 7) + 1;
 		}
 
-		public static int SecondsToWeekEnd(DateTime when)
+		public int SecondsToWeekEnd(DateTime when)
 		{
-			DateTime end = new DateTime(2000, 1, 3).AddDays(7 * Week(when));
+			DateTime end = new DateTime(2000, 1, 3).AddSeconds((PvPWeekSeconds > 0 ? PvPWeekSeconds : 7 * 86400.0) * Week(when));
 			return (int)(end - when).TotalSeconds;
 		}
 	}

@@ -270,12 +270,14 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E5: this week's ranking (55 ranked heroes on the server) shows 50 a page; the next page
-		/// starts at 51 and has no page after it; last week's tab asks that week, which the server
-		/// keeps no ranking for, and shows the empty ranker.
+		/// E5: this week's ranking (55 ranked heroes on the server and the player, 10th) shows 50 a
+		/// page; the next page starts at 51 and has no page after it. The server's clock entered
+		/// this week after the player had its points (its last week was the one before), so it kept
+		/// last week's ranking: last week's tab shows it, and the player's 10th place takes its
+		/// Table_PVP_RANK_REWARD row once.
 		/// </summary>
 		[Fact]
-		public void Ranking_frame_pages_the_ranks_and_shows_last_week()
+		public void Ranking_frame_pages_the_ranks_shows_last_week_and_gives_its_reward()
 		{
 			lock (GameServer.Server.Sync)
 			{
@@ -283,7 +285,11 @@ namespace Game.Tests
 				for (int i = 1; i <= 55; i++)
 					GameServer.Server.State.CreateHero(other, "Ranked" + i, 1, 1).PvPRankPoint = 1000 - i;
 			}
-			EnterTown(false);
+			EnterTown(false, hero =>
+			{
+				hero.PvPRankPoint = 991;
+				GameServer.Server.State.PvPWeek = GameServer.Server.State.Week(System.DateTime.Now) - 1;
+			});
 			OpenPvPLobby();
 			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange").Length > 0);
 			Assert.Equal("1 ~ 50", Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange"));
@@ -294,14 +300,23 @@ namespace Game.Tests
 
 			Click("PvPLobbyPanel(Clone)/RankFrame/BtnNextPage");
 			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange") == "51 ~ 100");
-			Assert.Equal("Ranked51", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+			Assert.Equal("Ranked50", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
 			Assert.NotNull(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/BtnNextPage/GoNextPageDim"));
 			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/GoEmptyRanker"));
 
 			Click("PvPLobbyPanel(Clone)/RankFrame/TabPrevWeekRank");
 			StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_PvpRankingList") == 2 && Idle()
-				&& UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/GoEmptyRanker") != null);
-			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+				&& Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange") == "1 ~ 50");
+			Assert.Equal("Ranked1", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/GoEmptyRanker"));
+
+			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/BtnSeasonReward/GoRewardDim"));
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnSeasonReward");
+			StartTests.RunUntil(() => UICamera.Find("FXUI_CommonRewardEffect(Clone)") != null && Idle());
+			Assert.NotNull(UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/BtnSeasonReward/GoRewardDim"));
+			Assert.Equal(150, VData.Instance.UserData.gem);
+			lock (GameServer.Server.Sync)
+				Assert.Equal(10000 + 2000, GameServer.Server.State.FindHero(VData.Instance.Player.index).Gold);
 		}
 
 		/// <summary>
