@@ -341,7 +341,9 @@ namespace GameServer
 				if (ok && session.Hero != null)
 				{
 					LeaveRoom(session);
-					LeaveWaitingRoom(session.Hero);
+					// a 3:3 room's members keep their seats while they play its match (they come back to it)
+					if (targetServerMode != ServerMode.ServerMode_PvP)
+						LeaveWaitingRoom(session.Hero);
 					State.Matching.RemoveAll(m => m.Hero == session.Hero.Index);
 				}
 				return Proxy.RES_Move_Server(remote, r, ok ? ReqMoveServerResult.OK : ReqMoveServerResult.NOT_MOVE, accountIndex, (int)targetServerMode);

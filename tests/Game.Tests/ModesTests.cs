@@ -474,7 +474,8 @@ namespace Game.Tests
 		/// E4: the lobby's 3v3 room button makes a room (title, private) and enters it; a second
 		/// player enters it and readies, which the room shows in the second slot; the maker's ready
 		/// starts the room's matching on the server, which matches the room (with a stand-in on the
-		/// other side); both move to the PvP server and the match starts on its clock.
+		/// other side); both move to the PvP server and the match starts on its clock, the room
+		/// keeping their seats for their way back.
 		/// </summary>
 		[Fact]
 		public void Team_room_is_made_joined_readied_and_its_match_started()
@@ -522,6 +523,8 @@ namespace Game.Tests
 			Assert.StartsWith("Sparring", Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));
 			Assert.Null(UICamera.Find("ScoreBoard/Frame1vs1"));
 			Assert.Equal(2, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
+			lock (GameServer.Server.Sync)
+				Assert.Equal(2, GameServer.Server.State.WaitingRooms[1].Count);
 			pvpNet.Disconnect();
 			net.Disconnect();
 		}
