@@ -270,12 +270,14 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E5: this week's ranking (55 ranked heroes on the server) shows 50 a page; the next page
-		/// starts at 51 and has no page after it; last week's tab asks that week, which the server
-		/// keeps no ranking for, and shows the empty ranker.
+		/// E5: this week's ranking (55 ranked heroes on the server and the player, 10th) shows 50 a
+		/// page; the next page starts at 51 and has no page after it. The server's clock entered
+		/// this week after the player had its points (its last week was the one before), so it kept
+		/// last week's ranking: last week's tab shows it, and the player's 10th place takes its
+		/// Table_PVP_RANK_REWARD row once.
 		/// </summary>
 		[Fact]
-		public void Ranking_frame_pages_the_ranks_and_shows_last_week()
+		public void Ranking_frame_pages_the_ranks_shows_last_week_and_gives_its_reward()
 		{
 			lock (GameServer.Server.Sync)
 			{
@@ -283,7 +285,11 @@ namespace Game.Tests
 				for (int i = 1; i <= 55; i++)
 					GameServer.Server.State.CreateHero(other, "Ranked" + i, 1, 1).PvPRankPoint = 1000 - i;
 			}
-			EnterTown(false);
+			EnterTown(false, hero =>
+			{
+				hero.PvPRankPoint = 991;
+				GameServer.Server.State.PvPWeek = GameServer.Server.State.Week(System.DateTime.Now) - 1;
+			});
 			OpenPvPLobby();
 			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange").Length > 0);
 			Assert.Equal("1 ~ 50", Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange"));
@@ -294,14 +300,23 @@ namespace Game.Tests
 
 			Click("PvPLobbyPanel(Clone)/RankFrame/BtnNextPage");
 			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange") == "51 ~ 100");
-			Assert.Equal("Ranked51", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+			Assert.Equal("Ranked50", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
 			Assert.NotNull(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/BtnNextPage/GoNextPageDim"));
 			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/GoEmptyRanker"));
 
 			Click("PvPLobbyPanel(Clone)/RankFrame/TabPrevWeekRank");
 			StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_PvpRankingList") == 2 && Idle()
-				&& UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/GoEmptyRanker") != null);
-			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+				&& Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange") == "1 ~ 50");
+			Assert.Equal("Ranked1", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/GoEmptyRanker"));
+
+			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/BtnSeasonReward/GoRewardDim"));
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnSeasonReward");
+			StartTests.RunUntil(() => UICamera.Find("FXUI_CommonRewardEffect(Clone)") != null && Idle());
+			Assert.NotNull(UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/BtnSeasonReward/GoRewardDim"));
+			Assert.Equal(150, VData.Instance.UserData.gem);
+			lock (GameServer.Server.Sync)
+				Assert.Equal(10000 + 2000, GameServer.Server.State.FindHero(VData.Instance.Player.index).Gold);
 		}
 
 		/// <summary>
@@ -458,10 +473,12 @@ namespace Game.Tests
 		/// <summary>
 		/// E4: the lobby's 3v3 room button makes a room (title, private) and enters it; a second
 		/// player enters it and readies, which the room shows in the second slot; the maker's ready
-		/// starts the room's matching on the server.
+		/// starts the room's matching on the server, which matches the room (with a stand-in on the
+		/// other side); both move to the PvP server and the match starts on its clock, the room
+		/// keeping their seats for their way back.
 		/// </summary>
 		[Fact]
-		public void Team_room_is_made_joined_and_readied()
+		public void Team_room_is_made_joined_readied_and_its_match_started()
 		{
 			EnterTown(true);
 			OpenPvPLobby();
@@ -478,7 +495,11 @@ namespace Game.Tests
 			Assert.Equal("Ready", Text("PvPRoomPanel(Clone)/BtnReady/LblReadyBtn"));
 
 			Nettention.Proud.NetClient net;
-			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", out net);
+			long account, credential;
+			int match = 0;
+			BATTLE_S2C.Stub bobStub = new BATTLE_S2C.Stub();
+			bobStub.NOTI_PvP3_MatchingResult = (remote, ctx, result, addr, room, faction, opponents) => { match = room; return true; };
+			BATTLE_C2S.Proxy bob = SecondPlayer("Bob", null, bobStub, out net, out account, out credential);
 			bob.REQ_PvP3_WaitingRoomEntrance(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, 1, false, false);
 			StartTests.RunUntil(() => { net.FrameMove(); return UICamera.Find("PvPRoomPanel(Clone)/Slots/Slot2/NameTag/LblPlayer") != null; });
 			Assert.Equal("LV.1 Bob", Text("PvPRoomPanel(Clone)/Slots/Slot2/NameTag/LblPlayer"));
@@ -489,6 +510,22 @@ namespace Game.Tests
 			StartTests.RunUntil(() => { net.FrameMove(); return Received(GameServer.Server.Battle, "REQ_PvP3_WaitingRoomReady") == 2 && Idle(); });
 			lock (GameServer.Server.Sync)
 				Assert.True(GameServer.Server.State.WaitingRooms[1].Matching);
+
+			StartTests.RunUntil(() => { net.FrameMove(); return match != 0; });
+			PvP_C2S.Proxy pvp = new PvP_C2S.Proxy();
+			Nettention.Proud.NetClient pvpNet = Join(pvp, new PvP_S2C.Stub(), GameServer.Server.PvPPort);
+			pvp.REQ_PvP_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, account, credential);
+			pvp.REQ_PvP_EnterRoom(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, match);
+			pvp.REQ_PvP_EndLoading(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend);
+			StartTests.RunUntil(() => { pvpNet.FrameMove(); return GameStateManager.Instance.GetCurrentState() is PvPState_Running
+				&& UICamera.Find("EnemyPos1/PvPEnemyInfo(Clone)/LabelName") != null && UICamera.Find("ScoreBoard/Frame3vs3") != null; });
+			Assert.Equal("Bob", Text("AllyPos1/RaidPlayerInfo(Clone)/LabelName"));
+			Assert.StartsWith("Sparring", Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));
+			Assert.Null(UICamera.Find("ScoreBoard/Frame1vs1"));
+			Assert.Equal(2, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
+			lock (GameServer.Server.Sync)
+				Assert.Equal(2, GameServer.Server.State.WaitingRooms[1].Count);
+			pvpNet.Disconnect();
 			net.Disconnect();
 		}
 
