@@ -9,12 +9,6 @@ namespace GameServer
 {
 	public partial class BattleService
 	{
-		/// <summary>
-		/// Seconds for the tree to grow its grade's prisms (Table_WORLDTREE_INFO guild_Reward_Count),
-		/// up to DATA_CONFIG worldtree_Reward_Max.
-		/// </summary>
-		public int TreePrismSeconds = 3600;
-
 		// the Table_WORLDTREE_INFO row of that grade and level
 		JObject TreeRow(int grade, int level)
 		{
@@ -49,11 +43,11 @@ namespace GameServer
 				tree.PrismTime = DateTime.Now;
 				return;
 			}
-			int times = (int)((DateTime.Now - tree.PrismTime).TotalSeconds / TreePrismSeconds);
+			int times = (int)((DateTime.Now - tree.PrismTime).TotalSeconds / State.TreePrismSeconds);
 			if (times <= 0)
 				return;
 			tree.TotalPrism = Math.Min(max, tree.TotalPrism + times * IntOf(TreeRow(tree.Grade, tree.Level), "guild_Reward_Count", 0));
-			tree.PrismTime = tree.PrismTime.AddSeconds(times * (double)TreePrismSeconds);
+			tree.PrismTime = tree.PrismTime.AddSeconds(times * (double)State.TreePrismSeconds);
 		}
 
 		CGuildTree TreeInfo(Guild guild, GuildTree tree, Hero hero)
@@ -74,7 +68,7 @@ namespace GameServer
 			info.m_totalPrism = tree.TotalPrism;
 			info.m_prismReceiveLastTime = tree.PrismTime.ToString("yyyy-MM-dd HH:mm:ss");
 			bool full = tree.TotalPrism >= TreeConfig("worldtree_Reward_Max");
-			info.m_prismReceiveRemainSec = full ? 0 : Math.Max(1, TreePrismSeconds - (DateTime.Now - tree.PrismTime).TotalSeconds);
+			info.m_prismReceiveRemainSec = full ? 0 : Math.Max(1, State.TreePrismSeconds - (DateTime.Now - tree.PrismTime).TotalSeconds);
 			info.m_isEnablePrismReceive = tree.TotalPrism > 0;
 			if (hero != null && hero.GuildID == guild.ID)
 			{

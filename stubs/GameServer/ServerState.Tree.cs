@@ -10,6 +10,12 @@ namespace GameServer
 		/// The world tree each guild bought, by guild ID.
 		/// </summary>
 		public Dictionary<long, GuildTree> GuildTrees = new Dictionary<long, GuildTree>();
+
+		/// <summary>
+		/// Seconds for a tree to grow its grade's prisms (Table_WORLDTREE_INFO guild_Reward_Count),
+		/// up to DATA_CONFIG worldtree_Reward_Max; a run sets fewer in ServerState.json to see them grow.
+		/// </summary>
+		public int TreePrismSeconds = 3600;
 	}
 
 	public class GuildTree
