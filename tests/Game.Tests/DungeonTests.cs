@@ -8,7 +8,7 @@ namespace Game.Tests
 {
 	/// <summary>
 	/// The scenario chapters (issue 24, D1–D11) from the program's start: the journey into the
-	/// town, then the town's LeftPopup/Btn_Acade, the world map, the chapter map, the chapter panel
+	/// town, then the town's LeftPopup/Adventure, the world map, the chapter map, the chapter panel
 	/// and its Enter, the fight in the DungeonScene and the result, each by the player's taps and
 	/// keys against the server stand-in.
 	/// </summary>
@@ -66,14 +66,14 @@ namespace Game.Tests
 				Progress(progress);
 			Click("Center/Btn_Center");
 			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && NetworkManager.Instance.LoadEpisode == -1
-				&& UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Acade") != null);
+				&& UICamera.Find("TownSubPanel(Clone)/LeftPopup/Adventure") != null);
 			EngineLoop.RunFrames(10);
 		}
 
-		// D1, D2: Btn_Acade opens the world map; the open episode opens its chapter map
+		// D1, D2: Adventure opens the world map; the open episode opens its chapter map
 		static void OpenChapterMap()
 		{
-			Click("TownSubPanel(Clone)/LeftPopup/Btn_Acade");
+			Click("TownSubPanel(Clone)/LeftPopup/Adventure");
 			StartTests.RunUntil(() => Shown("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0"));
 			Click("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0");
 			StartTests.RunUntil(() => Shown("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1"));
@@ -84,13 +84,13 @@ namespace Game.Tests
 		static void OpenChapter(int number)
 		{
 			Click("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_" + number);
-			StartTests.RunUntil(() => Shown("ChapterPanel(Clone)/Btn_Enter"));
+			StartTests.RunUntil(() => Shown("ChapterPanel(Clone)/BtnCombat"));
 		}
 
 		// D3: Enter loads the DungeonScene, the avatar and the HUD
 		static void EnterDungeon()
 		{
-			Click("ChapterPanel(Clone)/Btn_Enter");
+			Click("ChapterPanel(Clone)/BtnCombat");
 			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is DungeonState_Running && GameUnitManager.Instance.Avatar != null
 				&& GameStateManager.Instance.Loading == null && GameUIManger.IsValid());
 			EngineLoop.RunFrames(10);
@@ -104,14 +104,14 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D1: Btn_Acade opens the world map on the scenario's page: the shipped episode is the
+		/// D1: Adventure opens the world map on the scenario's page: the shipped episode is the
 		/// current one, the next is locked and its button opens nothing.
 		/// </summary>
 		[Fact]
 		public void D1_the_world_map_shows_the_open_episode_and_the_next_locked()
 		{
 			EnterTown();
-			Click("TownSubPanel(Clone)/LeftPopup/Btn_Acade");
+			Click("TownSubPanel(Clone)/LeftPopup/Adventure");
 			StartTests.RunUntil(() => Shown("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0"));
 
 			const string page = "WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/";
@@ -177,8 +177,8 @@ namespace Game.Tests
 			Assert.Equal("500", Label("ChapterPanel(Clone)/FirstClear/Offset_1/IconSlot(Clone)/LabelCount").text);
 			Assert.Equal("3", Label("ChapterPanel(Clone)/FirstClear/Offset_2/IconSlot(Clone)/LabelCount").text);
 			Assert.Equal(2, UICamera.Find("ChapterPanel(Clone)/Monster/ScrollView").GetComponentsInChildren<ChapterMonsterSlot>().Length);
-			Assert.Equal("x1", Label("ChapterPanel(Clone)/Btn_Enter/LabelEnterKeyCount").text);
-			Assert.False(Shown("ChapterPanel(Clone)/Btn_Enter/SpriteOff"));
+			Assert.Equal("x1", Label("ChapterPanel(Clone)/BtnCombat/LabelEnterKeyCount").text);
+			Assert.False(Shown("ChapterPanel(Clone)/BtnCombat/SpriteOff"));
 
 			EnterDungeon();
 			TalkThrough();
@@ -200,7 +200,7 @@ namespace Game.Tests
 			OpenChapterMap();
 			OpenChapter(1);
 
-			Click("ChapterPanel(Clone)/Btn_Enter");
+			Click("ChapterPanel(Clone)/BtnCombat");
 			StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
 			Assert.Equal(TableHelper.GetText(90028), Label("AlertPopupPanel(Clone)/BasicPopup/Lb_Text").text);
 			Assert.Equal(0, Server(() => GameServer.Server.Battle.Received.FindAll(n => n == "REQ_EnterSingleChapter").Count));
@@ -275,7 +275,7 @@ namespace Game.Tests
 		{
 			for (int i = 0; i < 200 && !GameMain.Instance.GetIschapterClear(); i++)
 			{
-				Click(Hud + "Btn_Attack");
+				Click(Hud + "AttackButton");
 				EngineLoop.RunFor(0.25f);
 			}
 			Assert.True(GameMain.Instance.GetIschapterClear(), "the sector isn't cleared");
@@ -353,7 +353,7 @@ namespace Game.Tests
 			Assert.Equal(3, VData.Instance.AvatarInvenMng.GetEtcItemCount(eETC_TYPE.CHAPTER_CLEAR_TICKET));
 
 			Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town");
-			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Acade") != null);
+			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && UICamera.Find("TownSubPanel(Clone)/LeftPopup/Adventure") != null);
 			Assert.Equal(gold + won + 500, VData.Instance.Player.gold);
 			Assert.Equal(2, VData.Instance.Player.level);
 			Assert.Equal(2, Server(() => Hero.Level));
@@ -402,11 +402,11 @@ namespace Game.Tests
 			Assert.Equal(gems - 10, Server(() => Hero.Cash));
 			Assert.False(avatar.IsDied());
 			StartTests.RunUntil(() => avatar.GetCurrentCtrlState() is CharCtrlState_Manual);
-			Assert.True(Shown(Hud + "Btn_Attack"));
+			Assert.True(Shown(Hud + "AttackButton"));
 
 			KilledByTheMonsters();
 			Click("DefeatPopUp(Clone)/BtnGiveUp");
-			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Acade") != null);
+			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && UICamera.Find("TownSubPanel(Clone)/LeftPopup/Adventure") != null);
 			Assert.Equal("TownScene", SceneManager.GetActiveScene().name);
 		}
 
@@ -436,7 +436,7 @@ namespace Game.Tests
 			StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/Btn_Confirm"));
 			Assert.Equal(TableHelper.GetText(50462), Label("AlertPopupPanel(Clone)/BasicPopup/Lb_Text").text);
 			Click("AlertPopupPanel(Clone)/Btn_Confirm");
-			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && UICamera.Find("TownSubPanel(Clone)/LeftPopup/Btn_Acade") != null);
+			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && UICamera.Find("TownSubPanel(Clone)/LeftPopup/Adventure") != null);
 			Assert.Equal(1f, Time.timeScale);
 		}
 

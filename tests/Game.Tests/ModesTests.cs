@@ -176,7 +176,7 @@ namespace Game.Tests
 			Click("DungeonPanel(Clone)/GameUIManger/Btn_Auto");
 			for (int i = 0; i < 200 && Received(GameServer.Server.Battle, "REQ_ChallengeStageEnd") == 0; i++)
 			{
-				Click("DungeonPanel(Clone)/GameUIManger/Btn_Attack");
+				Click("DungeonPanel(Clone)/GameUIManger/AttackButton");
 				EngineLoop.RunFor(0.25f);
 			}
 			Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_ChallengeStageEnd"));
@@ -193,7 +193,7 @@ namespace Game.Tests
 			Click("DungeonPanel(Clone)/GameUIManger/Btn_Auto");
 			for (int i = 0; i < 200 && Received(GameServer.Server.Battle, "REQ_ChallengeStageEnd") == 1; i++)
 			{
-				Click("DungeonPanel(Clone)/GameUIManger/Btn_Attack");
+				Click("DungeonPanel(Clone)/GameUIManger/AttackButton");
 				EngineLoop.RunFor(0.25f);
 			}
 			StartTests.RunUntil(() => UICamera.Find("VictoryPanel(Clone)/Challenge/RewardItem/LabelReward") != null);

@@ -204,7 +204,7 @@ namespace Game.Tests
                 hero.Chapters[100101] = 3;
                 GameServer.Server.Battle.AddItem(hero, GameServer.BattleService.ChapterClearTicket, 5);
             });
-            Click("TownSubPanel(Clone)/LeftPopup/Btn_Acade");
+            Click("TownSubPanel(Clone)/LeftPopup/Adventure");
             Click("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0");
             StartTests.RunUntil(() => Shown("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1"));
             Click("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1");
@@ -280,7 +280,7 @@ namespace Game.Tests
         {
             const string Job = "SkillPanel(Clone)/FrameJob/";
             // a level-5 hero that has done the skill tutorial (Table_TUTORIAL 1)
-            EnterTown(true, hero => { hero.Level = 5; hero.TutorialIndex = 4; });
+            EnterTown(true, hero => { hero.Level = 5; hero.TutorialIndex = 5; });
             int gem = VData.Instance.UserData.gem;
             EntryPopupsUntil("JopChangePopup(Clone)");
             Assert.Equal("Change your job from level 5!", Text("JopChangePopup(Clone)/Lb_Title"));
@@ -326,7 +326,7 @@ namespace Game.Tests
             const string Popup = "AdvancedJobChangePopup(Clone)/";
             const string Job = "SkillPanel(Clone)/FrameJob/";
             const string Frame = Job + "OffsetJob/FrameClass(Clone)/";
-            EnterTown(true, hero => { hero.Level = 5; hero.TutorialIndex = 4; hero.Job = (int)eREQUIREMENT_JOB.KNIGHT; hero.JobLevel = 1; });
+            EnterTown(true, hero => { hero.Level = 5; hero.TutorialIndex = 5; hero.Job = (int)eREQUIREMENT_JOB.KNIGHT; hero.JobLevel = 1; });
             int gem = VData.Instance.UserData.gem;
             EntryPopupsUntil("AdvancedJobChangePopup(Clone)");
             Assert.Equal("High Knight", Text(Popup + "Lb_Title"));
@@ -364,7 +364,7 @@ namespace Game.Tests
         public void N1_advanced_job_refused_without_its_gems()
         {
             const string Job = "SkillPanel(Clone)/FrameJob/";
-            EnterTown(true, hero => { hero.Level = 5; hero.TutorialIndex = 4; hero.Job = (int)eREQUIREMENT_JOB.KNIGHT; hero.JobLevel = 1; hero.Cash = 40; });
+            EnterTown(true, hero => { hero.Level = 5; hero.TutorialIndex = 5; hero.Job = (int)eREQUIREMENT_JOB.KNIGHT; hero.JobLevel = 1; hero.Cash = 40; });
             EntryPopupsUntil("AdvancedJobChangePopup(Clone)");
             Click("AdvancedJobChangePopup(Clone)/Btn_Go");
             StartTests.RunUntil(() => Shown(Job + "OffsetJob/FrameClass(Clone)/Btn_Advanced"));

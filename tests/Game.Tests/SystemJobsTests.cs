@@ -87,6 +87,16 @@ namespace Game.Tests
                 Assert.Equal(row, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
         }
 
+        // the attack button, pressed as the player does, until the next wave's talk opens
+        static void AttackUntilTalk(string text)
+        {
+            for (int i = 0; i < 200 && !(ProgressJobTests.Shown(Talk + "NextBtn") && ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith(text)); i++)
+            {
+                ProgressJobTests.Click("DungeonPanel(Clone)/GameUIManger/AttackButton");
+                EngineLoop.RunFor(0.25f);
+            }
+        }
+
         static int BattleCount(string rmiName)
         {
             lock (GameServer.Server.Sync)
@@ -203,11 +213,12 @@ namespace Game.Tests
         /// R1: after the skill tutorial (row 1, whose reward is the guide's potions), the next town
         /// entry runs the battle tutorial (the bag, the potion into a quick slot, back), the one after
         /// it the tower's (the challenge menu, the tower's levels, a stage's enter button) and the
-        /// next the craft's (extraction and a craft shown on a stand-in bag, the real one back after);
-        /// each end sends REQ_TutorialCheck and moves the hero's tutorial on.
+        /// next the craft's (extraction and a craft shown on a stand-in bag, the real one back after),
+        /// the last the scenario's (the first chapter, its fight's waves); each end sends
+        /// REQ_TutorialCheck and moves the hero's tutorial on.
         /// </summary>
         [Fact]
-        public void R1_the_battle_tower_and_craft_tutorials_follow_on_the_next_town_entries()
+        public void R1_the_battle_tower_craft_and_scenario_tutorials_follow_on_the_next_town_entries()
         {
             ProgressJobTests.EnterTown(true, hero => { hero.Level = 2; hero.TutorialIndex = 1; hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 10010, m_count = 5 }; });
             ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
@@ -266,6 +277,31 @@ namespace Game.Tests
             Closed(3, 4);
             Assert.Equal(0, BattleCount("REQ_ItemExtraction") + BattleCount("REQ_ItemCraft"));
             Assert.Equal(10010, VData.Instance.AvatarInvenMng.GetEquipItem(eEQUIP_SLOT.EXPEND_1).ItemInfo.m_templateID);
+
+            // the scenario tutorial: the adventure map to the first chapter, into its fight, each
+            // wave of the sector's monsters opening the next talk
+            NextTownEntryTalk();
+            Say("Alice, the story goes on");
+            Tap("LeftPopup/Adventure");
+            Tap("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0");
+            Tap("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1");
+            Say("This is the chapter's window.");
+            Say("Before you go in");
+            Say("Your power against");
+            Say("And the monsters");
+            Tap("ChapterPanel(Clone)/BtnCombat");
+            Say("Move with the pad");
+            Input.HostSetKey(KeyCode.UpArrow, true);
+            StartTests.RunUntil(() => ProgressJobTests.Shown(Talk + "NextBtn"));
+            Input.HostSetKey(KeyCode.UpArrow, false);
+            Say("Monsters!");
+            AttackUntilTalk("More of them.");
+            Say("More of them.");
+            AttackUntilTalk("Now try");
+            Say("Now try your strongest skill.");
+            Tap("DungeonPanel(Clone)/GameUIManger/Skills/Skill_5/MaskPanel");
+            Say("Well done! Clear the chapter");
+            Closed(4, 5);
         }
 
         /// <summary>
