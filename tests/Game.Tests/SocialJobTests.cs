@@ -56,14 +56,21 @@ namespace Game.Tests
                 return read(GameServer.Server.State);
         }
 
-        // the title, a new hero named so, and the town ready for input; the hero on the server
-        GameServer.Hero EnterTown(string name)
+        // the title, a new hero named so (with its earlier play on the server, when given), and the
+        // town ready for input; the hero on the server
+        GameServer.Hero EnterTown(string name, Action<GameServer.Hero> earlier = null)
         {
             // the operator's signboard notices come as chat lines too: none here
             OnServer(s => { s.Signboards.Clear(); return 0; });
-            JourneyTests.EnterTown(name);
+            JourneyTests.EnterCharacterSelect();
+            JourneyTests.CreateHero(name);
+            RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+            if (earlier != null)
+                earlier(OnServer(s => s.FindHero(name)));
+            Click("Center/Btn_Center");
             // the town's opening popups (the day's notice) close what is open: they come first
-            RunUntil(() => MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.IsCompleteTownInitWebview && !UIManager.getinstance.IsNetworkBlock);
+            RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received("REQ_OtherHeroBlockList") == 1
+                && MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.IsCompleteTownInitWebview && !UIManager.getinstance.IsNetworkBlock);
             EngineLoop.RunFrames(5);
             return OnServer(s => s.FindHero(name));
         }
@@ -475,12 +482,7 @@ namespace Game.Tests
         [Fact]
         public void H6_the_3v3_room_invites_an_online_friend()
         {
-            // PvP asks for a weapon
-            GameServer.Hero me = EnterTownAtLevel("Alice", 1, hero =>
-            {
-                lock (GameServer.Server.Sync)
-                    hero.ItemEquip[(int)eEQUIP_SLOT.WEAPON] = new QuavaRen.CItemInfo { m_index = (int)eEQUIP_SLOT.WEAPON, m_templateID = 1101, m_count = 1 };
-            });
+            GameServer.Hero me = EnterTown("Alice");
             GameServer.Hero bert = Other("Bert"), carl = Other("Carl");
             lock (GameServer.Server.Sync)
                 foreach (GameServer.Hero friend in new[] { bert, carl })
@@ -523,12 +525,11 @@ namespace Game.Tests
         [Fact]
         public void H6_the_raid_room_invites_an_online_friend()
         {
-            // the first raid asks for a weapon, episode 1's chapters cleared and raid tickets
-            GameServer.Hero me = EnterTownAtLevel("Alice", 1, hero =>
+            // the first raid asks for a weapon (the starting one), episode 1's chapters cleared and raid tickets
+            GameServer.Hero me = EnterTown("Alice", hero =>
             {
                 lock (GameServer.Server.Sync)
                 {
-                    hero.ItemEquip[(int)eEQUIP_SLOT.WEAPON] = new QuavaRen.CItemInfo { m_index = (int)eEQUIP_SLOT.WEAPON, m_templateID = 1101, m_count = 1 };
                     hero.Chapters[100101] = 3;
                     hero.Chapters[100102] = 3;
                     hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 5002, m_count = 3 };
@@ -571,21 +572,59 @@ namespace Game.Tests
             RunUntil(() => UICamera.Find(Guild + "RightFrames/InfoFrame") != null && !UIManager.getinstance.IsNetworkBlock);
         }
 
-        // a new hero made on the character select, brought to this level (as play would) before it
-        // enters the town
-        GameServer.Hero EnterTownAtLevel(string name, int level, Action<GameServer.Hero> seed = null)
+        static bool Shown(string path)
         {
-            JourneyTests.EnterCharacterSelect();
-            JourneyTests.CreateHero(name);
-            RunUntil(() => VData.Instance.UserData.IsCreateHero() && !UIManager.getinstance.IsNetworkBlock);
-            lock (GameServer.Server.Sync)
-                GameServer.Server.State.FindHero(name).Level = level;
-            if (seed != null)
-                seed(OnServer(s => s.FindHero(name)));
-            Click("Center/Btn_Center");
-            RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.IsCompleteTownInitWebview && !UIManager.getinstance.IsNetworkBlock);
-            EngineLoop.RunFrames(5);
-            return OnServer(s => s.FindHero(name));
+            GameObject go = UICamera.Find(path);
+            return go != null && go.activeInHierarchy;
+        }
+
+        // a new hero's play up to this level: the first chapter on auto, then the next one and its
+        // retries (the chapter's talk read) until the result shows the level; back in the town, the
+        // talks of the quests and the mission the clears completed, each read before its button
+        void ClearChaptersUntil(int level)
+        {
+            const string result = "VictoryPanel(Clone)/Basic/ButtonFrame/", talk = "TalkWindow(Clone)/";
+            Click("TownSubPanel(Clone)/LeftPopup/Adventure");
+            RunUntil(() => Shown("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0"));
+            Click("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0");
+            RunUntil(() => Shown("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1"));
+            EngineLoop.RunFrames(10);
+            Click("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1");
+            RunUntil(() => Shown("ChapterPanel(Clone)/BtnCombat"));
+            Click("ChapterPanel(Clone)/Btn_Control");
+            Click("ChapterPanel(Clone)/BtnCombat");
+            string again = result + "Btn_Next";
+            while (true)
+            {
+                for (int i = 0; i < 300 && !Shown(result + "Btn_Retry"); i++)
+                {
+                    if (Shown(talk + "NextBtn"))
+                        Click(talk + "NextBtn");
+                    EngineLoop.RunFor(0.5f);
+                }
+                RunUntil(() => Shown(result + "Btn_Retry"));
+                // the picked-up gold flies to the purse before the result's buttons are taken
+                EngineLoop.RunFor(3f);
+                if (VData.Instance.Player.level >= level)
+                    break;
+                Click(again);
+                again = result + "Btn_Retry";
+                RunUntil(() => !Shown(result + "Btn_Retry"));
+            }
+            Click(result + "Btn_Town");
+            foreach (string said in new[] { "The Road Out and 1 more quests are complete! Claim the rewards in the quest list.", "Mission \"Chapter runner\" done! Claim its reward from the mission list." })
+            {
+                RunUntil(() => Shown(talk + "NextBtn") && Text(talk + "TextBg/LblText") == said);
+                EngineLoop.RunFor(0.5f);
+                Click(talk + "NextBtn");
+            }
+            // then the job change the level offers, closed, and the skill tutorial, skipped
+            RunUntil(() => Shown("JopChangePopup(Clone)/Btn_Close"));
+            Click("JopChangePopup(Clone)/Btn_Close");
+            RunUntil(() => Shown(talk + "SkipBtn") && Text(talk + "TextBg/LblText") == "Alice, you have grown! Your skills can grow with you now.");
+            EngineLoop.RunFor(0.5f);
+            Click(talk + "SkipBtn");
+            RunUntil(() => !TutorialManager.Instance.IsPlaying && !UIManager.getinstance.IsNetworkBlock);
         }
 
         static GameServer.Guild GuildOf(GameServer.Hero master, string name)
@@ -620,14 +659,16 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// F2: at guild_Make_Lv, Create opens the creation window: an empty name checks nothing, a
-        /// taken name (another player's guild) is refused, a free one allows OK, which costs
-        /// guild_Make_Cash gems, plays the creation effect and shows the joined screen.
+        /// F2: a new hero that reached guild_Make_Lv by clearing chapters (on auto, with retries)
+        /// opens Create's creation window: an empty name checks nothing, a taken name (another
+        /// player's guild) is refused, a free one allows OK, which costs guild_Make_Cash gems, plays
+        /// the creation effect and shows the joined screen.
         /// </summary>
         [Fact]
         public void F2_create_a_guild_refusing_an_empty_and_a_taken_name()
         {
-            GameServer.Hero me = EnterTownAtLevel("Alice", OnServer(s => s.Tables.GetInt("Table_DATA_CONFIG", 100, "guild_Make_Lv", 0)));
+            GameServer.Hero me = EnterTown("Alice");
+            ClearChaptersUntil(VData.Instance.GlobalConfig.guild_Make_Lv);
             GuildOf(Other("Bert"), "Taken");
             const string info = Guild + "RightFrames/InfoFrame/";
             OpenGuild();
@@ -691,7 +732,7 @@ namespace Game.Tests
         [Fact]
         public void F3_search_guilds_see_members_request_and_cancel_joining()
         {
-            GameServer.Hero me = EnterTownAtLevel("Alice", 10);
+            GameServer.Hero me = EnterTown("Alice");
             GameServer.Guild alpha = GuildOf(Other("Bert"), "Alpha");
             lock (GameServer.Server.Sync)
             {
@@ -749,7 +790,7 @@ namespace Game.Tests
         {
             GameServer.Hero bert = Other("Bert"), carl = Other("Carl"), dora = Other("Dora");
             GameServer.Guild ours = null;
-            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            GameServer.Hero me = EnterTown("Alice", hero =>
             {
                 ours = GuildOf(hero, "Ours");
                 lock (GameServer.Server.Sync)
@@ -813,7 +854,7 @@ namespace Game.Tests
         public void F4_a_member_leaves_and_a_lone_master_disbands()
         {
             GameServer.Guild theirs = null;
-            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            GameServer.Hero me = EnterTown("Alice", hero =>
             {
                 theirs = GuildOf(Other("Bert"), "Theirs");
                 lock (GameServer.Server.Sync)
@@ -857,7 +898,7 @@ namespace Game.Tests
         public void F5_the_master_saves_the_notice_and_levels_the_guild_up()
         {
             GameServer.Guild ours = null;
-            EnterTownAtLevel("Alice", 10, hero =>
+            EnterTown("Alice", hero =>
             {
                 ours = GuildOf(hero, "Ours");
                 lock (GameServer.Server.Sync)
@@ -906,7 +947,7 @@ namespace Game.Tests
         public void F6_a_donation_fills_a_stamp()
         {
             GameServer.Guild ours = null;
-            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            GameServer.Hero me = EnterTown("Alice", hero =>
             {
                 ours = GuildOf(hero, "Ours");
                 lock (GameServer.Server.Sync)
@@ -941,7 +982,7 @@ namespace Game.Tests
             GameServer.Guild ours = null;
             lock (GameServer.Server.Sync)
                 alpha.Bids[week] = 50000;
-            EnterTownAtLevel("Alice", 10, hero =>
+            EnterTown("Alice", hero =>
             {
                 ours = GuildOf(hero, "Ours");
                 lock (GameServer.Server.Sync)
@@ -975,7 +1016,7 @@ namespace Game.Tests
             GameServer.Guild ours = null;
             lock (GameServer.Server.Sync)
                 alpha.Bids[week] = 50000;
-            GameServer.Hero me = EnterTownAtLevel("Alice", 10, hero =>
+            GameServer.Hero me = EnterTown("Alice", hero =>
             {
                 ours = GuildOf(hero, "Ours");
                 lock (GameServer.Server.Sync)
@@ -1055,7 +1096,7 @@ namespace Game.Tests
         public void G1_the_world_tree_is_bought_grows_with_love_and_grows_a_prism()
         {
             GameServer.Guild ours = null;
-            EnterTownAtLevel("Alice", 10, hero =>
+            EnterTown("Alice", hero =>
             {
                 ours = GuildOf(hero, "Ours");
                 lock (GameServer.Server.Sync)
@@ -1142,7 +1183,7 @@ namespace Game.Tests
         [Fact]
         public void G1_a_guild_short_of_the_trees_price_cannot_buy_it()
         {
-            EnterTownAtLevel("Alice", 10, hero =>
+            EnterTown("Alice", hero =>
             {
                 GameServer.Guild ours = GuildOf(hero, "Ours");
                 lock (GameServer.Server.Sync)
