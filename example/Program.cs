@@ -20,6 +20,9 @@ namespace Example
 		const float FightStretch = 1f;
 		const float FightQuiet = 0.25f;
 		static int s_Reported;
+		// after `wait` the next command comes at once, so `screen` shows what stands then (a chat
+		// bubble lives 3 s, an invite's toast as long as its count)
+		static bool s_Waited;
 		// in a fight each frame's game time passes on the wall clock too, as the server stand-in times
 		// fights on it (a chapter's stars and play time, the raid's and PvP's fights): when the next
 		// frame is due
@@ -54,7 +57,9 @@ namespace Example
 				string line;
 				do
 				{
-					Settle();
+					if (!s_Waited)
+						Settle();
+					s_Waited = false;
 					line = Console.ReadLine();
 				}
 				while (line != null && Run(line.Trim()));
@@ -175,6 +180,7 @@ namespace Example
 				if (float.TryParse(rest, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out seconds))
 					for (float t = 0f; t < seconds; t += EngineLoop.FrameDelta)
 						Frame();
+				s_Waited = true;
 				break;
 			case "screen":
 				Console.Write(UIScreen.Describe());
@@ -189,7 +195,7 @@ namespace Example
 		}
 
 		// frames until the screen stands still (the game waits for the player); a ticking clock's
-		// text (mm:ss, hh:mm:ss) is no change
+		// text (mm:ss, hh:mm:ss) or count (a label that is a bare number: an invite's cooltime) is no change
 		static void Settle()
 		{
 			bool fight = Fighting();
@@ -206,7 +212,7 @@ namespace Example
 
 		static string StillScreen()
 		{
-			return Regex.Replace(UIScreen.Describe(), @"\d+(:\d\d)+", "#:##");
+			return Regex.Replace(Regex.Replace(UIScreen.Describe(), @"\d+(:\d\d)+", "#:##"), "label \"\\d+\"", "label \"#\"");
 		}
 
 		// a fight's scene is loaded and runs (a scenario chapter, the tower, a raid, PvP)

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class FrameInviteResult : MonoBehaviour
 {
-	public int		ResultTextIndex;	// string table text of the failure (0: none)
+	public int		ResultTextIndex;	// string table text of the failure (0: the result code's own)
 	public UILabel	LabelResult;
 	public UILabel	LabelCode;			// the server's result code, as a number
 
@@ -18,8 +18,9 @@ public class FrameInviteResult : MonoBehaviour
 		if (FadePanel != null)
 			FadePanel.alpha = 1f;
 
-		if (LabelResult != null && ResultTextIndex > 0)
-			LabelResult.text = TableHelper.GetText(ResultTextIndex);
+		// no text of its own: the result's, as the handlers show one (TableHelper.GetText(result))
+		if (LabelResult != null)
+			LabelResult.text = TableHelper.GetText(ResultTextIndex > 0 ? ResultTextIndex : resultCode);
 		if (LabelCode != null)
 			LabelCode.text = resultCode.ToString();
 	}

@@ -468,6 +468,28 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// H6: a raid invite accepted before the raid's episode is cleared: the server refuses the
+        /// entry and the toast says why until it is closed.
+        /// </summary>
+        [Fact]
+        public void H6_a_raid_invite_before_the_episode_is_cleared_shows_the_refusal()
+        {
+            GameServer.Hero me = EnterTown("Alice");
+            GameServer.Hero bert = Other("Bert");
+            lock (GameServer.Server.Sync)
+            {
+                GameServer.RaidRoom room = GameServer.Server.State.NewRaidRoom(100, "Raid party", false, bert.Index);
+                GameServer.Server.Battle.Proxy.NOTI_RaidInvite(GameServer.Server.Battle.SessionOf(me.Index).Remote, Nettention.Proud.RmiContext.ReliableSend, bert.Index, bert.Name, room.RaidID, room.ID, 1);
+            }
+            RunUntil(() => Text("InviteNotiPopup(Clone)/FrameNoti/LabelName") == "Bert");
+            Click("InviteNotiPopup(Clone)/FrameNoti/Btn_Accept");
+            RunUntil(() => Text("InviteNotiPopup(Clone)/FrameResult/LabelResult") == "Clear the raid's episode first.");
+            Click("InviteNotiPopup(Clone)/FrameResult/Btn_Close");
+            RunUntil(() => UICamera.Find("InviteNotiPopup(Clone)") == null);
+            Assert.Equal(0, OnServer(s => me.PendingRaidRoom));
+        }
+
+        /// <summary>
         /// H6, the inviter's side: the 3:3 room's invite button lists the friends online (not the
         /// one offline); Invite reaches the friend with the room's number and starts the row's
         /// resend cooltime (its button off).
