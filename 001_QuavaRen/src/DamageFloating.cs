@@ -5,8 +5,9 @@ using UnityEngine;
 /// <summary>
 /// Floating numbers over a hit unit: the damage (or "Miss", the healing, "Stun"), then each
 /// element's share in its colour, one after another DelayTime apart and ElementalOffset apart. Each
-/// number is a "DamageFloating" object from BattleStatusManager's pool, shown on the UI over the
-/// unit's head; it rises and fades, then goes back to the pool.
+/// number is a "DamageFloating" object from BattleStatusManager's pool, kept under the pool (as its
+/// status gauges are, so one still up when the fight's scene ends goes with it) and shown on the UI
+/// over the unit's head; it rises and fades, then goes back to the pool.
 /// </summary>
 public static class DamageFloating
 {
@@ -84,9 +85,6 @@ public static class DamageFloating
 		GameObject obj = mng.GetObject("DamageFloating");
 		if (obj == null)
 			yield break;
-
-		if (UIManager.getinstance != null && UIManager.getinstance.PanelNGUI1 != null)
-			GameUtility.AddChild(obj, UIManager.getinstance.PanelNGUI1);
 
 		UILabel label = obj.GetComponentInChildren<UILabel>(true);
 		if (label != null)

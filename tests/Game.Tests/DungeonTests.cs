@@ -355,6 +355,8 @@ namespace Game.Tests
 			Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town");
 			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && UICamera.Find("TownSubPanel(Clone)/LeftPopup/Adventure") != null);
 			Assert.Equal(gold + won + 500, VData.Instance.Player.gold);
+			// no damage number of the fight is left on the town's screen
+			Assert.DoesNotContain("DamageFloating", UIScreen.Describe());
 			Assert.Equal(2, VData.Instance.Player.level);
 			Assert.Equal(2, Server(() => Hero.Level));
 			// the chapter's quest is complete: its talk plays on the town entry
