@@ -53,9 +53,10 @@ namespace GameServer
 			int max = State.Tables.GetInt("Table_RAID", raidID, "entrance_Max_Lv", 0);
 			if (hero.Level < min || (max > 0 && hero.Level > max))
 				return RaidEnterConditionCheckResult.NOT_LEVEL;
-			// its episode's chapters all cleared, as the client's own check has it (EpisodeData.IsClear)
-			List<KeyValuePair<int, int>> chapters = State.Tables.EpisodeChapters(Tables.CodeIndex(row["condition_Episode"]));
-			if (chapters.Count == 0 || chapters.Exists(c => { int stars; return !hero.Chapters.TryGetValue(c.Key, out stars) || stars <= 0; }))
+			// its episode's chapters, as the client is sent them, all cleared (the client's EpisodeData.IsClear)
+			EpisodeState episodeState;
+			List<CChapterEnterInfo> chapters = ChapterList(hero, Tables.CodeIndex(row["condition_Episode"]), out episodeState);
+			if (chapters.Count == 0 || !chapters.TrueForAll(c => c.m_chapter_state == QuavaRen.ChapterState.DONE || c.m_chapter_state == QuavaRen.ChapterState.REWARDED))
 				return RaidEnterConditionCheckResult.NOT_CLEAR_EPISODE;
 			return RaidEnterConditionCheckResult.OK;
 		}
