@@ -71,7 +71,7 @@ namespace Game.Tests
 		}
 
 		// D1, D2: Adventure opens the world map; the open episode opens its chapter map
-		static void OpenChapterMap()
+		internal static void OpenChapterMap()
 		{
 			Click("TownSubPanel(Clone)/LeftPopup/Adventure");
 			StartTests.RunUntil(() => Shown("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0"));
@@ -81,7 +81,7 @@ namespace Game.Tests
 		}
 
 		// D3: a chapter's flag opens its panel
-		static void OpenChapter(int number)
+		internal static void OpenChapter(int number)
 		{
 			Click("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_" + number);
 			StartTests.RunUntil(() => Shown("ChapterPanel(Clone)/BtnCombat"));

@@ -606,13 +606,8 @@ namespace Game.Tests
         void ClearChaptersUntil(int level)
         {
             const string result = "VictoryPanel(Clone)/Basic/ButtonFrame/", talk = "TalkWindow(Clone)/";
-            Click("TownSubPanel(Clone)/LeftPopup/Adventure");
-            RunUntil(() => Shown("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0"));
-            Click("WorldmapPanel(Clone)/ScrollView/WrapContent/Page_0/WBtn_0");
-            RunUntil(() => Shown("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1"));
-            EngineLoop.RunFrames(10);
-            Click("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_1");
-            RunUntil(() => Shown("ChapterPanel(Clone)/BtnCombat"));
+            DungeonTests.OpenChapterMap();
+            DungeonTests.OpenChapter(1);
             Click("ChapterPanel(Clone)/Btn_Control");
             Click("ChapterPanel(Clone)/BtnCombat");
             string again = result + "Btn_Next";
