@@ -15,16 +15,16 @@ namespace GameServer
 	public partial class BattleService
 	{
 		/// <summary>
-		/// Card growth: each material card gives CardGrowthExp × its level (plus its own EXP) and
-		/// costs the target's Table_ITEM_INFO material_Cost (CardGrowthGold without it) times a
-		/// running CARD_ENCHANT_ZENY_EVENT's rate, as the client prices it; CardExpPerLevel EXP make
-		/// a level, up to MaxCardLevel.
+		/// Card growth, by the client's rule (ItemCard.IngredientExp, CardUpgradePopup): each
+		/// material card gives its card_Exp × (1 + (level - 1) × Table_DATA_CONFIG card_Exp_Formula)
+		/// plus its own EXP (times 1 + a running CARD_EXP_EVENT's rate) and costs the target's
+		/// Table_ITEM_INFO material_Cost (CardGrowthGold without it) times a running
+		/// CARD_ENCHANT_ZENY_EVENT's rate; the target's Table_CARD_EXP row (its rarity) gives each
+		/// level's EXP, up to MaxCardLevel, where the card gets its card_Option's bonus_Option.
 		/// </summary>
-		public int CardGrowthExp = 100;
 		public int CardGrowthGold = 100;
-		public int CardExpPerLevel = 100;
 		public int MaxCardLevel = 6;
-		public int MaxGrowthMaterials = 5;
+		public int MaxGrowthMaterials = 10;
 		/// <summary>
 		/// Card combine: the material card (of the same level) is used up and the target card
 		/// gains a level, for this much gold.
@@ -37,6 +37,34 @@ namespace GameServer
 		/// A guild member donates once in this many hours.
 		/// </summary>
 		public double GuildDonateHours = 24;
+
+		/// <summary>
+		/// The EXP a card of that rarity (Table_CARD_EXP row) needs at that level, as
+		/// TableHelper.GetCardMaxExp reads it.
+		/// </summary>
+		int CardLevelExp(int grade, int level)
+		{
+			return State.Tables.GetInt("Table_CARD_EXP", grade, "card_Level_" + Math.Min(5, Math.Max(1, level)) + "_Exp", 0);
+		}
+
+		/// <summary>
+		/// The Table_ITEM_ABILITY_RANDOM row a card's Table_ITEM_CARD_OPTION field names.
+		/// </summary>
+		JObject CardOption(int templateID, string field)
+		{
+			JObject card = State.Tables.Row("Table_ITEM_INFO", templateID);
+			JObject option = card == null ? null : State.Tables.Row("Table_ITEM_CARD_OPTION", Tables.CodeIndex(card["card_Option"]));
+			return option == null ? null : State.Tables.Row("Table_ITEM_ABILITY_RANDOM", Tables.CodeIndex(option[field]));
+		}
+
+		/// <summary>
+		/// The first ability of an ability list (the bonus the client's popups show), 0 for none.
+		/// </summary>
+		static int FirstAbility(JObject random)
+		{
+			JArray list = random == null ? null : random["ability_List"] as JArray;
+			return list == null || list.Count == 0 ? 0 : Tables.CodeIndex(list[0]["item_Ability"]);
+		}
 
 		CCardInfo CardAt(Hero hero, CardInventory inventory, int index)
 		{
@@ -149,7 +177,7 @@ namespace GameServer
 			{
 				Hero hero = HeroOf(remote, "REQ_CardGrowth");
 				List<int> removed = new List<int>();
-				List<CProbabilityEventInfo> events = new List<CProbabilityEventInfo>();
+				List<CProbabilityEventInfo> events = ProbabilityEvents((int)eUI_ID.CARD_TAP);
 				if (hero == null)
 					return Proxy.RES_CardGrowth(remote, r, CardGrowth.InvalidCard, (int)targetInven, new CCardInfo(), 0, removed, events);
 				CCardInfo target = CardAt(hero, targetInven, targetIndex);
@@ -160,7 +188,13 @@ namespace GameServer
 				if (target.m_level >= MaxCardLevel)
 					return Proxy.RES_CardGrowth(remote, r, CardGrowth.ALREADY_MAX_LEVEL_CARD, (int)targetInven, target, hero.Gold, removed, events);
 				long cost = 0;
-				int exp = 0;
+				JObject config = State.Tables.Row("Table_DATA_CONFIG", 100);
+				double alpha = config == null || config["card_Exp_Formula"] == null ? 0 : config["card_Exp_Formula"].Value<double>();
+				float expRate = 1f + EventRate(eEVENT_TYPE.CARD_EXP_EVENT, 0f);
+				int grade = (int)Tables.EnumOf(State.Tables.Row("Table_ITEM_INFO", target.m_templateID)["rarity"], eRARITY.NONE);
+				int exp = target.m_exp;
+				for (int level = 1; level < target.m_level; level++)
+					exp += CardLevelExp(grade, level);
 				int price = (int)Math.Floor(State.Tables.GetInt("Table_ITEM_INFO", target.m_templateID, "material_Cost", CardGrowthGold) * EventRate(eEVENT_TYPE.CARD_ENCHANT_ZENY_EVENT));
 				List<CCardInfo> materials = new List<CCardInfo>();
 				foreach (int index in materialIndex)
@@ -171,9 +205,9 @@ namespace GameServer
 					if (material == target || material.m_isLock || materials.Contains(material))
 						return Proxy.RES_CardGrowth(remote, r, CardGrowth.InvalidCard, (int)targetInven, target, hero.Gold, removed, events);
 					materials.Add(material);
-					int level = Math.Max(1, material.m_level);
+					double ingredient = State.Tables.GetInt("Table_ITEM_INFO", material.m_templateID, "card_Exp", 0) * (1 + (material.m_level - 1) * alpha) + material.m_exp;
 					cost += price;
-					exp += CardGrowthExp * level + material.m_exp;
+					exp += (int)Math.Floor(Math.Max(0, (int)Math.Floor(ingredient)) * expRate);
 				}
 				if (hero.Gold < cost)
 					return Proxy.RES_CardGrowth(remote, r, CardGrowth.NOT_ENOUGH_GOLD, (int)targetInven, target, hero.Gold, removed, events);
@@ -183,14 +217,12 @@ namespace GameServer
 					hero.CardInventory.Remove(material.m_index);
 					removed.Add(material.m_index);
 				}
-				target.m_exp += exp;
-				while (target.m_level < MaxCardLevel && target.m_exp >= CardExpPerLevel)
-				{
-					target.m_exp -= CardExpPerLevel;
-					target.m_level++;
-				}
+				target.m_level = 1;
+				while (target.m_level < MaxCardLevel && exp >= CardLevelExp(grade, target.m_level))
+					exp -= CardLevelExp(grade, target.m_level++);
+				target.m_exp = exp;
 				if (target.m_level >= MaxCardLevel)
-					target.m_exp = 0;
+					target.m_bonus_ability = FirstAbility(CardOption(target.m_templateID, "bonus_Option"));
 				CountMissions(remote, hero, eCONDITON.CARD_UPGRADE, 1);
 				return Proxy.RES_CardGrowth(remote, r, CardGrowth.OK, (int)targetInven, target, hero.Gold, removed, events);
 			};
@@ -254,6 +286,7 @@ namespace GameServer
 				target.m_templateID = result;
 				target.m_level = 1;
 				target.m_exp = 0;
+				target.m_bonus_ability = FirstAbility(CardOption(result, "bonus_Option2"));
 				return Proxy.RES_CardEvolution(remote, r, accountIndex, heroIndex, CardEvolutionResult.OK, targetInven, target, hero.Gold, changed);
 			};
 

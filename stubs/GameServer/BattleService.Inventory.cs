@@ -20,6 +20,14 @@ namespace GameServer
 			return State.Tables.GetInt("Table_ITEM_INFO", templateID, "sell_Price", DefaultSellPrice);
 		}
 
+		/// <summary>
+		/// Keeping an item or card in storage costs a tenth of its sell_Price (ItemBase.StorageKeepPrice).
+		/// </summary>
+		long StorageFee(int templateID)
+		{
+			return State.Tables.GetInt("Table_ITEM_INFO", templateID, "sell_Price", 0) / 10;
+		}
+
 		bool CanSell(int templateID)
 		{
 			return State.Tables.GetInt("Table_ITEM_INFO", templateID, "sell_Bool", 1) != 0;
@@ -218,7 +226,8 @@ namespace GameServer
 			};
 
 			// Moves an item between inventory, storage and the equipment slots (index = slot);
-			// whatever sat in the target goes where the item came from.
+			// whatever sat in the target goes where the item came from. Into storage it costs
+			// its fee.
 			Stub.REQ_ItemMove = (remote, ctx, heroIndex, source, sourceIndex, target, targetIndex) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_ItemMove");
@@ -241,6 +250,10 @@ namespace GameServer
 					targetIndex = (int)Tables.EnumOf(row["equip_Slot"], eEQUIP_SLOT.NONE);
 				if (targetIndex < 0 || targetIndex >= max)
 					return Proxy.RES_ItemMove(remote, r, QuavaRen.ItemMove.InvalidTargetIndex, source, item, target, targets, hero.Gold, new List<CItemInfo>());
+				long fee = source == ItemInventory.Inventory && target == ItemInventory.Storage ? StorageFee(item.m_templateID) : 0;
+				if (hero.Gold < fee)
+					return Proxy.RES_ItemMove(remote, r, QuavaRen.ItemMove.NotEnoughGold, source, item, target, targets, hero.Gold, new List<CItemInfo>());
+				hero.Gold -= fee;
 				CItemInfo swapped;
 				to.TryGetValue(targetIndex, out swapped);
 				from.Remove(sourceIndex);
@@ -286,6 +299,10 @@ namespace GameServer
 					return Proxy.RES_CardMove(remote, r, QuavaRen.CardMove.TargetInventoryNotEmpty, source, card, target, EmptyCard(targetIndex), hero.Gold);
 				if (targetIndex < 0 || targetIndex >= max)
 					return Proxy.RES_CardMove(remote, r, QuavaRen.CardMove.InvalidTargetIndex, source, card, target, EmptyCard(targetIndex), hero.Gold);
+				long fee = source == CardInventory.Inventory && target == CardInventory.Storage ? StorageFee(card.m_templateID) : 0;
+				if (hero.Gold < fee)
+					return Proxy.RES_CardMove(remote, r, QuavaRen.CardMove.NotEnoughGold, source, card, target, EmptyCard(targetIndex), hero.Gold);
+				hero.Gold -= fee;
 				CCardInfo swapped;
 				to.TryGetValue(targetIndex, out swapped);
 				from.Remove(sourceIndex);
