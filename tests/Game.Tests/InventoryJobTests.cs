@@ -312,7 +312,8 @@ namespace Game.Tests
         /// L6: the bag's storage button opens the storage frame; a helmet bought in the shop goes
         /// from the bag into storage from its popup, and back again from the storage's popup
         /// (REQ_ItemMove between the bag and storage); the card tab then opens the card storage,
-        /// where a card goes and comes back the same way (REQ_CardMove).
+        /// where a card goes and comes back the same way (REQ_CardMove). Each goes in for its fee
+        /// (a tenth of its sell price: the helmet 20, the card 15).
         /// </summary>
         [Fact]
         public void L6_an_item_goes_to_storage_and_back()
@@ -329,6 +330,7 @@ namespace Game.Tests
             ClickUntilShown(Popup + "Btn_EquipMain", Storage + "Line0/Slot0", Helmet);
             Assert.Equal(0, Shown(List + "Line0/Slot0"));
             Assert.Equal(Helmet, TownRun.OnServer(h => h.ItemStorage[0].m_templateID));
+            Assert.Equal("6,480", TownRun.Gold);
 
             TownRun.ClickUntil(Storage + "Line0/Slot0", Popup + "Btn_EquipMain/Lb_Text", TableHelper.GetText(50138));
             ClickUntilShown(Popup + "Btn_EquipMain", List + "Line0/Slot0", Helmet);
@@ -341,6 +343,7 @@ namespace Game.Tests
             TownRun.ClickUntil(Btn4, CardStorage + "/Lb_Name", "Flame Blade card");
             Assert.Null(CardInList(281001));
             Assert.Equal(281001, TownRun.OnServer(h => h.CardStorage[0].m_templateID));
+            Assert.Equal("6,465", TownRun.Gold);
             TownRun.ClickUntil(CardStorage, Btn4 + "/Lb_Text", TableHelper.GetText(50138));
             TownRun.Click(Btn4);
             StartTests.RunUntil(() => CardInList(281001) != null);
@@ -349,14 +352,18 @@ namespace Game.Tests
         /// <summary>
         /// L7: the bag's order button flips the order (LocalAppInfo.IsDescendOrderItem) and the
         /// list follows, and it is kept when the bag opens again; the sort menu's armor filter
-        /// dims what isn't armor.
+        /// dims what isn't armor. The card list's sort menu holds the order lines
+        /// (IsDescendOrderCard): the other one flips the order of a Flame Blade and a Frost Fang.
         /// </summary>
         [Fact]
         public void L7_the_order_and_the_filter_are_applied_and_the_order_kept()
         {
             const string Bag = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/";
-            TownRun.BuyItem(0, "9,000");
-            TownRun.BuyItem(2, "8,500");
+            const string CardList = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/";
+            BuyCards(0, "Flame Blade card", 1);
+            BuyCards(2, "Frost Fang card", 1);
+            TownRun.BuyItem(0, "6,000");
+            TownRun.BuyItem(2, "5,500");
             TownRun.Click("Menu/Bag");
             StartTests.RunUntil(() => UICamera.Find(List + "Line0/Slot1") != null && Shown(List + "Line0/Slot1") != 0);
             int first = Shown(List + "Line0/Slot0"), second = Shown(List + "Line0/Slot1");
@@ -377,55 +384,53 @@ namespace Game.Tests
             StartTests.RunUntil(() => UICamera.Find("InventoryPanel(Clone)") == null);
             TownRun.ClickUntil("Menu/Bag", Bag + "Lb_Order", order);
             Assert.Equal(!descend, ApplicationManager.Instance.LocalInfo.IsDescendOrderItem);
+
+            TownRun.Click("InventoryPanel(Clone)/TabCard");
+            StartTests.RunUntil(() => TownRun.Text(CardList + "ScrollView/ListSlots/Line0/Card1/Lb_Name") != null);
+            string firstCard = TownRun.Text(CardList + "ScrollView/ListSlots/Line0/Card0/Lb_Name");
+            descend = ApplicationManager.Instance.LocalInfo.IsDescendOrderCard;
+            TownRun.ClickUntil(CardList + "Btn_Sort", CardList + "DropMenu/Line_Ascending/Lb_Sort", "Ascending");
+            TownRun.Click(CardList + (descend ? "DropMenu/Line_Ascending" : "DropMenu/Line_Descending"));
+            StartTests.RunUntil(() => TownRun.Text(CardList + "ScrollView/ListSlots/Line0/Card1/Lb_Name") == firstCard);
+            Assert.Equal(!descend, ApplicationManager.Instance.LocalInfo.IsDescendOrderCard);
         }
         /// <summary>
-        /// L11: of two Flame Blade cards drawn in the shop, one is upgraded from its popup with
-        /// the other as material (REQ_CardGrowth): the gold shown (material_Cost 100 at the card
-        /// enchant event's rate 0.2) is paid and the card reaches level 2, shown on the level-up
-        /// effect.
+        /// L11: of three Frost Fang cards drawn in the shop, one is upgraded from its popup with
+        /// another as material (REQ_CardGrowth): the gold shown (material_Cost 100 at the card
+        /// enchant event's rate 0.2) is paid and the card reaches the level the popup previewed,
+        /// shown on the level-up effect; in the popup left open the second upgrade is priced the
+        /// same (the answer's event list) and gives the previewed attack.
         /// </summary>
         [Fact]
         public void L11_a_card_is_upgraded_with_another_for_gold()
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
-            BuyCards(0, "Flame Blade card", 2);
+            BuyCards(2, "Frost Fang card", 3);
             TownRun.ClickUntil("Menu/Bag", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
-            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Card1/Lb_Name", "Flame Blade card");
+            TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Card2/Lb_Name", "Frost Fang card");
             TownRun.ClickUntil(Cards + "Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Btn_2/Lb_Text", TableHelper.GetText(50066));
             long target = UICamera.Find("CardDescriptionPopup(Clone)/Offset/Slot").GetComponent<CardSlot>().GetItemCard.CardInfo.m_index;
             TownRun.Click("CardDescriptionPopup(Clone)/Offset/Etc/Btn_2");
-            StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/Btn_Upgrade") != null);
-            CardSlot material = System.Array.Find(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target);
-            Assert.True(UICamera.Click(material.gameObject));
-            StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "20");
-            TownRun.Click("CardUpgradePopup(Clone)/Btn_Upgrade");
-            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "3,980");
-            StartTests.RunUntil(() => TownRun.OnServer(h => h.CardInventory.Count) == 1);
-            Assert.Equal(2, TownRun.OnServer(h => h.CardInventory[(int)target].m_level));
-            StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
-            Assert.Equal(2, UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL").GetComponent<CardSlot>().GetItemCard.CardInfo.m_level);
-        }
-
-        // cards in mails from the server's operators, taken from the mailbox's item tab (each one revealed), then back to the town
-        static void TakeCardMails(int template, int count, string name)
-        {
-            const string Row0 = "MailPanel(Clone)/ScrollView/WrapContent/Row0/";
-            lock (GameServer.Server.Sync)
-                for (int i = 0; i < count; i++)
-                    GameServer.Server.State.SendMail(GameServer.Server.State.FindHero(VData.Instance.Player.index), (int)eREWARD_TYPE.ITEM, template, 1, "Gift", string.Empty);
-            TownRun.Click("Menu/Btn_Mail");
-            TownRun.ClickUntil("MailPanel(Clone)/TabItems", Row0 + "Lb_Title", "Gift");
-            for (int i = 0; i < count; i++)
+            for (int i = 1; i <= 2; i++)
             {
-                TownRun.ClickUntil(Row0 + "Btn_Receive", "FXUI_OneCardEffect(Clone)/Lb_CardName", name);
-                TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
+                StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/Btn_Upgrade") != null && TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "0");
+                CardSlot material = System.Array.Find(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target);
+                Assert.True(UICamera.Click(material.gameObject));
+                StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "20");
+                string preview = TownRun.Text("CardUpgradePopup(Clone)/InfoFrame/LblStat_1");
+                TownRun.Click("CardUpgradePopup(Clone)/Btn_Upgrade");
+                TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", i == 1 ? "9,980" : "9,960");
+                StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
+                AbilityValue main = UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL").GetComponent<CardSlot>().GetItemCard.GetAbilityMain;
+                Assert.Equal(i == 1 ? "Attack+20" : "Attack+25", preview);
+                Assert.Equal(preview, main.OptionTitle + "+" + main.OptionValueStr);
+                StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)") == null);
             }
-            TownRun.Click("TownMainPanel(Clone)/WindowMode/btn_back");
-            StartTests.RunUntil(() => UICamera.Find("MailPanel(Clone)") == null);
+            Assert.Equal(new[] { 1, 5 }, TownRun.OnServer(h => new[] { h.CardInventory.Count, h.CardInventory[(int)target].m_level }));
         }
 
         /// <summary>
-        /// L10: of two rare Frost Fang cards got by mail, the first's popup opens the combine
+        /// L10: of two rare Frost Fang cards drawn in the shop (for gems), the first's popup opens the combine
         /// popup at the Table_CARD_CHANGE price; the other, picked in the list, is the material;
         /// after the confirm (REQ_CardCombine) the gold is paid, the material is gone and the
         /// combined card, a level up, is revealed.
@@ -434,7 +439,7 @@ namespace Game.Tests
         public void L10_two_rare_cards_are_combined_into_one()
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
-            TakeCardMails(281003, 2, "Frost Fang card");
+            BuyCards(2, "Frost Fang card", 2);
             TownRun.ClickUntil("Menu/Bag", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
             TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Card1/Lb_Name", "Frost Fang card");
             TownRun.ClickUntil(Cards + "Card0", "CardDescriptionPopup(Clone)/Offset/Etc/Btn_1/Lb_Text", TableHelper.GetText(2500));
@@ -451,17 +456,18 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// L12: of six Frost Fang cards got by mail, one is upgraded with the five others to level
-        /// 6, where its popup offers evolution; the evolution popup shows the Table_CARD_EVOLUTION
-        /// gold, and the evolve button (REQ_CardEvolution) turns it into the Glacier Fang card,
-        /// revealed after the evolution effect, for the gold.
+        /// L12: of four Frost Fang cards drawn in the shop, one is upgraded with the three others to
+        /// level 6 (as the popup's preview, with its bonus), where its popup offers evolution; the
+        /// evolution popup shows the Table_CARD_EVOLUTION gold, and the evolve button
+        /// (REQ_CardEvolution) turns it into the Glacier Fang card, revealed after the evolution
+        /// effect, for the gold, with the bonus the popup showed.
         /// </summary>
         [Fact]
         public void L12_a_level_6_card_is_evolved_into_the_next_card()
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/";
             const string Etc = "CardDescriptionPopup(Clone)/Offset/Etc/";
-            TakeCardMails(281003, 6, "Frost Fang card");
+            BuyCards(2, "Frost Fang card", 4);
             TownRun.ClickUntil("Menu/Bag", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
             TownRun.ClickUntil("InventoryPanel(Clone)/TabCard", Cards + "Line0/Card0/Lb_Name", "Frost Fang card");
             TownRun.ClickUntil(Cards + "Line0/Card0", Etc + "Btn_2/Lb_Text", TableHelper.GetText(50066));
@@ -470,18 +476,20 @@ namespace Game.Tests
             StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/Btn_Upgrade") != null);
             foreach (CardSlot material in System.Array.FindAll(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target))
                 Assert.True(UICamera.Click(material.gameObject));
-            StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "100");
+            StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "60");
+            Assert.Equal("[E5E5E5FF]Attack+30", TownRun.Text("CardUpgradePopup(Clone)/InfoFrame/LblStat_2"));
             TownRun.Click("CardUpgradePopup(Clone)/Btn_Upgrade");
-            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "9,900");
+            TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "9,940");
             StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
-            Assert.Equal(6, TownRun.OnServer(h => h.CardInventory[(int)target].m_level));
+            Assert.Equal(new[] { 6, 29306 }, TownRun.OnServer(h => new[] { h.CardInventory[(int)target].m_level, h.CardInventory[(int)target].m_bonus_ability }));
             StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)") == null);
 
             TownRun.ClickUntil(Cards + "Line0/Card0", Etc + "Btn_2/Lb_Text", TableHelper.GetText(14104));
             TownRun.ClickUntil(Etc + "Btn_2", "CardEvolutionPopup(Clone)/Lb_Gold", "2000");
+            Assert.Equal("Attack+30", TownRun.Text("CardEvolutionPopup(Clone)/ResultCardSlot/Lb_Option0"));
             TownRun.ClickUntil("CardEvolutionPopup(Clone)/Btn_Evolution", "FXUI_OneCardEffect(Clone)/Lb_CardName", "Glacier Fang card");
-            Assert.Equal("7,900", TownRun.Gold);
-            Assert.Equal(281004, TownRun.OnServer(h => h.CardInventory[(int)target].m_templateID));
+            Assert.Equal("7,940", TownRun.Gold);
+            Assert.Equal(new[] { 281004, 29306 }, TownRun.OnServer(h => new[] { h.CardInventory[(int)target].m_templateID, h.CardInventory[(int)target].m_bonus_ability }));
         }
     }
 }
