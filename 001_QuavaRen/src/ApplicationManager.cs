@@ -91,12 +91,14 @@ public class ApplicationManager : MonoSingletonWithCreateDontDestory<Application
 	}
 
 	/// <summary>
-	/// A mobile build restarts the process; here the application ends and is started again by
-	/// whoever runs it.
+	/// A mobile build restarts the process; here every object goes (those kept over scene loads
+	/// too) and the first scene loads again, as a new process starts (the title inits VData anew).
 	/// </summary>
 	public static void RestartApp()
 	{
-		Quit();
+		foreach (UnityEngine.Object go in FindObjectsOfType(typeof(GameObject)))
+			Destroy(go);
+		UnityEngine.SceneManagement.SceneManager.LoadScene(GameConf.OpenSceneName);
 	}
 
 	#region Options (LocalInfo applied)

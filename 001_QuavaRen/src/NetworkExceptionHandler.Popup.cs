@@ -4,9 +4,9 @@
 /// </summary>
 public partial class NetworkExceptionHandler
 {
-	partial void ShowErrorPopup(string text)
+	partial void ShowErrorPopup(string text, Method.FunctionVoid callbackOk)
 	{
 		if (UIManager.getinstance != null)
-			UIManager.getinstance.AlertPopupState(text, AlertPopupScript.BUTTONTYPE.OK);
+			UIManager.getinstance.AlertPopupState(text, AlertPopupScript.BUTTONTYPE.OK, callbackOk);
 	}
 }

@@ -18,14 +18,18 @@ public partial class NetworkExceptionHandler : MonoSingletonWithCreateDontDestor
 	{
 		string text = ResultText(result);
 		Debug.LogError(string.Format("Network result error : {0} {1}", result, text));
-		ShowErrorPopup(text);
+		ShowErrorPopup(text, null);
 	}
 
+	/// <summary>
+	/// Where the connection can't go on (credential checks, server moves, reconnects): the alert's OK
+	/// restarts the game.
+	/// </summary>
 	public void OnErrorUnexpected(object result)
 	{
 		string text = ResultText(result);
 		Debug.LogError(string.Format("Network unexpected : {0} {1}", result, text));
-		ShowErrorPopup(text);
+		ShowErrorPopup(text, ApplicationManager.RestartApp);
 	}
 
 	/// <summary>
@@ -35,7 +39,7 @@ public partial class NetworkExceptionHandler : MonoSingletonWithCreateDontDestor
 	{
 		string text = ResultText(result);
 		Debug.LogError(string.Format("Network common error : {0} {1}", result, text));
-		ShowErrorPopup(text);
+		ShowErrorPopup(text, null);
 	}
 
 	/// <summary>
@@ -50,7 +54,7 @@ public partial class NetworkExceptionHandler : MonoSingletonWithCreateDontDestor
 					waited += ", " + msg;
 		Debug.LogError(string.Format("No response. {0}{1}", sendMsg, waited));
 		SetPending(false, sendMsg);
-		ShowErrorPopup(string.Format("No response. {0}", sendMsg));
+		ShowErrorPopup(string.Format("No response. {0}", sendMsg), null);
 	}
 
 	/// <summary>
@@ -65,7 +69,7 @@ public partial class NetworkExceptionHandler : MonoSingletonWithCreateDontDestor
 	public void OnNotConnectedServer(string serverName)
 	{
 		Debug.LogError(string.Format("Couldn't connect the server. {0}", serverName));
-		ShowErrorPopup(string.Format("Couldn't connect the server. {0}", serverName));
+		ShowErrorPopup(string.Format("Couldn't connect the server. {0}", serverName), null);
 	}
 
 	public bool IsPendingMsg(string msg)
@@ -84,17 +88,21 @@ public partial class NetworkExceptionHandler : MonoSingletonWithCreateDontDestor
 	}
 
 	/// <summary>
-	/// A result code's value is its text id (as the handlers show one: TableHelper.GetText((int)result));
+	/// A result code's text is the row named after it (code_Name "RewardEpisodeResult.ALREADY_GET"), else the
+	/// row of its value (the results whose values are text ids: TableHelper.GetText((int)result));
 	/// any other report as it is.
 	/// </summary>
 	static string ResultText(object result)
 	{
 		if (result == null)
 			return "null";
+		string text = result is System.Enum ? TableHelper.GetText(result.GetType().Name + "." + result) : string.Empty;
+		if (string.IsNullOrEmpty(text) == false)
+			return text;
 		if (result is System.Enum || result is int)
 			return TableHelper.GetText(System.Convert.ToInt32(result));
 		return result.ToString();
 	}
 
-	partial void ShowErrorPopup(string text);
+	partial void ShowErrorPopup(string text, Method.FunctionVoid callbackOk);
 }

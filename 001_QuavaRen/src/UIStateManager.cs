@@ -51,6 +51,12 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 
 	private bool IsChanging = false;
 
+	/// <summary>
+	/// Events sent while the next state is set up (from its SetParams), before it is current: it gets
+	/// them once entered.
+	/// </summary>
+	private Queue<KeyValuePair<string, object[]>> PendingEvents = new Queue<KeyValuePair<string, object[]>>();
+
 	protected override void Awake()
 	{
 		base.Awake();
@@ -112,6 +118,11 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 						CurState.OnEnter();
 					CurState.OnReset();
 				}
+				while (PendingEvents.Count > 0)
+				{
+					KeyValuePair<string, object[]> pending = PendingEvents.Dequeue();
+					SendEventMessage(pending.Key, pending.Value);
+				}
 			}
 		}
 		finally
@@ -152,6 +163,11 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 	{
 		if (!IsValid())
 			return;
+		if (Instance.IsChanging && Instance.CurState == null)
+		{
+			Instance.PendingEvents.Enqueue(new KeyValuePair<string, object[]>(msg, ps));
+			return;
+		}
 
 		EventMessageEx em = EventMessageManager.CreateMessage(msg, ps);
 		if (em == null)

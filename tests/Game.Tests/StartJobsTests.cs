@@ -67,6 +67,11 @@ namespace Game.Tests
         static void EnterTitle()
         {
             StartOpening();
+            OpenTitle();
+        }
+
+        static void OpenTitle()
+        {
             Click("AlertPopup/OKBtn");
             if (Shown("UserAgreementsPopup(Clone)/BtnConfirm"))
             {
@@ -315,11 +320,48 @@ namespace Game.Tests
             EnterTown();
             LocalAppInfo info = LocalAppInfo.GetCurLocalAppInfo();
             string id = info.UserID, password = info.GetPassword();
-
-            Nettention.Proud.NetClient net = new Nettention.Proud.NetClient();
-            ENTRY_C2S.Proxy proxy = new ENTRY_C2S.Proxy();
-            ENTRY_S2C.Stub stub = new ENTRY_S2C.Stub();
             System.Collections.Generic.List<QuavaRen.AccountAuth> answers = new System.Collections.Generic.List<QuavaRen.AccountAuth>();
+            ENTRY_C2S.Proxy proxy;
+            Nettention.Proud.NetClient net = LoginOnAnotherDevice(answers, out proxy);
+            Nettention.Proud.HostID server = Nettention.Proud.HostID.HostID_Server;
+            Assert.Equal(QuavaRen.AccountAuth.Login_User_Kickout, answers[0]);
+
+            // the first client's link is cut; its reconnect on the old credential is refused
+            StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal(TableHelper.GetText("ReconnectResult.Not_Reconnect"), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            proxy.REQ_AccountAuthentication(server, Nettention.Proud.RmiContext.ReliableSend, id, password, 0);
+            StartTests.RunUntil(() => { net.FrameMove(); return answers.Count == 2; });
+            Assert.Equal(QuavaRen.AccountAuth.OK, answers[1]);
+            net.Disconnect();
+        }
+
+        /// <summary>
+        /// A10: the kicked device's alert restarts the game; its OK goes through the opening back to the
+        /// title, whose start logs the account in again into the town.
+        /// </summary>
+        [Fact]
+        public void A_kicked_device_is_back_on_the_title_and_logs_in_again()
+        {
+            EnterTown();
+            ENTRY_C2S.Proxy proxy;
+            LoginOnAnotherDevice(new System.Collections.Generic.List<QuavaRen.AccountAuth>(), out proxy).Disconnect();
+            StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/Btn_Center"));
+            Click("AlertPopupPanel(Clone)/Btn_Center");
+            StartTests.RunUntil(() => Shown("AlertPopup/OKBtn"));
+            OpenTitle();
+            Click("Title/TitleMain/TouchToStart");
+            StartTests.RunUntil(() => UICamera.Find("CharacterSelectPanel(Clone)/Center/Btn_Center") != null && !UIManager.getinstance.IsNetworkBlock);
+            Click("Center/Btn_Center");
+            StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && !UIManager.getinstance.IsNetworkBlock);
+        }
+
+        // A10: the account logs in on another device (a second client on the Entry server stand-in)
+        static Nettention.Proud.NetClient LoginOnAnotherDevice(System.Collections.Generic.List<QuavaRen.AccountAuth> answers, out ENTRY_C2S.Proxy proxy)
+        {
+            LocalAppInfo info = LocalAppInfo.GetCurLocalAppInfo();
+            Nettention.Proud.NetClient net = new Nettention.Proud.NetClient();
+            proxy = new ENTRY_C2S.Proxy();
+            ENTRY_S2C.Stub stub = new ENTRY_S2C.Stub();
             stub.RES_AccountAuthentication = (remote, ctx, result, accountIndex, credential, type, blockEndTime) => { answers.Add(result); return true; };
             net.AttachProxy(proxy);
             net.AttachStub(stub);
@@ -327,18 +369,9 @@ namespace Game.Tests
             net.JoinServerCompleteHandler = (join, reply) => joined = join.errorType == Nettention.Proud.ErrorType.ErrorType_Ok;
             Assert.True(net.Connect(new Nettention.Proud.NetConnectionParam { serverIP = "127.0.0.1", serverPort = GameServer.Server.EntryPort }));
             StartTests.RunUntil(() => { net.FrameMove(); return joined; });
-            Nettention.Proud.HostID server = Nettention.Proud.HostID.HostID_Server;
-            proxy.REQ_AccountAuthentication(server, Nettention.Proud.RmiContext.ReliableSend, id, password, 0);
+            proxy.REQ_AccountAuthentication(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, info.UserID, info.GetPassword(), 0);
             StartTests.RunUntil(() => { net.FrameMove(); return answers.Count == 1; });
-            Assert.Equal(QuavaRen.AccountAuth.Login_User_Kickout, answers[0]);
-
-            // the first client's link is cut; its reconnect on the old credential is refused
-            StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
-            Assert.Equal(TableHelper.GetText(3), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
-            proxy.REQ_AccountAuthentication(server, Nettention.Proud.RmiContext.ReliableSend, id, password, 0);
-            StartTests.RunUntil(() => { net.FrameMove(); return answers.Count == 2; });
-            Assert.Equal(QuavaRen.AccountAuth.OK, answers[1]);
-            net.Disconnect();
+            return net;
         }
 
         static uint Crc(byte[] data)
