@@ -432,9 +432,9 @@ namespace Game.Tests
                 Assert.Equal("Lv.3 Bert", Text(info + "LabelName"));
                 Assert.NotEqual("", Text(info + "LabelATK"));
                 Assert.NotEqual("", Text(info + "LabelHP"));
-                // its weapon in the weapon slot: the player's own starting weapon, so no difference
-                // shows; the head slot empty
-                Assert.Equal("", Text("FriendInfomationPanel(Clone)/EquipFrame/SlotFrame/Slot0/LblName"));
+                // its weapon in the weapon slot, named: the player's own starting weapon, so no
+                // difference shows; the head slot empty
+                Assert.Equal("Training sword and shield", Text("FriendInfomationPanel(Clone)/EquipFrame/SlotFrame/Slot0/LblName"));
                 Assert.Null(Text("FriendInfomationPanel(Clone)/EquipFrame/SlotFrame/Slot0/LblVal"));
                 Assert.Equal("", Text("FriendInfomationPanel(Clone)/EquipFrame/SlotFrame/Slot1/LblVal"));
             }
