@@ -19,7 +19,7 @@ public class EventDelegate
 	public class Parameter
 	{
 		public UnityEngine.Object obj;
-		// a field of obj (of a component of obj, for an object) whose value is passed instead of obj
+		// a field or property of obj (of a component of obj, for an object) whose value is passed instead of obj
 		public string field;
 
 		internal object value
@@ -34,6 +34,9 @@ public class EventDelegate
 					FieldInfo f = source.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 					if (f != null)
 						return f.GetValue(source);
+					PropertyInfo p = source.GetType().GetProperty(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					if (p != null)
+						return p.GetValue(source);
 				}
 				return null;
 			}
