@@ -122,6 +122,7 @@ public class PlayerData : ActorData
                 item.m_templateID = info.m_templateID;
                 item.m_count = info.m_count;
                 item.m_cardSlotCount = info.m_cardSlotCount;
+                item.m_ability = new AbilityCode(-1);
                 item.m_ability_0 = new AbilityCode(info.m_ability_0);
                 item.m_ability_1 = new AbilityCode(info.m_ability_1);
                 item.m_ability_2 = new AbilityCode(info.m_ability_2);

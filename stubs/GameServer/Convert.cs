@@ -77,6 +77,7 @@ namespace GameServer
 			info.m_gold = hero.Gold;
 			info.m_cash = hero.Cash;
 			info.m_action_point = hero.ActionPoint;
+			info.m_chargeTime = hero.ActionPointChargeSeconds(System.DateTime.Now);
 			info.m_position = hero.Position;
 			info.m_dir = hero.Dir;
 			info.m_itemInventory = Slots(hero.ItemInventory, hero.ItemInventoryMax);
