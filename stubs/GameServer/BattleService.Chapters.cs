@@ -41,7 +41,7 @@ namespace GameServer
 					return Proxy.RES_ResultSingleChapter_atOnce(remote, r, ChapterAtOnceResult.NOT_ACTIONPOINT_ENOUGH, heroIndex, BattleInfo(hero), rewards, new List<CUserQuest>(), new List<CProbabilityEventInfo>());
 				TakeItem(hero, ChapterClearTicket, clearCount, new List<CItemInfo>());
 				hero.ActionPoint -= chapter.m_cost_action_point * clearCount;
-				int gold = State.Tables.GetInt("Table_MAP_CHAPTER", chapterID, "reward_Money", 0);
+				int gold = ChapterGold(chapterID);
 				for (int i = 0; i < clearCount; ++i)
 				{
 					CRewardChapter reward = new CRewardChapter();
@@ -58,7 +58,7 @@ namespace GameServer
 					rewards.Add(reward);
 				}
 				CountMissions(remote, hero, eCONDITON.CHAPTER_CLEAR_COUNT, clearCount);
-				return Proxy.RES_ResultSingleChapter_atOnce(remote, r, ChapterAtOnceResult.OK, heroIndex, BattleInfo(hero), rewards, RefreshQuests(hero), new List<CProbabilityEventInfo>());
+				return Proxy.RES_ResultSingleChapter_atOnce(remote, r, ChapterAtOnceResult.OK, heroIndex, BattleInfo(hero), rewards, RefreshQuests(hero), ProbabilityEvents((int)eUI_ID.ADVENTURE));
 			};
 		}
 

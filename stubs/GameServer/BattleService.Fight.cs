@@ -8,11 +8,20 @@ namespace GameServer
 	{
 		/// <summary>
 		/// The EXP of a chapter's clear: no table holds it, so the stand-in gives as many EXP as the
-		/// chapter's gold reward (Table_MAP_CHAPTER reward_Money).
+		/// chapter's gold reward (Table_MAP_CHAPTER reward_Money), with a running adventure EXP
+		/// event's bonus on top (1 + its rate, as the client's result shows it: +150% for 150).
 		/// </summary>
 		int ChapterExp(int chapterID)
 		{
-			return State.Tables.GetInt("Table_MAP_CHAPTER", chapterID, "reward_Money", 0);
+			return (int)(State.Tables.GetInt("Table_MAP_CHAPTER", chapterID, "reward_Money", 0) * (1f + EventRate(eEVENT_TYPE.ADVENTURE_EXP_EVENT, 0f)));
+		}
+
+		/// <summary>
+		/// The gold reward of a chapter's clear, with a running adventure gold event's bonus on top.
+		/// </summary>
+		int ChapterGold(int chapterID)
+		{
+			return (int)(State.Tables.GetInt("Table_MAP_CHAPTER", chapterID, "reward_Money", 0) * (1f + EventRate(eEVENT_TYPE.ADVENTURE_ZENY_EVENT, 0f)));
 		}
 
 		/// <summary>

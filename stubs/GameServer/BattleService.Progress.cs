@@ -244,7 +244,7 @@ namespace GameServer
 					return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.NOT_OPEN_CHAPTER, reward, BattleInfo(hero), new List<CUserQuest>(), new List<CChapterEnterInfo>(), new List<CProbabilityEventInfo>());
 				hero.PlayingChapter = 0;
 				int episode = EpisodeOfChapter(hero, chapterID);
-				int gold = Math.Max(0, chapterResult.m_play_Gold) + State.Tables.GetInt("Table_MAP_CHAPTER", chapterID, "reward_Money", 0);
+				int gold = Math.Max(0, chapterResult.m_play_Gold) + ChapterGold(chapterID);
 				hero.Gold += gold;
 				int stars;
 				hero.Chapters.TryGetValue(chapterID, out stars);
@@ -269,7 +269,7 @@ namespace GameServer
 				EpisodeState state;
 				List<CChapterEnterInfo> chapters = ChapterList(hero, episode, out state);
 				CountMissions(remote, hero, eCONDITON.CHAPTER_CLEAR_COUNT, 1);
-				return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.OK, reward, BattleInfo(hero), RefreshQuests(hero), chapters, new List<CProbabilityEventInfo>());
+				return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.OK, reward, BattleInfo(hero), RefreshQuests(hero), chapters, ProbabilityEvents((int)eUI_ID.ADVENTURE));
 			};
 
 			Stub.REQ_GetReward_Chapter_FirstClear = (remote, ctx, heroIndex, chapterID) =>

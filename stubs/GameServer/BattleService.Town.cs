@@ -131,15 +131,15 @@ namespace GameServer
 
 		/// <summary>
 		/// The rate of a running bonus event of that type (its m_event_prob / 100, as the client
-		/// reads it), 1 without one.
+		/// reads it), none (1) without one.
 		/// </summary>
-		float EventRate(eEVENT_TYPE type)
+		float EventRate(eEVENT_TYPE type, float none = 1f)
 		{
 			DateTime now = DateTime.Now, start, end;
 			foreach (CProbabilityEventInfo info in State.ProbabilityEvents)
 				if (info.m_event_type == (int)type && info.m_in_use != 0 && DateTime.TryParse(info.m_start_time, out start) && DateTime.TryParse(info.m_end_time, out end) && start <= now && now < end)
 					return info.m_event_prob / 100f;
-			return 1f;
+			return none;
 		}
 
 		/// <summary>
