@@ -218,19 +218,19 @@ public class VictoryManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The pass popup may close only now. A reward that raised the hero's level opens the level-up
-	/// popup with the EXP gained.
+	/// The pass popup may close only now; then a reward that raised the hero's level opens the
+	/// level-up popup with the EXP gained.
 	/// </summary>
 	private void OnEffectEnd()
 	{
 		MonoSingletonWithCreate<VictoryStateManager>.Instance.IsCompleteEffect = true;
 
+		if (VictoryInfo.VictoryType == CBasicVictoryInfo.eVictoryType.Pass)
+			UIStateManager.SendEventMessage("OnPassPopopEffectEnd");
+
 		PlayerData player = Singleton<VData>.Instance.Player;
 		if (TableHelper.GetLevelByExp(player.pClass, player.exp - VictoryInfo.RewardExp) < TableHelper.GetLevelByExp(player.pClass, player.exp))
 			UIStateManager.SendEventMessage("OpenLevelUpPopup", (long)VictoryInfo.RewardExp);
-
-		if (VictoryInfo.VictoryType == CBasicVictoryInfo.eVictoryType.Pass)
-			UIStateManager.SendEventMessage("OnPassPopopEffectEnd");
 	}
 
 	/// <summary>

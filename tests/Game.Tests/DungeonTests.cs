@@ -346,12 +346,15 @@ namespace Game.Tests
 			int stars = Server(() => Hero.Chapters[Chapter]);
 			Assert.InRange(stars, 1, 3);
 			Assert.Equal(stars, UICamera.Find("VictoryPanel(Clone)/Basic/TitleFrame").GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("FX_UI_star1")));
-			Assert.Equal("100 EXP", Label("VictoryPanel(Clone)/Basic/RecordFrame/Exp/LabelValue").text);
+			// the chapter's 100 EXP with the running EXP event's +150%, which the result names
+			Assert.Equal("250 EXP", Label("VictoryPanel(Clone)/Basic/RecordFrame/Exp/LabelValue").text);
+			Assert.Equal("+150%", Label("VictoryPanel(Clone)/Basic/RecordFrame/Exp/LabelEvent").text);
 			long won = Server(() => Hero.Gold) - gold - 500;
 			Assert.True(won >= 100);
 			Assert.Equal(won.ToString(), Label("VictoryPanel(Clone)/Basic/RecordFrame/Gold/LabelValue").text);
 			Assert.Equal(3, VData.Instance.AvatarInvenMng.GetEtcItemCount(eETC_TYPE.CHAPTER_CLEAR_TICKET));
 
+			Click("LevelUpPopup(Clone)/Btn_Confirm");
 			Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town");
 			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && UICamera.Find("TownSubPanel(Clone)/LeftPopup/Adventure") != null);
 			Assert.Equal(gold + won + 500, VData.Instance.Player.gold);
@@ -361,6 +364,34 @@ namespace Game.Tests
 			Assert.Equal(2, Server(() => Hero.Level));
 			// the chapter's quest is complete: its talk plays on the town entry
 			StartTests.RunUntil(() => Shown("TalkWindow(Clone)/TextBg/LblText") && Label("TalkWindow(Clone)/TextBg/LblText").text == "The Road Out is complete! The road out of town is clear. Claim your reward in the quest list.");
+		}
+
+		/// <summary>
+		/// D5's level-up: a clear whose EXP raises the hero's level opens the level-up popup over
+		/// the result (the new level, the level rows' stats before and after, the action and skill
+		/// points gained); its OK closes it and the result's buttons are back.
+		/// </summary>
+		[Fact]
+		public void D5_a_clear_that_raises_the_level_opens_the_level_up_popup()
+		{
+			const string Popup = "LevelUpPopup(Clone)/";
+			EnterTown();
+			OpenChapterMap();
+			OpenChapter(1);
+			Click("ChapterPanel(Clone)/Btn_Control");
+			EnterDungeon();
+			TalkThrough();
+			StartTests.RunUntil(() => Shown(Popup + "Btn_Confirm"));
+			Assert.Equal("2", Label(Popup + "TitleFrame/Lb_Level").text);
+			Assert.Equal("12", Label(Popup + "Stats/ATK/Lb_Prev").text);
+			Assert.Equal("14", Label(Popup + "Stats/ATK/Lb_Current").text);
+			Assert.Equal("140", Label(Popup + "Stats/HP/Lb_Current").text);
+			Assert.Equal("Action points", Label(Popup + "RewardFrame/ScrollView/Grid/Offset_0/LevelUpSlot(Clone)/LabelName").text);
+			Assert.Equal("+1", Label(Popup + "RewardFrame/ScrollView/Grid/Offset_1/LevelUpSlot(Clone)/LabelValue").text);
+
+			Click(Popup + "Btn_Confirm");
+			StartTests.RunUntil(() => UICamera.Find("LevelUpPopup(Clone)") == null);
+			Assert.True(Shown("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town"));
 		}
 
 		// D6: the player stands still and the sector's monsters attack until the hero falls and the
@@ -529,7 +560,8 @@ namespace Game.Tests
 			int runGold = TableManager.Get<Table_MAP_CHAPTER>(Chapter).reward_Money;
 			StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/RecordFrame/Gold/LabelValue"));
 			Assert.Equal((runGold * 5).ToString(), Label("VictoryPanel(Clone)/Basic/RecordFrame/Gold/LabelValue").text);
-			Assert.Equal(runGold * 5 + " EXP", Label("VictoryPanel(Clone)/Basic/RecordFrame/Exp/LabelValue").text);
+			// each run's EXP with the running EXP event's +150%
+			Assert.Equal(runGold * 5 * 5 / 2 + " EXP", Label("VictoryPanel(Clone)/Basic/RecordFrame/Exp/LabelValue").text);
 			Assert.Equal(gold + runGold * 5, VData.Instance.Player.gold);
 			Assert.Equal(gold + runGold * 5, Server(() => Hero.Gold));
 			Assert.Equal(actionPoint - 5, VData.Instance.Player.actionPoint);

@@ -212,10 +212,9 @@ namespace Game.Tests
             Click("BattlePassSelectPopup(Clone)/Btn_PassFive");
             StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Center"));
             EngineLoop.RunFor(3f);
-            Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Center");
-            // back from the chapter panel and map to the town
-            for (int i = 0; i < 4 && !Shown("TownSubPanel(Clone)/LeftPopup/Btn_Mission"); i++)
-                Click("TownMainPanel(Clone)/WindowMode/btn_back");
+            // the runs' EXP raised the level: its popup closes the sweep's result too; back to the town
+            Click("LevelUpPopup(Clone)/Btn_Confirm");
+            Click("TownMainPanel(Clone)/WindowMode/btn_back");
             StartTests.RunUntil(() => Shown("TownSubPanel(Clone)/LeftPopup/Btn_Mission"));
 
             long gold = VData.Instance.UserData.gold;
