@@ -218,7 +218,8 @@ public class VictoryManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The pass popup may close only now.
+	/// The pass popup may close only now; then a reward that raised the hero's level opens the
+	/// level-up popup with the EXP gained.
 	/// </summary>
 	private void OnEffectEnd()
 	{
@@ -226,6 +227,10 @@ public class VictoryManager : MonoBehaviour
 
 		if (VictoryInfo.VictoryType == CBasicVictoryInfo.eVictoryType.Pass)
 			UIStateManager.SendEventMessage("OnPassPopopEffectEnd");
+
+		PlayerData player = Singleton<VData>.Instance.Player;
+		if (TableHelper.GetLevelByExp(player.pClass, player.exp - VictoryInfo.RewardExp) < TableHelper.GetLevelByExp(player.pClass, player.exp))
+			UIStateManager.SendEventMessage("OpenLevelUpPopup", (long)VictoryInfo.RewardExp);
 	}
 
 	/// <summary>
