@@ -106,6 +106,8 @@ public class Battle_PvP3_RoomEntrance : Battle_Base
             else
             {
                 NetworkExceptionHandler.Instance.OnErrorExceptionResult(result);
+
+                Singleton<VData>.Instance.PvP.IsReqPvPInOut = false;
             }
             // A room list refresh is requested after every failed entry, whichever way the error
             // was shown.

@@ -427,6 +427,8 @@ public class GameUIManger : MonoSingleton<GameUIManger>
 					}
 
 					PvPPlayerDict.Add(hero.m_index.ToString(), PvPPlayersInfo[i]);
+					// the hero takes the first free slot only
+					break;
 				}
 			}
 		}

@@ -200,11 +200,13 @@ public class PvPResultAlertState : AlertPopupState
             // Example: WaitSec 300 with 12.4 s elapsed gives 287.6, shown as 288.
             ProgressSec = WaitSec - (UnityEngine.Time.realtimeSinceStartup - InitTime);
 
-            // A timeout removes the popup without sending any server request.
+            // A timeout removes the popup; the result's also leaves the room, for the lobby.
             if (ProgressSec <= 0)
             {
                 SetPossibleClose(true);
                 SelfRemove(false);
+                if (Mode == PvPResultAlertMode.Result)
+                    GoLobby();
             }
         }
         else if (this.Mode == PvPResultAlertMode.SendRetry_F)

@@ -36,6 +36,7 @@ public class PvPUI_Running : DungeonUI_Running
         if (this.RevivePopup != null) this.RevivePopup.SetPossibleClose(true);
         if (this.ResultPopup != null) this.ResultPopup.SetPossibleClose(true);
         if (this.RetryPopup != null) this.RetryPopup.SetPossibleClose(true);
+        OnCloseDefeatPopup();
 		
 		OnCloseBasicPopup();
         RemoveAllPopup();

@@ -50,7 +50,7 @@ namespace GameServer
 		/// <summary>
 		/// How many pieces of an item the hero carries in its inventory.
 		/// </summary>
-		int CountItem(Hero hero, int templateID)
+		internal int CountItem(Hero hero, int templateID)
 		{
 			int count = 0;
 			foreach (CItemInfo item in hero.ItemInventory.Values)
@@ -63,7 +63,7 @@ namespace GameServer
 		/// Takes count pieces of an item from the inventory; the changed slots (emptied ones with
 		/// template 0) go to changed.
 		/// </summary>
-		void TakeItem(Hero hero, int templateID, int count, List<CItemInfo> changed)
+		internal void TakeItem(Hero hero, int templateID, int count, List<CItemInfo> changed)
 		{
 			foreach (CItemInfo item in new List<CItemInfo>(hero.ItemInventory.Values))
 			{
@@ -580,7 +580,8 @@ namespace GameServer
 					if (type != eREWARD_TYPE.NONE && count > 0)
 						list = Give(hero, RewardRoute.Tower_of_Challenge, type, Tables.CodeIndex(reward["reward_Codename"]), count);
 				}
-				challenge.m_stage = stage;
+				// the level card reads m_stage + 1 as the stage to play: the last one stays the last
+				challenge.m_stage = stages != null ? Math.Min(stage, stages.Count - 1) : stage;
 				if (stages != null && stage >= stages.Count)
 					challenge.m_state = ChallengeState.REWARDED;
 				return Proxy.RES_ChallengeStageEnd(remote, r, accountIndex, heroIndex, ChallengeStageEndResult.OK, challenge, list);

@@ -39,7 +39,7 @@ namespace GameServer
 		/// <summary>
 		/// A raid's Table_RAID row, or null for a raid the tables don't name.
 		/// </summary>
-		JObject RaidRow(int raidID)
+		internal JObject RaidRow(int raidID)
 		{
 			return raidID <= 0 ? null : State.Tables.Row("Table_RAID", raidID);
 		}
@@ -93,7 +93,7 @@ namespace GameServer
 		CRoomSummInfo RoomSumm(RaidRoom room)
 		{
 			CRoomSummInfo info = new CRoomSummInfo();
-			info.m_create_id = room.RaidID;
+			info.m_create_id = room.ID;
 			info.m_room_id = room.ID;
 			info.m_title = room.Title;
 			info.m_herosInfoList = new List<CRoomHeroSummInfo>();
@@ -242,7 +242,12 @@ namespace GameServer
 			if (State.PvPWeek == week)
 				return;
 			if (State.PvPWeek != 0)
+			{
 				State.PvPWeeks[State.PvPWeek] = Ranking();
+				// a new week's ranking starts from no points
+				foreach (Hero hero in State.Heroes.Values)
+					hero.PvPRankPoint = 0;
+			}
 			State.PvPWeek = week;
 		}
 

@@ -151,6 +151,11 @@ namespace GameServer
 				{
 					long point = win ? BattleService.IntOf(info, "win_Reward_Point", 0) : lose ? BattleService.IntOf(info, "lose_Reward_Point", 0) : 0;
 					long gold = win ? BattleService.IntOf(info, "pvp_Reward_Gold", 0) : 0;
+					// the match's entry: play_Need_Point PvP tickets, or free_Cash_Cost gems without them
+					if (hero.PvPEnterPoint >= BattleService.IntOf(info, "play_Need_Point", 0))
+						hero.PvPEnterPoint -= BattleService.IntOf(info, "play_Need_Point", 0);
+					else
+						hero.Cash -= BattleService.IntOf(info, "free_Cash_Cost", 0);
 					if (room.Type == PvpPlayType.PVP_3ON3)
 					{
 						hero.PvPWin3 += win ? 1 : 0;

@@ -1,6 +1,7 @@
 // Game server stand-in: the Raid service (credential check, hero info, the raid room: enter, ready, start, loading, exit; friends, chat, the way back to town).
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
 using Nettention.Proud;
 using QuavaRen;
 
@@ -195,6 +196,18 @@ namespace GameServer
 				foreach (long index in room.Slots)
 					if (index != 0 && index != room.Owner && !room.Ready.Contains(index))
 						return Proxy.RES_RaidStart(remote, r, RaidRoomStartResult.NOT_ALL_READY);
+				// each hero of the party pays the raid's cost (Table_RAID action_Point_Cost, cost_Item_Count of cost_Item)
+				JObject row = Battle.RaidRow(room.RaidID);
+				int points = BattleService.IntOf(row, "action_Point_Cost", 0), ticket = Tables.CodeIndex(row["cost_Item"]), tickets = BattleService.IntOf(row, "cost_Item_Count", 0);
+				foreach (long index in room.Slots)
+					if (index != 0 && (State.FindHero(index).ActionPoint < points || Battle.CountItem(State.FindHero(index), ticket) < tickets))
+						return Proxy.RES_RaidStart(remote, r, RaidRoomStartResult.RAID_START_NOT_ENOUGH_TICKET);
+				foreach (long index in room.Slots)
+					if (index != 0)
+					{
+						State.FindHero(index).ActionPoint -= points;
+						Battle.TakeItem(State.FindHero(index), ticket, tickets, new List<CItemInfo>());
+					}
 				room.Started = true;
 				room.Loaded.Clear();
 				Proxy.RES_RaidStart(remote, r, RaidRoomStartResult.OK);

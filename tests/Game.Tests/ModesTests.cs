@@ -759,10 +759,11 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E2: the room list shows an open room another player made (its raid and title).
+		/// E2: the room list shows an open room another player made (its number and title); its
+		/// line selected, the list's enter button takes the hero into that room.
 		/// </summary>
 		[Fact]
-		public void Raid_room_list_shows_another_players_open_room()
+		public void Raid_room_list_shows_another_players_open_room_and_enters_it()
 		{
 			EnterTown(true, RaidReady);
 			Nettention.Proud.NetClient net;
@@ -774,7 +775,12 @@ namespace Game.Tests
 			OpenRaidList();
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title") != null && Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title").Length > 0);
-			Assert.Equal("100.Bob's raid", Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title"));
+			Assert.Equal("1.Bob's raid", Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title"));
+			Click("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1");
+			Click("RaidEnterPanel/RaidSelectAfter/BtnEnterRoom");
+			StartTests.RunUntil(() => UICamera.Find("RaidRoomPanel(Clone)/Lb_RoomName") != null && Idle());
+			Assert.Equal("1.Bob's raid", Text("RaidRoomPanel(Clone)/Lb_RoomName"));
+			Assert.Equal(1, Received(GameServer.Server.Raid, "REQ_EnterRoom"));
 			net.Disconnect();
 		}
 	}
