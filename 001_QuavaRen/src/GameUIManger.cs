@@ -412,7 +412,8 @@ public class GameUIManger : MonoSingleton<GameUIManger>
 
 			if (null != unitData)
 			{
-				if (!PvPPlayerDict.ContainsValue(PvPPlayersInfo[i]))
+				// a hero takes one panel: the first free one, none when it has one already
+				if (!PvPPlayerDict.ContainsValue(PvPPlayersInfo[i]) && !PvPPlayerDict.ContainsKey(hero.m_index.ToString()))
 				{
 					PvPPlayersInfo[i].SetJobType(unitData.pClass, unitData.getJob1, hero.m_jobLevel, !isAlly);
 					PvPPlayersInfo[i].SetDesc(hero.m_level, hero.m_name);
@@ -427,8 +428,6 @@ public class GameUIManger : MonoSingleton<GameUIManger>
 					}
 
 					PvPPlayerDict.Add(hero.m_index.ToString(), PvPPlayersInfo[i]);
-					// the hero takes the first free slot only
-					break;
 				}
 			}
 		}
