@@ -270,26 +270,31 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E5: this week's ranking (55 ranked heroes on the server and the player, 10th) shows 50 a
+		/// E5: this week's ranking (55 ranked heroes on the server) shows 50 a
 		/// page; the next page starts at 51 and has no page after it. The server's clock entered
 		/// this week after the player had its points (its last week was the one before), so it kept
-		/// last week's ranking: last week's tab shows it, and the player's 10th place takes its
-		/// Table_PVP_RANK_REWARD row once.
+		/// last week's ranking: last week's tab shows it, and the player's 10th place in it takes its
+		/// Table_PVP_RANK_REWARD row once. This week started from no points; the others score again.
 		/// </summary>
 		[Fact]
 		public void Ranking_frame_pages_the_ranks_shows_last_week_and_gives_its_reward()
 		{
+			System.Collections.Generic.List<GameServer.Hero> others = new System.Collections.Generic.List<GameServer.Hero>();
+			System.Action score = () => { for (int i = 0; i < others.Count; i++) others[i].PvPRankPoint = 999 - i; };
 			lock (GameServer.Server.Sync)
 			{
 				GameServer.Account other = GameServer.Server.State.CreateAccount("ranked", "pw", "device");
 				for (int i = 1; i <= 55; i++)
-					GameServer.Server.State.CreateHero(other, "Ranked" + i, 1, 1).PvPRankPoint = 1000 - i;
+					others.Add(GameServer.Server.State.CreateHero(other, "Ranked" + i, 1, 1));
+				score();
 			}
 			EnterTown(false, hero =>
 			{
 				hero.PvPRankPoint = 991;
 				GameServer.Server.State.PvPWeek = GameServer.Server.State.Week(System.DateTime.Now) - 1;
 			});
+			lock (GameServer.Server.Sync)
+				score();
 			OpenPvPLobby();
 			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange").Length > 0);
 			Assert.Equal("1 ~ 50", Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange"));
@@ -300,7 +305,7 @@ namespace Game.Tests
 
 			Click("PvPLobbyPanel(Clone)/RankFrame/BtnNextPage");
 			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange") == "51 ~ 100");
-			Assert.Equal("Ranked50", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
+			Assert.Equal("Ranked51", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
 			Assert.NotNull(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/BtnNextPage/GoNextPageDim"));
 			Assert.Null(UICamera.Find("PvPLobbyPanel(Clone)/RankFrame/GoEmptyRanker"));
 
