@@ -27,7 +27,7 @@ namespace Game.Tests
         // count cards of the shop's card tab bought through its buy popup, each reveal closed, then back to the town
         static void BuyCards(int row, string name, int count)
         {
-            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            TownRun.ClickUntil("Menu/Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
             TownRun.Click(Shop + "ShopTabs/TabCard/TabShop(Clone)");
             for (int i = 0; i < count; i++)
             {
@@ -83,7 +83,7 @@ namespace Game.Tests
         public void D11_the_costume_toggle_turns_the_costume_skin_on()
         {
             const int Costume = 280301;
-            TownRun.ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            TownRun.ClickUntil("Menu/Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
             TownRun.Click(Shop + "ShopTabs/TabCostume/TabShop(Clone)");
             TownRun.Click(Shop + "ScrollViewCostume/WrapContent/Row0/ShopButton/Btn_Buy");
             TownRun.ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "8,500");
@@ -413,12 +413,12 @@ namespace Game.Tests
             TownRun.Click("CardDescriptionPopup(Clone)/Offset/Etc/Btn_2");
             for (int i = 1; i <= 2; i++)
             {
-                StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/Btn_Upgrade") != null && TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "0");
+                StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/SprUpgradeBtn") != null && TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "0");
                 CardSlot material = System.Array.Find(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target);
                 Assert.True(UICamera.Click(material.gameObject));
                 StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "20");
                 string preview = TownRun.Text("CardUpgradePopup(Clone)/InfoFrame/LblStat_1");
-                TownRun.Click("CardUpgradePopup(Clone)/Btn_Upgrade");
+                TownRun.Click("CardUpgradePopup(Clone)/SprUpgradeBtn");
                 TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", i == 1 ? "9,980" : "9,960");
                 StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
                 AbilityValue main = UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL").GetComponent<CardSlot>().GetItemCard.GetAbilityMain;
@@ -473,12 +473,12 @@ namespace Game.Tests
             TownRun.ClickUntil(Cards + "Line0/Card0", Etc + "Btn_2/Lb_Text", TableHelper.GetText(50066));
             long target = UICamera.Find("CardDescriptionPopup(Clone)/Offset/Slot").GetComponent<CardSlot>().GetItemCard.CardInfo.m_index;
             TownRun.Click(Etc + "Btn_2");
-            StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/Btn_Upgrade") != null);
+            StartTests.RunUntil(() => UICamera.Find("CardUpgradePopup(Clone)/SprUpgradeBtn") != null);
             foreach (CardSlot material in System.Array.FindAll(UICamera.Find(Cards).GetComponentsInChildren<CardSlot>(), c => c.GetItemCard != null && c.GetItemCard.CardInfo.m_index != target))
                 Assert.True(UICamera.Click(material.gameObject));
             StartTests.RunUntil(() => TownRun.Text("CardUpgradePopup(Clone)/Lb_Price") == "60");
             Assert.Equal("[E5E5E5FF]Attack+30", TownRun.Text("CardUpgradePopup(Clone)/InfoFrame/LblStat_2"));
-            TownRun.Click("CardUpgradePopup(Clone)/Btn_Upgrade");
+            TownRun.Click("CardUpgradePopup(Clone)/SprUpgradeBtn");
             TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "9,940");
             StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
             Assert.Equal(new[] { 6, 29306 }, TownRun.OnServer(h => new[] { h.CardInventory[(int)target].m_level, h.CardInventory[(int)target].m_bonus_ability }));

@@ -66,7 +66,7 @@ namespace Game.Tests
         // a product of the shop's item tab bought through its buy popup, then back to the town
         internal static void BuyItem(int row, string goldAfter)
         {
-            ClickUntil("Menu/Btn_Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
+            ClickUntil("Menu/Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
             Click(Shop + "ShopTabs/TabEtc/TabShop(Clone)");
             Click(Shop + "ScrollViewEtc/WrapContent/Row" + row + "/ShopButton/Btn_Buy");
             ClickUntil("ShopBuyItemPopup(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", goldAfter);
@@ -115,7 +115,7 @@ namespace Game.Tests
         [Fact]
         public void J1_shop_buys_a_card_pack_with_its_reveal_and_an_item()
         {
-            TownRun.ClickUntil("Menu/Btn_Shop", Row("Package", 0) + "Lb_Name", "Starter package");
+            TownRun.ClickUntil("Menu/Shop", Row("Package", 0) + "Lb_Name", "Starter package");
             Assert.Equal("Card package", TownRun.Text(Row("Package", 1) + "Lb_Name"));
 
             Tab("Card");
@@ -174,7 +174,7 @@ namespace Game.Tests
         [Fact]
         public void C11_action_points_and_passes_bought_for_gems_show_at_once()
         {
-            TownRun.ClickUntil("Menu/Btn_Shop", Row("Package", 0) + "Lb_Name", "Starter package");
+            TownRun.ClickUntil("Menu/Shop", Row("Package", 0) + "Lb_Name", "Starter package");
             Tab("ActionPoint");
             TownRun.Click(Row("ActionPoint", 0) + "ShopButton/Btn_Buy");
             TownRun.ClickUntil(Buy, "TownMainPanel(Clone)/Goods/ActionPoint/Lb_Count", "150/100");
@@ -195,7 +195,7 @@ namespace Game.Tests
             TownRun.Click("TownMainPanel(Clone)/WindowMode/btn_back");
             StartTests.RunUntil(() => UICamera.Find("PremiumFrame/PremiumIcon(Clone)") != null && UICamera.Find("PremiumFrame/PremiumIcon(Clone)").activeInHierarchy);
             Assert.Equal("icon_buf_atk_001", UICamera.Find("PremiumFrame/PremiumIcon").GetComponent<UISprite>().spriteName);
-            TownRun.ClickUntil("Menu/Btn_Shop", Row("Package", 3) + "ShopButton/Btn_Buy/Lb_Price", string.Format(TableHelper.GetText(33018), "30" + TableHelper.GetText(98401)));
+            TownRun.ClickUntil("Menu/Shop", Row("Package", 3) + "ShopButton/Btn_Buy/Lb_Price", string.Format(TableHelper.GetText(33018), "30" + TableHelper.GetText(98401)));
         }
         /// <summary>
         /// J2: the cash tab lists the money products the store sells (REQ_GetShopInfoByBilling on
@@ -253,7 +253,7 @@ namespace Game.Tests
                 GameServer.Server.State.SendMail(hero, (int)eREWARD_TYPE.ACTION_POINT, 0, 10, "Bob", string.Empty);
                 GameServer.Server.State.SendMail(hero, (int)eREWARD_TYPE.GOLD, 0, 500, "Mission reward", string.Empty);
             }
-            TownRun.ClickUntil("Menu/Btn_Shop", Row("Package", 0) + "Lb_Name", "Starter package");
+            TownRun.ClickUntil("Menu/Shop", Row("Package", 0) + "Lb_Name", "Starter package");
             for (int row = 0; row < 2; row++)
             {
                 TownRun.Click(Row("Package", row) + "ShopButton/Btn_Buy");
