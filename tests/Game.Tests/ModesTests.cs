@@ -97,7 +97,7 @@ namespace Game.Tests
 			EnterTown(false);
 			OpenChallengeMenu();
 
-			Assert.Equal("Raid", Text("ChallengeMapPanel(Clone)/ChallengButtonRaid/LabelButton"));
+			Assert.Equal("Raid", Text("ChallengeMapPanel(Clone)/Raid/Btn/LabelButton"));
 			Assert.Equal("Tower of Challenge", Text("ChallengeMapPanel(Clone)/ChallengeTower/Btn/LabelButton"));
 			Assert.Equal("PvP", Text("ChallengeMapPanel(Clone)/ChallengButtonPvp/LabelButton"));
 			Assert.Null(UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonCollect"));
@@ -540,17 +540,17 @@ namespace Game.Tests
 		{
 			EnterTown(true);
 			OpenChallengeMenu();
-			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
-			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/ScrollView/WrapContent/RaidEnterTab(Clone)2/LabelName") != null);
-			Assert.Equal("Orc Warlord's Keep", Text("RaidEnterPanel/RaidSelectBefore/ScrollView/WrapContent/RaidEnterTab(Clone)1/LabelName"));
-			Assert.Equal("Frozen Halls", Text("RaidEnterPanel/RaidSelectBefore/ScrollView/WrapContent/RaidEnterTab(Clone)2/LabelName"));
+			Click("ChallengeMapPanel(Clone)/Raid/Btn");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/FrameLeft/ScrollView/WrapContent/RaidEnterTab(Clone)2/LabelName") != null);
+			Assert.Equal("Orc Warlord's Keep", Text("RaidEnterPanel/RaidSelectBefore/FrameLeft/ScrollView/WrapContent/RaidEnterTab(Clone)1/LabelName"));
+			Assert.Equal("Frozen Halls", Text("RaidEnterPanel/RaidSelectBefore/FrameLeft/ScrollView/WrapContent/RaidEnterTab(Clone)2/LabelName"));
 			Assert.Equal("Orc Warlord", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Left/LabelBossName"));
-			Assert.Equal("100", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelRecommendATK"));
-			Assert.Equal("Level 1 ~ 99", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelEntranceLevel"));
-			Assert.Equal("x5", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/LabelTicketActionPoint"));
-			Assert.Equal("Normal", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/TabNormal/Active/Label"));
+			Assert.Equal("100", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/LabelRecommendATK"));
+			Assert.Equal("Level 1 ~ 99", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/LabelEntranceLevel"));
+			Assert.Equal("x5", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/LabelTicketActionPoint"));
+			Assert.Equal("Normal", Text("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/TabNormal/Active/Label"));
 
-			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelectDisabled");
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelectDisabled");
 			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
 			Assert.Equal("Clear Episode 1 to enter this raid.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
 			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
@@ -565,7 +565,7 @@ namespace Game.Tests
 		{
 			EnterTown(true, h => { h.Chapters[100101] = 3; h.Chapters[100102] = 3; });
 			OpenRaidList();
-			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
 			Assert.Equal("You need a raid ticket.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
 			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
@@ -579,8 +579,8 @@ namespace Game.Tests
 			Assert.Equal(3, VData.Instance.AvatarInvenMng.GetInvenItemSumCountByTemplateID(5002));
 			StartTests.RunUntil(() => UICamera.Find("FXUI_BuyEffect(Clone)") == null);
 			Click("TownMainPanel(Clone)/WindowMode/btn_back");
-			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
-			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelect") != null);
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
 			Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
 		}
@@ -597,7 +597,7 @@ namespace Game.Tests
 		{
 			EnterTown(true, RaidReady);
 			OpenRaidList();
-			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
 			Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
 
@@ -650,16 +650,16 @@ namespace Game.Tests
 		static void OpenRaidList()
 		{
 			OpenChallengeMenu();
-			Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
-			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
+			Click("ChallengeMapPanel(Clone)/Raid/Btn");
+			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelect") != null);
 		}
 
 		static void StartRaidAlone(int tab, int monsters)
 		{
 			OpenRaidList();
-			Click("RaidEnterPanel/RaidSelectBefore/ScrollView/WrapContent/RaidEnterTab(Clone)" + tab);
+			Click("RaidEnterPanel/RaidSelectBefore/FrameLeft/ScrollView/WrapContent/RaidEnterTab(Clone)" + tab);
 			EngineLoop.RunFrames(2);
-			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
 			Click("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom");
 			StartTests.RunUntil(() => UICamera.Find("RaidRoomCreatePanel(Clone)/Btn_Create") != null);
@@ -772,7 +772,7 @@ namespace Game.Tests
 			StartTests.RunUntil(() => { net.FrameMove(); lock (GameServer.Server.Sync) return GameServer.Server.State.RaidRooms.Count == 1; });
 
 			OpenRaidList();
-			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title") != null && Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title").Length > 0);
 			Assert.Equal("100.Bob's raid", Text("RaidEnterPanel/RaidSelectAfter/RaidRoomList/ScrollView/Wrap/Line1/Title"));
 			net.Disconnect();

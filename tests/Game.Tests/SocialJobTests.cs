@@ -566,10 +566,10 @@ namespace Game.Tests
             using (OtherLink bertLink = Join(bert))
             {
                 Click("LeftPopup/Challenge/Btn");
-                RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonRaid") != null && !UIManager.getinstance.IsNetworkBlock);
-                Click("ChallengeMapPanel(Clone)/ChallengButtonRaid");
-                RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect") != null);
-                Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/Right/BtnSelect");
+                RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)/Raid/Btn") != null && !UIManager.getinstance.IsNetworkBlock);
+                Click("ChallengeMapPanel(Clone)/Raid/Btn");
+                RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelect") != null);
+                Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelect");
                 RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
                 Click("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom");
                 RunUntil(() => UICamera.Find("RaidRoomCreatePanel(Clone)/Btn_Create") != null);
