@@ -88,7 +88,7 @@ namespace Game.Tests
 		}
 
 		// D3: Enter loads the DungeonScene, the avatar and the HUD
-		static void EnterDungeon()
+		internal static void EnterDungeon()
 		{
 			Click("ChapterPanel(Clone)/BtnCombat");
 			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is DungeonState_Running && GameUnitManager.Instance.Avatar != null
@@ -212,7 +212,7 @@ namespace Game.Tests
 		/// monster kinds and the chapter's timer runs on the HUD.
 		/// </summary>
 		// D10: the chapter's quest talk, line by line with Next, until the window closes
-		static void TalkThrough()
+		internal static void TalkThrough()
 		{
 			StartTests.RunUntil(() => Shown("TalkWindow(Clone)/NextBtn"));
 			while (UICamera.Find("TalkWindow(Clone)") != null)

@@ -305,6 +305,58 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// R1: after the first five tutorials, a clear that raises the level starts the card tutorial
+        /// (Table_TUTORIAL 6) when its level-up popup closes: the result's Town, the shop's training card,
+        /// the bag's card tab, the card's popup, an upgrade and the card put on the weapon, all on a
+        /// stand-in bag; its end sends REQ_TutorialCheck.
+        /// </summary>
+        [Fact]
+        public void R1_the_card_tutorial_runs_from_a_level_up_to_its_end()
+        {
+            const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
+            ProgressJobTests.EnterTown(true, hero => { hero.TutorialIndex = 5; hero.Chapters[100101] = 3; });
+            DungeonTests.OpenChapterMap();
+            DungeonTests.OpenChapter(1);
+            ProgressJobTests.Click("ChapterPanel(Clone)/Btn_Control");
+            DungeonTests.EnterDungeon();
+            DungeonTests.TalkThrough();
+            StartTests.RunUntil(() => ProgressJobTests.Shown("LevelUpPopup(Clone)/Btn_Confirm"));
+            ProgressJobTests.Click("LevelUpPopup(Clone)/Btn_Confirm");
+            Tap("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town");
+            Say("Alice, you have grown! Cards");
+            Tap("Menu/Shop");
+            Say("This is the shop's card tab.");
+            Say("To make it quick");
+            Tap("ShopPanel(Clone)/ScrollViewCard/WrapContent/Row2/ShopButton/Btn_Buy");
+            // the card's effect plays before its close is pointed at
+            StartTests.RunUntil(() => TutorialManager.Instance.TutorialFocus != null && ProgressJobTests.Shown("FXUI_OneCardEffect(Clone)/Btn_Close"));
+            Tap("FXUI_OneCardEffect(Clone)/Btn_Close");
+            Say("You got a card!");
+            Tap("WindowMode/btn_back");
+            Say("Your cards are kept in your bag.");
+            Tap("Menu/Bag");
+            Tap("InventoryPanel(Clone)/TabCard/Inactive");
+            foreach (string line in new[] { "This is your card list.", "Each card shows", "The icon tells" })
+                Say(line);
+            Tap(Cards + "Card0");
+            foreach (string line in new[] { "This is the card's description.", "A card grows", "Cards feed", "A card used up", "Let us upgrade" })
+                Say(line);
+            Tap("CardDescriptionPopup(Clone)/Offset/Etc/Btn_2");
+            Say("Now pick the card");
+            Tap(Cards + "Card1");
+            Say("The card you picked");
+            Say("The gauge shows");
+            Tap("CardUpgradePopup(Clone)/SprUpgradeBtn");
+            Say("The upgrade worked!");
+            Tap(Cards + "Card0");
+            Tap("CardDescriptionPopup(Clone)/Offset/Etc/Btn_4");
+            Tap("InventoryPanel(Clone)/FrameLeft/FrameCardEquip/PanelObj/Frame0/Card0");
+            Say("Well done! Your weapon carries the card now.");
+            Closed(1, 6);
+            Assert.Equal(0, BattleCount("REQ_BuyShopItem") + BattleCount("REQ_CardGrowth"));
+        }
+
+        /// <summary>
         /// A10 on the town's link: the battle server drops it; TryReconnect("Battle") joins again
         /// and the join sends REQ_Reconnect_User, whose answer (Battle_Reconnect_User) keeps the
         /// credential and ends the reconnect.
