@@ -143,6 +143,8 @@ public class FriendItem : MonoBehaviour
 	
 	private void RenewalBlock()
 	{
+		// A block entry carries no connection (CFriendInfo), so no last-seen time is shown.
+		this.LabelFinalConnect.text = string.Empty;
 		this.SetButtonActive(256);
 	}
 	

@@ -7,6 +7,8 @@ using UnityEngine;
 /// the protector that keeps touches off everything but its holes, the highlight effects, the
 /// objects touches reach, and what a touch on them (or a timer) calls next. RemoveButtonFunction
 /// turns the buttons' own actions off while the panel lives; they come back when it is destroyed.
+/// Each focus, protector hole and effect is drawn by a copy of the view's widget of its kind (Focus,
+/// Protector or Effect and the shape), named after its target and kept over it.
 /// </summary>
 public class TutorialFocusPanel : MonoBehaviour
 {
@@ -45,10 +47,23 @@ public class TutorialFocusPanel : MonoBehaviour
 	[System.NonSerialized] List<TouchRelay>	Relays = new List<TouchRelay>();
 	[System.NonSerialized] List<Behaviour>	RemovedButtons = new List<Behaviour>();
 
+	/// <summary>
+	/// A widget copied from the view, drawn over its target.
+	/// </summary>
+	class Highlight
+	{
+		public string		Kind;
+		public Transform	Target;
+		public GameObject	Widget;
+	}
+
+	[System.NonSerialized] List<Highlight>	Highlights = new List<Highlight>();
+
 	public TutorialFocusPanel SetFocusObject(params Transform[] targets)
 	{
 		FocusObjects.Clear();
 		AddAll(FocusObjects, targets);
+		Draw("Focus", "Focus", FocusObjects, true);
 		return this;
 	}
 
@@ -67,6 +82,7 @@ public class TutorialFocusPanel : MonoBehaviour
 		ProtectorShape = shape;
 		ProtectorHoles.Clear();
 		AddAll(ProtectorHoles, holes);
+		Draw("Protector", "Protector" + shape, ProtectorHoles, true);
 		return this;
 	}
 
@@ -89,6 +105,7 @@ public class TutorialFocusPanel : MonoBehaviour
 				if (targets[i] != null)
 					FocusEffects.Add(new KeyValuePair<Transform, ShapeType>(targets[i], shape));
 			}
+			Draw("Effect", "Effect" + shape, targets, false);
 		}
 		return this;
 	}
@@ -182,6 +199,56 @@ public class TutorialFocusPanel : MonoBehaviour
 				Relays.Add(relay);
 			}
 			action(relay);
+		}
+	}
+
+	/// <summary>
+	/// Copies the view's widget named template over each target (sized as the target's widget),
+	/// after dropping the widgets drawn before for kind when clear.
+	/// </summary>
+	void Draw(string kind, string template, IList<Transform> targets, bool clear)
+	{
+		for (int i = Highlights.Count - 1; clear && i >= 0; --i)
+		{
+			if (Highlights[i].Kind != kind)
+				continue;
+			Destroy(Highlights[i].Widget);
+			Highlights.RemoveAt(i);
+		}
+		Transform source = transform.Find(template);
+		if (source == null)
+			return;
+		for (int i = 0; i < targets.Count; ++i)
+		{
+			if (targets[i] == null)
+				continue;
+			Highlight highlight = new Highlight();
+			highlight.Kind = kind;
+			highlight.Target = targets[i];
+			highlight.Widget = Instantiate(source.gameObject);
+			highlight.Widget.name = targets[i].name;
+			highlight.Widget.transform.SetParent(transform, false);
+			UIWidget target = targets[i].GetComponent<UIWidget>();
+			if (target != null)
+				highlight.Widget.GetComponent<UIWidget>().SetDimensions(target.width, target.height);
+			Highlights.Add(highlight);
+		}
+		LateUpdate();
+	}
+
+	/// <summary>
+	/// Each widget stays over its target and shows while the target does.
+	/// </summary>
+	void LateUpdate()
+	{
+		for (int i = 0; i < Highlights.Count; ++i)
+		{
+			Highlight highlight = Highlights[i];
+			bool shown = highlight.Target != null && highlight.Target.gameObject.activeInHierarchy;
+			if (highlight.Widget.activeSelf != shown)
+				highlight.Widget.SetActive(shown);
+			if (shown)
+				highlight.Widget.transform.position = highlight.Target.position;
 		}
 	}
 

@@ -22,9 +22,10 @@ public partial class TutorialManager : MonoSingletonWithCreateDontDestory<Tutori
 	public int CurrentTalkCode = -1;
 
 	/// <summary>
-	/// The skill level the skill tutorial lowers to 1 for its pages and puts back afterwards.
+	/// The skill level the skill tutorial lowers to 1 for its pages and puts back afterwards
+	/// (1, the level the class opens it at, until Page05 saves it).
 	/// </summary>
-	public int OrigineTutorialSkillLevel = 0;
+	public int OrigineTutorialSkillLevel = 1;
 
 	bool isPlaying = false;
 

@@ -53,6 +53,13 @@ namespace GameServer
 			return grade;
 		}
 
+		// the guild's emblem: its rank's grade in the last ended week's auction; -1 (the client's no emblem) for none
+		int Emblem(Guild guild)
+		{
+			int grade = EmblemGrade(Bidders(AuctionWeek(DateTime.Now) - 1).IndexOf(guild) + 1);
+			return grade > 0 ? grade : -1;
+		}
+
 		CGuildAuctionInfo AuctionInfo(Guild guild, int week)
 		{
 			CGuildAuctionInfo info = new CGuildAuctionInfo();

@@ -357,8 +357,8 @@ namespace GameServer
 				Hero hero = HeroOf(remote, "REQ_TutorialCheck");
 				if (hero == null)
 					return Proxy.RES_TutorialCheck(remote, r, TutorialCheckResult.UNKNOWN_ERROR, Rewards(null, RewardRoute.Fail));
-				// a tutorial finished (not skipped) the first time gives its Table_TUTORIAL reward
-				JObject row = isSkip || tutorialIndex <= hero.TutorialIndex ? null : State.Tables.Row("Table_TUTORIAL", tutorialIndex);
+				// a tutorial closed the first time, finished or skipped, gives its Table_TUTORIAL reward (a later tutorial's step uses it)
+				JObject row = tutorialIndex <= hero.TutorialIndex ? null : State.Tables.Row("Table_TUTORIAL", tutorialIndex);
 				hero.TutorialIndex = Math.Max(hero.TutorialIndex, tutorialIndex);
 				if (row != null && row["reward_Type"] != null)
 					return Proxy.RES_TutorialCheck(remote, r, TutorialCheckResult.OK, Give(hero, RewardRoute.Fail, Tables.EnumOf(row["reward_Type"], eREWARD_TYPE.NONE),
@@ -402,7 +402,7 @@ namespace GameServer
 				CUserAttendanceStamp stamp = Stamp(hero, StampType.EVENT);
 				stamp.m_templateID = (int)running["index"];
 				stamp.m_stampCount = hero.EventStampCount;
-				stamp.m_eventEndDate = DateTime.Today.AddDays(7).ToString("yyyy-MM-dd");
+				stamp.m_eventEndDate = State.StampEventEndDate = State.StampEventEndDate ?? DateTime.Today.AddDays(7).ToString("yyyy-MM-dd");
 				bool[] stamped = new bool[7];
 				for (int i = 0; i < hero.EventStampCount && i < 7; i++)
 					stamped[i] = true;

@@ -118,6 +118,8 @@ namespace GameServer
 			int grade;
 			guild.Grades.TryGetValue(hero.Index, out grade);
 			info.m_guildGrade = grade;
+			info.m_totalDonate = hero.GuildTotalDonate;
+			info.m_weekDonate = hero.GuildWeekDonate;
 			info.m_lastLogoutTime = Now();
 			info.m_doConnected = SessionOf(hero.Index) != null;
 			return info;
@@ -131,6 +133,7 @@ namespace GameServer
 			info.m_guildID = guild.ID;
 			info.m_guildName = guild.Name;
 			info.m_guildLevel = guild.Level;
+			info.m_emblemID = Emblem(guild);
 			Hero master = State.FindHero(guild.Master);
 			info.m_guildMasterName = master == null ? string.Empty : master.Name;
 			info.m_guildMasterID = guild.Master;
@@ -319,26 +322,30 @@ namespace GameServer
 				return Proxy.RES_FriendDelete(remote, r, accountIndex, heroIndex, FriendDeleteResult.OK);
 			};
 
-			// A gift is an action point to each friend (once a day each), sent by mail.
+			// A gift is an action point to each friend (once a day each), sent by mail; the giver gets as many.
 			Stub.REQ_FriendGift = (remote, ctx, accountIndex, heroIndex, friendHeroIndexList) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_FriendGift");
 				List<long> done = new List<long>();
+				bool already = false;
 				if (hero == null)
 					return Proxy.RES_FriendGift(remote, r, accountIndex, heroIndex, FriendGiftResult.NOT_FIND_HERO, done, 0);
 				if (friendHeroIndexList != null)
 					foreach (long index in friendHeroIndexList)
 					{
 						Hero friend = State.FindHero(index);
+						already |= hero.GiftSentToday.Contains(index);
 						if (friend == null || !hero.Friends.Contains(index) || hero.GiftSentToday.Contains(index))
 							continue;
 						hero.GiftSentToday.Add(index);
 						State.SendMail(friend, (int)eREWARD_TYPE.ACTION_POINT, 0, FriendGiftActionPoint, hero.Name, string.Empty);
 						done.Add(index);
 					}
-				FriendGiftResult result = done.Count == 0 ? FriendGiftResult.ALEADY_TODAY_GIFT_HERO
+				FriendGiftResult result = done.Count == 0 ? (already ? FriendGiftResult.ALEADY_TODAY_GIFT_HERO : FriendGiftResult.NOT_FIND_FRIEND_HERO)
 					: friendHeroIndexList != null && done.Count < friendHeroIndexList.Count ? FriendGiftResult.COMPLETE_PART_HERO : FriendGiftResult.OK;
-				return Proxy.RES_FriendGift(remote, r, accountIndex, heroIndex, result, done, 0);
+				// the client adds reward_action_point to the giver's points and to the day's gift count
+				hero.ActionPoint += done.Count * FriendGiftActionPoint;
+				return Proxy.RES_FriendGift(remote, r, accountIndex, heroIndex, result, done, done.Count * FriendGiftActionPoint);
 			};
 
 			Stub.REQ_OtherHeroBlockList = (remote, ctx, accountIndex, heroIndex) =>

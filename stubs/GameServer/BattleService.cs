@@ -62,7 +62,7 @@ namespace GameServer
 			int grade;
 			guild.Grades.TryGetValue(hero.Index, out grade);
 			info.m_guildGrade = grade;
-			info.m_rank_grade = guild.Level;
+			info.m_rank_grade = Emblem(guild);
 			info.m_guildGradeName = string.Empty;
 			return info;
 		}

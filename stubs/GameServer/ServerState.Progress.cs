@@ -21,6 +21,10 @@ namespace GameServer
 		/// The Table_EVENT_STAMP row the operators run as this week's stamp event (0: none runs).
 		/// </summary>
 		public int StampEventIndex;
+		/// <summary>
+		/// The running stamp event's end (yyyy-MM-dd): a week from its first stamp, kept after.
+		/// </summary>
+		public string StampEventEndDate;
 
 		/// <summary>
 		/// The event missions the server runs this week (set by its operators): an entered-the-game
