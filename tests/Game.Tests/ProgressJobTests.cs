@@ -136,6 +136,7 @@ namespace Game.Tests
             Click(Panel + "Tab_Weapon");
             StartTests.RunUntil(() => Shown(Panel + "FrameActive/FrameWeapon1/Slot4/SkillSlot(Clone)"));
             Assert.Equal("Sword and Shield", Text(Panel + "FrameActive/FrameWeapon1/Lb_JobName"));
+            Assert.Equal("Opens at\nLv 2", Text(Panel + "FrameActive/FrameWeapon1/Slot1/SkillSlot(Clone)/Lb_NeedLevel"));
             Assert.Equal("Lv.2 Power Slash", Text(Panel + "FrameEnchant/ScrollView/WrapContent/Row1/Lb_Name"));
             Click(Panel + "FrameEnchant/ScrollView/WrapContent/Row1/Btn_Learn");
             Click("AlertPopupPanel(Clone)/Btn_Confirm");

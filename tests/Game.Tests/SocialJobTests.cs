@@ -126,6 +126,8 @@ namespace Game.Tests
             RunUntil(() => !UICamera.Find(Friends + "Item0/GridButton/ButtonGift").GetComponent<VButton>().isEnabled);
             Assert.Equal((int)eREWARD_TYPE.ACTION_POINT, OnServer(s => anna.Mails[0].ItemType));
             Assert.False(UICamera.Click(Friends + "Item0/GridButton/ButtonGift"));
+            Assert.Equal("Gift sent. You got 1 action points.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal("14/15", Text("FriendPanel(Clone)/LabelBatch1"));
             Click("AlertPopupPanel(Clone)/Btn_Center");
 
             Click("FriendPanel(Clone)/ButtonBatch");
@@ -845,6 +847,7 @@ namespace Game.Tests
 
             Click(Guild + "LeftFrames/BtnFrame/MemberInfoBtn/On");
             RunUntil(() => GuildRow("MemberList", "Carl") != null);
+            Assert.Equal("Member", GuildRow("MemberList", "Carl").Find("MasterSection/PositionBtn/Label").GetComponent<UILabel>().text);
             ClickIn(GuildRow("MemberList", "Carl"), "MasterSection/PositionBtn");
             ClickIn(GuildRow("MemberList", "Carl"), "MasterSection/PositionBtn/Box/EliteMember");
             RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/Btn_Confirm") != null);
