@@ -184,7 +184,7 @@ public class GuildMemberListSlot : MonoBehaviour
         // 활성화된 관리 섹션의 포지션 녀석 설정
         if (MasterSection != null && MasterSection.activeSelf)
         {
-            BoxBasedComboBoxLabel combo = MasterSection.GetComponentInChildren<BoxBasedComboBoxLabel>();
+            BoxBasedComboBoxLabel combo = MasterSection.GetComponent<BoxBasedComboBoxLabel>();
             if (combo != null)
             {
                 // Auto setup is turned off before the selection is set, so the combo box does not

@@ -847,9 +847,9 @@ namespace Game.Tests
 
             Click(Guild + "LeftFrames/BtnFrame/MemberInfoBtn/On");
             RunUntil(() => GuildRow("MemberList", "Carl") != null);
-            Assert.Equal("Member", GuildRow("MemberList", "Carl").Find("MasterSection/PositionBtn/Label").GetComponent<UILabel>().text);
-            ClickIn(GuildRow("MemberList", "Carl"), "MasterSection/PositionBtn");
-            ClickIn(GuildRow("MemberList", "Carl"), "MasterSection/PositionBtn/Box/EliteMember");
+            Assert.Equal("Member", GuildRow("MemberList", "Carl").Find("MasterSection/Label").GetComponent<UILabel>().text);
+            ClickIn(GuildRow("MemberList", "Carl"), "MasterSection");
+            ClickIn(GuildRow("MemberList", "Carl"), "MasterSection/Box/EliteMember");
             RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/Btn_Confirm") != null);
             Click("AlertPopupPanel(Clone)/Btn_Confirm");
             RunUntil(() => OnServer(s => ours.Grades[carl.Index]) == (int)GuildMemberPositionType.EliteMember);
