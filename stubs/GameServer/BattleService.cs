@@ -258,6 +258,9 @@ namespace GameServer
 				if (hero == null)
 					return true;
 				List<HostID> others = Others(hero);
+				// back in town the others take the hero as it is now (a level its fight gave), then its state
+				if (others.Count > 0 && state == TownPlayerState.TOWN)
+					Proxy.NOTI_EnterHero(others.ToArray(), r, BattleInfo(hero));
 				if (others.Count > 0)
 					Proxy.NOTI_PlayState(others.ToArray(), r, hero.Index, state, hero.Position);
 				return true;
