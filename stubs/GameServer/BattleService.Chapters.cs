@@ -41,7 +41,7 @@ namespace GameServer
 					return Proxy.RES_ResultSingleChapter_atOnce(remote, r, ChapterAtOnceResult.NOT_ACTIONPOINT_ENOUGH, heroIndex, BattleInfo(hero), rewards, new List<CUserQuest>(), new List<CProbabilityEventInfo>());
 				TakeItem(hero, ChapterClearTicket, clearCount, new List<CItemInfo>());
 				hero.ActionPoint -= chapter.m_cost_action_point * clearCount;
-				int gold = ChapterGold(chapterID);
+				int gold = ChapterReward(chapterID, eEVENT_TYPE.ADVENTURE_ZENY_EVENT);
 				for (int i = 0; i < clearCount; ++i)
 				{
 					CRewardChapter reward = new CRewardChapter();
@@ -50,7 +50,7 @@ namespace GameServer
 					reward.m_bClear = 1;
 					reward.m_star_result = 3;
 					reward.m_reward_Gold = gold;
-					reward.m_reward_Exp = ChapterExp(chapterID);
+					reward.m_reward_Exp = ChapterReward(chapterID, eEVENT_TYPE.ADVENTURE_EXP_EVENT);
 					State.GiveExp(hero, reward.m_reward_Exp);
 					reward.m_reward_ItemList = new List<CItemInfo>();
 					reward.m_first_reward_list = Rewards(hero, RewardRoute.Fail);

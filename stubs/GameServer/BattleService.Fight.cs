@@ -7,21 +7,14 @@ namespace GameServer
 	public partial class BattleService
 	{
 		/// <summary>
-		/// The EXP of a chapter's clear: no table holds it, so the stand-in gives as many EXP as the
-		/// chapter's gold reward (Table_MAP_CHAPTER reward_Money), with a running adventure EXP
-		/// event's bonus on top (1 + its rate, as the client's result shows it: +150% for 150).
+		/// A chapter clear's EXP (bonus ADVENTURE_EXP_EVENT) or gold (ADVENTURE_ZENY_EVENT): no table
+		/// holds the EXP, so the stand-in gives as many EXP as the chapter's gold reward
+		/// (Table_MAP_CHAPTER reward_Money); a running adventure event of the bonus's kind adds its
+		/// rate on top (1 + its rate, as the client's result shows it: +150% for 150).
 		/// </summary>
-		int ChapterExp(int chapterID)
+		int ChapterReward(int chapterID, eEVENT_TYPE bonus)
 		{
-			return (int)(State.Tables.GetInt("Table_MAP_CHAPTER", chapterID, "reward_Money", 0) * (1f + EventRate(eEVENT_TYPE.ADVENTURE_EXP_EVENT, 0f)));
-		}
-
-		/// <summary>
-		/// The gold reward of a chapter's clear, with a running adventure gold event's bonus on top.
-		/// </summary>
-		int ChapterGold(int chapterID)
-		{
-			return (int)(State.Tables.GetInt("Table_MAP_CHAPTER", chapterID, "reward_Money", 0) * (1f + EventRate(eEVENT_TYPE.ADVENTURE_ZENY_EVENT, 0f)));
+			return (int)(State.Tables.GetInt("Table_MAP_CHAPTER", chapterID, "reward_Money", 0) * (1f + EventRate(bonus, 0f)));
 		}
 
 		/// <summary>

@@ -244,7 +244,7 @@ namespace GameServer
 					return Proxy.RES_ResultSingleChapter(remote, r, heroIndex, ChapterEndResult.NOT_OPEN_CHAPTER, reward, BattleInfo(hero), new List<CUserQuest>(), new List<CChapterEnterInfo>(), new List<CProbabilityEventInfo>());
 				hero.PlayingChapter = 0;
 				int episode = EpisodeOfChapter(hero, chapterID);
-				int gold = Math.Max(0, chapterResult.m_play_Gold) + ChapterGold(chapterID);
+				int gold = Math.Max(0, chapterResult.m_play_Gold) + ChapterReward(chapterID, eEVENT_TYPE.ADVENTURE_ZENY_EVENT);
 				hero.Gold += gold;
 				int stars;
 				hero.Chapters.TryGetValue(chapterID, out stars);
@@ -256,7 +256,7 @@ namespace GameServer
 				reward.m_chapterID = chapterID;
 				reward.m_bClear = 1;
 				reward.m_reward_Gold = gold;
-				reward.m_reward_Exp = ChapterExp(chapterID);
+				reward.m_reward_Exp = ChapterReward(chapterID, eEVENT_TYPE.ADVENTURE_EXP_EVENT);
 				State.GiveExp(hero, reward.m_reward_Exp);
 				reward.m_playTime = (int)(seconds * 100);
 				reward.m_reward_ItemList = new List<CItemInfo>();

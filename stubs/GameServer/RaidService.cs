@@ -199,15 +199,17 @@ namespace GameServer
 				// each hero of the party pays the raid's cost (Table_RAID action_Point_Cost, cost_Item_Count of cost_Item)
 				JObject row = Battle.RaidRow(room.RaidID);
 				int points = BattleService.IntOf(row, "action_Point_Cost", 0), ticket = Tables.CodeIndex(row["cost_Item"]), tickets = BattleService.IntOf(row, "cost_Item_Count", 0);
-				foreach (long index in room.Slots)
-					if (index != 0 && (State.FindHero(index).ActionPoint < points || Battle.CountItem(State.FindHero(index), ticket) < tickets))
-						return Proxy.RES_RaidStart(remote, r, RaidRoomStartResult.RAID_START_NOT_ENOUGH_TICKET);
+				List<Hero> party = new List<Hero>();
 				foreach (long index in room.Slots)
 					if (index != 0)
-					{
-						State.FindHero(index).ActionPoint -= points;
-						Battle.TakeItem(State.FindHero(index), ticket, tickets, new List<CItemInfo>());
-					}
+						party.Add(State.FindHero(index));
+				if (party.Exists(h => h.ActionPoint < points || Battle.CountItem(h, ticket) < tickets))
+					return Proxy.RES_RaidStart(remote, r, RaidRoomStartResult.RAID_START_NOT_ENOUGH_TICKET);
+				foreach (Hero member in party)
+				{
+					member.ActionPoint -= points;
+					Battle.TakeItem(member, ticket, tickets, new List<CItemInfo>());
+				}
 				room.Started = true;
 				room.Loaded.Clear();
 				Proxy.RES_RaidStart(remote, r, RaidRoomStartResult.OK);
