@@ -87,13 +87,20 @@ namespace Game.Tests
                 Assert.Equal(row, GameServer.Server.State.FindHero(VData.Instance.Player.index).TutorialIndex);
         }
 
-        // the attack button, pressed as the player does, until the next wave's talk opens
+        // the attack button, pressed as the player does, until the next wave's talk opens; every ten
+        // seconds a step forward on the pad, as the player walks up to a monster that stays out of reach
         static void AttackUntilTalk(string text)
         {
             for (int i = 0; i < 200 && !(ProgressJobTests.Shown(Talk + "NextBtn") && ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith(text)); i++)
             {
                 ProgressJobTests.Click("DungeonPanel(Clone)/GameUIManger/AttackButton");
                 EngineLoop.RunFor(0.25f);
+                if (i % 40 == 39)
+                {
+                    Input.HostSetKey(KeyCode.UpArrow, true);
+                    EngineLoop.RunFor(0.2f);
+                    Input.HostSetKey(KeyCode.UpArrow, false);
+                }
             }
         }
 
