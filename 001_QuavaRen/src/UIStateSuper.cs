@@ -51,6 +51,8 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 			}
 			state.Parent = Container;
 			state.IsCoveredBySibling = false;
+			// Active on opening: some popups' OnEnter builds its own view without the base's (PvPResultAlertState).
+			state.IsActive = true;
 			state.OpenCount++;
 			PopupMoves++;
 			state.SetParams(nextParams);
