@@ -333,6 +333,36 @@ namespace Game.Tests
 		[Fact]
 		public void Friendly_match_loads_fights_and_offers_a_rematch()
 		{
+			FriendlyMatchToItsResult();
+			Assert.Equal("Victory", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Lb_TitleOutline"));
+			Assert.Equal("Rematch", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm/Lb_Confirm"));
+			Assert.Equal("Leave", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Cancel/Lb_Cancel"));
+
+			Click("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm");
+			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
+			Assert.Equal("The opponent declined the rematch.", Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP1_PlayAgainRequest"));
+		}
+
+		/// <summary>
+		/// E3: the friendly result's Leave, before its countdown ends, takes the player out of the
+		/// room to the lobby.
+		/// </summary>
+		[Fact]
+		public void Friendly_result_is_left_for_the_lobby()
+		{
+			FriendlyMatchToItsResult();
+			Click("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Cancel");
+			EngineLoop.RunFor(1f);
+			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_OutRoom"));
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
+		}
+
+		// a friendly 1v1 match from the lobby: the server pairs the lone player with its stand-in
+		// opponent, the client loads it with both heroes on its score board, and the player walks up
+		// and fights to the result popup
+		static void FriendlyMatchToItsResult()
+		{
 			EnterTown(true);
 			OpenPvPLobby();
 
@@ -344,14 +374,6 @@ namespace Game.Tests
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
 
 			WalkUpAndFight(() => UICamera.Find("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm") != null);
-			Assert.Equal("Victory", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Lb_TitleOutline"));
-			Assert.Equal("Rematch", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm/Lb_Confirm"));
-			Assert.Equal("Leave", Text("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Cancel/Lb_Cancel"));
-
-			Click("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm");
-			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
-			Assert.Equal("The opponent declined the rematch.", Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
-			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP1_PlayAgainRequest"));
 		}
 
 		/// <summary>
