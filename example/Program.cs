@@ -195,7 +195,7 @@ namespace Example
 		}
 
 		// frames until the screen stands still (the game waits for the player); a ticking clock's
-		// text (mm:ss, hh:mm:ss) or count (a bare number in a label named ...Time or ...Timer: an
+		// text (mm:ss, hh:mm:ss, 6d 7h 5m 8s) or count (a bare number in a label named ...Time or ...Timer: an
 		// invite's cooltime, its toast's seconds) is no change
 		static void Settle()
 		{
@@ -213,7 +213,7 @@ namespace Example
 
 		static string StillScreen()
 		{
-			return Regex.Replace(Regex.Replace(UIScreen.Describe(), @"\d+(:\d\d)+", "#:##"), @"(Time[r]?  label "")\d+""", "$1#\"");
+			return Regex.Replace(Regex.Replace(UIScreen.Describe(), @"\d+(:\d\d)+|(\d+[dhm] )+\d+s\b", "#:##"), @"(Time[r]?  label "")\d+""", "$1#\"");
 		}
 
 		// a fight's scene is loaded and runs (a scenario chapter, the tower, a raid, PvP)
