@@ -91,11 +91,14 @@ public class ApplicationManager : MonoSingletonWithCreateDontDestory<Application
 	}
 
 	/// <summary>
-	/// A mobile build restarts the process; here every object goes (those kept over scene loads
-	/// too) and the first scene loads again, as a new process starts (the title inits VData anew).
+	/// A mobile build restarts the process; here the running states leave (a scene load they hold
+	/// is let go), every object goes (those kept over scene loads too) and the first scene loads
+	/// again, as a new process starts (the title inits VData anew).
 	/// </summary>
 	public static void RestartApp()
 	{
+		if (GameStateManager.IsValid())
+			GameStateManager.Instance.ClearStates();
 		foreach (UnityEngine.Object go in FindObjectsOfType(typeof(GameObject)))
 			Destroy(go);
 		UnityEngine.SceneManagement.SceneManager.LoadScene(GameConf.OpenSceneName);

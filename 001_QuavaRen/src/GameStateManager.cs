@@ -134,6 +134,15 @@ public class GameStateManager : MonoSingletonWithCreateDontDestory<GameStateMana
 	}
 
 	/// <summary>
+	/// Every running state and sub-state leaves now (OnExit), as the game ends.
+	/// </summary>
+	public void ClearStates()
+	{
+		GameFSM.Clear();
+		SubFSM.Clear();
+	}
+
+	/// <summary>
 	/// The state the game is going to if a change is queued, otherwise the running one.
 	/// </summary>
 	public GameState_Base GetCurrentState()

@@ -355,6 +355,30 @@ namespace Game.Tests
             StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && !UIManager.getinstance.IsNetworkBlock);
         }
 
+        /// <summary>
+        /// A6: a guest account the server has lost gets "The account does not exist." on the title; its OK
+        /// restarts the game (the title's scene load let go) through the opening back to the title, which logs in again.
+        /// </summary>
+        [Fact]
+        public void An_unknown_account_is_back_on_the_title()
+        {
+            EnterCharacterSelect();
+            GameServer.Server.ResetState();
+            EngineLoop.ResetWorld();
+            VData.Instance.Clear();
+            StartOpening();
+            for (int i = 0; i < 2; i++)
+            {
+                Click("AlertPopup/OKBtn");
+                StartTests.RunUntil(() => Shown("OpeningMain/StartBtn"));
+                Click("OpeningMain/StartBtn");
+                StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/Btn_Center"));
+                Assert.Equal(TableHelper.GetAPKText((int)QuavaRen.AccountAuth.NotFoundInfo), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+                Click("AlertPopupPanel(Clone)/Btn_Center");
+                StartTests.RunUntil(() => Shown("AlertPopup/OKBtn"));
+            }
+        }
+
         // A10: the account logs in on another device (a second client on the Entry server stand-in)
         static Nettention.Proud.NetClient LoginOnAnotherDevice(System.Collections.Generic.List<QuavaRen.AccountAuth> answers, out ENTRY_C2S.Proxy proxy)
         {
