@@ -179,7 +179,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// B notes: each class and weapon set shows its own active skills on the character select.
+        /// B notes: each class and weapon set shows its own active skills on the character select (B1: the Thief's preview with its controller).
         /// </summary>
         [Fact]
         public void Each_class_shows_its_own_skills_on_the_character_select()
@@ -189,6 +189,7 @@ namespace Game.Tests
 
             Click("Left/Class_Thief");
             StartTests.RunUntil(() => Text("Left/Lb_SkillName") == "Rake");
+            Assert.Contains(Object.FindObjectsOfType(typeof(Animator)), a => ((Animator)a).runtimeAnimatorController != null && ((Animator)a).runtimeAnimatorController.name == "Thief");
             Click("Left/Weapon2");
             Assert.Equal("Stab", Text("Left/Lb_SkillName"));
             Click("Left/ActiveSkill5");
