@@ -12,6 +12,8 @@ public class CardCombineEffectState : UISubState_Base
     public override void SetParams(params object[] stateParams)
     {
         base.SetParams(stateParams);
+        // Leaves with the card reveal under it (CardOpenEffectEnd), whose Close closes that one.
+        SetPossibleClose(false);
     }
 
     public override void OnEnter()

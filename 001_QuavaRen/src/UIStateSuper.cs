@@ -456,13 +456,21 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 	}
 
 	/// <summary>
-	/// The top-most popup below this state (the one the back key closes first), or null.
+	/// The popup "ClosePopup" closes: the top-most below this state, or null; a top one that can't be
+	/// closed (an effect leaving with the popup under it) gives that open, closable one.
 	/// </summary>
 	public UISubState_Base TopPopup()
 	{
 		UISubState_Base top = Popup;
 		while (top != null && top.Popup != null)
 			top = top.Popup;
+		if (top != null && !top.IsPossibleClose() && top.Parent != null)
+		{
+			List<UISubState_Base> stack = top.Parent.GetStack();
+			int i = stack.IndexOf(top);
+			if (i > 0 && stack[i - 1].IsActive && stack[i - 1].IsPossibleClose())
+				return stack[i - 1];
+		}
 		return top;
 	}
 

@@ -433,7 +433,7 @@ namespace Game.Tests
         /// L10: of two rare Frost Fang cards drawn in the shop (for gems), the first's popup opens the combine
         /// popup at the Table_CARD_CHANGE price; the other, picked in the list, is the material;
         /// after the confirm (REQ_CardCombine) the gold is paid, the material is gone and the
-        /// combined card, a level up, is revealed.
+        /// combined card, a level up, is revealed; one Close closes the reveal.
         /// </summary>
         [Fact]
         public void L10_two_rare_cards_are_combined_into_one()
@@ -453,6 +453,7 @@ namespace Game.Tests
             Assert.Equal("9,000", TownRun.Gold);
             Assert.Equal(1, TownRun.OnServer(h => h.CardInventory.Count));
             Assert.Equal(2, TownRun.OnServer(h => h.CardInventory[(int)target].m_level));
+            TownRun.ClickUntil("FXUI_OneCardEffect(Clone)/Btn_Close", "FXUI_OneCardEffect(Clone)/Btn_Close/Lb_Close", null);
         }
 
         /// <summary>
