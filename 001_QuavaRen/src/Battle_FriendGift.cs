@@ -23,6 +23,7 @@ public class Battle_FriendGift : Battle_Base
 			// Adds the reward to the local action point total, e.g. 10 + 5 = 15, and keeps the
 			// current charge seconds.
 			Singleton<VData>.Instance.Player.SetActionPointData(Singleton<VData>.Instance.Player.actionPoint + reward_action_point, Singleton<VData>.Instance.Player.actionPointChargeSec, false);
+			UIStateManager.SendEventMessage("UpdateGoodsText");
 			TapjoyManager.TrackEvent("Social", "Fsendcoin", 1);
 		}
 		break;

@@ -92,7 +92,8 @@ namespace Game.Tests
 
         /// <summary>
         /// H1: the friend tab lists two friends, with how long ago each left by the server's clock;
-        /// an action point gift goes to one (its gift button then stays off); the gift to all goes
+        /// an action point gift goes to one (the giver's points on the top bar at once; its gift
+        /// button then stays off); the gift to all goes
         /// to the other, and a third is refused (each friend once a day); a friend is deleted.
         /// </summary>
         [Fact]
@@ -127,6 +128,7 @@ namespace Game.Tests
             Assert.Equal((int)eREWARD_TYPE.ACTION_POINT, OnServer(s => anna.Mails[0].ItemType));
             Assert.False(UICamera.Click(Friends + "Item0/GridButton/ButtonGift"));
             Assert.Equal("Gift sent. You got 1 action points.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal("101/100", Text("TownMainPanel(Clone)/Goods/ActionPoint/Lb_Count"));
             Assert.Equal("14/15", Text("FriendPanel(Clone)/LabelBatch1"));
             Click("AlertPopupPanel(Clone)/Btn_Center");
 
