@@ -609,6 +609,8 @@ public class GuildJoinedState : GuildBaseState
 			// The accepted hero moves from the waiting list into the member list. The member list
 			// is re-sorted so it is ordered the next time it is shown.
 			this.RemoveReqJoinMember();
+			// in place of an entry the list still holds from an earlier membership
+			MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildMembers.RemoveAll((CGuildHeroInfo m) => m.m_heroIndex == hero.m_heroIndex);
 			MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildMembers.Add(hero);
 			MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_memberCount = MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildMembers.Count;
 			MainWnd.LeftFrames.ListFrame.ReqJoinList.RefeshList();

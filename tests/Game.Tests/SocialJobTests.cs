@@ -866,6 +866,20 @@ namespace Game.Tests
             Assert.DoesNotContain(carl.Index, OnServer(s => ours.Members.ToArray()));
             Assert.Equal("2/30", Text(info + "GuildTotalBox/GuildTotalRoot/GuildTotal"));
             Assert.NotNull(GuildRow("MemberList", "Bert"));
+
+            // Bert leaves and asks again while the screen is open: taken in again, he is listed once
+            lock (GameServer.Server.Sync)
+            {
+                ours.Members.Remove(bert.Index);
+                bert.GuildID = 0;
+                ours.Requests.Add(bert.Index);
+                bert.RequestedGuild = ours.ID;
+            }
+            Click(Guild + "LeftFrames/BtnFrame/ReqListBtn/On");
+            RunUntil(() => GuildRow("ReqJoinList", "Bert") != null);
+            ClickIn(GuildRow("ReqJoinList", "Bert"), "AcceptBtn");
+            RunUntil(() => GuildRow("ReqJoinList", "Bert") == null);
+            Assert.Equal("2/30", Text(info + "GuildTotalBox/GuildTotalRoot/GuildTotal"));
         }
 
         /// <summary>
