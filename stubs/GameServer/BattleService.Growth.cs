@@ -418,6 +418,7 @@ namespace GameServer
 				if (Grade(guild, memberIndex) == grade)
 					return Proxy.RES_GuildChangeMemberGrade(remote, r, GuildInfo(guild), GuildChangeMemberGradeResult.ALREADY_TARGET_GRADE);
 				guild.Grades[memberIndex] = grade;
+				SendGuildTag(State.FindHero(memberIndex));
 				return Proxy.RES_GuildChangeMemberGrade(remote, r, GuildInfo(guild), GuildChangeMemberGradeResult.OK);
 			};
 

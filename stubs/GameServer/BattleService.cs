@@ -88,7 +88,8 @@ namespace GameServer
 
 		/// <summary>
 		/// The hero's guild tag (NOTI_GuildShortInfo: its guild now, or none) goes to its own link
-		/// and to the others in its room, so each name tag follows a join, a leave or an expulsion.
+		/// and to the others in its room, so each name tag follows a join, a leave, an expulsion or a
+		/// grade change.
 		/// </summary>
 		void SendGuildTag(Hero hero)
 		{

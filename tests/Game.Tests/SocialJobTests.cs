@@ -804,7 +804,8 @@ namespace Game.Tests
 
         /// <summary>
         /// F4: the master sees the join requests, takes one in and refuses the other (after the
-        /// code's question), makes a member elite and expels it.
+        /// code's question), makes a member elite (its name tag in the town follows) and expels it;
+        /// one who left and asks again is taken in and listed once.
         /// </summary>
         [Fact]
         public void F4_the_master_allows_and_denies_requests_sets_a_grade_and_expels()
@@ -847,6 +848,7 @@ namespace Game.Tests
             Assert.Empty(OnServer(s => ours.Requests.ToArray()));
             Assert.Equal(0, OnServer(s => dora.GuildID));
 
+            OtherLink carlLink = Join(carl);
             Click(Guild + "LeftFrames/BtnFrame/MemberInfoBtn/On");
             RunUntil(() => GuildRow("MemberList", "Carl") != null);
             Assert.Equal("Member", GuildRow("MemberList", "Carl").Find("MasterSection/Label").GetComponent<UILabel>().text);
@@ -855,6 +857,9 @@ namespace Game.Tests
             RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/Btn_Confirm") != null);
             Click("AlertPopupPanel(Clone)/Btn_Confirm");
             RunUntil(() => OnServer(s => ours.Grades[carl.Index]) == (int)GuildMemberPositionType.EliteMember);
+            // Carl's name tag in the town takes the new grade
+            RunUntil(() => MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(carl.Index).GoNameTag.transform.Find("Down/GuildGrade").GetComponent<UISprite>().spriteName == "icon_guildrank_003");
+            carlLink.Dispose();
 
             RunUntil(() => !UIManager.getinstance.IsNetworkBlock && UICamera.Find("AlertPopupPanel(Clone)") == null || UICamera.Find("AlertPopupPanel(Clone)/Btn_Center") != null);
             if (UICamera.Find("AlertPopupPanel(Clone)/Btn_Center") != null)
