@@ -123,6 +123,10 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
         if (unit == null || actor == null)
             return;
         unit.Init(unit.Status != null ? unit.Status.ID : actor.index.ToString(), actor, false);
+        // its name tag reads the new actor too (a guild tag changes the actor ActorMng holds)
+        NameTagData tag = MonoSingletonWithCreate<NameTagManager>.IsValid() ? MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(actor.index) : null;
+        if (tag != null)
+            tag.ActorData = actor;
     }
     #endregion
 

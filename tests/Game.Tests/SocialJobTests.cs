@@ -1088,7 +1088,8 @@ namespace Game.Tests
 
         /// <summary>
         /// F8: another player in a guild comes into the town: its name tag shows the guild's name
-        /// over its hero's name; another founds a guild while in the town and its tag follows.
+        /// over its hero's name; another, back from a fight, founds a guild while in the town and its
+        /// tag follows.
         /// </summary>
         [Fact]
         public void F8_a_guild_members_name_tag_shows_the_guild_in_town()
@@ -1121,6 +1122,8 @@ namespace Game.Tests
                 RunUntil(() => (tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(carl.Index)) != null && tag.GoNameTag != null);
                 EngineLoop.RunFrames(3);
                 Assert.False(tag.GoNameTag.transform.Find("Up").gameObject.activeSelf);
+                // back from a fight first: the town takes the hero afresh (NOTI_EnterHero)
+                link.Proxy.NOTI_PlayState(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, carl.Index, QuavaRen.TownPlayerState.TOWN);
                 link.Proxy.REQ_GuildMake(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, carl.AccountIndex, carl.Index, "Beta", "Hi");
                 RunUntil(() => { link.Pump(); return tag.GoNameTag.transform.Find("Up").gameObject.activeSelf; });
                 Assert.Equal("Beta", tag.GoNameTag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
