@@ -1133,18 +1133,22 @@ namespace Game.Tests
         /// <summary>
         /// G1: the guild's master opens the world tree from the guild, buys it for guild gold, gives
         /// it the day's love (it levels up) and a weapon from the bag (item gift screen); the prism it
-        /// grew (an hour on the server's clock) turns the harvest on, and the share screen gives it
-        /// to a member by mail.
+        /// grew (an hour on the server's clock) turns the harvest on, and the share screen (a row for
+        /// each member) gives it to a member by mail.
         /// </summary>
         [Fact]
         public void G1_the_world_tree_is_bought_grows_with_love_and_grows_a_prism()
         {
             GameServer.Guild ours = null;
+            GameServer.Hero bert = Other("Bert");
             EnterTown("Alice", hero =>
             {
                 ours = GuildOf(hero, "Ours");
                 lock (GameServer.Server.Sync)
                 {
+                    ours.Members.Add(bert.Index);
+                    ours.Grades[bert.Index] = (int)GuildMemberPositionType.Member;
+                    bert.GuildID = ours.ID;
                     ours.Gold = 150000;
                     hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 280201, m_count = 1 };
                 }
@@ -1210,6 +1214,7 @@ namespace Game.Tests
             RunUntil(() => UICamera.Find(share + "DistributeBtn") != null);
             Assert.Equal("Ours's World Tree", Text("WorldTreeTopBar(Clone)/LabelTitle"));
             Assert.Equal("Alice", Text(share + "ScrollView/WrapContent/Member/LabelNick"));
+            Assert.Equal("Bert", Text(share + "ScrollView/WrapContent/Member1/LabelNick"));
             Assert.NotNull(UICamera.Find(share + "DistributeBtn/Dim"));
             Click(share + "ScrollView/WrapContent/Member/RightBtn");
             Assert.Equal("1", Text(share + "ScrollView/WrapContent/Member/LabelDistributionCount"));
