@@ -92,7 +92,8 @@ namespace Game.Tests
 
         /// <summary>
         /// H1: the friend tab lists two friends, with how long ago each left by the server's clock;
-        /// an action point gift goes to one (its gift button then stays off); the gift to all goes
+        /// an action point gift goes to one (the giver's points on the top bar at once; its gift
+        /// button then stays off); the gift to all goes
         /// to the other, and a third is refused (each friend once a day); a friend is deleted.
         /// </summary>
         [Fact]
@@ -127,6 +128,7 @@ namespace Game.Tests
             Assert.Equal((int)eREWARD_TYPE.ACTION_POINT, OnServer(s => anna.Mails[0].ItemType));
             Assert.False(UICamera.Click(Friends + "Item0/GridButton/ButtonGift"));
             Assert.Equal("Gift sent. You got 1 action points.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            Assert.Equal("101/100", Text("TownMainPanel(Clone)/Goods/ActionPoint/Lb_Count"));
             Assert.Equal("14/15", Text("FriendPanel(Clone)/LabelBatch1"));
             Click("AlertPopupPanel(Clone)/Btn_Center");
 
@@ -802,7 +804,8 @@ namespace Game.Tests
 
         /// <summary>
         /// F4: the master sees the join requests, takes one in and refuses the other (after the
-        /// code's question), makes a member elite and expels it.
+        /// code's question), makes a member elite (its name tag in the town follows) and expels it;
+        /// one who left and asks again is taken in and listed once.
         /// </summary>
         [Fact]
         public void F4_the_master_allows_and_denies_requests_sets_a_grade_and_expels()
@@ -845,6 +848,7 @@ namespace Game.Tests
             Assert.Empty(OnServer(s => ours.Requests.ToArray()));
             Assert.Equal(0, OnServer(s => dora.GuildID));
 
+            OtherLink carlLink = Join(carl);
             Click(Guild + "LeftFrames/BtnFrame/MemberInfoBtn/On");
             RunUntil(() => GuildRow("MemberList", "Carl") != null);
             Assert.Equal("Member", GuildRow("MemberList", "Carl").Find("MasterSection/Label").GetComponent<UILabel>().text);
@@ -853,6 +857,9 @@ namespace Game.Tests
             RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/Btn_Confirm") != null);
             Click("AlertPopupPanel(Clone)/Btn_Confirm");
             RunUntil(() => OnServer(s => ours.Grades[carl.Index]) == (int)GuildMemberPositionType.EliteMember);
+            // Carl's name tag in the town takes the new grade
+            RunUntil(() => MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(carl.Index).GoNameTag.transform.Find("Down/GuildGrade").GetComponent<UISprite>().spriteName == "icon_guildrank_003");
+            carlLink.Dispose();
 
             RunUntil(() => !UIManager.getinstance.IsNetworkBlock && UICamera.Find("AlertPopupPanel(Clone)") == null || UICamera.Find("AlertPopupPanel(Clone)/Btn_Center") != null);
             if (UICamera.Find("AlertPopupPanel(Clone)/Btn_Center") != null)
@@ -864,6 +871,20 @@ namespace Game.Tests
             Assert.DoesNotContain(carl.Index, OnServer(s => ours.Members.ToArray()));
             Assert.Equal("2/30", Text(info + "GuildTotalBox/GuildTotalRoot/GuildTotal"));
             Assert.NotNull(GuildRow("MemberList", "Bert"));
+
+            // Bert leaves and asks again while the screen is open: taken in again, he is listed once
+            lock (GameServer.Server.Sync)
+            {
+                ours.Members.Remove(bert.Index);
+                bert.GuildID = 0;
+                ours.Requests.Add(bert.Index);
+                bert.RequestedGuild = ours.ID;
+            }
+            Click(Guild + "LeftFrames/BtnFrame/ReqListBtn/On");
+            RunUntil(() => GuildRow("ReqJoinList", "Bert") != null);
+            ClickIn(GuildRow("ReqJoinList", "Bert"), "AcceptBtn");
+            RunUntil(() => GuildRow("ReqJoinList", "Bert") == null);
+            Assert.Equal("2/30", Text(info + "GuildTotalBox/GuildTotalRoot/GuildTotal"));
         }
 
         /// <summary>
@@ -1067,7 +1088,8 @@ namespace Game.Tests
 
         /// <summary>
         /// F8: another player in a guild comes into the town: its name tag shows the guild's name
-        /// over its hero's name; another founds a guild while in the town and its tag follows.
+        /// over its hero's name; another, back from a fight, founds a guild while in the town and its
+        /// tag follows.
         /// </summary>
         [Fact]
         public void F8_a_guild_members_name_tag_shows_the_guild_in_town()
@@ -1100,6 +1122,8 @@ namespace Game.Tests
                 RunUntil(() => (tag = MonoSingletonWithCreate<NameTagManager>.Instance.GetNameTagData(carl.Index)) != null && tag.GoNameTag != null);
                 EngineLoop.RunFrames(3);
                 Assert.False(tag.GoNameTag.transform.Find("Up").gameObject.activeSelf);
+                // back from a fight first: the town takes the hero afresh (NOTI_EnterHero)
+                link.Proxy.NOTI_PlayState(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, carl.Index, QuavaRen.TownPlayerState.TOWN);
                 link.Proxy.REQ_GuildMake(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, carl.AccountIndex, carl.Index, "Beta", "Hi");
                 RunUntil(() => { link.Pump(); return tag.GoNameTag.transform.Find("Up").gameObject.activeSelf; });
                 Assert.Equal("Beta", tag.GoNameTag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
@@ -1109,18 +1133,22 @@ namespace Game.Tests
         /// <summary>
         /// G1: the guild's master opens the world tree from the guild, buys it for guild gold, gives
         /// it the day's love (it levels up) and a weapon from the bag (item gift screen); the prism it
-        /// grew (an hour on the server's clock) turns the harvest on, and the share screen gives it
-        /// to a member by mail.
+        /// grew (an hour on the server's clock) turns the harvest on, and the share screen (a row for
+        /// each member) gives it to a member by mail.
         /// </summary>
         [Fact]
         public void G1_the_world_tree_is_bought_grows_with_love_and_grows_a_prism()
         {
             GameServer.Guild ours = null;
+            GameServer.Hero bert = Other("Bert");
             EnterTown("Alice", hero =>
             {
                 ours = GuildOf(hero, "Ours");
                 lock (GameServer.Server.Sync)
                 {
+                    ours.Members.Add(bert.Index);
+                    ours.Grades[bert.Index] = (int)GuildMemberPositionType.Member;
+                    bert.GuildID = ours.ID;
                     ours.Gold = 150000;
                     hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 280201, m_count = 1 };
                 }
@@ -1186,6 +1214,7 @@ namespace Game.Tests
             RunUntil(() => UICamera.Find(share + "DistributeBtn") != null);
             Assert.Equal("Ours's World Tree", Text("WorldTreeTopBar(Clone)/LabelTitle"));
             Assert.Equal("Alice", Text(share + "ScrollView/WrapContent/Member/LabelNick"));
+            Assert.Equal("Bert", Text(share + "ScrollView/WrapContent/Member1/LabelNick"));
             Assert.NotNull(UICamera.Find(share + "DistributeBtn/Dim"));
             Click(share + "ScrollView/WrapContent/Member/RightBtn");
             Assert.Equal("1", Text(share + "ScrollView/WrapContent/Member/LabelDistributionCount"));
