@@ -224,7 +224,7 @@ public class PvPRoomState : UISubState_Base
 			}
 
 			// Town UI is shown for the inventory or shop, but the challenge map event is not sent.
-			if (MovePanelType.Equals(typeof(InventoryState)) || MovePanelType.Equals(typeof(ShopPanelState)))
+			if (MovePanelType == typeof(InventoryState) || MovePanelType == typeof(ShopPanelState))
 			{
 				SetTownMainUI(true , false);
 			}
