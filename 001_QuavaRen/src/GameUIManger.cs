@@ -406,15 +406,14 @@ public class GameUIManger : MonoSingleton<GameUIManger>
 			if (null == PvPPlayersInfo[i])
 				continue;
 
-			PvPPlayersInfo[i].gameObject.SetActive(true);
-
 			ActorData unitData = ActorManager.GetDataFromIndex(hero.m_index);
 
 			if (null != unitData)
 			{
-				// a hero takes one panel: the first free one, none when it has one already
+				// a hero takes one panel: the first free one, none when it has one already; only a taken one shows
 				if (!PvPPlayerDict.ContainsValue(PvPPlayersInfo[i]) && !PvPPlayerDict.ContainsKey(hero.m_index.ToString()))
 				{
+					PvPPlayersInfo[i].gameObject.SetActive(true);
 					PvPPlayersInfo[i].SetJobType(unitData.pClass, unitData.getJob1, hero.m_jobLevel, !isAlly);
 					PvPPlayersInfo[i].SetDesc(hero.m_level, hero.m_name);
 					PvPPlayersInfo[i].SetHPGauge(1.0f);

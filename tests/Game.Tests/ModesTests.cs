@@ -547,6 +547,7 @@ namespace Game.Tests
 			StartTests.RunUntil(() => { pvpNet.FrameMove(); return GameStateManager.Instance.GetCurrentState() is PvPState_Running
 				&& UICamera.Find("EnemyPos1/PvPEnemyInfo(Clone)/LabelName") != null && UICamera.Find("ScoreBoard/Frame3vs3") != null; });
 			Assert.Equal("Bob", Text("AllyPos1/RaidPlayerInfo(Clone)/LabelName"));
+			Assert.Null(UICamera.Find("AllyPos2/RaidPlayerInfo(Clone)"));
 			Assert.StartsWith("Sparring", Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));
 			Assert.Null(UICamera.Find("ScoreBoard/Frame1vs1"));
 			Assert.Equal(2, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
