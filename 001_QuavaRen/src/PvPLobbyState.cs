@@ -178,6 +178,8 @@ public class PvPLobbyState : UISubState_Base
             case "RES_PvP3_RoomCreate": break;
             case "RES_PvP3_WaitingRoomEntrance": Owner.StartCoroutine( LoadPvPRoomMap(msgEx.GetInParam<CPvP3_WaitingRoomInfo>(0)) ); break;
             case "RES_PvP3_RoomList": break;
+            // an invite accepted here closes the town's popups: the lobby goes too when it may
+            case "CloseAllPopupTown": OnBlockClosePopup(); break;
             case "NOTI_PvP_Tickets": MonoSingleton<TownMainManager>.Instance.TownMenuPvPEnterPoint.OnReflash(); break;
             default:
                 // Unmatched messages go to both dispatchers. Each one ignores names it does not
