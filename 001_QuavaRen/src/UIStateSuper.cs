@@ -208,7 +208,9 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 	/// <summary>
 	/// Delivers the event to this state's popups (those open before the event, the top one first),
 	/// then to this state: a popup answers a message before the state under it acts on the same one
-	/// (the guild's create window's ClickCreateGuild, which also opens that window).
+	/// (the guild's create window's ClickCreateGuild, which also opens that window), unless it
+	/// answered with a new popup on this state's stack (OpenFriendInformation: the PvP lobby's, then
+	/// the town's).
 	/// </summary>
 	internal void DeliverEvent(EventMessage msg)
 	{
@@ -219,7 +221,8 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 			if (IsInStack(popups[i]) && popups[i].OpenCount == openings[i])
 				popups[i].DeliverEvent(msg);
 		}
-		if (IsActive)
+		int top = popups.IndexOf(Popup);
+		if (IsActive && (Popup == null || (top >= 0 && Popup.OpenCount == openings[top])))
 			OnEvent(msg);
 	}
 
