@@ -275,6 +275,7 @@ namespace Game.Tests
 		/// this week after the player had its points (its last week was the one before), so it kept
 		/// last week's ranking: last week's tab shows it, and the player's 10th place in it takes its
 		/// Table_PVP_RANK_REWARD row once. This week started from no points; the others score again.
+		/// A rank row opens the ranker's info once.
 		/// </summary>
 		[Fact]
 		public void Ranking_frame_pages_the_ranks_shows_last_week_and_gives_its_reward()
@@ -322,6 +323,10 @@ namespace Game.Tests
 			Assert.Equal(150, VData.Instance.UserData.gem);
 			lock (GameServer.Server.Sync)
 				Assert.Equal(10000 + 2000, GameServer.Server.State.FindHero(VData.Instance.Player.index).Gold);
+
+			Click("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1");
+			StartTests.RunUntil(() => UICamera.Find("FriendInfomationPanel(Clone)") != null && Idle());
+			Assert.Null(UICamera.Find("FriendInfomationPanel(Clone)[1]"));
 		}
 
 		/// <summary>
@@ -501,7 +506,8 @@ namespace Game.Tests
 		/// E4: the lobby's 3v3 room button makes a room (title, private) and enters it; a second
 		/// player enters it and readies, which the room shows in the second slot; the maker's ready
 		/// starts the room's matching on the server, which matches the room (with a stand-in on the
-		/// other side); both move to the PvP server and the match starts on its clock, the room
+		/// other side); both move to the PvP server (the second loading after the first, whose screen
+		/// shows it in one ally panel, no empty one) and the match starts on its clock, the room
 		/// keeping their seats for their way back.
 		/// </summary>
 		[Fact]
@@ -539,6 +545,7 @@ namespace Game.Tests
 				Assert.True(GameServer.Server.State.WaitingRooms[1].Matching);
 
 			StartTests.RunUntil(() => { net.FrameMove(); return match != 0; });
+			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is PvPState_Running && UICamera.Find("EnemyPos1/PvPEnemyInfo(Clone)/LabelName") != null);
 			PvP_C2S.Proxy pvp = new PvP_C2S.Proxy();
 			Nettention.Proud.NetClient pvpNet = Join(pvp, new PvP_S2C.Stub(), GameServer.Server.PvPPort);
 			pvp.REQ_PvP_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, account, credential);
@@ -546,6 +553,7 @@ namespace Game.Tests
 			pvp.REQ_PvP_EndLoading(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend);
 			StartTests.RunUntil(() => { pvpNet.FrameMove(); return GameStateManager.Instance.GetCurrentState() is PvPState_Running
 				&& UICamera.Find("EnemyPos1/PvPEnemyInfo(Clone)/LabelName") != null && UICamera.Find("ScoreBoard/Frame3vs3") != null; });
+			EngineLoop.RunFor(1f);
 			Assert.Equal("Bob", Text("AllyPos1/RaidPlayerInfo(Clone)/LabelName"));
 			Assert.Null(UICamera.Find("AllyPos2/RaidPlayerInfo(Clone)"));
 			Assert.StartsWith("Sparring", Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));

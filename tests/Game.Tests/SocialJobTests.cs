@@ -444,8 +444,8 @@ namespace Game.Tests
 
         /// <summary>
         /// H6: the other player in a 3:3 waiting room invites the player: the invite toast shows
-        /// its name; Deny sends the refusal and closes it; a second invite, accepted, asks to enter
-        /// that room.
+        /// its name; Deny sends the refusal and closes it; a second invite, accepted in the PvP
+        /// lobby, seats the player in that room.
         /// </summary>
         [Fact]
         public void H6_a_3v3_room_invite_shows_the_toast_deny_and_accept()
@@ -468,10 +468,14 @@ namespace Game.Tests
                 RunUntil(() => Received("REQ_InviteDeny") == 1);
                 Assert.Null(UICamera.Find("InviteNotiPopup(Clone)/FrameNoti/LabelName"));
 
+                Click("LeftPopup/Challenge/Btn");
+                RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonPvp") != null);
+                Click("ChallengeMapPanel(Clone)/ChallengButtonPvp");
+                RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null);
                 bertLink.Proxy.REQ_PvP3_WaitingRoomInvite(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, bert.AccountIndex, bert.Index, me.Index);
                 RunUntil(() => Text("InviteNotiPopup(Clone)/FrameNoti/LabelName") == "Bert");
                 Click("InviteNotiPopup(Clone)/FrameNoti/Btn_Accept");
-                RunUntil(() => Received("REQ_PvP3_WaitingRoomEntrance") == 1);
+                RunUntil(() => UICamera.Find("PvPRoomPanel(Clone)/Slots/Slot2/NameTag/LblPlayer") != null);
                 Assert.Equal(roomID, VData.Instance.PvP.RoomID);
             }
         }
