@@ -14,7 +14,7 @@ using UnityEngine;
 /// - Recursive*ParentPopup(n, ..): does the same on the state n parents up (0 = this state).
 /// A popup opens at once: SetParams, OnEnter, SetOpen (which finds what OnEnter built). It
 /// closes at once: OnExit, and its own popups go with it. Events (UIStateManager.SendEventMessage)
-/// reach OnEvent of every state of the tree whose IsActive is true, popups before their parents.
+/// reach OnEvent of every state of the tree whose IsActive is true, popups before their parents (see DeliverEvent).
 /// </summary>
 public abstract class UIStateSuper : FiniteState<UIStateManager>
 {
