@@ -90,13 +90,12 @@ public class SkillButton : MonoBehaviour
 			// 일반스킬 잠금해제가 된경우(경력초기화가 안된경우)
 			else if (Singleton<VData>.Instance.Player.SkillDict.ContainsKey(UserSkillType.ActiveA)
 					 && Singleton<VData>.Instance.Player.SkillDict.ContainsKey(UserSkillType.ActiveB)
-					 && !GameUtility.OutOfRange((int)SkillNum.Skill4, Singleton<VData>.Instance.Player.SkillDict[UserSkillType.ActiveA])
-					 && !GameUtility.OutOfRange((int)SkillNum.Skill4, Singleton<VData>.Instance.Player.SkillDict[UserSkillType.ActiveB])
-					 && Singleton<VData>.Instance.Player.SkillDict[UserSkillType.ActiveA][(int)SkillNum.Skill4] != null
-					 && Singleton<VData>.Instance.Player.SkillDict[UserSkillType.ActiveB][(int)SkillNum.Skill4] != null)
+					 && !GameUtility.OutOfRange(SkillIndex, Singleton<VData>.Instance.Player.SkillDict[UserSkillType.ActiveA])
+					 && !GameUtility.OutOfRange(SkillIndex, Singleton<VData>.Instance.Player.SkillDict[UserSkillType.ActiveB])
+					 && Singleton<VData>.Instance.Player.SkillDict[UserSkillType.ActiveA][SkillIndex] != null
+					 && Singleton<VData>.Instance.Player.SkillDict[UserSkillType.ActiveB][SkillIndex] != null)
 			{
-				// A normal skill button shows only when both ActiveA and ActiveB hold a non-null
-				// Skill4 entry.
+				// A normal skill button shows only when both ActiveA and ActiveB hold its skill.
 				GoButton.SetActive(true);
 			}
 			// 경력초기화한 경우 off.
@@ -239,13 +238,13 @@ public class SkillButton : MonoBehaviour
 		else
 		{
             CoolTime cooltime = null;
-            // The slot key is Skill4 offset by SkillIndex. A skill with no cooldown entry leaves
+            // The slot key is Skill1 offset by SkillIndex. A skill with no cooldown entry leaves
             // the sprite and label untouched.
-            if (PlayerUnit.PcStatus.SkillCoolTimes.TryGetValue((SkillNum)(SkillNum.Skill4 + SkillIndex), out cooltime) == false)
+            if (PlayerUnit.PcStatus.SkillCoolTimes.TryGetValue((SkillNum)(SkillNum.Skill1 + SkillIndex), out cooltime) == false)
                 return;
 
 			if (SpriteCoolTime != null)
-                SpriteCoolTime.fillAmount = 1f - PlayerUnit.PcStatus.GetRemainSkillCoolRatio((SkillNum)(SkillNum.Skill4 + SkillIndex));
+                SpriteCoolTime.fillAmount = 1f - PlayerUnit.PcStatus.GetRemainSkillCoolRatio((SkillNum)(SkillNum.Skill1 + SkillIndex));
 
 			if (LabelCoolTime != null)
 				LabelCoolTime.text = string.Empty;
@@ -257,7 +256,7 @@ public class SkillButton : MonoBehaviour
 
 			// Rounds up, so 2.1 s remaining shows 3.
 			if (LabelCoolTime != null)
-                LabelCoolTime.text = Mathf.CeilToInt(PlayerUnit.PcStatus.GetRemainSkillCoolTime((SkillNum)(SkillNum.Skill4 + SkillIndex))).ToString();
+                LabelCoolTime.text = Mathf.CeilToInt(PlayerUnit.PcStatus.GetRemainSkillCoolTime((SkillNum)(SkillNum.Skill1 + SkillIndex))).ToString();
 		}
 	}
 
