@@ -423,6 +423,9 @@ namespace GameServer
 				int points = level + 1 - skill.m_skillLevel;
 				if (points <= 0)
 					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.MIN_LEVEL, SkillChange(hero, change, skill));
+				// no row holds the next level
+				if (State.SkillRow(skillGroupID, level + 1) == null)
+					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.MAX_LEVEL, SkillChange(hero, change, skill));
 				if (hero.SkillPoint < points)
 					return Proxy.RES_SkillLevelUp(remote, r, accountIndex, heroIndex, SkillChangeResult.NOT_ENOUGH_SKILLPOINT, SkillChange(hero, change, skill));
 				// the present level's row names the gold of the step up (SkillEnchantInfoFrame's PrevSkillData)
