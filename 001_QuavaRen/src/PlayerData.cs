@@ -33,6 +33,21 @@ public class PlayerData : ActorData
 
     #region setData
     /// <summary>
+    /// A reply that raises the hero's level (a chapter, sweep or raid result) holds the new level's
+    /// skill points, which its level-up popup adds (LevelUpRewardFrame): they are left to it.
+    /// </summary>
+    public override void setData(P_UserData userData, P_PozData pozData)
+    {
+        int before = index == userData.m_index ? level : userData.m_level;
+        base.setData(userData, pozData);
+        if (level > before)
+        {
+            LevelUpUtil.SetData(before);
+            setSkillPoint(skillPoint - LevelUpUtil.SkillPoint);
+        }
+    }
+
+    /// <summary>
     /// The player's own hero (hero load, reconnect): the hero, its equipment and skills, gold,
     /// cash and action point.
     /// </summary>
