@@ -81,7 +81,7 @@ public class BattlePassPopupState : UISubState_Base
 				{
 					// This message has to arrive as an EventMessageEx, since exMsg is used without
 					// a null check.
-					RecursiveSetParentPopup( 1, typeof( LevelUpPopupState ), exMsg.InParams );
+					RecursiveAddParentPopup( 1, typeof( LevelUpPopupState ), exMsg.InParams );
 				}
 				break;
 
