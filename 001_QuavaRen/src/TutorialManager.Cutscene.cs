@@ -69,6 +69,7 @@ public partial class TutorialManager
 		CurTutorialIndex = 0;
 		CurrentTalkCode = -1;
 		isPlaying = false;
+		OrigineTutorialSkillLevel = 0;
 		ClearTutorialData();
 	}
 

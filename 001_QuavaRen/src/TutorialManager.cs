@@ -23,9 +23,15 @@ public partial class TutorialManager : MonoSingletonWithCreateDontDestory<Tutori
 
 	/// <summary>
 	/// The skill level the skill tutorial lowers to 1 for its pages and puts back afterwards
-	/// (1, the level the class opens it at, until Page05 saves it).
+	/// (the first ActiveA skill's own level until Page05 saves it).
 	/// </summary>
-	public int OrigineTutorialSkillLevel = 1;
+	public int OrigineTutorialSkillLevel
+	{
+		get { return SavedSkillLevel > 0 ? SavedSkillLevel : Singleton<VData>.Instance.Player.SkillDict[UserSkillType.ActiveA][0].m_skillLevel; }
+		set { SavedSkillLevel = value; }
+	}
+
+	int SavedSkillLevel;
 
 	bool isPlaying = false;
 
