@@ -369,13 +369,15 @@ namespace Game.Tests
 		/// <summary>
 		/// D5's level-up: a clear whose EXP raises the hero's level opens the level-up popup over
 		/// the result (the new level, the level rows' stats before and after, the action and skill
-		/// points gained); its OK closes it and the result's buttons are back.
+		/// points gained); its OK closes it and the result's buttons are back. In the town the skill
+		/// panel counts the server's points (N2); Power Slash (Lv 2) raised to its maximum refuses one
+		/// more Learn with its text (MAX_LEVEL) and takes nothing.
 		/// </summary>
 		[Fact]
 		public void D5_a_clear_that_raises_the_level_opens_the_level_up_popup()
 		{
 			const string Popup = "LevelUpPopup(Clone)/";
-			EnterTown();
+			EnterTown(hero => hero.Skills.Find(s => s.m_skillGroupID == 10011).m_skillLevel = 2);
 			OpenChapterMap();
 			OpenChapter(1);
 			Click("ChapterPanel(Clone)/Btn_Control");
@@ -392,6 +394,28 @@ namespace Game.Tests
 			Click(Popup + "Btn_Confirm");
 			StartTests.RunUntil(() => UICamera.Find("LevelUpPopup(Clone)") == null);
 			Assert.True(Shown("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town"));
+
+			const string Panel = "SkillPanel(Clone)/";
+			Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Town");
+			StartTests.RunUntil(() => Shown("TalkWindow(Clone)/NextBtn"));
+			Click("TalkWindow(Clone)/NextBtn");
+			StartTests.RunUntil(() => Shown("TalkWindow(Clone)/SkipBtn"));
+			Click("TalkWindow(Clone)/SkipBtn");
+			Click("Menu/Btn_Skill");
+			StartTests.RunUntil(() => Shown(Panel + "Lb_Sp"));
+			Assert.Equal("2", Label(Panel + "Lb_Sp").text);
+			Assert.Equal(2, Server(() => Hero.SkillPoint));
+			Click(Panel + "Tab_Weapon");
+			Click(Panel + "FrameEnchant/ScrollView/WrapContent/Row2/Btn_Learn");
+			Click("AlertPopupPanel(Clone)/Btn_Confirm");
+			StartTests.RunUntil(() => Label(Panel + "Lb_Sp").text == "1");
+			Click(Panel + "FrameEnchant/ScrollView/WrapContent/Row2/Btn_Learn");
+			Click("AlertPopupPanel(Clone)/Btn_Confirm");
+			StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/Btn_Center"));
+			Assert.Equal(TableHelper.GetText(98135), Label("AlertPopupPanel(Clone)/BasicPopup/Lb_Text").text);
+			Assert.Equal("1", Label(Panel + "Lb_Sp").text);
+			Assert.Equal(1, Server(() => Hero.SkillPoint));
+			Assert.Empty(EngineLoop.Exceptions);
 		}
 
 		// D6: the player stands still and the sector's monsters attack until the hero falls and the
