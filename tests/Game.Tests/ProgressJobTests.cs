@@ -213,9 +213,9 @@ namespace Game.Tests
             Click("BattlePassSelectPopup(Clone)/Btn_PassFive");
             StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Center"));
             EngineLoop.RunFor(3f);
-            // the runs' EXP raised the level: its popup closes the sweep's result too; back to the town
+            // the runs' EXP raised the level: after its popup the sweep's result is back, whose OK leads to the town
             Click("LevelUpPopup(Clone)/Btn_Confirm");
-            Click("TownMainPanel(Clone)/WindowMode/btn_back");
+            Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Center");
             StartTests.RunUntil(() => Shown("TownSubPanel(Clone)/LeftPopup/Btn_Mission"));
 
             long gold = VData.Instance.UserData.gold;
