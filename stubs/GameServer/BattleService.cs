@@ -73,7 +73,8 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The sessions of the other heroes in this hero's town room.
+		/// The sessions of the other heroes in this hero's town room whose town holds it (its hero
+		/// list went out).
 		/// </summary>
 		List<HostID> Others(Hero hero)
 		{
@@ -81,7 +82,7 @@ namespace GameServer
 			if (hero.RoomID == 0)
 				return list;
 			foreach (Session session in Sessions.Values)
-				if (session.Hero != null && session.Hero != hero && session.Hero.RoomID == hero.RoomID)
+				if (session.Hero != null && session.Hero != hero && session.Hero.RoomID == hero.RoomID && session.ListedRoom == hero.RoomID)
 					list.Add(session.Remote);
 			return list;
 		}
@@ -107,6 +108,7 @@ namespace GameServer
 				LeaveRoom(session);
 			room.Heroes.Add(hero.Index);
 			hero.RoomID = room.ID;
+			session.ListedRoom = 0;
 			List<HostID> others = Others(hero);
 			if (others.Count > 0)
 				Proxy.NOTI_EnterHero(others.ToArray(), r, BattleInfo(hero));
@@ -229,6 +231,7 @@ namespace GameServer
 						}
 				}
 				Proxy.NOTI_HeroList_End(remote, r);
+				session.ListedRoom = session.Hero != null ? session.Hero.RoomID : 0;
 				return SendTownNotices(remote);
 			};
 

@@ -222,6 +222,10 @@ namespace GameServer
 		public readonly HostID Remote;
 		public Account Account;
 		public Hero Hero;
+		/// <summary>
+		/// The town room whose hero list this link's town has had (after NOTI_EndLoadingTown).
+		/// </summary>
+		public int ListedRoom;
 
 		public Session(HostID remote)
 		{
