@@ -14,9 +14,8 @@ public class PvP_NOTI_OutHero : PvP_Base
 			return true;
 		}
 
-		// The hero leaves the PvP lists and its actor data is removed before game and UI are told.
-		Singleton<VData>.Instance.PvP.OutHero(hero_index);
-
+		// Its actor data is removed before game and UI are told; the out list takes it after them,
+		// so the result popup tells of a hero not yet in it.
 		ActorData actor = Singleton<VData>.Instance.ActorMng.getActor(hero_index);
 		if (actor != null)
 			Singleton<VData>.Instance.ActorMng.removeItem(actor);
@@ -24,6 +23,7 @@ public class PvP_NOTI_OutHero : PvP_Base
         GameStateManager.SendEventMessage("NOTI_PvP_OutHero", hero_index);
 
         UIStateManager.SendEventMessage("NOTI_PvP_OutHero", hero_index);
+		Singleton<VData>.Instance.PvP.OutHero(hero_index);
         return true;
 	}
 }

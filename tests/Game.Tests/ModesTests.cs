@@ -328,7 +328,7 @@ namespace Game.Tests
 		/// E3: a friendly 1v1 match from the lobby: the server pairs the lone player with its
 		/// stand-in opponent, the client moves to the PvP server, loads the match with both heroes
 		/// on its score board; the player walks up and wins the fight, and the result offers the
-		/// rematch, which the stand-in turns down.
+		/// rematch, which the stand-in turns down; when the opponent leaves, the result tells of it.
 		/// </summary>
 		[Fact]
 		public void Friendly_match_loads_fights_and_offers_a_rematch()
@@ -342,6 +342,14 @@ namespace Game.Tests
 			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
 			Assert.Equal("The opponent declined the rematch.", Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP1_PlayAgainRequest"));
+
+			// the opponent leaves the result, which tells of it
+			Click("Panel_NGUI3/AlertPopupPanel(Clone)/Btn_Center");
+			lock (GameServer.Server.Sync)
+				foreach (GameServer.PvPRoom room in GameServer.Server.State.PvPRooms.Values)
+					GameServer.Server.PvP.Proxy.NOTI_PvP_OutHero(GameServer.Server.PvP.SessionOf(VData.Instance.Player.index).Remote, Nettention.Proud.RmiContext.ReliableSend, room.TeamB[0]);
+			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null
+				&& Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") == "Your opponent has left.");
 		}
 
 		/// <summary>
