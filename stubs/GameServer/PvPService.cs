@@ -20,9 +20,10 @@ namespace GameServer
 	/// runs out the match ends with no winner, and a player who leaves first (REQ_PvP_OutRoom, a
 	/// dropped link) loses to the other side. The end is pushed as NOTI_PvP1_RewardResult_F
 	/// (friendly), NOTI_PvP1_RewardResult_I (ranked 1:1) or NOTI_PvP3_RewardResult_T (3:3), with
-	/// the records, rank points (Table_PVP_INFO win/lose_Reward_Point) and gold (pvp_Reward_Gold)
-	/// it gives. A stand-in opponent (see BattleService) fills its side: it never walks or leaves,
-	/// hits back by the fight's rule, and turns down a rematch.
+	/// the records, rank points (Table_PVP_INFO win/lose_Reward_Point), PvP EXP (play_Grade_Point
+	/// and win/lose_Grade_Point) and gold (pvp_Reward_Gold) it gives. A stand-in opponent (see
+	/// BattleService) fills its side: it never walks or leaves, hits back by the fight's rule, and
+	/// turns down a rematch.
 	/// </summary>
 	public partial class PvPService : Service
 	{
@@ -168,6 +169,7 @@ namespace GameServer
 					}
 					hero.PvPWinStreak = win ? hero.PvPWinStreak + 1 : lose ? 0 : hero.PvPWinStreak;
 					hero.PvPRankPoint = Math.Max(0, hero.PvPRankPoint + point);
+					hero.PvPExp += BattleService.IntOf(info, "play_Grade_Point", 0) + (win ? BattleService.IntOf(info, "win_Grade_Point", 0) : lose ? BattleService.IntOf(info, "lose_Grade_Point", 0) : 0);
 					hero.Gold += gold;
 					result.m_gold = gold;
 					result.m_point = point;

@@ -389,8 +389,8 @@ namespace Game.Tests
 		/// stand-in opponent, and within reach each hits the other on the server's clock (the
 		/// server's hits set the HP bars); the one that walked in strikes first and, with the same
 		/// stats, wins. The result screen shows the win, its record and rank points and the retry
-		/// offer; going out returns to the town's PvP lobby with the new record, and the ranking
-		/// lists the hero with its points.
+		/// offer; going out returns to the town's PvP lobby with the new record and grade points
+		/// (Table_PVP_INFO play and win), and the ranking lists the hero with its points.
 		/// </summary>
 		[Fact]
 		public void Ranked_match_is_won_by_walking_up_to_the_opponent_and_goes_back_to_the_lobby()
@@ -416,6 +416,7 @@ namespace Game.Tests
 			Click("PvPResultPanel(Clone)/BtnGoOut");
 			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
 			Assert.Equal("1v1 1W 0L", Text("PvPLobbyPanel(Clone)/InfoFrame/LabelRecodeOneToOne"));
+			Assert.Equal("11/100", Text("PvPLobbyPanel(Clone)/InfoFrame/ProgressGauge/LabelGauge"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_OutRoom"));
 			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange").Length > 0);
 			Assert.Equal("Alice", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
