@@ -239,7 +239,8 @@ namespace Game.Tests
                     account = a.Index;
                 }
                 m_Stub.RES_CredentialCheck = (remote, ctx, result) => Proxy.REQ_QuickEnterRoom(remote, ctx);
-                m_Stub.RES_QuickEnterRoom = (remote, ctx, result, room) => m_InRoom = true;
+                // in the room, its town loaded as a client tells
+                m_Stub.RES_QuickEnterRoom = (remote, ctx, result, room) => m_InRoom = Proxy.NOTI_EndLoadingTown(remote, Nettention.Proud.RmiContext.ReliableSend);
                 m_Stub.RES_ChatAll = (remote, ctx, from, type, text) => { Heard.Add(type + " " + from.m_name + ": " + text); return true; };
                 m_Stub.NOTI_Wisper = (remote, ctx, info, msg) => { Heard.Add("Whisper " + info.send_heroName + ": " + msg); return true; };
                 m_Stub.NOTI_PvP3_WaitingRoomInvite = (remote, ctx, from, name, room) => { Heard.Add("PvPInvite " + name + " " + room); return true; };

@@ -327,6 +327,8 @@ namespace Game.Tests
                 Proxy.REQ_CredentialCheck(HostID.HostID_Server, RmiContext.ReliableSend, Hero.AccountIndex, GameServer.Server.State.FindAccount(Hero.AccountIndex).Credential);
                 RunUntil(() => m_SignedIn);
                 Proxy.REQ_EnterRoom(HostID.HostID_Server, RmiContext.ReliableSend, roomID);
+                // its town loaded, as a client tells
+                Proxy.NOTI_EndLoadingTown(HostID.HostID_Server, RmiContext.ReliableSend);
             }
 
             // the game's frames and this player's link
