@@ -333,7 +333,7 @@ namespace Game.Tests
 		/// E3: a friendly 1v1 match from the lobby: the server pairs the lone player with its
 		/// stand-in opponent, the client moves to the PvP server, loads the match with both heroes
 		/// on its score board; the player walks up and wins the fight, and the result offers the
-		/// rematch, which the stand-in turns down.
+		/// rematch, which the stand-in turns down; when the opponent leaves, the result tells of it.
 		/// </summary>
 		[Fact]
 		public void Friendly_match_loads_fights_and_offers_a_rematch()
@@ -347,6 +347,14 @@ namespace Game.Tests
 			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
 			Assert.Equal("The opponent declined the rematch.", Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP1_PlayAgainRequest"));
+
+			// the opponent leaves the result, which tells of it
+			Click("Panel_NGUI3/AlertPopupPanel(Clone)/Btn_Center");
+			lock (GameServer.Server.Sync)
+				foreach (GameServer.PvPRoom room in GameServer.Server.State.PvPRooms.Values)
+					GameServer.Server.PvP.Proxy.NOTI_PvP_OutHero(GameServer.Server.PvP.SessionOf(VData.Instance.Player.index).Remote, Nettention.Proud.RmiContext.ReliableSend, room.TeamB[0]);
+			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null
+				&& Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") == "Your opponent has left.");
 		}
 
 		/// <summary>
@@ -386,8 +394,8 @@ namespace Game.Tests
 		/// stand-in opponent, and within reach each hits the other on the server's clock (the
 		/// server's hits set the HP bars); the one that walked in strikes first and, with the same
 		/// stats, wins. The result screen shows the win, its record and rank points and the retry
-		/// offer; going out returns to the town's PvP lobby with the new record, and the ranking
-		/// lists the hero with its points.
+		/// offer; going out returns to the town's PvP lobby with the new record and grade points
+		/// (Table_PVP_INFO play and win), and the ranking lists the hero with its points.
 		/// </summary>
 		[Fact]
 		public void Ranked_match_is_won_by_walking_up_to_the_opponent_and_goes_back_to_the_lobby()
@@ -413,6 +421,7 @@ namespace Game.Tests
 			Click("PvPResultPanel(Clone)/BtnGoOut");
 			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
 			Assert.Equal("1v1 1W 0L", Text("PvPLobbyPanel(Clone)/InfoFrame/LabelRecodeOneToOne"));
+			Assert.Equal("11/100", Text("PvPLobbyPanel(Clone)/InfoFrame/ProgressGauge/LabelGauge"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_OutRoom"));
 			StartTests.RunUntil(() => Text("PvPLobbyPanel(Clone)/RankFrame/LabelRange").Length > 0);
 			Assert.Equal("Alice", Text("PvPLobbyPanel(Clone)/RankFrame/ScrollView/WrapContent/Item1/LabelName"));
