@@ -282,8 +282,8 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D4: in the sector, the skill key (Z) uses the weapon's skill (SP on the HUD goes down) and
-		/// its hit takes the damage the calculation gives off the monsters (the damage floats up);
+		/// D4: in the sector, the skill key (Z) uses the weapon's skill (SP on the HUD goes down, its
+		/// button's cool time counts) and its hit takes the damage the calculation gives off the monsters (the damage floats up);
 		/// with auto target on, the attack button kills the rest: each monster drops its gold into
 		/// the HUD's count and the cleared sector ends the chapter.
 		/// </summary>
@@ -302,6 +302,8 @@ namespace Game.Tests
 			Key(KeyCode.Z);
 			StartTests.RunUntil(() => monsters.Any(m => m.Status.CurHp < m.Status.MaxHp));
 			Assert.Equal("30 / 40", Label(Hud + "PlayerInfo/label_sp").text);
+			// the learned skill's button shows its cool time counting down
+			Assert.InRange(int.Parse(Label(Hud + "Skills/Skill_0/Button/LabelCoolTime").text), 1, 3);
 			MonsterUnit hit = monsters.First(m => m.Status.CurHp < m.Status.MaxHp);
 			string[] floating = UnityEngine.Object.FindObjectsOfType(typeof(UILabel)).Cast<UILabel>().Where(l => l.transform.parent.name.StartsWith("DamageFloating")).Select(l => l.text).ToArray();
 			Assert.Contains((hit.Status.MaxHp - hit.Status.CurHp).ToString(), floating);
