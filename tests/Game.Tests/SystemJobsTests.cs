@@ -217,6 +217,25 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// R1: the skill tutorial skipped at its second talk, before its pages have saved the skill's
+        /// level, leaves Power Slash at the hero's own level (its maximum, 3).
+        /// </summary>
+        [Fact]
+        public void R1_a_skill_tutorial_skipped_early_keeps_the_skill_level()
+        {
+            ProgressJobTests.EnterTown(true, hero => { hero.Level = 2; hero.Skills.Find(s => s.m_skillGroupID == 10011).m_skillLevel = 3; });
+            ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
+            Say("Alice, you have grown!");
+            StartTests.RunUntil(() => ProgressJobTests.Shown(Talk + "SkipBtn") && ProgressJobTests.Text(Talk + "TextBg/LblText").StartsWith("Open the skill menu"));
+            EngineLoop.RunFor(0.5f);
+            ProgressJobTests.Click(Talk + "SkipBtn");
+            StartTests.RunUntil(() => !TutorialManager.Instance.IsPlaying && !ProgressJobTests.Shown("TalkWindow(Clone)"));
+            ProgressJobTests.Click("Menu/Btn_Skill");
+            ProgressJobTests.Click("SkillPanel(Clone)/Tab_Weapon/Off");
+            Assert.Equal("MAX", ProgressJobTests.Text("SkillPanel(Clone)/FrameActive/FrameWeapon1/Slot0/SkillSlot(Clone)/LevelFrame/Lb_MaxLevel"));
+        }
+
+        /// <summary>
         /// R1: after the skill tutorial (row 1, whose reward is the guide's potions), the next town
         /// entry runs the battle tutorial (the bag, the potion into a quick slot, back), the one after
         /// it the tower's (the challenge menu, the tower's levels, a stage's enter button) and the
