@@ -283,7 +283,8 @@ namespace Game.Tests
 
 		/// <summary>
 		/// D4: in the sector, the skill key (Z) uses the weapon's skill (SP on the HUD goes down, its
-		/// button's cool time counts) and its hit takes the damage the calculation gives off the monsters (the damage floats up);
+		/// button's cool time counts) and its hit takes the damage the calculation gives off the
+		/// monsters (the damage floats up);
 		/// with auto target on, the attack button kills the rest: each monster drops its gold into
 		/// the HUD's count and the cleared sector ends the chapter.
 		/// </summary>

@@ -231,7 +231,7 @@ namespace Game.Tests
 			Assert.Equal(0, Received(GameServer.Server.Battle, "REQ_ChallengeStageStart"));
 		}
 
-		static void OpenPvPLobby()
+		internal static void OpenPvPLobby()
 		{
 			OpenChallengeMenu();
 			Click("ChallengeMapPanel(Clone)/ChallengButtonPvp");

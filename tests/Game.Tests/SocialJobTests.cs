@@ -471,10 +471,7 @@ namespace Game.Tests
                 RunUntil(() => Received("REQ_InviteDeny") == 1);
                 Assert.Null(UICamera.Find("InviteNotiPopup(Clone)/FrameNoti/LabelName"));
 
-                Click("LeftPopup/Challenge/Btn");
-                RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)/ChallengButtonPvp") != null);
-                Click("ChallengeMapPanel(Clone)/ChallengButtonPvp");
-                RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null);
+                ModesTests.OpenPvPLobby();
                 bertLink.Proxy.REQ_PvP3_WaitingRoomInvite(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, bert.AccountIndex, bert.Index, me.Index);
                 RunUntil(() => Text("InviteNotiPopup(Clone)/FrameNoti/LabelName") == "Bert");
                 Click("InviteNotiPopup(Clone)/FrameNoti/Btn_Accept");
