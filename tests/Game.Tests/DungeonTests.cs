@@ -55,13 +55,18 @@ namespace Game.Tests
 			return go != null && go.activeInHierarchy;
 		}
 
-		// the title, a tap to start, a new hero on the name popup, and the town with its UI running (with
-		// the hero's earlier progress on the server, when given)
-		static void EnterTown(Action<GameServer.Hero> progress = null)
+		// the title, a tap to start, a new hero on the name popup (a swordman, or the class picked by its
+		// button on the character select once it shows), and the town with its UI running (with the
+		// hero's earlier progress on the server, when given)
+		static void EnterTown(Action<GameServer.Hero> progress = null, eREQUIREMENT_CLASS pClass = eREQUIREMENT_CLASS.SWORDMAN, string name = "Alice")
 		{
 			JourneyTests.EnterCharacterSelect();
-			JourneyTests.CreateHero("Alice");
-			StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(eREQUIREMENT_CLASS.SWORDMAN) && !UIManager.getinstance.IsNetworkBlock);
+			string button = "Left/Class_" + pClass.ToString()[0] + pClass.ToString().Substring(1).ToLower();
+			if (pClass != eREQUIREMENT_CLASS.SWORDMAN)
+				Click(button);
+			StartTests.RunUntil(() => Shown(button + "/Tex_SelectOn"));
+			JourneyTests.CreateHero(name);
+			StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(pClass) && !UIManager.getinstance.IsNetworkBlock);
 			if (progress != null)
 				Progress(progress);
 			Click("Center/Btn_Center");
@@ -286,7 +291,8 @@ namespace Game.Tests
 		/// button's cool time counts) and its hit takes the damage the calculation gives off the
 		/// monsters (the damage floats up);
 		/// with auto target on, the attack button kills the rest: each monster drops its gold into
-		/// the HUD's count and the cleared sector ends the chapter.
+		/// the HUD's count and the cleared sector ends the chapter. A thief's skill key and swings
+		/// (his weapon's own skill rows) hurt them too.
 		/// </summary>
 		[Fact]
 		public void D4_the_skill_and_the_attacks_kill_the_sector_and_its_gold_comes_in()
@@ -316,6 +322,22 @@ namespace Game.Tests
 			Assert.All(monsters, m => Assert.True(m.IsDied()));
 			StartTests.RunUntil(() => GameUIManger.Instance.GetGold() >= 5 + 5 + 10);
 			Assert.Equal(GameUIManger.Instance.GetGold().ToString(), GameUIManger.Instance.LabelGold.text);
+
+			// a thief made on the character select (the chapter's talk, read on this device, doesn't play
+			// again): his skill key and then his swings hurt the monsters
+			EngineLoop.ResetWorld();
+			VData.Instance.Clear();
+			EnterTown(null, eREQUIREMENT_CLASS.THIEF, "Tina");
+			OpenChapterMap();
+			OpenChapter(1);
+			EnterDungeon();
+			SpawnSector();
+			monsters = Monsters();
+			Key(KeyCode.Z);
+			StartTests.RunUntil(() => monsters.Any(m => m.Status.CurHp < m.Status.MaxHp));
+			Assert.Equal("40 / 50", Label(Hud + "PlayerInfo/label_sp").text);
+			Click(Hud + "Btn_Auto");
+			AttackUntilCleared();
 		}
 
 		/// <summary>
