@@ -51,6 +51,10 @@ public class WebviewPopupState : UISubState_Base
 			ResManager.Destroy(StateObj);
 			StateObj = null;
 		}
+
+		// A notice the game opened by itself goes on with the next town popup, however it closes.
+		if (IsAutoOpen)
+			UIStateManager.SendEventMessage("OpenReserveState");
 	}
 
 	public override void OnEvent(EventMessage msg)
@@ -59,9 +63,6 @@ public class WebviewPopupState : UISubState_Base
 
 		if (msg.Msg == "CloseWebviewPopup")
 		{
-			// A notice the game opened by itself goes on with the next town popup.
-			if (IsAutoOpen)
-				UIStateManager.SendEventMessage("OpenReserveState");
 			SelfRemove();
 		}
 	}

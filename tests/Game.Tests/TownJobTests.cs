@@ -51,8 +51,8 @@ namespace Game.Tests
 
         /// <summary>
         /// C6/C8: the town opens its notice by itself; the web view loads nothing (its failure
-        /// path drops it), the close goes on with the entry queue to the attendance check, and
-        /// Btn_Notice opens the same popup again.
+        /// path drops it), the back key, as its close, goes on with the entry queue to the
+        /// attendance check, and Btn_Notice opens the same popup again.
         /// </summary>
         [Fact]
         public void C6_entry_notice_closes_on_to_the_attendance_check_and_Btn_Notice_opens_it_again()
@@ -61,7 +61,9 @@ namespace Game.Tests
             // the web view's failed load removes it (WebviewManager.OnLoadComplete)
             StartTests.RunUntil(() => MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.transform.childCount == 0);
 
-            Click("WebviewPopupPanel(Clone)/Btn_Close");
+            Input.HostSetKey(KeyCode.Escape, true);
+            EngineLoop.RunFrame();
+            Input.HostSetKey(KeyCode.Escape, false);
             StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_AttendanceEventStampCheck") == 1);
             Assert.Null(Find("WebviewPopupPanel(Clone)"));
 
