@@ -276,7 +276,9 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 		if (popup == null)
 			return OpenPopup(type, isSet, nextParams);
 
-		if (isSet)
+		// Already on top, it covers nothing anew: a popup its opening put under it (the raid screen's
+		// ticket alert for an accepted invite) stays open to its OK.
+		if (isSet && popup != Popup)
 		{
 			List<UISubState_Base> rest = GetStack();
 			for (int i = 0; i < rest.Count; ++i)

@@ -602,14 +602,23 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E2: a hero who cleared the raid's episode but holds no raid ticket is told so (10252);
-		/// the shop's etc tab sells three for 500 gold, and with them the raid's room list opens.
+		/// E2: a hero who cleared the raid's episode but holds no raid ticket is told so (10252),
+		/// once, on accepting another's raid invite (its OK leaves the raid screen) and on Select;
+		/// the shop's etc tab sells three for 500 gold, and with them Select enters the invited room.
 		/// </summary>
 		[Fact]
 		public void Raid_needs_a_ticket_which_the_shop_sells()
 		{
-			EnterTown(true, h => { h.Chapters[100101] = 3; h.Chapters[100102] = 3; });
-			OpenRaidList();
+			GameServer.Hero me = EnterTown(true, h => { h.Chapters[100101] = 3; h.Chapters[100102] = 3; });
+			lock (GameServer.Server.Sync)
+			{
+				GameServer.Hero bert = GameServer.Server.State.CreateHero(GameServer.Server.State.CreateAccount("Bert", "pw", "Bert"), "Bert", (int)eREQUIREMENT_CLASS.THIEF, 1);
+				GameServer.RaidRoom room = GameServer.Server.State.NewRaidRoom(100, "Raid party", false, bert.Index);
+				GameServer.Server.Battle.Proxy.NOTI_RaidInvite(GameServer.Server.Battle.SessionOf(me.Index).Remote, Nettention.Proud.RmiContext.ReliableSend, bert.Index, bert.Name, room.RaidID, room.ID, 1);
+			}
+			TownRun.ClickUntil("InviteNotiPopup(Clone)/FrameNoti/Btn_Accept", "AlertPopupPanel(Clone)/BasicPopup/Lb_Text", "You need a raid ticket.");
+			Click("AlertPopupPanel(Clone)/Btn_Center");
+			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)") == null);
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelect");
 			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null);
 			Assert.Equal("You need a raid ticket.", Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
@@ -626,7 +635,7 @@ namespace Game.Tests
 			Click("TownMainPanel(Clone)/WindowMode/btn_back");
 			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelect") != null);
 			Click("RaidEnterPanel/RaidSelectBefore/RaidInfo/DungeonInfoFrameRight/BtnSelect");
-			StartTests.RunUntil(() => UICamera.Find("RaidEnterPanel/RaidSelectAfter/BtnCreateRoom") != null);
+			StartTests.RunUntil(() => UICamera.Find("RaidRoomPanel(Clone)/Lb_RoomName") != null);
 			Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_RaidRoomList"));
 		}
 
