@@ -447,6 +447,9 @@ public class PvPRoomState : UISubState_Base
 	
 	void RES_Move_Server_PvP()
 	{
+		// As the 1:1 lobby does, so a previous match's heroes do not carry over.
+		Singleton<VData>.Instance.PvP.ClearAlly();
+		Singleton<VData>.Instance.PvP.ClearEnemy();
 		MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.ConnectPvP();
 	}
 	

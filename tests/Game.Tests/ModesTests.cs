@@ -517,13 +517,15 @@ namespace Game.Tests
 		/// starts the room's matching on the server, which matches the room (with a stand-in on the
 		/// other side); both move to the PvP server (the second loading after the first, whose screen
 		/// shows it in one ally panel, no empty one) and the match starts on its clock, the room
-		/// keeping their seats for their way back.
+		/// keeping their seats for their way back. A 1v1 match played before leaves no hero of its own
+		/// in the 3v3 match's panels.
 		/// </summary>
 		[Fact]
 		public void Team_room_is_made_joined_readied_and_its_match_started()
 		{
-			EnterTown(true);
-			OpenPvPLobby();
+			FriendlyMatchToItsResult();
+			Click("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Cancel");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
 			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnCreateRoomThreeToThree");
 			StartTests.RunUntil(() => UICamera.Find("PvPMakeRoomPopup(Clone)/BtnMakeRoom") != null);
 			Assert.True(UICamera.Type("PvPMakeRoomPopup(Clone)/InputRoomName", "Alice's room"));
@@ -566,8 +568,10 @@ namespace Game.Tests
 			Assert.Equal("Bob", Text("AllyPos1/RaidPlayerInfo(Clone)/LabelName"));
 			Assert.Null(UICamera.Find("AllyPos2/RaidPlayerInfo(Clone)"));
 			Assert.StartsWith("Sparring", Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));
+			Assert.Null(UICamera.Find("EnemyPos2/PvPEnemyInfo(Clone)"));
+			Assert.Empty(EngineLoop.Exceptions);
 			Assert.Null(UICamera.Find("ScoreBoard/Frame1vs1"));
-			Assert.Equal(2, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
+			Assert.Equal(3, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
 			lock (GameServer.Server.Sync)
 				Assert.Equal(2, GameServer.Server.State.WaitingRooms[1].Count);
 			pvpNet.Disconnect();
