@@ -333,7 +333,8 @@ namespace Game.Tests
 		/// E3: a friendly 1v1 match from the lobby: the server pairs the lone player with its
 		/// stand-in opponent, the client moves to the PvP server, loads the match with both heroes
 		/// on its score board; the player walks up and wins the fight, and the result offers the
-		/// rematch, which the stand-in turns down; when the opponent leaves, the result tells of it.
+		/// rematch, which the stand-in turns down; when the opponent leaves, the result tells of it, and
+		/// a rematch asked then shows its refusal over that until its OK (issue 57.4).
 		/// </summary>
 		[Fact]
 		public void Friendly_match_loads_fights_and_offers_a_rematch()
@@ -355,6 +356,16 @@ namespace Game.Tests
 					GameServer.Server.PvP.Proxy.NOTI_PvP_OutHero(GameServer.Server.PvP.SessionOf(VData.Instance.Player.index).Remote, Nettention.Proud.RmiContext.ReliableSend, room.TeamB[0]);
 			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null
 				&& Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") == "Your opponent has left.");
+
+			// a rematch asked then (the server has let the opponent go) is refused until its OK; the countdown goes on
+			lock (GameServer.Server.Sync)
+				foreach (GameServer.PvPRoom room in GameServer.Server.State.PvPRooms.Values)
+					room.StandIns.Clear();
+			Click("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm");
+			EngineLoop.RunFor(1f);
+			Assert.Equal("Your opponent has left the match.", Text("Panel_NGUI3/AlertPopupPanel(Clone)[1]/BasicPopup/Lb_Text"));
+			Click("Panel_NGUI3/AlertPopupPanel(Clone)[1]/Btn_Center");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
 		}
 
 		/// <summary>
