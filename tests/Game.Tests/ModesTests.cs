@@ -333,7 +333,8 @@ namespace Game.Tests
 		/// E3: a friendly 1v1 match from the lobby: the server pairs the lone player with its
 		/// stand-in opponent, the client moves to the PvP server, loads the match with both heroes
 		/// on its score board; the player walks up and wins the fight, and the result offers the
-		/// rematch, which the stand-in turns down; when the opponent leaves, the result tells of it.
+		/// rematch, which the stand-in turns down; when the opponent leaves, the result tells of it, and
+		/// a rematch asked then shows its refusal over that until its OK (issue 57.4).
 		/// </summary>
 		[Fact]
 		public void Friendly_match_loads_fights_and_offers_a_rematch()
@@ -355,6 +356,16 @@ namespace Game.Tests
 					GameServer.Server.PvP.Proxy.NOTI_PvP_OutHero(GameServer.Server.PvP.SessionOf(VData.Instance.Player.index).Remote, Nettention.Proud.RmiContext.ReliableSend, room.TeamB[0]);
 			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") != null
 				&& Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text") == "Your opponent has left.");
+
+			// a rematch asked then (the server has let the opponent go) is refused until its OK; the countdown goes on
+			lock (GameServer.Server.Sync)
+				foreach (GameServer.PvPRoom room in GameServer.Server.State.PvPRooms.Values)
+					room.StandIns.Clear();
+			Click("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm");
+			EngineLoop.RunFor(1f);
+			Assert.Equal("Your opponent has left the match.", Text("Panel_NGUI3/AlertPopupPanel(Clone)[1]/BasicPopup/Lb_Text"));
+			Click("Panel_NGUI3/AlertPopupPanel(Clone)[1]/Btn_Center");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
 		}
 
 		/// <summary>
@@ -517,13 +528,15 @@ namespace Game.Tests
 		/// starts the room's matching on the server, which matches the room (with a stand-in on the
 		/// other side); both move to the PvP server (the second loading after the first, whose screen
 		/// shows it in one ally panel, no empty one) and the match starts on its clock, the room
-		/// keeping their seats for their way back.
+		/// keeping their seats for their way back. A 1v1 match played before leaves no hero of its own
+		/// in the 3v3 match's panels.
 		/// </summary>
 		[Fact]
 		public void Team_room_is_made_joined_readied_and_its_match_started()
 		{
-			EnterTown(true);
-			OpenPvPLobby();
+			FriendlyMatchToItsResult();
+			Click("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Cancel");
+			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
 			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnCreateRoomThreeToThree");
 			StartTests.RunUntil(() => UICamera.Find("PvPMakeRoomPopup(Clone)/BtnMakeRoom") != null);
 			Assert.True(UICamera.Type("PvPMakeRoomPopup(Clone)/InputRoomName", "Alice's room"));
@@ -566,8 +579,10 @@ namespace Game.Tests
 			Assert.Equal("Bob", Text("AllyPos1/RaidPlayerInfo(Clone)/LabelName"));
 			Assert.Null(UICamera.Find("AllyPos2/RaidPlayerInfo(Clone)"));
 			Assert.StartsWith("Sparring", Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));
+			Assert.Null(UICamera.Find("EnemyPos2/PvPEnemyInfo(Clone)"));
+			Assert.Empty(EngineLoop.Exceptions);
 			Assert.Null(UICamera.Find("ScoreBoard/Frame1vs1"));
-			Assert.Equal(2, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
+			Assert.Equal(3, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
 			lock (GameServer.Server.Sync)
 				Assert.Equal(2, GameServer.Server.State.WaitingRooms[1].Count);
 			pvpNet.Disconnect();
