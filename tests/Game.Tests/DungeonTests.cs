@@ -253,7 +253,7 @@ namespace Game.Tests
 		const string Hud = "DungeonPanel(Clone)/GameUIManger/";
 
 		// a key down for one frame, as the player's keyboard
-		static void Key(KeyCode key)
+		internal static void Key(KeyCode key)
 		{
 			Input.HostSetKey(key, true);
 			EngineLoop.RunFrame();

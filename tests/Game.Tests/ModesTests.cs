@@ -625,12 +625,7 @@ namespace Game.Tests
 		public void Raid_needs_a_ticket_which_the_shop_sells()
 		{
 			GameServer.Hero me = EnterTown(true, h => { h.Chapters[100101] = 3; h.Chapters[100102] = 3; });
-			lock (GameServer.Server.Sync)
-			{
-				GameServer.Hero bert = GameServer.Server.State.CreateHero(GameServer.Server.State.CreateAccount("Bert", "pw", "Bert"), "Bert", (int)eREQUIREMENT_CLASS.THIEF, 1);
-				GameServer.RaidRoom room = GameServer.Server.State.NewRaidRoom(100, "Raid party", false, bert.Index);
-				GameServer.Server.Battle.Proxy.NOTI_RaidInvite(GameServer.Server.Battle.SessionOf(me.Index).Remote, Nettention.Proud.RmiContext.ReliableSend, bert.Index, bert.Name, room.RaidID, room.ID, 1);
-			}
+			SocialJobTests.InviteToRaid(me, SocialJobTests.Other("Bert"));
 			TownRun.ClickUntil("InviteNotiPopup(Clone)/FrameNoti/Btn_Accept", "AlertPopupPanel(Clone)/BasicPopup/Lb_Text", "You need a raid ticket.");
 			Click("AlertPopupPanel(Clone)/Btn_Center");
 			StartTests.RunUntil(() => UICamera.Find("AlertPopupPanel(Clone)") == null);

@@ -76,9 +76,19 @@ namespace Game.Tests
         }
 
         // a hero of another account, kept by the server stand-in
-        static GameServer.Hero Other(string name)
+        internal static GameServer.Hero Other(string name)
         {
             return OnServer(s => s.CreateHero(s.CreateAccount(name, "pw", name), name, (int)eREQUIREMENT_CLASS.THIEF, 1));
+        }
+
+        // another hero's raid room ("Raid party"), whose invite the server sends to me
+        internal static void InviteToRaid(GameServer.Hero me, GameServer.Hero from)
+        {
+            lock (GameServer.Server.Sync)
+            {
+                GameServer.RaidRoom room = GameServer.Server.State.NewRaidRoom(100, "Raid party", false, from.Index);
+                GameServer.Server.Battle.Proxy.NOTI_RaidInvite(GameServer.Server.Battle.SessionOf(me.Index).Remote, Nettention.Proud.RmiContext.ReliableSend, from.Index, from.Name, room.RaidID, room.ID, 1);
+            }
         }
 
         const string Friends = "FriendPanel(Clone)/ScrollView/WrapContent/";
@@ -489,11 +499,7 @@ namespace Game.Tests
         {
             GameServer.Hero me = EnterTown("Alice");
             GameServer.Hero bert = Other("Bert");
-            lock (GameServer.Server.Sync)
-            {
-                GameServer.RaidRoom room = GameServer.Server.State.NewRaidRoom(100, "Raid party", false, bert.Index);
-                GameServer.Server.Battle.Proxy.NOTI_RaidInvite(GameServer.Server.Battle.SessionOf(me.Index).Remote, Nettention.Proud.RmiContext.ReliableSend, bert.Index, bert.Name, room.RaidID, room.ID, 1);
-            }
+            InviteToRaid(me, bert);
             RunUntil(() => Text("InviteNotiPopup(Clone)/FrameNoti/LabelName") == "Bert");
             Click("InviteNotiPopup(Clone)/FrameNoti/Btn_Accept");
             RunUntil(() => Text("InviteNotiPopup(Clone)/FrameResult/LabelResult") == "Clear the raid's episode first.");
@@ -725,9 +731,7 @@ namespace Game.Tests
             Assert.True(tag.transform.Find("Up").gameObject.activeSelf);
             Assert.Equal("Ours", tag.transform.Find("Up/Lb_GuildName").GetComponent<UILabel>().text);
             // and the chat's guild tab opens for the new guild
-            Input.HostSetKey(KeyCode.Escape, true);
-            EngineLoop.RunFrame();
-            Input.HostSetKey(KeyCode.Escape, false);
+            DungeonTests.Key(KeyCode.Escape);
             RunUntil(() => UICamera.Find("GuildPanel(Clone)") == null);
             Click("TownMainPanel(Clone)/Menu/Btn_Chat");
             RunUntil(() => UICamera.Find("ChatPanel(Clone)/Tabs/TabGuild") != null);
@@ -919,9 +923,7 @@ namespace Game.Tests
             Assert.Equal(0, OnServer(s => me.GuildID));
 
             GameServer.Guild ours = GuildOf(me, "Ours");
-            Input.HostSetKey(KeyCode.Escape, true);
-            EngineLoop.RunFrame();
-            Input.HostSetKey(KeyCode.Escape, false);
+            DungeonTests.Key(KeyCode.Escape);
             RunUntil(() => UICamera.Find("GuildPanel(Clone)") == null);
             OpenGuild();
             Assert.Equal("Ours", Text(info + "GuildName"));
@@ -952,9 +954,7 @@ namespace Game.Tests
             // the back key and the close button close the window, the guild screen stays
             Click(info + "EditBtn/On");
             RunUntil(() => UICamera.Find(Guild + "EditWnd/CloseBtn") != null);
-            Input.HostSetKey(KeyCode.Escape, true);
-            EngineLoop.RunFrame();
-            Input.HostSetKey(KeyCode.Escape, false);
+            DungeonTests.Key(KeyCode.Escape);
             RunUntil(() => UICamera.Find(Guild + "EditWnd") == null);
             Assert.NotNull(UICamera.Find(info + "EditBtn/On"));
             Click(info + "EditBtn/On");
@@ -1179,9 +1179,7 @@ namespace Game.Tests
             Assert.Equal("Each day, every member can take the reward of the tree's level.", Text(help + "HelpDescCenter/LabelDescription"));
             Assert.Equal("Sapling LV.01", Text(help + "RewardFrame/ScrollView/WrapContent/Row/LabelTitle"));
             Assert.Equal("1,000", Text(help + "RewardFrame/ScrollView/WrapContent/Row/RewardIcon0/LabelCount"));
-            Input.HostSetKey(KeyCode.Escape, true);
-            EngineLoop.RunFrame();
-            Input.HostSetKey(KeyCode.Escape, false);
+            DungeonTests.Key(KeyCode.Escape);
             RunUntil(() => UICamera.Find(help + "Tab2") == null);
 
             // an hour passes on the server: the tree grows its prism; the day's love levels it up

@@ -251,9 +251,7 @@ namespace Game.Tests
         public void The_back_key_on_the_title_quits_and_logs_out()
         {
             EnterTitle();
-            Input.HostSetKey(KeyCode.Escape, true);
-            EngineLoop.RunFrame();
-            Input.HostSetKey(KeyCode.Escape, false);
+            DungeonTests.Key(KeyCode.Escape);
             StartTests.RunUntil(() => Shown("AlertPopupPanel(Clone)/Btn_Confirm"));
             Assert.Equal(TableHelper.GetText(99907), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
 

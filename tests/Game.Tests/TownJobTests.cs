@@ -61,9 +61,7 @@ namespace Game.Tests
             // the web view's failed load removes it (WebviewManager.OnLoadComplete)
             StartTests.RunUntil(() => MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.transform.childCount == 0);
 
-            Input.HostSetKey(KeyCode.Escape, true);
-            EngineLoop.RunFrame();
-            Input.HostSetKey(KeyCode.Escape, false);
+            DungeonTests.Key(KeyCode.Escape);
             StartTests.RunUntil(() => Received(GameServer.Server.Battle, "REQ_AttendanceEventStampCheck") == 1);
             Assert.Null(Find("WebviewPopupPanel(Clone)"));
 
