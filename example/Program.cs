@@ -46,6 +46,9 @@ namespace Example
 			bool isServer = !IsListened(port);
 			if (isServer && !GameServer.Server.Start(port, Path.Combine(persistent, "ServerState.json")))
 				return 1;
+			// a lone PvP player at the keyboard has time to read the matching popup and cancel it before a stand-in opponent is found
+			if (isServer)
+				GameServer.Server.Battle.StandInOpponentSeconds = 15;
 			if (!isServer)
 				Console.Error.WriteLine("example: the server stand-in on port " + port + " runs already; joining it");
 			Environment.SetEnvironmentVariable(BuildInfo.ENV_WEB_ADDRESS, settings.ServerIP + ":" + GameServer.WebServer.PortFor(port));
@@ -196,7 +199,7 @@ namespace Example
 
 		// frames until the screen stands still (the game waits for the player); a ticking clock's
 		// text (mm:ss, hh:mm:ss, 6d 7h 5m 8s) or count (a bare number in a label named ...Time or ...Timer: an
-		// invite's cooltime, its toast's seconds) is no change
+		// invite's cooltime, its toast's seconds; seconds, 30 s: the matching popup's wait) is no change
 		static void Settle()
 		{
 			bool fight = Fighting();
@@ -213,7 +216,7 @@ namespace Example
 
 		static string StillScreen()
 		{
-			return Regex.Replace(Regex.Replace(UIScreen.Describe(), @"\d+(:\d\d)+|(\d+[dhm] )+\d+s\b", "#:##"), @"(Time[r]?  label "")\d+""", "$1#\"");
+			return Regex.Replace(Regex.Replace(UIScreen.Describe(), @"\d+(:\d\d)+|(\d+[dhm] )*\d+ ?s\b", "#:##"), @"(Time[r]?  label "")\d+""", "$1#\"");
 		}
 
 		// a fight's scene is loaded and runs (a scenario chapter, the tower, a raid, PvP)

@@ -334,7 +334,8 @@ namespace Game.Tests
 		/// stand-in opponent, the client moves to the PvP server, loads the match with both heroes
 		/// on its score board; the player walks up and wins the fight, and the result offers the
 		/// rematch, which the stand-in turns down; when the opponent leaves, the result tells of it, and
-		/// a rematch asked then shows its refusal over that until its OK (issue 57.4).
+		/// a rematch asked then shows its refusal over that until its OK (issue 57.4). Back in the
+		/// lobby, a matching is cancelled from its popup (issue 61.1).
 		/// </summary>
 		[Fact]
 		public void Friendly_match_loads_fights_and_offers_a_rematch()
@@ -366,6 +367,19 @@ namespace Game.Tests
 			Assert.Equal("Your opponent has left the match.", Text("Panel_NGUI3/AlertPopupPanel(Clone)[1]/BasicPopup/Lb_Text"));
 			Click("Panel_NGUI3/AlertPopupPanel(Clone)[1]/Btn_Center");
 			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
+
+			// matching again: its popup stands with its count, and its button cancels it; no match starts past the stand-in's wait (issue 61.1)
+			int moves = Received(GameServer.Server.Battle, "REQ_Move_Server");
+			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnFriendlyOneToOne");
+			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/Btn_Center") != null);
+			EngineLoop.RunFor(3f);
+			Assert.Equal("Looking for an opponent...\n27 s", Text("Panel_NGUI3/AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+			Click("Panel_NGUI3/AlertPopupPanel(Clone)/Btn_Center");
+			System.Threading.Thread.Sleep(4000);
+			EngineLoop.RunFor(1f);
+			Assert.Equal(1, Received(GameServer.Server.Battle, "REQ_PvP1_MatchingCancel"));
+			Assert.Equal(moves, Received(GameServer.Server.Battle, "REQ_Move_Server"));
+			Assert.NotNull(UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/BtnFriendlyOneToOne"));
 		}
 
 		/// <summary>
