@@ -742,18 +742,25 @@ namespace GameServer
 				return Proxy.RES_PvP3_WaitingRoomExit(remote, r, PvP3_WaitingRoomExitResult.OK);
 			};
 
-			// No reply of its own: every member (the sender too) gets the notice.
+			// No reply of its own: every member (the sender too) gets the notice. Unreadying while
+			// the room is matching (the matching popup's button) stops the matching and unreadies all.
 			Stub.REQ_PvP3_WaitingRoomReady = (remote, ctx, ready) =>
 			{
 				Hero hero = HeroOf(remote, "REQ_PvP3_WaitingRoomReady");
 				WaitingRoom room;
-				if (hero == null || !State.WaitingRooms.TryGetValue(hero.PvP3WaitingRoom, out room) || room.Matching)
+				if (hero == null || !State.WaitingRooms.TryGetValue(hero.PvP3WaitingRoom, out room) || (room.Matching && ready))
 					return true;
 				if (ready)
 					room.Ready.Add(hero.Index);
 				else
 					room.Ready.Remove(hero.Index);
 				Proxy.NOTI_PvP3_WaitingRoomReady(Remotes(room, 0), r, room.SlotOf(hero.Index), hero.Index, ready);
+				if (room.Matching)
+				{
+					room.Matching = false;
+					room.Ready.Clear();
+					Proxy.NOTI_PvP3_MatchingResult(Remotes(room, 0), r, PvP3_MatchingResult.USER_CANCEL, new NamedAddrPort(), 0, 0, new List<CPvP_OpponentInfo>());
+				}
 				CheckAllReady(room);
 				return true;
 			};
