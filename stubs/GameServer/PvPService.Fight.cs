@@ -1,4 +1,4 @@
-// Game server stand-in: the PvP service's fight (a 1:1 match's start places, hits and death, worked out on the match clock).
+// Game server stand-in: the PvP service's fight (a match's start places, hits, deaths, 3:3 revivals and battle points, worked out on the match clock).
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
@@ -11,13 +11,17 @@ namespace GameServer
 	/// <summary>
 	/// The client takes a PvP match's hits and deaths from the server (NOTI_PvP_SkillHitBox with
 	/// the target's current HP, which its HP bars and deaths follow; NOTI_PvP_Dead) and reports only
-	/// where its hero walks (REQ_PvP_HeroMove), so the server works out a 1:1 match's fight from what
+	/// where its hero walks (REQ_PvP_HeroMove), so the server works out a match's fight from what
 	/// it knows. Each side starts at its own end of the map, StartDistance apart, facing the other. A
 	/// hero has the HP, attack and defence of its class's level row (Table_LV_*, as the client shows
 	/// them) and hits with its weapon's first default attack (Table_SKILL_WEAPON_GROUP; no weapon, no
 	/// hits). A hero within Reach of an enemy hero hits it every HitSeconds for its attack less the
 	/// enemy's defence (at least 1); the one that walked into reach strikes first, the other one
-	/// HitSeconds later. A hero brought to 0 HP dies and its side loses the match at once.
+	/// HitSeconds later. A hero brought to 0 HP dies; in 1:1 its side loses the match at once. In 3:3
+	/// its killer scores Table_PVP_INFO win_Point battle points (NOTI_PvP3_BattlePoint, with the
+	/// killer's total), and ReviveSeconds later (the client's revive countdown, PvPRevivePopupState)
+	/// it stands up at its start place with full HP (NOTI_PvP3_Revival); when the clock runs out
+	/// the side with more battle points wins.
 	/// NOTI_PvP_SkillUse (the attack's animation) is not sent: the hit alone shows it.
 	/// </summary>
 	public partial class PvPService
@@ -28,12 +32,15 @@ namespace GameServer
 		public float Reach = 2f;
 		public double HitSeconds = 1;
 		public float StartDistance = 6f;
+		public double ReviveSeconds = 5;
 
 		class PvPFighter : Fighter
 		{
 			public Vector3 Seen;
 			public DateTime Moved;
 			public bool InReach;
+			public DateTime ReviveAt;
+			public int Points;
 		}
 
 		/// <summary>
@@ -60,7 +67,18 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// A started 1:1 match gets its fighters at full HP in their start places (again after a
+		/// A hero at full HP in its start place.
+		/// </summary>
+		PvPFighter Fresh(PvPRoom room, Hero hero)
+		{
+			Place(room, hero);
+			PvPFighter fighter = FighterOf<PvPFighter>(hero);
+			fighter.Seen = hero.Position;
+			return fighter;
+		}
+
+		/// <summary>
+		/// A started match gets its fighters at full HP in their start places (again after a
 		/// rematch); the players still in it and the stand-ins fight.
 		/// </summary>
 		Fight FightOf(PvPRoom room)
@@ -75,10 +93,7 @@ namespace GameServer
 				Hero hero = HeroIn(room, index);
 				if (hero == null)
 					continue;
-				Place(room, hero);
-				PvPFighter fighter = FighterOf<PvPFighter>(hero);
-				fighter.Seen = hero.Position;
-				fight.Heroes.Add(index, fighter);
+				fight.Heroes.Add(index, Fresh(room, hero));
 			}
 			m_fights[room.ID] = fight;
 			return fight;
@@ -93,7 +108,7 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// One step of every running 1:1 match's fight (on the service's tick).
+		/// One step of every running match's fight (on the service's tick).
 		/// </summary>
 		void FightTick(DateTime now)
 		{
@@ -104,12 +119,25 @@ namespace GameServer
 			foreach (int id in gone)
 				m_fights.Remove(id);
 			foreach (PvPRoom room in new List<PvPRoom>(State.PvPRooms.Values))
-				if (room.Started && !room.Ended && room.Type != PvpPlayType.PVP_3ON3)
+				if (room.Started && !room.Ended)
 					Step(room, FightOf(room), now);
 		}
 
 		void Step(PvPRoom room, Fight fight, DateTime now)
 		{
+			foreach (long index in new List<long>(fight.Heroes.Keys))
+			{
+				PvPFighter down = fight.Heroes[index];
+				if (down.HP > 0 || now < down.ReviveAt)
+					continue;
+				Hero hero = HeroIn(room, index);
+				PvPFighter up = Fresh(room, hero);
+				up.Points = down.Points;
+				fight.Heroes[index] = up;
+				HostID[] all = Remotes(room, 0, true);
+				if (all.Length > 0)
+					Proxy.NOTI_PvP3_Revival(all, r, index, hero.Position, hero.Dir, up.HP, State.Tables.GetInt(State.LevelTable(hero.TemplateID), hero.Level, "sp", 0));
+			}
 			foreach (KeyValuePair<long, PvPFighter> pair in fight.Heroes)
 			{
 				Vector3 at = HeroIn(room, pair.Key).Position;
@@ -145,7 +173,7 @@ namespace GameServer
 				if (now < fighter.NextHit)
 					continue;
 				fighter.NextHit = now.AddSeconds(HitSeconds);
-				if (Hit(room, index, fighter, target, fight.Heroes[target]))
+				if (Hit(room, index, fighter, target, fight.Heroes[target], now))
 					return;
 			}
 		}
@@ -153,7 +181,7 @@ namespace GameServer
 		/// <summary>
 		/// One hit, told to everyone in the match; true when it killed and so ended the match.
 		/// </summary>
-		bool Hit(PvPRoom room, long index, PvPFighter fighter, long target, PvPFighter victim)
+		bool Hit(PvPRoom room, long index, PvPFighter fighter, long target, PvPFighter victim, DateTime now)
 		{
 			int damage = Math.Max(1, fighter.Attack - victim.Defence);
 			victim.HP = Math.Max(0, victim.HP - damage);
@@ -172,8 +200,33 @@ namespace GameServer
 				return false;
 			if (all.Length > 0)
 				Proxy.NOTI_PvP_Dead(all, r, target, index);
+			if (room.Type == PvpPlayType.PVP_3ON3)
+			{
+				int point = BattleService.IntOf(Battle.PvPInfo(BattleService.ModeOf(room.Type)), "win_Point", 0);
+				fighter.Points += point;
+				victim.ReviveAt = now.AddSeconds(ReviveSeconds);
+				if (all.Length > 0)
+					Proxy.NOTI_PvP3_BattlePoint(all, r, index, point, fighter.Points);
+				return false;
+			}
 			End(room, room.FactionOf(index));
 			return true;
+		}
+
+		/// <summary>
+		/// The side ahead on battle points (0: even).
+		/// </summary>
+		int Leader(PvPRoom room)
+		{
+			Fight fight;
+			int a = 0, b = 0;
+			if (m_fights.TryGetValue(room.ID, out fight))
+				foreach (KeyValuePair<long, PvPFighter> pair in fight.Heroes)
+					if (room.FactionOf(pair.Key) == PvPRoom.FactionA)
+						a += pair.Value.Points;
+					else
+						b += pair.Value.Points;
+			return a > b ? PvPRoom.FactionA : b > a ? PvPRoom.FactionB : 0;
 		}
 	}
 }

@@ -14,11 +14,12 @@ namespace GameServer
 	/// and 4, as far as they have entered; the others get NOTI_PvP_EnterHero) → REQ_PvP_EndLoading
 	/// (when every player has loaded: NOTI_PvP_StartSync 0 and the match clock starts).
 	///
-	/// The client never reports its hits (REQ_PvP_SkillUse is unsent); the server works out a 1:1
+	/// The client never reports its hits (REQ_PvP_SkillUse is unsent); the server works out a
 	/// match's fight from where the heroes stand and their level rows (PvPService.Fight): a hero
-	/// brought to 0 HP dies and its side loses at once. A 3:3 match keeps no score. When the clock
-	/// runs out the match ends with no winner, and a player who leaves first (REQ_PvP_OutRoom, a
-	/// dropped link) loses to the other side. The end is pushed as NOTI_PvP1_RewardResult_F
+	/// brought to 0 HP dies; in 1:1 its side loses at once, in 3:3 it revives and its killer scores
+	/// battle points. When the clock runs out the side with more battle points wins (even: no
+	/// winner), and a player who leaves first (REQ_PvP_OutRoom, a dropped link) loses to the other
+	/// side. The end is pushed as NOTI_PvP1_RewardResult_F
 	/// (friendly), NOTI_PvP1_RewardResult_I (ranked 1:1) or NOTI_PvP3_RewardResult_T (3:3), with
 	/// the records, rank points (Table_PVP_INFO win/lose_Reward_Point), PvP EXP (play_Grade_Point
 	/// and win/lose_Grade_Point) and gold (pvp_Reward_Gold) it gives. A stand-in opponent (see
@@ -250,7 +251,7 @@ namespace GameServer
 				if (room.Started && !room.Ended && now >= room.EndAt)
 					due.Add(room);
 			foreach (PvPRoom room in due)
-				End(room, 0);
+				End(room, Leader(room));
 			FightTick(now);
 		}
 

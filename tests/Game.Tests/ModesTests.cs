@@ -529,7 +529,8 @@ namespace Game.Tests
 		/// other side); both move to the PvP server (the second loading after the first, whose screen
 		/// shows it in one ally panel, no empty one) and the match starts on its clock, the room
 		/// keeping their seats for their way back. A 1v1 match played before leaves no hero of its own
-		/// in the 3v3 match's panels.
+		/// in the 3v3 match's panels. Alice walks up to the stand-in and Bob joins her: they bring it
+		/// down (a battle point), and when the clock (set short) ends their side wins by the points.
 		/// </summary>
 		[Fact]
 		public void Team_room_is_made_joined_readied_and_its_match_started()
@@ -572,6 +573,8 @@ namespace Game.Tests
 			Nettention.Proud.NetClient pvpNet = Join(pvp, new PvP_S2C.Stub(), GameServer.Server.PvPPort);
 			pvp.REQ_PvP_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, account, credential);
 			pvp.REQ_PvP_EnterRoom(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, match);
+			lock (GameServer.Server.Sync)
+				GameServer.Server.PvP.PlayTimeSeconds = 25;
 			pvp.REQ_PvP_EndLoading(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend);
 			StartTests.RunUntil(() => { pvpNet.FrameMove(); return GameStateManager.Instance.GetCurrentState() is PvPState_Running
 				&& UICamera.Find("EnemyPos1/PvPEnemyInfo(Clone)/LabelName") != null && UICamera.Find("ScoreBoard/Frame3vs3") != null; });
@@ -585,6 +588,12 @@ namespace Game.Tests
 			Assert.Equal(3, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
 			lock (GameServer.Server.Sync)
 				Assert.Equal(2, GameServer.Server.State.WaitingRooms[1].Count);
+
+			WalkUpAndFight(() => Text("EnemyPos1/PvPEnemyInfo(Clone)/HPGauge/LabelHP") != "120/120");
+			pvp.REQ_PvP_HeroMove(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, true, new Vector3(1f, 0f, 2f), new Vector3(1f, 0f, 2f), Vector3.zero, Vector3.zero);
+			WalkUpAndFight(() => UICamera.Find("PvPResultPanel(Clone)/LblPoint") != null);
+			Assert.Equal("result_victory_001", UICamera.Find("PvPResultPanel(Clone)/SprResult").GetComponent<UISprite>().spriteName);
+			Assert.Equal("20 pts", Text("PvPResultPanel(Clone)/LblPoint"));
 			pvpNet.Disconnect();
 			net.Disconnect();
 		}
