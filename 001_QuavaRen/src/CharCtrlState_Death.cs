@@ -37,9 +37,9 @@ public class CharCtrlState_Death : CharCtrlState
 		if (!Owner.IsDied())
 			Owner.SetDied();
 		// the spawn groups count their dead (SpawnGroupState "DiedUnit": drop gold, clear); the
-		// dungeon offers the defeat popup for the avatar ("DiedAvatar")
+		// dungeon offers the defeat popup for the avatar ("DiedAvatar"), PvP its own revive and result
 		GameStateManager.SendEventMessage("DiedUnit", Owner);
-		if (Owner.IsAvatar)
+		if (Owner.IsAvatar && !DungeonManager.IsDungeon(DungeonType.PvP))
 			GameStateManager.SendEventMessage("DiedAvatar");
 		Owner.SetAttackTarget(null);
 		Owner.SetMoveVelocity(Vector3.zero);
