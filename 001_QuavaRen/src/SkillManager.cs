@@ -71,9 +71,9 @@ public class SkillManager
 	}
 
 	/// <summary>
-	/// A hero's skills for its weapon: the group's basic attacks and over-drive skill, the learnt
-	/// skills (each at its level in its skill group; the group's own skill where none is learnt) and
-	/// the survival skill.
+	/// A hero's skills for its weapon: the group's basic attacks, the learnt skills and over-drive
+	/// skill (position 4 of the weapon's learnt skills; each at its level in its skill group, the
+	/// group's skill group at its first level where none is learnt) and the survival skill.
 	/// </summary>
 	public void SetGroupSet(Table_SKILL_WEAPON_GROUP group, QuavaRen.CHeroSkillInfo[] skills, QuavaRen.CHeroSkillInfo buffSkill)
 	{
@@ -94,16 +94,21 @@ public class SkillManager
 			if (learnt != null)
 				SetSkillPack(num, learnt);
 			else if (group.skill != null && i < group.skill.Count)
-				SetSkillPack(num, group.skill[i]);
+				SetSkillPack(num, GetFirstLevelSkill(group.skill[i]));
 		}
 
-		Table_SKILL_ACTIVE survive = GetLearntSkill(buffSkill);
-		if (survive != null)
-			SetSkillPack(SkillNum.Survive, survive);
-		else
-			SetSkillPack(SkillNum.Survive, group.survival_Skill);
+		SetSkillPack(SkillNum.Survive, group.survival_Skill);
 
-		SetSkillPack(SkillNum.OverDrive, group.over_Drive_Skill);
+		Table_SKILL_ACTIVE overDrive = GetLearntSkill(buffSkill);
+		SetSkillPack(SkillNum.OverDrive, (overDrive != null) ? overDrive : GetFirstLevelSkill(group.over_Drive_Skill));
+	}
+
+	/// <summary>
+	/// The first level's skill row of a skill group (a skill not learnt).
+	/// </summary>
+	static Table_SKILL_ACTIVE GetFirstLevelSkill(Table_Code group)
+	{
+		return (group != null) ? GetLearntSkill(new QuavaRen.CHeroSkillInfo { m_skillGroupID = group.index, m_skillLevel = 1 }) : null;
 	}
 
 	/// <summary>

@@ -1,4 +1,4 @@
-// NGUI stand-in: UIBasicSprite, UISprite, UITexture, UIAtlas and UISpriteData; sprites hold their name, atlas, fill and flip.
+// NGUI stand-in: UIBasicSprite, UISprite, UITexture, UIAtlas and UISpriteData; sprites hold their name, atlas, fill and flip (a sprite drawn in part shows its fill on the screen).
 using UnityEngine;
 
 public abstract class UIBasicSprite : UIWidget
@@ -111,7 +111,7 @@ public class UISprite : UIBasicSprite
 		return data;
 	}
 
-	internal override string screenText { get { return "sprite " + (string.IsNullOrEmpty(mSpriteName) ? "(none)" : mSpriteName); } }
+	internal override string screenText { get { return "sprite " + (string.IsNullOrEmpty(mSpriteName) ? "(none)" : mSpriteName) + (mFillAmount < 1f ? " fill " + mFillAmount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : ""); } }
 }
 
 public class UITexture : UIBasicSprite
