@@ -56,8 +56,8 @@ namespace Game.Tests
 		}
 
 		// the title, a tap to start, a new hero on the name popup (a swordman, or the class picked by its
-		// button on the character select once it shows), and the town with its UI running (with the
-		// hero's earlier progress on the server, when given)
+		// button on the character select once it shows; without a name, that class's hero made before),
+		// and the town with its UI running (with the hero's earlier progress on the server, when given)
 		static void EnterTown(Action<GameServer.Hero> progress = null, eREQUIREMENT_CLASS pClass = eREQUIREMENT_CLASS.SWORDMAN, string name = "Alice")
 		{
 			JourneyTests.EnterCharacterSelect();
@@ -65,7 +65,8 @@ namespace Game.Tests
 			if (pClass != eREQUIREMENT_CLASS.SWORDMAN)
 				Click(button);
 			StartTests.RunUntil(() => Shown(button + "/Tex_SelectOn"));
-			JourneyTests.CreateHero(name);
+			if (name != null)
+				JourneyTests.CreateHero(name);
 			StartTests.RunUntil(() => VData.Instance.UserData.IsHasHero(pClass) && !UIManager.getinstance.IsNetworkBlock);
 			if (progress != null)
 				Progress(progress);
@@ -292,7 +293,8 @@ namespace Game.Tests
 		/// monsters (the damage floats up);
 		/// with auto target on, the attack button kills the rest: each monster drops its gold into
 		/// the HUD's count and the cleared sector ends the chapter. A thief's skill key and swings
-		/// (his weapon's own skill rows) hurt them too.
+		/// (his weapon's own skill rows) hurt them too; brought to level 5, his second skill and,
+		/// once the gauge is full, his overdrive (refused while it is short) hurt them (issue 60).
 		/// </summary>
 		[Fact]
 		public void D4_the_skill_and_the_attacks_kill_the_sector_and_its_gold_comes_in()
@@ -338,6 +340,45 @@ namespace Game.Tests
 			Assert.Equal("40 / 50", Label(Hud + "PlayerInfo/label_sp").text);
 			Click(Hud + "Btn_Auto");
 			AttackUntilCleared();
+
+			// by play to level 5, where all his weapon's skills are open: chapter 2 twice on auto battle;
+			// back in the game (the thief of the character select) and in chapter 2 by hand, the overdrive
+			// key (A) is refused while the gauge is short, his second skill (X) hurts the monsters, the
+			// hits given and taken fill the gauge and the overdrive hurts them and empties it
+			StartTests.RunUntil(() => Shown("LevelUpPopup(Clone)/Btn_Confirm"));
+			Click("LevelUpPopup(Clone)/Btn_Confirm");
+			Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_ChapterMap");
+			StartTests.RunUntil(() => Shown("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_2"));
+			OpenChapter(2);
+			Click("ChapterPanel(Clone)/Btn_Control");
+			EnterDungeon();
+			StartTests.RunUntil(() => Shown("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Retry"));
+			EngineLoop.RunFor(3f);
+			Click("VictoryPanel(Clone)/Basic/ButtonFrame/Btn_Retry");
+			StartTests.RunUntil(() => Server(() => Hero.Level) == 5);
+			EngineLoop.ResetWorld();
+			VData.Instance.Clear();
+			EnterTown(null, eREQUIREMENT_CLASS.THIEF, null);
+			ProgressJobTests.EntryPopupsUntil("JopChangePopup(Clone)/Btn_Close");
+			Click("JopChangePopup(Clone)/Btn_Close");
+			OpenChapterMap();
+			OpenChapter(2);
+			Click("ChapterPanel(Clone)/Btn_Control");
+			EnterDungeon();
+			SpawnSector();
+			monsters = Monsters();
+			PlayerUnit avatar = GameUnitManager.Instance.Avatar;
+			string sp = Label(Hud + "PlayerInfo/label_sp").text;
+			Key(KeyCode.A);
+			EngineLoop.RunFor(0.5f);
+			Assert.Equal(sp, Label(Hud + "PlayerInfo/label_sp").text);
+			Key(KeyCode.X);
+			StartTests.RunUntil(() => monsters.Any(m => m.Status.CurHp < m.Status.MaxHp));
+			StartTests.RunUntil(() => UICamera.Find(Hud + "Skills/Skill_5/Button/SpriteCoolTime").GetComponent<UISprite>().fillAmount == 1f);
+			int hp = monsters.Sum(m => m.Status.CurHp);
+			StartTests.RunUntil(() => { Key(KeyCode.A); return avatar.OverDrivePoint == 0; });
+			StartTests.RunUntil(() => monsters.Sum(m => m.Status.CurHp) < hp);
+			Assert.True(Shown(Hud + "Skills/Skill_4/GoLock"));
 		}
 
 		/// <summary>
