@@ -110,10 +110,16 @@ public partial class PlayerUnit : CharUnit
     }
 
     /// <summary>
-    /// Status from the actor again (levels and equipment may have changed).
+    /// Status from the actor again (levels and equipment may have changed). A unit added bare,
+    /// without Init (the PvP loading card's), gets its status and skin here.
     /// </summary>
     public void SetStatus()
     {
+        if (Status == null)
+        {
+            SetStatus(new PlayerStatus());
+            Skin = gameObject.AddComponent<PlayerUnitSkin>();
+        }
         if (Actor != null)
         {
             Status.Level = Actor.level;

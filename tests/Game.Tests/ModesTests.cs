@@ -391,6 +391,10 @@ namespace Game.Tests
 			OpenPvPLobby();
 
 			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnFriendlyOneToOne");
+			// the loading screen's cards: the player's and the opponent's (issue 61.2)
+			StartTests.RunUntil(() => UICamera.Find("PvPIndivLoadingPanel(Clone)/Slots/Slot2/Stat/Lb_Hp") != null);
+			Assert.Equal("LV.1 Alice", Text("PvPIndivLoadingPanel(Clone)/Slots/Slot1/NameTag/LblPlayer"));
+			Assert.Equal("120", Text("PvPIndivLoadingPanel(Clone)/Slots/Slot2/Stat/Lb_Hp"));
 			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is PvPState_Running && UICamera.Find("ScoreBoard/Frame1vs1/LblHeroNameEnemy") != null
 				&& Text("ScoreBoard/Frame1vs1/LblHeroNameEnemy").Length > 0);
 			Assert.Equal("Alice", Text("ScoreBoard/Frame1vs1/LblHeroNameAlly"));
