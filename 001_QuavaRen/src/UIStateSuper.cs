@@ -395,9 +395,14 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 		return SetPopup(openType, nextParams);
 	}
 
+	/// <summary>
+	/// Closes the top popup of this state's stack (the one asking: JobChangePopupState's Go), then
+	/// sets a popup of type, so closing that one does not show the asking one again.
+	/// </summary>
 	public UISubState_Base CloseSetPopup(Type type, params object[] nextParams)
 	{
-		return CloseSetPopup(type, type, nextParams);
+		RemoveSubPopup(Popup, false);
+		return SetPopup(type, nextParams);
 	}
 
 	/// <summary>

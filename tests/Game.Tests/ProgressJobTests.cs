@@ -312,6 +312,14 @@ namespace Game.Tests
             Assert.Equal(TableHelper.GetText(98157), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
             Assert.Equal(gem - 80, VData.Instance.UserData.gem);
             Assert.Equal("Change Job", Text(Job + "Btn_Change/Lb_Change"));
+
+            // the job popup that asked is left behind: closing the skill panel shows the town, not it
+            Click("AlertPopupPanel(Clone)/Btn_Center");
+            DungeonTests.Key(KeyCode.Escape);
+            StartTests.RunUntil(() => !Shown("SkillPanel(Clone)"));
+            EngineLoop.RunFrames(10);
+            Assert.False(Shown("JopChangePopup(Clone)"));
+            Assert.True(Shown("TownSubPanel(Clone)/Menu/Btn_Skill"));
         }
 
         /// <summary>
@@ -345,7 +353,7 @@ namespace Game.Tests
             Assert.False(Shown(Job + "Btn_Change/Spr_Off"));
 
             Click(Job + "Btn_Change");
-            Assert.Equal("Become a High Knight?", Text("AlertPopupPanel(Clone)/PricePopup/LabelText"));
+            Assert.Equal("Change your job to High Knight?", Text("AlertPopupPanel(Clone)/PricePopup/LabelText"));
             Click("AlertPopupPanel(Clone)/Btn_Confirm");
             StartTests.RunUntil(() => Shown("FXUI_JobChangeEffect(Clone)/UIFrame/OffsetJobName/Lb_Name"));
             Assert.Equal("High Knight", Text("FXUI_JobChangeEffect(Clone)/UIFrame/OffsetJobName/Lb_Name"));
