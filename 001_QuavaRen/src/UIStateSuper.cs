@@ -51,6 +51,7 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 			}
 			state.Parent = Container;
 			state.IsCoveredBySibling = false;
+			state.IsLeftBehind = false;
 			// Active on opening: some popups' OnEnter builds its own view without the base's (PvPResultAlertState).
 			state.IsActive = true;
 			state.OpenCount++;
@@ -73,6 +74,12 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 	/// Set while a SetPopup of the same parent covers this popup.
 	/// </summary>
 	internal bool IsCoveredBySibling;
+
+	/// <summary>
+	/// Set on the popup that asked for a CloseSetPopup: when the popup set over it closes, it closes
+	/// too instead of being shown again.
+	/// </summary>
+	internal bool IsLeftBehind;
 
 	/// <summary>
 	/// How many times this (pooled) state has been opened: an event reaches only the openings that
@@ -336,15 +343,17 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 		bool wasTop = popup == Popup;
 		PopupMoves++;
 		InPopupFSM.SetRemoveStateImmediately(popup);
-		UISubState_Base top = Popup;
 		foreach (UISubState_Base covered in GetStack())
 		{
-			if (isActive && covered.IsCoveredBySibling && covered.NextState == popup)
+			if (isActive && covered.IsCoveredBySibling && covered.NextState == popup && covered.IsLeftBehind)
+				RemoveSubPopup(covered, false);
+			else if (isActive && covered.IsCoveredBySibling && covered.NextState == popup)
 			{
 				covered.IsCoveredBySibling = false;
 				covered.ActivateTree();
 			}
 		}
+		UISubState_Base top = Popup;
 		if (wasTop && isActive && top != null && (top.IsCoveredBySibling || !top.IsActive))
 		{
 			top.IsCoveredBySibling = false;
@@ -396,13 +405,16 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 	}
 
 	/// <summary>
-	/// Closes the top popup of this state's stack (the one asking: JobChangePopupState's Go), then
-	/// sets a popup of type, so closing that one does not show the asking one again.
+	/// As CloseSetPopup(type, type); the top popup of this stack, the one asking (JobChangePopupState's
+	/// Go), is left behind: it closes when the new one closes instead of being shown again.
 	/// </summary>
 	public UISubState_Base CloseSetPopup(Type type, params object[] nextParams)
 	{
-		RemoveSubPopup(Popup, false);
-		return SetPopup(type, nextParams);
+		UISubState_Base asking = Popup;
+		UISubState_Base popup = CloseSetPopup(type, type, nextParams);
+		if (asking != null)
+			asking.IsLeftBehind = true;
+		return popup;
 	}
 
 	/// <summary>
