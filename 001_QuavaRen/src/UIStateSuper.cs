@@ -345,12 +345,15 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 		InPopupFSM.SetRemoveStateImmediately(popup);
 		foreach (UISubState_Base covered in GetStack())
 		{
-			if (isActive && covered.IsCoveredBySibling && covered.NextState == popup && covered.IsLeftBehind)
-				RemoveSubPopup(covered, false);
-			else if (isActive && covered.IsCoveredBySibling && covered.NextState == popup)
+			if (isActive && covered.IsCoveredBySibling && covered.NextState == popup)
 			{
-				covered.IsCoveredBySibling = false;
-				covered.ActivateTree();
+				if (covered.IsLeftBehind)
+					RemoveSubPopup(covered, false);
+				else
+				{
+					covered.IsCoveredBySibling = false;
+					covered.ActivateTree();
+				}
 			}
 		}
 		UISubState_Base top = Popup;
