@@ -167,6 +167,12 @@ namespace Game.Tests
             Assert.True(DevConsole.Console.RunCommand("AddCard 0"));
             StartTests.RunUntil(() => ProgressJobTests.Shown("AlertPopupPanel(Clone)"));
             Assert.Equal(TableHelper.GetText(50212) + "\nInvalidTemplateID", ProgressJobTests.Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
+            // a gear set: the avatar wears its six pieces (head to boots, then the weapon, whose model it shows); an unknown set changes nothing
+            PlayerUnit avatar = GameUnitManager.Instance.Avatar;
+            Assert.True(DevConsole.Console.RunCommand("SetItemSetting knight_set_5"));
+            Assert.True(DevConsole.Console.RunCommand("SetItemSetting nope_set"));
+            Assert.Equal(new[] { 110400, 119000, 127600, 136100, 144700, 100900 }, avatar.PcStatus.GetEquipmentsDic().Values);
+            Assert.Contains("WeaponR:Swordman_Weapon_A_001", avatar.PcSkin.GetAllPartsPath());
             DevConsole.Console.ToogleDevConsole();
         }
 
