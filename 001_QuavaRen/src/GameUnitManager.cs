@@ -162,9 +162,14 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
         return unit;
     }
 
+    /// <summary>
+    /// A monster placed by the scene itself (a chapter, the tower, a cheat): it appears (CharCtrlState_Spawn).
+    /// </summary>
     public MonsterUnit CreateMonster<T>(T id, int templateID)
     {
-        return CreateMonster(id, templateID, false);
+        MonsterUnit unit = CreateMonster(id, templateID, false);
+        unit.AddCtrlState(typeof(CharCtrlState_Spawn));
+        return unit;
     }
 
     /// <summary>

@@ -44,17 +44,29 @@ namespace DevConsole
 			Command.NoArgs noArgs;
 			if (s_NoArgs.TryGetValue(name, out noArgs))
 			{
-				noArgs();
-				return true;
+				return Run(delegate { noArgs(); });
 			}
 			Command.OneStringArg oneStringArg;
 			if (s_OneStringArg.TryGetValue(name, out oneStringArg))
 			{
-				oneStringArg(args);
-				return true;
+				return Run(delegate { oneStringArg(args); });
 			}
 			Debug.LogWarning("Command " + name + " not found");
 			return false;
+		}
+
+		// the host runs the console's commands in the engine's loop, which logs a throw and goes on: a throw is kept as a frame's is (EngineLoop.Exceptions)
+		static bool Run(System.Action command)
+		{
+			try
+			{
+				command();
+			}
+			catch (System.Exception e)
+			{
+				EngineLoop.Exceptions.Add(e);
+			}
+			return true;
 		}
 	}
 

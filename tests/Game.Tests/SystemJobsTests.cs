@@ -168,6 +168,21 @@ namespace Game.Tests
             StartTests.RunUntil(() => ProgressJobTests.Shown("AlertPopupPanel(Clone)"));
             Assert.Equal(TableHelper.GetText(50212) + "\nInvalidTemplateID", ProgressJobTests.Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
             DevConsole.Console.ToogleDevConsole();
+
+            // in chapter 1, before the walk, "SpawnMonster 100001 2" brings Mob0 and Mob1: they hurt the hero and auto battle kills them
+            Assert.True(UICamera.Click("AlertPopupPanel(Clone)/Btn_Center"));
+            Assert.True(UICamera.Click("TownMainPanel(Clone)/WindowMode/btn_back"));
+            StartTests.RunUntil(() => ProgressJobTests.Shown("TownSubPanel(Clone)/Btn_LeftPopup"));
+            Assert.True(UICamera.Click("TownSubPanel(Clone)/Btn_LeftPopup"));
+            DungeonTests.OpenChapterMap();
+            DungeonTests.OpenChapter(1);
+            DungeonTests.EnterDungeon();
+            DungeonTests.TalkThrough();
+            Assert.True(DevConsole.Console.RunCommand("SpawnMonster 100001 2"));
+            Assert.True(DevConsole.Console.RunCommand("AutoBattleStart"));
+            CharUnit[] mobs = { (CharUnit)GameUnitManager.Instance.FindUnit("Mob0"), (CharUnit)GameUnitManager.Instance.FindUnit("Mob1") };
+            StartTests.RunUntil(() => Array.TrueForAll(mobs, m => m.IsDied()));
+            Assert.NotEqual("120 / 120", ProgressJobTests.Text("DungeonPanel(Clone)/GameUIManger/PlayerInfo/label_hp"));
         }
 
         /// <summary>
