@@ -12,7 +12,8 @@ namespace GameServer
 	/// match the town's matching made (BattleService: REQ_PvP1_Matching, the 3:3 rooms):
 	/// REQ_PvP_CredentialCheck → REQ_PvP_HeroInfo → REQ_PvP_EnterRoom (the two sides, faction 3
 	/// and 4, as far as they have entered; the others get NOTI_PvP_EnterHero) → REQ_PvP_EndLoading
-	/// (when every player has loaded: NOTI_PvP_StartSync 0 and the match clock starts).
+	/// (when every player has loaded: NOTI_PvP_StartSync 0, NOTI_PlayTimeSync with the match's
+	/// seconds, and the match clock starts).
 	///
 	/// The client never reports its hits (REQ_PvP_SkillUse is unsent); the server works out a
 	/// match's fight from where the heroes stand and their level rows (PvPService.Fight): a hero
@@ -123,7 +124,10 @@ namespace GameServer
 			room.EndAt = DateTime.Now.AddSeconds(PlayTime(room));
 			HostID[] all = Remotes(room, 0, true);
 			if (all.Length > 0)
+			{
 				Proxy.NOTI_PvP_StartSync(all, r, 0);
+				Proxy.NOTI_PlayTimeSync(all, r, (uint)PlayTime(room));
+			}
 		}
 
 		/// <summary>

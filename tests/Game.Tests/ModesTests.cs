@@ -414,6 +414,9 @@ namespace Game.Tests
 			Assert.Equal("Alice", Text("ScoreBoard/Frame1vs1/LblHeroNameAlly"));
 			Assert.Equal(Text("ScoreBoard/Frame1vs1/LblHeroNameEnemy"), Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
+			// the clock stands past the start, counting down the match's 3:00 (issue 65)
+			EngineLoop.RunFor(5f);
+			Assert.Matches(@"^2:5\d$", Text("ScoreBoard/LblTime"));
 
 			WalkUpAndFight(() => UICamera.Find("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm") != null);
 		}
@@ -603,6 +606,9 @@ namespace Game.Tests
 			Assert.Null(UICamera.Find("EnemyPos2/PvPEnemyInfo(Clone)"));
 			Assert.Empty(EngineLoop.Exceptions);
 			Assert.Null(UICamera.Find("ScoreBoard/Frame1vs1"));
+			// the clock stands past the start, counting down the short match (issue 65)
+			EngineLoop.RunFor(4f);
+			Assert.Matches(@"^0:2[01]$", Text("ScoreBoard/LblTime"));
 			Assert.Equal(3, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
 			lock (GameServer.Server.Sync)
 				Assert.Equal(2, GameServer.Server.State.WaitingRooms[1].Count);
