@@ -227,7 +227,6 @@ public class DungeonManager : MonoSingletonWithCreate<DungeonManager>
 		{
 			unit.SetPosition(Vector3.forward * 5f);
 			unit.SetAuto(true);
-			unit.AddCtrlState(typeof(CharCtrlState_Spawn));
 			return unit;
 		}
 		return null;
