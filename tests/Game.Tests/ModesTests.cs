@@ -391,7 +391,7 @@ namespace Game.Tests
 		{
 			FriendlyMatchToItsResult();
 			Click("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Cancel");
-			EngineLoop.RunFor(1f);
+			StartTests.RunUntil(() => Received(GameServer.Server.PvP, "REQ_PvP_OutRoom") > 0);
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_OutRoom"));
 			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
 		}
