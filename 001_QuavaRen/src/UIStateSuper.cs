@@ -14,7 +14,8 @@ using UnityEngine;
 /// - Recursive*ParentPopup(n, ..): does the same on the state n parents up (0 = this state).
 /// A popup opens at once: SetParams, OnEnter, SetOpen (which finds what OnEnter built). It
 /// closes at once: OnExit, and its own popups go with it. Events (UIStateManager.SendEventMessage)
-/// reach OnEvent of every state of the tree whose IsActive is true, popups before their parents (see DeliverEvent).
+/// reach OnEvent of every state of the tree whose IsActive is true, popups before their parents, up to
+/// the first that answers with a new popup on its parent's stack (see DeliverEvent).
 /// </summary>
 public abstract class UIStateSuper : FiniteState<UIStateManager>
 {
@@ -214,22 +215,23 @@ public abstract class UIStateSuper : FiniteState<UIStateManager>
 
 	/// <summary>
 	/// Delivers the event to this state's popups (those open before the event, the top one first),
-	/// then to this state: a popup answers a message before the state under it acts on the same one
-	/// (the guild's create window's ClickCreateGuild, which also opens that window), unless it
-	/// answered with a new popup on this state's stack (OpenFriendInformation: the PvP lobby's, then
-	/// the town's).
+	/// then to this state: a popup answers a message before the popups and the state under it act
+	/// on the same one (the guild's create window's ClickCreateGuild, which also opens that window),
+	/// and once one answered with a new popup on this state's stack the event goes no further
+	/// (OpenFriendInformation: the PvP lobby's, then the town's; OpenInventory: the challenge map's,
+	/// then the town's).
 	/// </summary>
 	internal void DeliverEvent(EventMessage msg)
 	{
 		List<UISubState_Base> popups = GetStack();
 		List<int> openings = popups.ConvertAll(p => p.OpenCount);
-		for (int i = popups.Count - 1; i >= 0; --i)
+		Func<bool> isOldTop = () => Popup == null || (popups.IndexOf(Popup) >= 0 && Popup.OpenCount == openings[popups.IndexOf(Popup)]);
+		for (int i = popups.Count - 1; i >= 0 && isOldTop(); --i)
 		{
 			if (IsInStack(popups[i]) && popups[i].OpenCount == openings[i])
 				popups[i].DeliverEvent(msg);
 		}
-		int top = popups.IndexOf(Popup);
-		if (IsActive && (Popup == null || (top >= 0 && Popup.OpenCount == openings[top])))
+		if (IsActive && isOldTop())
 			OnEvent(msg);
 	}
 

@@ -88,8 +88,9 @@ namespace Game.Tests
 
 		/// <summary>
 		/// The challenge menu: the town's challenge button opens it with raid, tower and PvP (the
-		/// collection dungeon hidden) and names the mode in the town's title; the town's return
-		/// button and the menu's own close button each close it back to the town.
+		/// collection dungeon hidden) and names the mode in the town's title; its bag and skill
+		/// buttons each open one panel, whose back button shows the menu again; the town's return
+		/// button and the menu's own close button each close it back to the town, whose bag opens.
 		/// </summary>
 		[Fact]
 		public void Challenge_menu_offers_raid_tower_and_pvp()
@@ -108,9 +109,22 @@ namespace Game.Tests
 			Assert.NotNull(UICamera.Find("TownSubPanel(Clone)/LeftPopup/Challenge/Btn"));
 
 			OpenChallengeMenu();
+			foreach (string[] button in new[] { new[] { "BtnInven", "InventoryPanel(Clone)", "Equipment" }, new[] { "BtnSkill", "SkillPanel(Clone)", "Skills" } })
+			{
+				Click("ChallengeMapPanel(Clone)/" + button[0]);
+				StartTests.RunUntil(() => UICamera.Find(button[1]) != null && Idle());
+				Assert.Null(UICamera.Find(button[1] + "[1]"));
+				Assert.Equal(button[2], Text("TownMainPanel(Clone)/WindowMode/Lb_Title"));
+				Click("TownMainPanel(Clone)/WindowMode/btn_back");
+				StartTests.RunUntil(() => UICamera.Find(button[1]) == null);
+				Assert.Equal("Challenge", Text("TownMainPanel(Clone)/WindowMode/Lb_Title"));
+			}
 			Click("ChallengeMapPanel(Clone)/Btn_Close");
 			StartTests.RunUntil(() => UICamera.Find("ChallengeMapPanel(Clone)") == null);
 			Assert.NotNull(UICamera.Find("TownSubPanel(Clone)/LeftPopup/Challenge/Btn"));
+			Click("TownMainPanel(Clone)/Menu/Bag");
+			StartTests.RunUntil(() => UICamera.Find("InventoryPanel(Clone)") != null && Idle());
+			Assert.Null(UICamera.Find("InventoryPanel(Clone)[1]"));
 		}
 
 		/// <summary>
