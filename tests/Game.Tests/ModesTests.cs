@@ -144,7 +144,7 @@ namespace Game.Tests
 			OpenTowerStages();
 			Assert.Equal("1", Text("ChallengeTowerStageListPanel(Clone)/StageList/Grid/0/Lb_StageNum"));
 			Assert.Equal("2", Text("ChallengeTowerStageListPanel(Clone)/StageList/Grid/1/Lb_StageNum"));
-			Assert.Equal("Free entry 3/1", Text("ChallengeTowerStageListPanel(Clone)/EnterBtn/Lb_EnterBtn"));
+			Assert.Equal("Free entry 1/1", Text("ChallengeTowerStageListPanel(Clone)/EnterBtn/Lb_EnterBtn"));
 
 			Click("ChallengeTowerStageListPanel(Clone)/Btn_Reward");
 			StartTests.RunUntil(() => UICamera.Find("RewardPopupPanel(Clone)/Grid") != null);
@@ -170,12 +170,13 @@ namespace Game.Tests
 		/// with auto target) until its monsters are dead; the clear sends REQ_ChallengeStageEnd,
 		/// the server gives the stage's reward and the victory view shows it. Its next-stage button
 		/// plays stage 2 on the same map to its clear; once both are cleared the tower is entered
-		/// again (its last stage), and the hero left standing falls: the defeat popup says so.
+		/// again (its last stage) on a tower ticket, the one free try used, and the hero left standing
+		/// falls: the defeat popup says so.
 		/// </summary>
 		[Fact]
 		public void Tower_stage_is_fought_to_its_end_and_shows_its_reward()
 		{
-			GameServer.Hero hero = EnterTown(true);
+			GameServer.Hero hero = EnterTown(true, h => h.ItemInventory[0] = new CItemInfo { m_index = 0, m_templateID = 5001, m_count = 1 });
 			OpenChallengeMenu();
 			OpenTowerLevels();
 			OpenTowerStages();
@@ -221,9 +222,13 @@ namespace Game.Tests
 			OpenChallengeMenu();
 			OpenTowerLevels();
 			OpenTowerStages();
+			Assert.Equal("Enter", Text("ChallengeTowerStageListPanel(Clone)/EnterBtn/Lb_EnterBtn"));
+			Assert.Equal("X 1", Text("ChallengeTowerStageListPanel(Clone)/EnterBtn/Lb_EnterCount"));
 			Click("ChallengeTowerStageListPanel(Clone)/EnterBtn");
 			StartTests.RunUntil(() => GameStateManager.Instance.GetCurrentState() is ChallengeTower_Running && LivingMonsters() == 2);
 			Assert.Equal(3, Received(GameServer.Server.Battle, "REQ_ChallengeStageStart"));
+			lock (GameServer.Server.Sync)
+				Assert.False(hero.ItemInventory.ContainsKey(0));
 			StartTests.RunUntil(() => { EngineLoop.RunFor(1f); return UICamera.Find("DefeatPopUp(Clone)/FailedCtrl/Desc") != null; });
 			Assert.Equal("Stage failed", Text("DefeatPopUp(Clone)/FailedCtrl/Desc"));
 		}
