@@ -140,8 +140,8 @@ public class UIStateManager : MonoSingletonWithCreateDontDestory<UIStateManager>
 	}
 
 	/// <summary>
-	/// Hands the event to the current state and to every active popup under it. "ClosePopup" then
-	/// closes the top-most popup (when closable), unless a state answered it by opening or closing
+	/// Hands the event to the current state and its active popups (see UIStateSuper.DeliverEvent).
+	/// "ClosePopup" then closes the top-most popup (when closable), unless a state answered it by opening or closing
 	/// a popup itself.
 	/// </summary>
 	public void OnEvent(EventMessage msg)
