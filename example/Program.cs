@@ -198,7 +198,7 @@ namespace Example
 		}
 
 		// frames until the screen stands still (the game waits for the player); a ticking clock's
-		// text (mm:ss, hh:mm:ss, 6d 7h 5m 8s) or count (a bare number in a label named ...Time or ...Timer: an
+		// text (mm:ss, hh:mm:ss, 0 : 08, 6d 7h 5m 8s) or count (a bare number in a label named ...Time or ...Timer: an
 		// invite's cooltime, its toast's seconds; seconds, 30 s: the matching popup's wait) is no change
 		static void Settle()
 		{
@@ -208,6 +208,9 @@ namespace Example
 			for (float t = 0f; t < (fight ? FightStretch : SettleMax) && quiet < (fight ? FightQuiet : SettleQuiet) && !EngineLoop.QuitRequested; t += EngineLoop.FrameDelta)
 			{
 				Frame();
+				// a command that starts a fight comes back as one in a fight does, from the fight's start
+				if (!fight && (fight = Fighting()))
+					t = quiet = 0f;
 				string now = StillScreen();
 				quiet = now == last ? quiet + EngineLoop.FrameDelta : 0f;
 				last = now;
@@ -216,7 +219,7 @@ namespace Example
 
 		static string StillScreen()
 		{
-			return Regex.Replace(Regex.Replace(UIScreen.Describe(), @"\d+(:\d\d)+|(\d+[dhm] )*\d+ ?s\b", "#:##"), @"(Time[r]?  label "")\d+""", "$1#\"");
+			return Regex.Replace(Regex.Replace(UIScreen.Describe(), @"\d+( ?: ?\d\d)+|(\d+[dhm] )*\d+ ?s\b", "#:##"), @"(Time[r]?  label "")\d+""", "$1#\"");
 		}
 
 		// a fight's scene is loaded and runs (a scenario chapter, the tower, a raid, PvP)
