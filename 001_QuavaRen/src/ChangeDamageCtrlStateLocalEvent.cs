@@ -11,7 +11,8 @@ public class ChangeDamageCtrlStateLocalEvent : ChangeDamageCtrlStateEvent
 	protected override void	SetDamageProcessing()
 	{
 		//아바타의 무적 처리
-		if (Owner.IsInvincible.Value == false)
+		CheatCombat	cheat = DevCheatManager.GetCheat<CheatCombat>();
+		if (Owner.IsInvincible.Value == false && !(Owner.IsAvatar && cheat != null && cheat.IsInvincible))
 		{
 			base.SetDamageProcessing();
 		}

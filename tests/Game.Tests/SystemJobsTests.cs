@@ -175,7 +175,8 @@ namespace Game.Tests
             Assert.Contains("WeaponR:Swordman_Weapon_A_001", avatar.PcSkin.GetAllPartsPath());
             DevConsole.Console.ToogleDevConsole();
 
-            // in chapter 1, before the walk, "SpawnMonster 100001 2" brings Mob0 and Mob1: they hurt the hero and auto battle kills them
+            // in chapter 1, before the walk, "SpawnMonster 100001 2" brings Mob0 and Mob1 and auto battle kills them: their hits
+            // leave the hero whole after "ToggleInvincible" and hurt it after a second one
             Assert.True(UICamera.Click("AlertPopupPanel(Clone)/Btn_Center"));
             Assert.True(UICamera.Click("TownMainPanel(Clone)/WindowMode/btn_back"));
             StartTests.RunUntil(() => ProgressJobTests.Shown("TownSubPanel(Clone)/Btn_LeftPopup"));
@@ -184,11 +185,15 @@ namespace Game.Tests
             DungeonTests.OpenChapter(1);
             DungeonTests.EnterDungeon();
             DungeonTests.TalkThrough();
-            Assert.True(DevConsole.Console.RunCommand("SpawnMonster 100001 2"));
-            Assert.True(DevConsole.Console.RunCommand("AutoBattleStart"));
-            CharUnit[] mobs = { (CharUnit)GameUnitManager.Instance.FindUnit("Mob0"), (CharUnit)GameUnitManager.Instance.FindUnit("Mob1") };
-            StartTests.RunUntil(() => Array.TrueForAll(mobs, m => m.IsDied()));
-            Assert.NotEqual("120 / 120", ProgressJobTests.Text("DungeonPanel(Clone)/GameUIManger/PlayerInfo/label_hp"));
+            foreach (bool invincible in new[] { true, false })
+            {
+                Assert.True(DevConsole.Console.RunCommand("ToggleInvincible"));
+                Assert.True(DevConsole.Console.RunCommand("SpawnMonster 100001 2"));
+                Assert.True(DevConsole.Console.RunCommand("AutoBattleStart"));
+                CharUnit[] mobs = { (CharUnit)GameUnitManager.Instance.FindUnit("Mob0"), (CharUnit)GameUnitManager.Instance.FindUnit("Mob1") };
+                StartTests.RunUntil(() => Array.TrueForAll(mobs, m => m.IsDied()));
+                Assert.Equal(invincible, ProgressJobTests.Text("DungeonPanel(Clone)/GameUIManger/PlayerInfo/label_hp") == "120 / 120");
+            }
         }
 
         /// <summary>
