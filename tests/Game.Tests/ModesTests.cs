@@ -382,7 +382,7 @@ namespace Game.Tests
 				foreach (GameServer.PvPRoom room in GameServer.Server.State.PvPRooms.Values)
 					room.StandIns.Clear();
 			Click("Panel_NGUI2/AlertPopupPanel(Clone)/Btn_Confirm");
-			EngineLoop.RunFor(1f);
+			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)[1]/BasicPopup/Lb_Text") != null);
 			Assert.Equal("Your opponent has left the match.", Text("Panel_NGUI3/AlertPopupPanel(Clone)[1]/BasicPopup/Lb_Text"));
 			Click("Panel_NGUI3/AlertPopupPanel(Clone)[1]/Btn_Center");
 			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
@@ -618,6 +618,7 @@ namespace Game.Tests
 			pvp.REQ_PvP_EndLoading(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend);
 			StartTests.RunUntil(() => { pvpNet.FrameMove(); return GameStateManager.Instance.GetCurrentState() is PvPState_Running
 				&& UICamera.Find("EnemyPos1/PvPEnemyInfo(Clone)/LabelName") != null && UICamera.Find("ScoreBoard/Frame3vs3") != null; });
+			StartTests.RunUntil(() => UICamera.Find("AllyPos1/RaidPlayerInfo(Clone)/LabelName") != null);
 			EngineLoop.RunFor(1f);
 			Assert.Equal("Bob", Text("AllyPos1/RaidPlayerInfo(Clone)/LabelName"));
 			Assert.Null(UICamera.Find("AllyPos2/RaidPlayerInfo(Clone)"));
