@@ -57,7 +57,8 @@ namespace Game.Tests
 
 		// the title, a tap to start, a new hero on the name popup (a swordman, or the class picked by its
 		// button on the character select once it shows; without a name, that class's hero made before),
-		// and the town with its UI running (with the hero's earlier progress on the server, when given)
+		// and the town with its UI running (with the hero's earlier progress on the server, when given), a new
+		// hero's entry popups closed
 		static void EnterTown(Action<GameServer.Hero> progress = null, eREQUIREMENT_CLASS pClass = eREQUIREMENT_CLASS.SWORDMAN, string name = "Alice")
 		{
 			JourneyTests.EnterCharacterSelect();
@@ -73,6 +74,8 @@ namespace Game.Tests
 			Click("Center/Btn_Center");
 			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && NetworkManager.Instance.LoadEpisode == -1
 				&& UICamera.Find("TownSubPanel(Clone)/LeftPopup/Adventure") != null);
+			if (name != null)
+				ProgressJobTests.EntryPopupsUntil(null);
 			EngineLoop.RunFrames(10);
 		}
 

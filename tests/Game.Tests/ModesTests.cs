@@ -43,7 +43,7 @@ namespace Game.Tests
 			return !UIManager.getinstance.IsNetworkBlock;
 		}
 
-		// The title, a new hero "Alice" (its starting weapon taken away on the server unless armed), and the town.
+		// The title, a new hero "Alice" (its starting weapon taken away on the server unless armed), and the town, its entry popups closed.
 		static GameServer.Hero EnterTown(bool armed, System.Action<GameServer.Hero> seed = null)
 		{
 			JourneyTests.EnterCharacterSelect();
@@ -62,6 +62,7 @@ namespace Game.Tests
 			}
 			Click("Center/Btn_Center");
 			StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received(GameServer.Server.Battle, "REQ_OtherHeroBlockList") == 1 && Idle());
+			ProgressJobTests.EntryPopupsUntil(null);
 			EngineLoop.RunFor(2f);
 			return hero;
 		}

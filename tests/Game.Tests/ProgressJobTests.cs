@@ -59,18 +59,20 @@ namespace Game.Tests
             EngineLoop.RunFrames(30);
         }
 
-        // the town's entry popups, closed one by one until the wanted one is up; while the queue
+        // the town's entry popups, closed one by one until the wanted one is up (none wanted: until
+        // the queue has opened its last, as a player closes them on arriving); while the queue
         // waits on a popup that has no view (the notice's), the attendance button's popup, once
         // closed, lets it go on
         internal static void EntryPopupsUntil(string wanted)
         {
+            System.Func<bool> done = () => wanted != null ? Shown(wanted) : !MonoSingletonWithCreate<TownFloatingPopupManager>.Instance.IsNextOpen;
             bool nudged = false;
-            for (int i = 0; i < 8 && !Shown(wanted); i++)
+            for (int i = 0; i < 8 && !done(); i++)
             {
                 EngineLoop.RunFrame();
-                for (float t = 0f; t < 3f && !Shown(wanted) && !Shown("WebviewPopupPanel(Clone)") && !Shown("AttendanceEventPopup(Clone)") && !Shown("AttendancePopup(Clone)"); t += EngineLoop.FrameDelta)
+                for (float t = 0f; t < 3f && !done() && !Shown("WebviewPopupPanel(Clone)") && !Shown("AttendanceEventPopup(Clone)") && !Shown("AttendancePopup(Clone)"); t += EngineLoop.FrameDelta)
                     EngineLoop.RunFrame();
-                if (Shown(wanted))
+                if (done())
                     break;
                 GameObject notice = UICamera.Find("WebviewPopupPanel(Clone)");
                 VButton noticeClose = notice == null ? null : System.Array.Find(notice.GetComponentsInChildren<VButton>(), b => b.msg == "CloseWebviewPopup");
@@ -93,7 +95,7 @@ namespace Game.Tests
                     Click("LeftPopup/Btn_Attend");
                 }
             }
-            StartTests.RunUntil(() => Shown(wanted));
+            StartTests.RunUntil(done);
         }
 
         /// <summary>

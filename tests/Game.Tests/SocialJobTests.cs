@@ -57,7 +57,7 @@ namespace Game.Tests
         }
 
         // the title, a new hero named so (with its earlier play on the server, when given), and the
-        // town ready for input; the hero on the server
+        // town ready for input, its entry popups closed; the hero on the server
         GameServer.Hero EnterTown(string name, Action<GameServer.Hero> earlier = null)
         {
             // the operator's signboard notices come as chat lines too: none here
@@ -71,6 +71,7 @@ namespace Game.Tests
             // the town's opening popups (the day's notice) close what is open: they come first
             RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && Received("REQ_OtherHeroBlockList") == 1
                 && MonoSingletonWithCreateDontDestory<WebviewManager>.Instance.IsCompleteTownInitWebview && !UIManager.getinstance.IsNetworkBlock);
+            ProgressJobTests.EntryPopupsUntil(null);
             EngineLoop.RunFrames(5);
             return OnServer(s => s.FindHero(name));
         }

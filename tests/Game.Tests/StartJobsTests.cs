@@ -261,7 +261,7 @@ namespace Game.Tests
             StartTests.RunUntil(() => { lock (GameServer.Server.Sync) return GameServer.Server.Entry.Received.Contains("REQ_Logout"); });
         }
 
-        // a hero made on the name popup and played: the town ready for input, its entry notice opened
+        // a hero made on the name popup and played: the town ready for input, its entry popups closed
         static void EnterTown()
         {
             EnterCharacterSelect();
@@ -273,6 +273,7 @@ namespace Game.Tests
             Click("Center/Btn_Center");
             StartTests.RunUntil(() => UIStateManager.Instance.GetCurState() is TownUI_Running && !UIManager.getinstance.IsNetworkBlock
                 && WebviewManager.Instance.IsCompleteTownInitWebview);
+            ProgressJobTests.EntryPopupsUntil(null);
         }
 
         /// <summary>
