@@ -257,6 +257,12 @@ public class AIPatternAutoBattle : AIPatternDefault
                         ChangeAIState(AIState.Battle);
                     }
                 }
+                else
+                {
+                    // The reserved skill is dropped, and the basic attack's range is checked again.
+                    ReserveSkillButton = null;
+                    ChangeAIState(AIState.FollowTarget);
+                }
                 break; 
             case AIState.KO:
                 if (CastingChar.IsCurrentState(estateCode.IDLE))
