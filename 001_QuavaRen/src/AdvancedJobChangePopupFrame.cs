@@ -112,7 +112,8 @@ public class AdvancedJobChangePopupFrame : JobPopupFrameBase
 		WrapContentJobItem.minIndex = 0;
 		// The list ends before the first null reward entry. A null at index 4 gives maxIndex 3. No
 		// icon data gives maxIndex 0.
-		WrapContentJobItem.maxIndex = IconData == null ? 0 : IconData.reward_Item.FindIndex(data => data == null) - 1;
+		int firstNull = IconData == null ? -1 : IconData.reward_Item.FindIndex(data => data == null);
+		WrapContentJobItem.maxIndex = IconData == null ? 0 : (firstNull < 0 ? IconData.reward_Item.Count : firstNull) - 1;
 		WrapContentJobItem.onInitializeItem = OnInitializeJobItem;
 		NGUIUtility.ResetWrapContent(ScrollViewJobItem, WrapContentJobItem);
 	}
