@@ -674,6 +674,10 @@ public class AnimatorManager
 	{
 		foreach (Animator animator in m_animators)
 		{
+			if (animator == null)
+			{
+				continue;
+			}
 			animator.linearVelocityBlending = true;
 			// An animator in transition is forced to start at offset 0 on layer 0.
 			if (animator.IsInTransition(0))
