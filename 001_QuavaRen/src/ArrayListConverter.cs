@@ -47,8 +47,8 @@ public class ArrayListConverter : JsonConverter
             if (reader.TokenType == JsonToken.String)
             {
                 string strValue = (string)reader.Value;
-                string[] typeAndValue = strValue.Split(':');
-                // Entries whose text holds no colon or more than one are dropped.
+                string[] typeAndValue = strValue.Split(new[] { ':' }, 2);
+                // Entries whose text holds no colon are dropped.
                 if (typeAndValue.Length == 2)
                 {
                     if (typeAndValue[0] == "Int") ret.Add(Convert.ToInt32(typeAndValue[1]));
@@ -56,8 +56,8 @@ public class ArrayListConverter : JsonConverter
                     else if (typeAndValue[0] == "String") ret.Add(Convert.ToString(typeAndValue[1]));
                     else if (typeAndValue[0] == "Vector3")
                     {
-                        // Reading expects three space-separated numbers, "x y z".
-                        string[] xyz = typeAndValue[1].Split(' ');
+                        // Reading expects three numbers, "x y z" or "(x, y, z)".
+                        string[] xyz = typeAndValue[1].Trim('(', ')').Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
                         float x = Convert.ToSingle(xyz[0]);
                         float y = Convert.ToSingle(xyz[1]);
                         float z = Convert.ToSingle(xyz[2]);
