@@ -27,7 +27,7 @@ public class ParticleManager
 
     public void addPool(string _poolName, Table_FxInfo fs)
     {
-        if (_pools.ContainsKey(_poolName) == false)
+        if (_dfPool.ContainsKey(_poolName) == false)
         {
             _dfPool.Add(_poolName, fs);
         }
