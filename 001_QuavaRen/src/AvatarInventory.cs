@@ -1183,7 +1183,8 @@ public class AvatarInventory : PlayerInventory
 		int result = 0;
 		List<ItemUnit> itemList = new List<ItemUnit>();
 		itemList.AddRange(ItemInvenList);
-		itemList.AddRange(ItemStorageList);
+		if (ItemStorageList != null)
+			itemList.AddRange(ItemStorageList);
 		itemList.Add(GetEquipItem(eEQUIP_SLOT.WEAPON));
 
 		foreach (var item in itemList)
