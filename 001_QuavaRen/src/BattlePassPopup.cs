@@ -287,7 +287,7 @@ public class BattlePassPopup : MonoBehaviour
 			{
 				tmpLv++;
 				tmpLvCurExp = tmpLvUpExp;
-				tmpLvUpExp = TableHelper.GetExpForLevel(data.pClass, tmpLv);
+				tmpLvUpExp = TableHelper.GetExpForLevel(data.pClass, (tmpLv + 1));
 
 				if(tmpLv == maxLv)
 				{
