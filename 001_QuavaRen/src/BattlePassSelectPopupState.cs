@@ -39,7 +39,7 @@ public class BattlePassSelectPopupState : UISubState_Base {
 
 	public override void OnActive ()
 	{
-		base.OnExit (); 
+		base.OnActive (); 
 
 		if( StateObj != null )
 		{
