@@ -34,7 +34,7 @@ public class Battle_UsePotion : Battle_Base
         // Both items are read from the avatar's inventory, whatever hero_index is.
         ItemUnit usedItem = Singleton<VData>.Instance.AvatarInvenMng.GetEquipItem(equip_pos);
         ItemUnit pairItem = Singleton<VData>.Instance.AvatarInvenMng.GetEquipItem(equip_pos_pair);
-        if (usedItem != null && usedItem.GetTableData != null)
+        if (unit != null && usedItem != null && usedItem.GetTableData != null)
         {
             if (usedItem.GetTableData.use_Fx_Info != null)
             {
@@ -46,13 +46,16 @@ public class Battle_UsePotion : Battle_Base
             }
         }
 
-        float cool_time = usedItem.GetTableData.cool_Time;
-
-        unit.PcStatus.SetCoolTime(equip_pos, cool_time);
-        // The paired slot shares the cooldown only when both items have the same cool_Time_Group.
-        if (pairItem != null && pairItem.GetTableData.cool_Time_Group == usedItem.GetTableData.cool_Time_Group)
+        if (unit != null && usedItem != null && usedItem.GetTableData != null)
         {
-            unit.PcStatus.SetCoolTime(equip_pos_pair, cool_time);
+            float cool_time = usedItem.GetTableData.cool_Time;
+
+            unit.PcStatus.SetCoolTime(equip_pos, cool_time);
+            // The paired slot shares the cooldown only when both items have the same cool_Time_Group.
+            if (pairItem != null && pairItem.GetTableData.cool_Time_Group == usedItem.GetTableData.cool_Time_Group)
+            {
+                unit.PcStatus.SetCoolTime(equip_pos_pair, cool_time);
+            }
         }
 
         // A template id of zero or less empties the slot. Otherwise the slot takes the server's
