@@ -260,24 +260,24 @@ public class CalculationManager
 
     public float final_fire_resist_power_rate
     {
-        // The resist rate reads the element attack ability, not a resist or defence ability,
+        // The resist rate reads the element defence ability,
         // converted from ten-thousandths to a fraction.
-        get { return CharAbility.GetAbility(eOPTION_LIST.ability_fire_attack_power) * PERCENT_VALUE; }
+        get { return CharAbility.GetAbility(eOPTION_LIST.ability_fire_defence_power) * PERCENT_VALUE; }
     }
 
     public float final_water_resist_power_rate
     {
-        get { return CharAbility.GetAbility(eOPTION_LIST.ability_water_attack_power) * PERCENT_VALUE; }
+        get { return CharAbility.GetAbility(eOPTION_LIST.ability_water_defence_power) * PERCENT_VALUE; }
     }
 
     public float final_wind_resist_power_rate
     {
-        get { return CharAbility.GetAbility(eOPTION_LIST.ability_wind_attack_power) * PERCENT_VALUE; }
+        get { return CharAbility.GetAbility(eOPTION_LIST.ability_wind_defence_power) * PERCENT_VALUE; }
     }
 
     public float final_ground_resist_power_rate
     {
-        get { return CharAbility.GetAbility(eOPTION_LIST.ability_ground_attack_power) * PERCENT_VALUE; }
+        get { return CharAbility.GetAbility(eOPTION_LIST.ability_ground_defence_power) * PERCENT_VALUE; }
     }
     #endregion
     #region 매개체
