@@ -312,6 +312,7 @@ public class CamTraceTarget : CamState
         }
 
         CurRot.z = 0;
+        Owner.RotOffset += CurRot;
     }
 }
 
@@ -446,6 +447,7 @@ public class CameraMapAlphaManager : MonoSingletonWithCreate<CameraMapAlphaManag
     private Dictionary<string, OriginMaterialInfo> 
                                                 OriginMaterialDic   = new Dictionary<string, OriginMaterialInfo>();
     private float                               CheckTime           = 0.3f;
+    private HashSet<Material>                   AlphaMats           = new HashSet<Material>();
 
 
     public void Init()
@@ -557,6 +559,13 @@ public class CameraMapAlphaManager : MonoSingletonWithCreate<CameraMapAlphaManag
                         // restore the set saved first.
                         if (OriginMaterialDic.ContainsKey(ren.name))
                         {
+                            foreach (var m in ren.sharedMaterials)
+                            {
+                                if (m != null && AlphaMats.Remove(m))
+                                {
+                                    Destroy(m);
+                                }
+                            }
                             ren.materials = OriginMaterialDic[ren.name].OriginMats;
                         }
                     }
@@ -580,13 +589,18 @@ public class CameraMapAlphaManager : MonoSingletonWithCreate<CameraMapAlphaManag
                         OriginMaterialInfo oriInfo = new OriginMaterialInfo(ren.name, ren.materials);
                         OriginMaterialDic.Add(oriInfo.RenName, oriInfo);
                     }
-                    Material[] mats = ren.materials;
+                    if (ren.sharedMaterial != null && AlphaMats.Contains(ren.sharedMaterial))
+                    {
+                        continue;
+                    }
+                    Material[] mats = ren.sharedMaterials;
                     for (int i = 0; i < mats.Length; ++i)
                     {
                         // Each slot gets its own alpha material copy that carries over only the
                         // main texture.
                         Material newMat = new Material(MapAlphaMat);
                         newMat.SetTexture("_MainTex", mats[i].GetTexture("_MainTex"));
+                        AlphaMats.Add(newMat);
                         mats[i] = newMat;
                     }
                     ren.materials = mats;
