@@ -508,7 +508,7 @@ public class CardDescriptionPopup : MonoBehaviour
 				flag4 = cardChangeData.change_Show_Bool && !IsLeft;
 			}
 		}
-		if (CardUt.CardRarity == eRARITY.COMMON || CardUt.CardRarity == eRARITY.UNCOMMON)
+		if (CardUt == null || CardUt.CardRarity == eRARITY.COMMON || CardUt.CardRarity == eRARITY.UNCOMMON)
 		{
 			SetButtonInfo1(2500, OnClickCombineBtn, isEnable: false, isInactive: !flag4);
 		}
@@ -522,7 +522,7 @@ public class CardDescriptionPopup : MonoBehaviour
 		}
 		else
 		{
-			SetButtonInfo2(14104, OnClickCardEvolutionBtn, flag2, CardUt.CardRarity == eRARITY.LEGEND);
+			SetButtonInfo2(14104, OnClickCardEvolutionBtn, flag2, CardUt == null || CardUt.CardRarity == eRARITY.LEGEND);
 		}
 		// Sell is hidden on the left or while waiting to equip, and inactive while the card is
 		// locked.
