@@ -118,17 +118,14 @@ public class CardEvolutionPopup : MonoBehaviour
                 Table_ITEM_INFO materialInfo_2 = TableManager.Get<Table_ITEM_INFO>(CardEvolutionTable.material_Item_Codename.index);
                 Tex_Material2_2.mainTexture = MonoSingletonWithCreate<IconTextureManager>.Instance.GetTexture(IconTexCategory.Item, materialInfo_2.icon_Name_S);
                 int sumCount_2 = Singleton<VData>.Instance.AvatarInvenMng.GetInvenItemSumCountByTemplateID(materialInfo_2.index);
-                if (sumCount_2 < CardEvolutionTable.material_Item_Count)
+                bool enoughMaterial_2 = sumCount_2 >= CardEvolutionTable.material_Item_Count;
+                if (!enoughMaterial_2)
                 {
                     enableCraft = false;
                 }
-                else
-                {
-                    enableCraft = true;
-                }
 
                 // 재료 수량 텍스트
-                Lb_Material2_2.color = (!enableCraft) ? Color.red : labelColor;
+                Lb_Material2_2.color = (!enoughMaterial_2) ? Color.red : labelColor;
                 Lb_Material2_2.text = CardEvolutionTable.material_Item_Count.ToString();
                 
             }
@@ -183,15 +180,12 @@ public class CardEvolutionPopup : MonoBehaviour
 
         // *Check - 돈은?
         Lb_Gold.text = CardEvolutionTable.gold_Cost.ToString();
-        if (Singleton<VData>.Instance.Player.gold < CardEvolutionTable.gold_Cost)
+        bool enoughGold = Singleton<VData>.Instance.Player.gold >= CardEvolutionTable.gold_Cost;
+        if (!enoughGold)
         {
             enableCraft = false;
         }
-        else
-        {
-            enableCraft = true;
-        }
-        Lb_Gold.color = (!enableCraft) ? Color.red : labelColor;
+        Lb_Gold.color = (!enoughGold) ? Color.red : labelColor;
 
         // *Check - 최종 제작 가능 여부 판단
         InactiveBtn.SetActive(!enableCraft);
