@@ -419,8 +419,8 @@ public class EquipManager : IElementManager
     /// <summary>
     /// Rebuilds set bonuses from scratch. Stat options (code below 200) are summed into
     /// setItemAbility. Passive options (code 200 and up) go into the returned dictionary, and null
-    /// is returned when there are none. Dictionary.Add throws if two sets give the same passive
-    /// code.
+    /// is returned when there are none. Values for a passive code given more than once are
+    /// summed.
     /// </summary>
     private Dictionary<eOPTION_LIST, int> setItemGroup()
     {
@@ -475,7 +475,7 @@ public class EquipManager : IElementManager
                 if ((int)abl.code < 200)
                     setItemAbility.AddAbility(abl.code, abl.value);
                 else
-                    ret.Add(abl.code, abl.value);
+                    ret[abl.code] = (ret.ContainsKey(abl.code) ? ret[abl.code] : 0) + abl.value;
             }
         }
 
