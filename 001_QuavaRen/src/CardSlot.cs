@@ -163,7 +163,7 @@ public class CardSlot : UIListItem
 	{
 		if( SprRound == null ) return;
         bool isActive = true;
-        if (CardUt == null || TexIcon == null)
+        if (CardUt == null || CardUt.GetTableData == null)
             isActive = false;
         SprRound.gameObject.SetActive(isActive);
 
@@ -353,6 +353,11 @@ public class CardSlot : UIListItem
 				InitOptionCardLabel(CardUt.GetAbilityMain,LblOptionArr[0]);
 			if( !GameUtility.OutOfRange(1,LblOptionArr) )
 				InitOptionCardLabel(null,LblOptionArr[1]);
+		}
+		else
+		{
+			for(int i=0; i<LblOptionArr.Length; i++)
+				InitOptionCardLabel(null,LblOptionArr[i] );
 		}
 	}
 	private void InitOptionCardLabel(AbilityValue abillityValue,UILabel label)
