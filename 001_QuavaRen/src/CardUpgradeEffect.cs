@@ -387,7 +387,7 @@ public class CardUpgradeEffect : MonoBehaviour
             effLvUp.transform.FindChild("spr_bg").gameObject.SetActive(false);
         }
 
-        StartCoroutine(effMng.StartAnimation());
+        effMng.StartCoroutine(effMng.StartAnimation());
 
         //@ 등급 표시 연출
         GameObject effCardGrade = CreatePrefab("Effect", string.Format("UI/Card/FX_UI_Cardgacha_{0}", (int)tmpCard.GetTableData.rarity), UIManager.getinstance.PanelNGUI3.transform);
