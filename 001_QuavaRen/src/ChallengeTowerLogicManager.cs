@@ -82,6 +82,10 @@ public class ChallengeTowerLogicManager
 
         // Spawning starts before the countdown and runs alongside it, so the first wave can appear
         // while the numbers are still showing.
+        if (SpawnCorutines != null)
+        {
+            MonoSingletonWithCreate<DungeonManager>.Instance.StopCoroutine(SpawnCorutines);
+        }
         SpawnCorutines = MonoSingletonWithCreate<DungeonManager>.Instance.StartCoroutine(StartSpawn(StageTableInfo.spawn_Group));
 
         // Shows 3, 2, 1 and 0, one second apart, so input is locked for about four seconds.
