@@ -214,7 +214,8 @@ public class ChapterManager : MonoBehaviour
         WrapContentRewardClear.minIndex = 0;
         // The wrap content stops one before the first null entry. Example: entries [a, b, null,
         // ...] give FindIndex 2, so maxIndex is 1 and real indexes 0..1 are shown.
-        WrapContentRewardClear.maxIndex = isData == false ? 0 : RewardItemIconData.reward_Item.FindIndex((data) => data == null) - 1;
+        int nullIndex = isData == false ? -1 : RewardItemIconData.reward_Item.FindIndex((data) => data == null);
+        WrapContentRewardClear.maxIndex = isData == false ? 0 : (nullIndex < 0 ? RewardItemIconData.reward_Item.Count : nullIndex) - 1;
         WrapContentRewardClear.onInitializeItem = OnInitializeClreaItem;
 
         NGUIUtility.ResetWrapContent(ScrollViewRewardClear, WrapContentRewardClear);
@@ -432,7 +433,7 @@ public class ChapterManager : MonoBehaviour
         PowerLabelsAttr[2].SetText(TableHelper.GetText(90033), strEleAtt, isOver ? powerOverColor : powerLackColor);
 
         curValue = GetElementResistRate(avatarSimpleInfo, ChapterData.recommend_Element_Defence_Type);
-        isOver = (curValue >= ChapterData.recommend_Element_Defence);
+        isOver = (curValue >= GetRecommandElementResistRate(ChapterData.recommend_Element_Defence, avatarSimpleInfo.GetLevel(), ChapterData.recommend_Element_Defence_Type));
         isAllOver = isAllOver && isOver;
         strEleDef = string.Format("{0}({1})", GameUtility.GetIntFormat(GetElementDef(avatarSimpleInfo, ChapterData.recommend_Element_Defence_Type)), GameUtility.GetRateFormat(curValue, 0.01f));
         PowerLabelsAttr[3].SetText(TableHelper.GetText(90034), strEleDef, isOver ? powerOverColor : powerLackColor);
