@@ -1420,6 +1420,11 @@ public class CharBase : IElement {
         rxSubscribe.Add(m_GameModel.acEvt.onEventSkillMoveEnd.Subscribe(evt => aniStateOb(evt, AnimEvent.onSkillMoveEnd)));
         rxSubscribe.Add(m_GameModel.acEvt.onEventHit.Subscribe(evt => aniStateOb(evt, AnimEvent.onHit)));
         rxSubscribe.Add(m_GameModel.acEvt.onEventFx.Subscribe(evt => aniStateOb(evt, AnimEvent.onFx)));
+        rxSubscribe.Add(m_GameModel.acEvt.onEventNotCollisonStart.Subscribe(evt => aniStateOb(evt, AnimEvent.onNotCollisionStart)));
+        rxSubscribe.Add(m_GameModel.acEvt.onEventNotCollisonEnd.Subscribe(evt => aniStateOb(evt, AnimEvent.onNotCollisionEnd)));
+        rxSubscribe.Add(m_GameModel.acEvt.onEventInvisibleStart.Subscribe(evt => aniStateOb(evt, AnimEvent.onInvisibleStart)));
+        rxSubscribe.Add(m_GameModel.acEvt.onEventInvisibleEnd.Subscribe(evt => aniStateOb(evt, AnimEvent.onInvisibleEnd)));
+        rxSubscribe.Add(m_GameModel.acEvt.onEventSound.Subscribe(evt => aniStateOb(evt, AnimEvent.onSound)));
     }
 
     public void addPassiveBuff(Table_SKILL_ACTIVE skillInfo) {
