@@ -63,7 +63,8 @@ public class CharacterManager : IElementManager
             // gameObject 는 컬트롤 이후에 생성하고 넣어준다.
         }
 
-        setItem(charBase);
+        if (charBase != null)
+            setItem(charBase);
 
         return charBase;
     }
@@ -97,7 +98,7 @@ public class CharacterManager : IElementManager
 
             // Characters graded OBJECT get no controller at all. They stay monster-aligned but
             // never act on their own.
-            if (cb.mobSet.grade != eGRADE.OBJECT)
+            if (cb.mobSet != null && cb.mobSet.grade != eGRADE.OBJECT)
             {
                 Ctrl_AI ctrl_AI = new Ctrl_AI();
 
