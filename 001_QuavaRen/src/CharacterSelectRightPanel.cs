@@ -85,6 +85,9 @@ public class CharacterSelectRightPanel : MonoBehaviour
 
 		Lb_JobBtn.transform.parent.gameObject.SetActive(true);
 
+		if (GoOverDriveSkill)
+			GoOverDriveSkill.SetActive(IsShowAdvancedJobInfo);
+
 		// The job click handlers do the rest of the drawing, so both modes share one path.
 		if (SelectJobNo == 1)
 			OnClickJob1();
