@@ -39,9 +39,9 @@ public class CollectMapPopup : MonoBehaviour
         if (TexMap)
         {
             TexMap.mainTexture = ResManager.Load<Texture>("Image", "ContentMap/minimap_001.png");
-            // Both operands are int, so each ratio is a whole number. A 300x240 texture on a
-            // 150x120 map gives (2, 2), and a texture 200 wide gives an x ratio of 1.
-            RatioSize = new Vector2(TexMap.width / MapWidth, TexMap.height / MapHeight);
+            // Each ratio is computed in float. A 300x240 texture on a
+            // 150x120 map gives (2, 2), and a texture 200 wide gives an x ratio of about 1.33.
+            RatioSize = new Vector2((float)TexMap.width / MapWidth, (float)TexMap.height / MapHeight);
         }
     }
 
