@@ -23,7 +23,7 @@ public class CreatePlayerManager : MonoSingletonWithCreate<CreatePlayerManager>
     {
         // Total counts expected completions and Cur counts OnCompletedLoad calls. PreloadPlayers
         // adds to Total, so calling this after it resets both counters.
-        Total = 3;
+        Total = 2;
         Cur = 0;
         // Same map that CreatePlayerState_Running loads.
         AsyncLoadManager.Instance.ReqLoadAsync("Map", "MAP_character_select/MAP_character_scene_02.prefab", typeof(GameObject), this, OnCompletedLoad);
