@@ -95,7 +95,7 @@ public class CreditParsingManager
 
                         List<CreditPerson> personList = new List<CreditPerson>();
 
-                        for (int k = 0; k < nPersonCount; ++k)
+                        for (int k = 1; k < nPersonCount; ++k)
                         {
                             CreditPerson person = new CreditPerson();
                             person.Index = (int)data[i][1][j][k][(byte)ECreditPerson.Index];
