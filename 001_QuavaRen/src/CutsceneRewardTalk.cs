@@ -10,6 +10,7 @@ public class CutsceneRewardTalk : CutsceneState
     private Table_QUEST_DIALOG TalkText;
     private TalkWindow TalkWnd;
     private bool IsNext;
+    private Coroutine TalkRoutine;
 
     /// <summary>
     /// -1 means no line. RunTalk replaces it with the next line's code, so after the last line
@@ -279,7 +280,11 @@ public class CutsceneRewardTalk : CutsceneState
         {
             // Cleared so OnUpdate does not advance again before a click.
             IsNext = false;
-            TalkWnd.StartCoroutine(RunTalk());
+            if (TalkRoutine != null)
+            {
+                TalkWnd.StopCoroutine(TalkRoutine);
+            }
+            TalkRoutine = TalkWnd.StartCoroutine(RunTalk());
         }
     }
 
