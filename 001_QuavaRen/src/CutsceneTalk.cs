@@ -163,7 +163,7 @@ public class CutsceneTalk : CutsceneState
         TalkWnd.StartCoroutine(TalkWnd.RunText(text));
 
         // Run Text 끝까지 기다렸다가 Disappear 해야됨
-        if (TalkWnd != null && TalkWnd.TextBox != null && TalkWnd.TextBox.IsPrinting == true)
+        while (TalkWnd != null && TalkWnd.TextBox != null && TalkWnd.TextBox.IsPrinting == true)
             yield return null;
 
         float disappearTime = 0f;
