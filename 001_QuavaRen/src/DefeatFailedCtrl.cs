@@ -29,6 +29,7 @@ public class DefeatFailedCtrl : MonoBehaviour
         {
             UILabelSetter labelSetter = Desc.GetComponent<UILabelSetter>();
             labelSetter.index = 11048;
+            labelSetter.Init();
 
             Comment.enabled = false;
         }
