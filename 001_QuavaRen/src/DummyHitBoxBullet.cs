@@ -55,6 +55,10 @@ public class DummyHitBoxBullet : MonoBehaviour
 
 	private IEnumerator StartHitColliderCheck()
 	{
+		if (StartDelay > 0f)
+		{
+			yield return new WaitForSeconds(StartDelay);
+		}
 		GameObject bulletEffect = CreateEffect(HitInfoSet.bullet_Effect, true);
 		// Needs a child named "CylinderMesh". The effect follows the bullet as it moves.
 		bulletEffect.transform.parent = base.gameObject.transform.FindChild("CylinderMesh").transform;
