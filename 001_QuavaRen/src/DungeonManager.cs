@@ -26,6 +26,7 @@ public class DungeonManager : MonoSingletonWithCreate<DungeonManager>
 		RemoveChapterState();
 		RemoveStartEffect();
 		ClearGlobalDungeonData();
+		PrecacheMonsters = null;
 
 		IsClear = false;
 	}
@@ -238,7 +239,7 @@ public class DungeonManager : MonoSingletonWithCreate<DungeonManager>
 	}
 
 	/// <summary>
-	/// The counts are built only on the first call and reused after that. Types other than
+	/// The counts are built on the first call after Clear and reused after that. Types other than
 	/// Scenario, Raid and ChallengeTower leave them null, so no pools are made.
 	/// </summary>
 	public void PrecacheMonsterAffect()
