@@ -10,6 +10,7 @@ public class DungeonState_Running : DungeonState_Base
 {
     //renew
     protected LoadingState Loading;
+    private System.Collections.IEnumerator initRoutine;
     public DungeonState_Running() { }
     //enter
     public override void SetParams(params object[] stateParams)
@@ -139,11 +140,16 @@ public class DungeonState_Running : DungeonState_Base
     //renewed
     protected void StartCoroutine()
     {
-        Owner.StartCoroutine(InitScene());
+        initRoutine = InitScene();
+        Owner.StartCoroutine(initRoutine);
     }
     protected void StopCoroutine()
     {
-        Owner.StopCoroutine("InitScene");
+        if (initRoutine != null)
+        {
+            Owner.StopCoroutine(initRoutine);
+            initRoutine = null;
+        }
     }
     protected void RemoveMapLoader()
     {
@@ -283,7 +289,7 @@ public class DungeonState_Running : DungeonState_Base
         int total = AsyncLoadManager.Instance.GetRemCount();
         int start = AsyncLoadManager.Instance.LoadedCount;
         int cur = 0;
-        float ratio = Owner.Loading.TargetRatio;
+        float ratio = Owner.Loading != null ? Owner.Loading.TargetRatio : 0f;
         while (cur < total)
         {
             cur = AsyncLoadManager.Instance.LoadedCount - start;
