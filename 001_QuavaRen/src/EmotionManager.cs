@@ -337,7 +337,7 @@ public class EmotionManager : MonoSingletonWithCreate<EmotionManager>
 				continue;
 				
 			// The scan stops at the first null entry in costume_Group.
-			for (int j = 0; costumeGroup.costume_Group[j] != null; ++j)
+			for (int j = 0; j < costumeGroup.costume_Group.Count && costumeGroup.costume_Group[j] != null; ++j)
 			{
 				if( costumeItem.GetTableData.index == costumeGroup.costume_Group[j].index)
                     return true;
