@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 //-----------------------------------------------------------------------------
 
@@ -185,7 +186,7 @@ public class ExchangeSellPopup : MonoBehaviour
 		
 		// Non-numeric or non-positive input is ignored, and the field goes back to the last
 		// accepted price.
-		if( int.TryParse( InputSellPrice.value, out getNum ) )
+		if( int.TryParse( InputSellPrice.value, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out getNum ) )
 		{
 			if( getNum > 0 )
 			{
