@@ -115,10 +115,8 @@ public class ExchangeStateManager : MonoSingletonWithCreate<ExchangeStateManager
     private BoxBasedComboBoxLabel.CopyLabelData[] MiddleArmorCategoryData()
     {
         BoxBasedComboBoxLabel.CopyLabelData[] categoryList = new BoxBasedComboBoxLabel.CopyLabelData[6];
-        // These keys include trailing spaces ("All ", "HEAD "), so anything comparing them must
-        // match exactly.
-        categoryList[0] = new BoxBasedComboBoxLabel.CopyLabelData("All ", 3006);
-        categoryList[1] = new BoxBasedComboBoxLabel.CopyLabelData("HEAD ", 2000);
+        categoryList[0] = new BoxBasedComboBoxLabel.CopyLabelData("All", 3006);
+        categoryList[1] = new BoxBasedComboBoxLabel.CopyLabelData("HEAD", 2000);
         categoryList[2] = new BoxBasedComboBoxLabel.CopyLabelData("UPPER", 2000);
         categoryList[3] = new BoxBasedComboBoxLabel.CopyLabelData("PANTS", 2000);
         categoryList[4] = new BoxBasedComboBoxLabel.CopyLabelData("GLOVE", 2000);
