@@ -104,8 +104,8 @@ public class ExpandItemSellPopupState : UISubState_Base {
 				OnClickAdjustCount(10);
 				break;
 			case "OnClickCloseExpandSellPopup":
-				// After a close, SellCount is 0, so SetSellList assigns no stack count on exit.
-				SellCount = 0;
+				// After a close, SellCount is the count already marked, so SetSellList keeps the marks on exit.
+				SellCount = Singleton<VData>.Instance.AvatarInvenMng.GetInvenItemSumSellCountByTemplateID(ExpandObject.GetCurrItem.GetTableData.index);
 				SelfRemove();
 				break;
 			case "OnClickConfirmExpandSellPopop":
@@ -143,7 +143,7 @@ public class ExpandItemSellPopupState : UISubState_Base {
 		strInput = strInput.Replace(",", string.Empty);
 		int inputNum;
 		int.TryParse(strInput, out inputNum);
-		SellCount = Mathf.Min(inputNum, OwnCount);
+		SellCount = Mathf.Clamp(inputNum, 0, OwnCount);
 		ExpandObject.AmountFrame.Init(OwnCount, SellCount, ExpandObject.GetCurrItem.GetTableData.sell_Price);
 	}
 
@@ -232,7 +232,10 @@ public class ExpandItemSellPopupState : UISubState_Base {
 			for (int i = 0; i < slotList.Count; ++i)
 			{
 				if (SellCount == 0)
-					break;
+				{
+					slotList[i].SellCount = 0;
+					continue;
+				}
 				slotList[i].SellCount = SellCount;
 				SellCount -= slotList[i].SellCount;
 			}
