@@ -224,7 +224,7 @@ public class FriendManager : MonoBehaviour
         // Remaining gifts out of 15 per day; for example, 4 sent shows 11/15.
         LabelBatchs[1].text = string.Format("{0}/{1}", 15 - FriendUtil.FriendGiftDailyCount, 15);
         // Active exactly when FriendList is null or empty.
-        GoOffBatch.SetActive(GameUtility.IsNullOrEmpty(FriendData.FriendList)); // 목록 없을 경우 false
+        GoOffBatch.SetActive(GameUtility.IsNullOrEmpty(CurrentFriendList)); // 목록 없을 경우 false
     }
 
     private void RenewalAccept()
