@@ -56,8 +56,8 @@ public class GameObjectPool : MonoBehaviour
     {
         if (QSystem != null)
         {
-            // A pool is created only when Pop returns null for this key.
-            if (QSystem.Pop(typeof(T).Name, true) == null)
+            // A pool is created only when no queue exists for this key.
+            if (!QSystem.IsQueue(typeof(T).Name))
             {
                 QueueLinks linkPool = new QueueLinks();
                 if (linkPool != null)
@@ -78,7 +78,7 @@ public class GameObjectPool : MonoBehaviour
     {
         if (QSystem != null)
         {
-            if (QSystem.Pop(prefabType, true) == null)
+            if (!QSystem.IsQueue(prefabType))
             {
                 QueueLinks linkPool = new QueueLinks();
                 if (linkPool != null)
@@ -98,7 +98,7 @@ public class GameObjectPool : MonoBehaviour
     {
         if (QSystem != null)
         {
-            if (QSystem.Pop(prefabType, true) == null)
+            if (!QSystem.IsQueue(prefabType))
             {
                 QueueLinks linkPool = new QueueLinks();
                 if (linkPool != null)
