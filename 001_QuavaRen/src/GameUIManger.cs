@@ -371,7 +371,8 @@ public class GameUIManger : MonoSingleton<GameUIManger>
 		if (PvPPlayersInfo != null)
 		{
 			for (int i = 0; i < PvPPlayersInfo.Length; ++i)
-				ResManager.Destroy(PvPPlayersInfo[i].gameObject);
+				if (PvPPlayersInfo[i] != null)
+					ResManager.Destroy(PvPPlayersInfo[i].gameObject);
 		}
 
 		if (PvPPlayerDict != null)
@@ -427,6 +428,7 @@ public class GameUIManger : MonoSingleton<GameUIManger>
 					}
 
 					PvPPlayerDict.Add(hero.m_index.ToString(), PvPPlayersInfo[i]);
+					break;
 				}
 			}
 		}
@@ -531,7 +533,7 @@ public class GameUIManger : MonoSingleton<GameUIManger>
 		{
 			for (int i = 0; i < RaidPlayersInfo.Length; ++i)
 			{
-				if (RaidPlayersInfo[i].gameObject != null)
+				if (RaidPlayersInfo[i] != null)
 					ResManager.Destroy(RaidPlayersInfo[i].gameObject);
 			}
 		}
@@ -543,9 +545,11 @@ public class GameUIManger : MonoSingleton<GameUIManger>
 
 	public void InitRaidPlayerInfo(string id, eREQUIREMENT_CLASS classType, eREQUIREMENT_JOB jobType, int lev, int jobLev, string name, float gauge = 1.0f)
 	{
-		// Panels are filled in call order, using the current map count as the slot. Calls beyond
-		// the array length are ignored.
-		int count = RaidPlayerMap.Count;
+		// Panels are filled in call order, using the first live panel not yet in the map as the
+		// slot. Calls with no such panel are ignored.
+		int count = 0;
+		while (RaidPlayersInfo != null && count < RaidPlayersInfo.Length && (RaidPlayersInfo[count] == null || RaidPlayerMap.ContainsValue(RaidPlayersInfo[count])))
+			++count;
 
 		if (RaidPlayersInfo != null && RaidPlayersInfo.Length > count)
 		{
