@@ -28,20 +28,28 @@ public class GlobalPopupManager : MonoSingletonWithCreateDontDestory<GlobalPopup
 
 	private void ClickOKBtn()
 	{
+		AlertPopupScript popup = AlertPopup;
 		if (OkCallback != null)
 		{
 			OkCallback();
 		}
-		DestoryAlertPopup();
+		if (AlertPopup == popup)
+		{
+			DestoryAlertPopup();
+		}
 	}
 
 	private void ClickCancelBtn()
 	{
+		AlertPopupScript popup = AlertPopup;
 		if (CancelCallback != null)
 		{
 			CancelCallback();
 		}
-		DestoryAlertPopup();
+		if (AlertPopup == popup)
+		{
+			DestoryAlertPopup();
+		}
 	}
 
 	private void OpenAlertPopup(string msg, Method.FunctionVoid callback)
