@@ -448,7 +448,7 @@ public class GoHeroModel : GameBaseModel
     {
         if (_parts != null)
         {
-            if (_parts.Length > 0 && _parts[(int)eTotalPart.WEAPON] != null
+            if (_parts.Length > 1 && _parts[(int)eTotalPart.WEAPON] != null
                 && _parts[(int)eTotalPart.WEAPON].activeSelf == isInvisible)
             {
                 _parts[(int)eTotalPart.WEAPON].SetActive(!isInvisible);
