@@ -179,6 +179,7 @@ public class GuildCreatePopupState : GuildBaseState
     private void ChangeGuildName()
     {
         IsAllowGuildName = false;
+        ReqGuildName = string.Empty;
         CheckNeedItems();
     }
 
