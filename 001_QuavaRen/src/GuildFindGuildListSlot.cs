@@ -69,7 +69,7 @@ public class GuildFindGuildListSlot : MonoBehaviour
         {
             if (PossibleType != null)
                 PossibleType.gameObject.SetActive(enable);
-            if (enable)
+            if (enable && PossibleType != null)
                 PossibleType.text = data;
         }
 
@@ -77,7 +77,7 @@ public class GuildFindGuildListSlot : MonoBehaviour
         {
             if (ImpossibleType != null)
                 ImpossibleType.gameObject.SetActive(enable);
-            if (enable)
+            if (enable && ImpossibleType != null)
                 ImpossibleType.text = data;
         }
     }
