@@ -159,9 +159,9 @@ public class GuildSearchState : GuildBaseState
 		var isRequest = ( top.RecvInfo != null && top.RecvInfo.m_status >= 2 );
 
 		GuildInfoType wt = GuildInfoType.WorldTreeBtn;
-		// true picks InquiryGuildBtn and false picks InquiryMemberBtn; the search list passes
+		// true picks InquiryMemberBtn and false picks InquiryGuildBtn; the search list passes
 		// true, the member list false.
-		GuildInfoType member = guildPage ? GuildInfoType.InquiryGuildBtn : GuildInfoType.InquiryMemberBtn;
+		GuildInfoType member = guildPage ? GuildInfoType.InquiryMemberBtn : GuildInfoType.InquiryGuildBtn;
 		GuildInfoType req = isRequest ? GuildInfoType.InvalidJoinBtn : GuildInfoType.ReqJoinBtn;
 
 		bool bReq = !MonoSingletonWithCreate<GuildStateManager>.Instance.IsJoined;
