@@ -18,8 +18,8 @@ public class InvenCardLine : MonoBehaviour {
 
 	public void Init(int idx, ItemCard item, CardSlot.StateMode slotMode)
 	{
-		// Slots is only filled by GetSlots, so GetSlots must be read before Init.
-		if (Slots.Length == 0)		// Init 상에서 빈 카드 리스트로 만들 경우, 인력/조립 상태가 되어 null 배열을 처리하는 곳에서 전부 reference error를 낸다.
+		// Slots is only filled by GetSlots, so Init reads GetSlots first.
+		if (GetSlots.Length == 0)		// Init 상에서 빈 카드 리스트로 만들 경우, 인력/조립 상태가 되어 null 배열을 처리하는 곳에서 전부 reference error를 낸다.
 			Slots = transform.GetComponentsInChildren<CardSlot>(true);
 
 		// An out-of-range idx or a missing slot is ignored.
