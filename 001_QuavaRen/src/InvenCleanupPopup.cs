@@ -41,6 +41,7 @@ public class InvenCleanupPopup : MonoBehaviour
 		
 		InitBg();
 		InitTitle();
+		InitConfirmBtn();
 		InitFrame();
 	}
 	
