@@ -18,8 +18,8 @@ public class InvenItemLine : MonoBehaviour {
 
 	public void Init(int idx, ItemUnit item, ItemSlot.StateMode slotMode)
 	{
-		// Slots is only filled by GetSlots, so GetSlots must be read before Init.
-		if (Slots.Length == 0)		// Init 상에서 빈 아이템 리스트로 만들 경우, 인력/조립 상태가 되어 null 배열을 처리하는 곳에서 전부 reference error를 낸다.
+		// Slots is filled here when GetSlots has not been read before Init.
+		if (Slots == null || Slots.Length == 0)		// Init 상에서 빈 아이템 리스트로 만들 경우, 인력/조립 상태가 되어 null 배열을 처리하는 곳에서 전부 reference error를 낸다.
 			Slots = transform.GetComponentsInChildren<ItemSlot>(true);
 
 		// An out-of-range idx or a missing slot is ignored.
