@@ -141,8 +141,8 @@ public class InvenStorage : IElement
 
     public void removeAt(int idx)
     {
-        // Compares against the cursor, so only slots below the current _index are removed.
-        if (idx >= Index)
+        // Slots outside the array are ignored.
+        if (idx >= _elements.Length)
             return;
 
         Debug.Log("removeAt  :  " + _elements[idx].Index + " |||   " + idx);
