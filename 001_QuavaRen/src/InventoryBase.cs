@@ -151,10 +151,12 @@ public class InventoryBase
 
 	protected void SetGroupItemStat()
 	{
-		// The dictionary is created once and reused. This method adds to its entries and does not
-		// clear them.
+		// The dictionary is created once and reused. Its entries are cleared before the totals are
+		// rebuilt.
 		if (null == GroupItemStat)
 			GroupItemStat = new Dictionary<eOPTION_LIST, int>();
+		else
+			GroupItemStat.Clear();
 
 		// Only weapons and armour count toward set bonuses.
 		var listWeaponProt = ItemEquipDict.Values.Where(ut => ut != null && (ut.IsWeapon || ut.IsProtect)).ToList();
