@@ -86,7 +86,7 @@ public class ItemCraftPopup : MonoBehaviour
     {
         MaxCount = ItemInfo.stack_Count;
 
-        int maxCount = GetMyPoint(CraftInfo) / CraftInfo.need_Point_Count;
+        int maxCount = CraftInfo.need_Point_Count == 0 ? MaxCount : GetMyPoint(CraftInfo) / CraftInfo.need_Point_Count;
 
         int materialMax = MaxCount;
 
