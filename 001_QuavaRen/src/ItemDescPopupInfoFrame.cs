@@ -71,6 +71,7 @@ public class ItemDescPopupInfoFrame : MonoBehaviour
     private int ItemOwnerJobLevel = 0;
 
     Dictionary<int, DetailRandomAbilityInfo> RandomAbilityDic = new Dictionary<int, DetailRandomAbilityInfo>();
+    private List<DetailRandomAbility> RandomAbilityRowList = new List<DetailRandomAbility>();
 
     
     public void Init(ItemUnit itemUnit, bool isHideOption, eREQUIREMENT_CLASS itemOwnerClass, eREQUIREMENT_JOB itemOwnerJob, int itemOwnerJobLevel)
@@ -336,6 +337,16 @@ public class ItemDescPopupInfoFrame : MonoBehaviour
     {
         RandomAbilityDic.Clear();
 
+        for (int i = 0; i < RandomAbilityRowList.Count; i++)
+        {
+            if (RandomAbilityRowList[i] == null)
+                continue;
+
+            RandomAbilityRowList[i].transform.parent = null;
+            Destroy(RandomAbilityRowList[i].gameObject);
+        }
+        RandomAbilityRowList.Clear();
+
         // 옵션 변경 아이템하고 이미 옵션 변경 한 아이템은 옵션 표시 안함.
         if (itemUnit.ItemInfo != null ||
             itemUnit.IsRandomOption == false)
@@ -390,6 +401,7 @@ public class ItemDescPopupInfoFrame : MonoBehaviour
             GameUtility.AddChild(randomAbility.transform, GridRandomAbility.transform, Vector3.zero);
             randomAbility.gameObject.SetActive(true);
             randomAbility.Init(pair.Value);
+            RandomAbilityRowList.Add(randomAbility);
         }
 
         GridRandomAbility.Reposition();
