@@ -854,7 +854,7 @@ public class ItemSlot : UIListItem
 			Table_ITEM_INFO itemInfo = TableManager.Get<Table_ITEM_INFO>(rewardData.m_reward_Codename_Index);
 			if (itemInfo != null)
 			{
-				if (TableHelper.IsSetItem(itemInfo.index))
+				if (TableHelper.IsSetItem(itemInfo.index) == false)
 				{
 					return "itembox_normal_001";
 				}
