@@ -173,9 +173,9 @@ public class ItemUnit : ItemBase
 	// 갯수
 	public override int Count
 	{
-		get { return ItemInfo.m_count; }
+		get { return ItemInfo == null ? 0 : ItemInfo.m_count; }
 		// The count never drops below 1 through this setter.
-		set { ItemInfo.m_count = Mathf.Max(1, value); }
+		set { if (ItemInfo != null) ItemInfo.m_count = Mathf.Max(1, value); }
 	}
 
 	// 무기여부
