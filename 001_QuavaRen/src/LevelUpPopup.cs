@@ -40,9 +40,13 @@ public class LevelUpUtil
 				// This is the rise in the cap. For example, a max of 12 before and 14 now gives 2.
 				// A result of zero or less creates no action point slot.
 				ActionPoint = current.max_Ap_Point - prev.max_Ap_Point;
-				// Only the current level's row is read for skill points and unlocked skills.
-				// Levels passed in between add nothing here.
-				SkillPoint = current.get_Skill_Point;
+				// Every level passed, up to the current one, adds its skill points; the reward frame's five
+				// slots hold the current level's unlocked skills only.
+				SkillPoint = 0;
+				for (int lv = System.Math.Min(beforeLevel + 1, Singleton<VData>.Instance.Player.level); lv <= Singleton<VData>.Instance.Player.level; ++lv)
+				{
+					SkillPoint += TableManager.Get<Table_LV_MAGICIAN>(lv).get_Skill_Point;
+				}
 				SetSkillList(current.open_Skill_Codename);
 			}
 			break;
@@ -57,7 +61,11 @@ public class LevelUpUtil
 				SetAbillity(LevelUpStatType.SP, prev.sp, current.sp);
 
 				ActionPoint = current.max_Ap_Point - prev.max_Ap_Point;
-				SkillPoint = current.get_Skill_Point;
+				SkillPoint = 0;
+				for (int lv = System.Math.Min(beforeLevel + 1, Singleton<VData>.Instance.Player.level); lv <= Singleton<VData>.Instance.Player.level; ++lv)
+				{
+					SkillPoint += TableManager.Get<Table_LV_THIEF>(lv).get_Skill_Point;
+				}
 				SetSkillList(current.open_Skill_Codename);
 			}
 			break;
@@ -72,7 +80,11 @@ public class LevelUpUtil
 				SetAbillity(LevelUpStatType.SP, prev.sp, current.sp);
 
 				ActionPoint = current.max_Ap_Point - prev.max_Ap_Point;
-				SkillPoint = current.get_Skill_Point;
+				SkillPoint = 0;
+				for (int lv = System.Math.Min(beforeLevel + 1, Singleton<VData>.Instance.Player.level); lv <= Singleton<VData>.Instance.Player.level; ++lv)
+				{
+					SkillPoint += TableManager.Get<Table_LV_SWORD_MAN>(lv).get_Skill_Point;
+				}
 				SetSkillList(current.open_Skill_Codename);
 			}
 			break;
