@@ -12,6 +12,7 @@ public class MonsterCtrlState_ReFindPath : CharCtrlState_Chase
 	// 케릭터 현재 위치를 기준으로 Ray를 쏜다.
 	private OpenPath OpenPath;
 	private GameObject	OringTarget = null;
+	private Coroutine	MoveRoutine = null;
     private SkillNum SelectSkill;
 
     //===============================================================
@@ -42,6 +43,11 @@ public class MonsterCtrlState_ReFindPath : CharCtrlState_Chase
     {
         base.OnExit();
         //---------------------------------
+        if (MoveRoutine != null)
+        {
+            MonoSingletonWithCreateDontDestory<GameStateManager>.Instance.StopCoroutine(MoveRoutine);
+            MoveRoutine = null;
+        }
     }
 
     //===============================================================
@@ -115,14 +121,14 @@ public class MonsterCtrlState_ReFindPath : CharCtrlState_Chase
             Vector3 dir = (Owner.transform.right * MoveTime) + Owner.transform.forward;
             dir.Normalize();
             OpenPath = OpenPath.Right;
-			MonoSingletonWithCreateDontDestory<GameStateManager>.Instance.StartCoroutine(StartMove(Owner.GetPosition() + (dir *2.0f)));
+			MoveRoutine = MonoSingletonWithCreateDontDestory<GameStateManager>.Instance.StartCoroutine(StartMove(Owner.GetPosition() + (dir *2.0f)));
         }
 		else if(Physics.Raycast(Owner.GetPosition() + Vector3.up, -Owner.transform.right, MoveTime, 9216) == false)
         {   // 좌측이 비었다
             Vector3 dir = (-Owner.transform.right * MoveTime) + Owner.transform.forward;
             dir.Normalize();
             OpenPath = OpenPath.Left;
-			MonoSingletonWithCreateDontDestory<GameStateManager>.Instance.StartCoroutine(StartMove(Owner.GetPosition() + (dir *2.0f)));
+			MoveRoutine = MonoSingletonWithCreateDontDestory<GameStateManager>.Instance.StartCoroutine(StartMove(Owner.GetPosition() + (dir *2.0f)));
         }
         else
         {
