@@ -296,6 +296,7 @@ public class MultiFiniteStateMachine<T> : FiniteStateMachine<T> where T : UnityE
 	private void RemoveStateImmediately(FiniteState<T> state)
 	{
 		CurrentStates.Remove(state);
+		RemoveStates.Remove(state);
 
 		state.OnExit();
 
@@ -326,6 +327,7 @@ public class MultiFiniteStateMachine<T> : FiniteStateMachine<T> where T : UnityE
 		if(state != null)
 		{
 			state.IsOnEnter = false;
+			StoredStates.Insert(0, state);
 			FiniteState<T> prevState = InternalSetNextStateImmediately(type, nextParams);
 			if(prevState != state)
 			{
