@@ -68,7 +68,7 @@ public class NetworkRunReceiver : NetworkMoveBase
 			// A dir with only y set is treated as a yaw angle and turned into a facing vector.
 			if (Mathf.Approximately(dir.x, 0.0f) && !Mathf.Approximately(dir.y, 0.0f) && Mathf.Approximately(dir.z, 0.0f))
 			{
-				dir = GameUtility.RotateY(new Vector3(1.0f, 0f, 1.0f), dir.y);
+				dir = GameUtility.RotateY(Vector3.forward, dir.y);
 			}
 			
 			Owner.SetRotation(dir);
