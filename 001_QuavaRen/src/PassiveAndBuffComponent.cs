@@ -179,7 +179,7 @@ public class PassiveAndBuffManager
     private void AddBuff(PassiveBuffInfo1 pbInfo)
     {
         if (pbInfo.DurationFxInfo != null)
-            AddBuffEffect(pbInfo.DurationFxInfo, false);
+            pbInfo.DurationEffect = AddBuffEffect(pbInfo.DurationFxInfo, false);
 
         BuffList.Add(pbInfo);
     }
@@ -217,9 +217,11 @@ public class PassiveAndBuffManager
             if (IsContainBuffGroup(pbInfo.BuffGroup))
             {
                 var orginalBuff = GetBuff(pbInfo.BuffGroup);
+                SumTypeValue(orginalBuff, false);
                 orginalBuff.Value = optioninfo.ability_Value;
                 orginalBuff.Time = time;
                 orginalBuff.OriginTime = time;
+                pbInfo = orginalBuff;
             }
             else
             {
@@ -571,6 +573,7 @@ public class PassiveAndBuffManager
                 AddBuffEffect(buffInfo.EndFxInfo, true);
 
             BuffList.Remove(buffInfo);
+            SumTypeValue(buffInfo, false);
         }
     }
 
