@@ -226,6 +226,12 @@ public class PassiveBuffManager
             case eOPTION_LIST.final_move_speed_percent:
                 final_move_speed_percent += (int)value;
                 break;
+            case eOPTION_LIST.final_critical_hit_rate_percent:
+                final_critical_hit_rate_percent += (int)value;
+                break;
+            case eOPTION_LIST.final_critical_evade_rate_percent:
+                final_critical_evade_rate_percent += (int)value;
+                break;
             case eOPTION_LIST.bonus_ability_hp_percent:
                 bonus_ability_hp_percent += (int)value;
                 break;
