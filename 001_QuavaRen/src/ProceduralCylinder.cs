@@ -85,8 +85,8 @@ public class ProceduralCylinder
             // The top cap comes after the bottom cap and all side triangles.
             var additionalIndex = (backSideTriangleCount + triangleCount) * 3 + i * 3;
             triangles[baseIndex] = 0;
-            triangles[baseIndex + 1] = i;
-            triangles[baseIndex + 2] = i + 1;
+            triangles[baseIndex + 1] = i + 1;
+            triangles[baseIndex + 2] = i;
             triangles[additionalIndex] = indexOfTopRow;
             triangles[additionalIndex + 1] = indexOfTopRow + i;
             triangles[additionalIndex + 2] = indexOfTopRow + i + 1;
@@ -141,7 +141,8 @@ public class ProceduralCylinder
             float t1 = w2.y - w1.y;
             float t2 = w3.y - w1.y;
             /*gets the inverse of the determinant of the jacobian*/
-            float areaScale = 1.0f / (s1 * t2 - s2 * t1);
+            float uvDeterminant = s1 * t2 - s2 * t1;
+            float areaScale = uvDeterminant == 0.0f ? 0.0f : 1.0f / uvDeterminant;
             Vector3 chapterTangent = new Vector3((t2 * x1 - t1 * x2) * areaScale, (t2 * y1 - t1 * y2) * areaScale, (t2 * z1 - t1 * z2) * areaScale);
             Vector3 chapterBitangent = new Vector3((s1 * x2 - s2 * x1) * areaScale, (s1 * y2 - s2 * y1) * areaScale, (s1 * z2 - s2 * z1) * areaScale);
             tan1[i1] += chapterTangent;
