@@ -364,7 +364,7 @@ public class PvPLobbyRankInfo : MonoBehaviour
             lblWkly.text = string.Format("{0} ({1}%)", winTotal, GetWinRate(wklyRec.m_win, wklyRec.m_loose));
         }
 
-        if (lblWinning)
+        if (lblWinning && wklyRec != null)
         {
             lblWinning.text = string.Format(TableHelper.GetText(66028), wklyRec.m_win_straight.ToString("n0"));
         }
@@ -499,7 +499,7 @@ public class PvPLobbyRewardInfo : MonoBehaviour
                 MyInfo.m_curr_ranking.m_pvp_point.ToString("n0"));
         }
 
-        if (LblRecOneToOne)
+        if (LblRecOneToOne && MyInfo.m_record_1_curr != null)
         {
             var recordData = MyInfo.m_record_1_curr;
             string winStr = string.Format(TableHelper.GetText(66027), recordData.m_win.ToString("n0"), recordData.m_loose.ToString("n0"));
