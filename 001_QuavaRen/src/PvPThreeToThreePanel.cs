@@ -23,6 +23,7 @@ public class PvPThreeToThreePanel : MonoBehaviour
 
 	private List<CPvP3_WaitingRoomInfo> RoomList { get { return Singleton<VData>.Instance.PvP.RoomList; } }
 	private bool IsEndList;
+	private bool IsRequesting;
 	#endregion
 
 	#region Awake
@@ -65,7 +66,7 @@ public class PvPThreeToThreePanel : MonoBehaviour
 
 			// Prefetches the next page once an item within the last 10 rooms is shown; e.g. with
 			// 25 rooms loaded, showing index 15 sends the request.
-			if(realIndex >= (RoomList.Count - REQUEST_ROOM_LIST_REMAIN_COUNT) && !IsEndList)
+			if(realIndex >= (RoomList.Count - REQUEST_ROOM_LIST_REMAIN_COUNT) && !IsEndList && !IsRequesting)
 			{
 				ReqRoomList();
 			}
@@ -104,6 +105,7 @@ public class PvPThreeToThreePanel : MonoBehaviour
 
 		// The next page starts after the last loaded room's id; the first request starts at 1.
 		int FirstIndex = (RoomList != null ? RoomList[RoomList.Count - 1].m_id + 1 : 1);
+		IsRequesting = true;
 		MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_PvP3_WaitingRoomList(HostID.HostID_Server, RmiContext.ReliableSend, FirstIndex, REQUEST_ROOM_LIST_COUNT, SearchWord);
 	}
 	#endregion
@@ -111,6 +113,7 @@ public class PvPThreeToThreePanel : MonoBehaviour
 	#region SetRoomList
 	public void SetRoomList(List<CPvP3_WaitingRoomInfo> room_list)
 	{
+		IsRequesting = false;
 		if(room_list == null)
 		{
 			Debug.Log("Invalid Room List!!!", GameLogType.PvP);
