@@ -49,7 +49,7 @@ public class PvPUI_Result : UIState_Base
         // A missing result counts as a bonus of 0, so no reward popup opens.
         this.OpenWinningBonusCashRewardEffect(cashBonus);
 
-        this.OpenResultEffect(this.ResultInfo.m_win == 1);
+        this.OpenResultEffect(this.ResultInfo != null && this.ResultInfo.m_win == 1);
         // The countdown baseline is taken after the effects load, so the display starts at
         // WaitTime.
         this.InitTime = Time.realtimeSinceStartup;
