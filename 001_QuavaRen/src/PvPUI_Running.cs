@@ -159,7 +159,7 @@ public class PvPUI_Running : DungeonUI_Running
 				if(pvpInfo != null){
 					int min = Mathf.CeilToInt(pvpInfo.playtime * 0.01f);
 					bool isTeamMatch = pvpInfo.pvp_Mode_Type == ePVP_MODE_TYPE.TEAM_GAME;
-					MonoSingleton<GameUIManger>.Instance.ScoreBoard.SetRemainBattleTime(min, isTeamMatch);
+					MonoSingleton<GameUIManger>.Instance.ScoreBoard.SetRemainBattleTime(min * 60, isTeamMatch);
 				}
 			}
         }
