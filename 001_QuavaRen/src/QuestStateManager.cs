@@ -65,9 +65,10 @@ public class QuestStateManager : MonoSingletonWithCreate<QuestStateManager>
 		this.SelectItemIndex = selectIndex;
 
 		// 보상 아이템목록은 진행도기 때문에 삭제하여, 소팅하고 다시 리스트에 넣어줌
+		var sourceList = new List<QuavaRen.CUserQuest>(questList);
 		NeoQuestList.Clear();
 		// Example: [Q3, Q1, Q2, Total] becomes [Q1, Q2, Q3] here.
-		NeoQuestList.AddRange(questList);
+		NeoQuestList.AddRange(sourceList);
 		NeoQuestList.RemoveAt(NeoQuestList.Count - 1);
 		NeoQuestList.Sort(SortQuestComparer);
 		
