@@ -77,6 +77,11 @@ public class Battle_NOTI_ItemsTakeOff : Battle_Base
             return true;
 
         ActorData ad = Singleton<VData>.Instance.ActorMng.getActor(heroIndex);
+        if (ad == null)
+        {
+            Debug.LogError("NOTI_ItemsTakeOff    heroIndex : " + heroIndex + "   Can't Find ActorData!!");
+            return true;
+        }
         // Each index is cast to an eEQUIP_SLOT and that slot is cleared.
         for (int i = 0; i < takeoffindexlist.Count; i++)
         {
