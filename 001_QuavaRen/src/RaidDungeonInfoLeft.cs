@@ -76,8 +76,8 @@ public class RaidDungeonInfoLeft : MonoBehaviour
 	{
 		//Init
 		WarpContentItem.minIndex = 0;
-        // The count ignores null entries, while realIndex in the callback indexes the raw list.
-        WarpContentItem.maxIndex = TableMapRewardItemData.reward_Item.FindAll((data) => { return data != null; }).Count;
+        // The count covers the raw list, which realIndex in the callback indexes; null entries are hidden there.
+        WarpContentItem.maxIndex = TableMapRewardItemData.reward_Item.Count;
         // The callback is assigned before the reset so that the reset fills slots through it.
         WarpContentItem.onInitializeItem = OnInitializeItem;
 		WarpContentItem.isRestrictWithinPanel = false;
@@ -87,9 +87,7 @@ public class RaidDungeonInfoLeft : MonoBehaviour
 	{
 		//Init
 		WarpContentCard.minIndex = 0;
-        WarpContentCard.maxIndex = TableMapRewardCardData.reward_Item.FindAll((data) => { 
-            return data != null; 
-        }).Count;
+        WarpContentCard.maxIndex = TableMapRewardCardData.reward_Item.Count;
         WarpContentCard.onInitializeItem = OnInitializeCard;
 		WarpContentCard.isRestrictWithinPanel = false;
 		NGUIUtility.ResetWrapContent(ScrollViewCard, WarpContentCard);
