@@ -47,7 +47,7 @@ public class RaidEnterPopup : MonoBehaviour
 
     public void SetRaidType(List<QuavaRen.CRaidGroupInfo> raidList)
     {
-        WrapContent.minIndex = 0; WrapContent.maxIndex = raidList.Count - 1;
+        WrapContent.minIndex = 0; WrapContent.maxIndex = (raidList != null ? raidList.Count : 0) - 1;
 
         if (raidList != null)
         {
@@ -94,11 +94,8 @@ public class RaidEnterPopup : MonoBehaviour
 
     public void SetRaidTabImage(int index, Table_RAID_GROUP selectRaidGroupTable)
     {
-        // Out-of-range or missing tabs are skipped without effect.
-        if (GameUtility.OutOfRange(index, RaidEnterTabList))
-            return;
-
-        RaidEnterTab enterTab = RaidEnterTabList[index];
+        // The tab is found by its raid list index, as skipped groups leave no tab; a missing tab is skipped without effect.
+        RaidEnterTab enterTab = RaidEnterTabList.Find(tab => tab.SelectIndex == index);
         if (enterTab == null)
             return;
 
