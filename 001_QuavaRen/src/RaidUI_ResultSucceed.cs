@@ -93,7 +93,7 @@ public class RaidUI_ResultSucceed : DungeonUI_ResultBase
                     break;
             }
         }
-        else
+        else if (Popup != null)
         {
             switch (msg.Msg)
             {
