@@ -50,10 +50,10 @@ public class RewardFxBase_Scroll : RewardFxBase
             }
 
             OffsetList.Add(new GameObject("Offset_" + i));
-            GameUtility.AddChild(OffsetList[i].transform, parentTm, Vector3.zero);
+            GameUtility.AddChild(OffsetList[OffsetList.Count - 1].transform, parentTm, Vector3.zero);
 
             CommonRewardEffectSlot slot = GameObject.Instantiate(RewardMng.RewardSlot);
-            GameUtility.AddChild(slot.transform, OffsetList[i].transform, Vector3.zero);
+            GameUtility.AddChild(slot.transform, OffsetList[OffsetList.Count - 1].transform, Vector3.zero);
             slot.OnEnter(RewardList[i], true);
             SlotList.Add(slot);
 
