@@ -70,15 +70,15 @@ public class RewardListEffect : MonoBehaviour
             }
 
             OffsetList.Add( new GameObject( "Offset_" + i ) );
-            GameUtility.AddChild( OffsetList[ i ].transform, Grid.transform, Vector3.zero );
+            GameUtility.AddChild( OffsetList[ OffsetList.Count - 1 ].transform, Grid.transform, Vector3.zero );
             
             var rewardSlot  = GameObject.Instantiate( RewardSlot ) as CommonRewardEffectSlot;
-            GameUtility.AddChild( rewardSlot.transform, OffsetList[ i ].transform, Vector3.zero );
+            GameUtility.AddChild( rewardSlot.transform, OffsetList[ OffsetList.Count - 1 ].transform, Vector3.zero );
             rewardSlot.OnEnter( RewardList[ i ], false );
             SlotList.Add( rewardSlot );
 
             var effectRes   = ResManager.LoadAndInstantiate( "Effect", "UI/Scene/FX_UI_questreward", false, true );
-            GameUtility.AddChild( effectRes.transform, OffsetList[ i ].transform, Vector3.zero );
+            GameUtility.AddChild( effectRes.transform, OffsetList[ OffsetList.Count - 1 ].transform, Vector3.zero );
             var effect      = effectRes.GetComponent<CommonRewardEffectSlotFX>();
             effect.OnEnter( RewardList[ i ].m_reward_Type );
             EffectList.Add( effect );
@@ -123,8 +123,11 @@ public class RewardListEffect : MonoBehaviour
 
         // The loop already waited 0.3 s after the last start, so this delay reveals the
         // description as the last effect ends. A 1.5 s effect gives a 1.2 s delay.
-        var openDelay   = EffectList[ EffectList.Count -1 ].EffectDuration - 0.3f;
-        StartCoroutine( EnableTitleLabel( openDelay ) );
+        if ( EffectList.Count > 0 )
+        {
+            var openDelay   = EffectList[ EffectList.Count -1 ].EffectDuration - 0.3f;
+            StartCoroutine( EnableTitleLabel( openDelay ) );
+        }
 
         yield return new WaitForSeconds( 3.0f );
     }
@@ -149,7 +152,7 @@ public class RewardListEffect : MonoBehaviour
         // final state: all slots shown, all FX hidden.
         StopAllCoroutines();
         UIStateManager.SendEventMessage( "SetLockClosePopupSetting", false );
-        for ( var i = 0; i < RewardList.Count; ++i )
+        for ( var i = 0; i < SlotList.Count; ++i )
         {
             SlotList[ i ].gameObject.SetActive( true );
             EffectList[ i ].gameObject.SetActive( false );
