@@ -75,7 +75,7 @@ public class ShopBuyItemPopup : MonoBehaviour
 	private bool IsSale()
 	{
 		bool    isPriceSale = ShopInfo.m_dcPercent > 0 && ShopInfo.m_dcStartRemainSec <= 0 && ShopInfo.m_dcEndRemainSec > 0;
-		return MonoSingletonWithCreate<ShopStateManager>.Instance.IsAvailableRemainTime(ShopInfo.m_templateID,ShopInfo.m_dcEndRemainSec);
+		return isPriceSale && MonoSingletonWithCreate<ShopStateManager>.Instance.IsAvailableRemainTime(ShopInfo.m_templateID,ShopInfo.m_dcEndRemainSec);
 	}
 		
 	private bool CheckBuyItem()
