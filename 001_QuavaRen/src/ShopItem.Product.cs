@@ -11,6 +11,7 @@ public partial class ShopItem : MonoBehaviour
 		string	iconURL	= GetURL() + ShopInfo.m_iconUrl;
 		if( MonoSingletonWithCreate<WWWTextureManager>.Instance.IsTexture( iconURL ) == true )
 		{
+			StopCoroutine( "CorIconTexture" );
 			TextureProduct.mainTexture	= MonoSingletonWithCreate<WWWTextureManager>.Instance.GetTexture( iconURL );
 			TextureProduct.MakePixelPerfect();
 		}
