@@ -189,8 +189,8 @@ public partial class ShopItem : MonoBehaviour
 			{
 				sprite.pivot		= UIWidget.Pivot.TopLeft;
 				sprite.cachedGameObject.SetActive( true );
-				// Removes only "%#", so "%#abc#" gives the sprite name "abc#".
-				sprite.spriteName	= sprName.Replace( "%#", string.Empty );
+				// Removes "%#" and the closing "#", so "%#abc#" and "%#abc%#" give the sprite name "abc".
+				sprite.spriteName	= sprName.Replace( "%#", string.Empty ).TrimEnd( '#' );
 				sprite.cachedTransform.localPosition	= offset;
 			}
 		}
