@@ -89,6 +89,9 @@ public class SkillEnchantFrame : MonoBehaviour
 
 		go.SetActive(false == GameUtility.OutOfRange(realIndex, CurrentSkillList));
 
+		if (GameUtility.OutOfRange(realIndex, CurrentSkillList))
+			return;
+
 		// The first row has no previous level and gets null. Every other row is paired with the
 		// row before it.
 		if (GameUtility.OutOfRange(realIndex - 1, CurrentSkillList))
