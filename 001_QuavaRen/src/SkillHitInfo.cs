@@ -95,10 +95,10 @@ public class SkillHitInfo : MonoBehaviour
         else
         {
             GameObject bulletDirObj = new GameObject("BulletDirObj");
-            SkillDirObj.transform.parent = CastingChar.getTrans;
-            SkillDirObj.transform.localPosition = HitInfoSet.bullet_Angle_Course;
+            bulletDirObj.transform.parent = CastingChar.getTrans;
+            bulletDirObj.transform.localPosition = HitInfoSet.bullet_Angle_Course;
 
-            BulletDir = SkillDirObj.transform.position - CastingChar.getTrans.position;
+            BulletDir = bulletDirObj.transform.position - CastingChar.getTrans.position;
             BulletDir.Normalize();
 
             Object.Destroy(bulletDirObj);
