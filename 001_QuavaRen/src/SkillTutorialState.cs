@@ -53,6 +53,9 @@ public class SkillTutorialBaseState : TutorialBaseState
     /// </summary>
     private void ResetOriginalData()
     {
+        if (!Singleton<VData>.Instance.Player.SkillDict.ContainsKey(UserSkillType.ActiveA))
+            return;
+
         QuavaRen.CHeroSkillInfo[] activeSkills = Singleton<VData>.Instance.Player.SkillDict[UserSkillType.ActiveA];
         if (!GameUtility.OutOfRange(0, activeSkills))
             activeSkills[0].m_skillLevel = MonoSingletonWithCreateDontDestory<TutorialManager>.Instance.OrigineTutorialSkillLevel;
