@@ -44,8 +44,8 @@ public class SoundAutoReturnObject : MonoBehaviour
             AudioSrc.volume = volume;
             AudioSrc.loop = isLoop;
             // The clip must be set before Play; Update counts this length down to zero and then
-            // releases.
-            Playtime = AudioSrc.clip.length;
+            // releases. A looping sound does not count down and stays until Release is called.
+            Playtime = isLoop ? float.PositiveInfinity : AudioSrc.clip.length;
             AudioSrc.Play();
         }
     }
