@@ -265,7 +265,7 @@ public class SpawnGroupState : GameSubState_Base
 
         // Unchecked groups keep tracking deaths even when clear, so gold and kill counts still
         // apply to them.
-        if (!this.IsClear || (!this.SpawnInfo.sector_Clear_Bool))
+        if (!this.IsClear || (this.SpawnInfo != null && !this.SpawnInfo.sector_Clear_Bool))
         {
             if (msg.Msg == "DiedUnit")
             {
