@@ -128,6 +128,11 @@ public class TextTablesLoader : TablesLoader
 			// Assets are read into memory streams here, before any task starts, so the tasks only
 			// parse bytes.
 			var textAsset = ResManager.Load<TextAsset>("Table", type.Name + ".json");
+			if (textAsset == null)
+			{
+				Debug.LogError(string.Format("{0}, type : {1}", "couldn't load table.", type));
+				continue;
+			}
 			var mem = new MemoryStream(textAsset.bytes);
 
 			files.Add(type, mem);
