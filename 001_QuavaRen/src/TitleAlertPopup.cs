@@ -52,8 +52,10 @@ public class TitleAlertPopup : MonoBehaviour
 
     public void OnClickCancel()
     {
-        // Unlike OK, Cancel does not destroy the popup.
+        // Unlike OK, Cancel destroys the popup only when no cancel callback is set.
         if (CancelCallback != null)
             CancelCallback();
+        else
+            Destroy(gameObject);
     }
 }
