@@ -158,7 +158,7 @@ public class TouchInputManager : SingletonDontCreate<TouchInputManager>
 			else
 				PadDir = PadDirection.UPLEFT;
 		}
-		if(radian < _radianValue * 0.5f && radian > -_radianValue * 0.5f)
+		if(_dir != Vector3.zero && radian < _radianValue * 0.5f && radian > -_radianValue * 0.5f)
 		{
 			if(_dir.x > 0.0f)
 				PadDir = PadDirection.RIGHT;
