@@ -45,6 +45,7 @@ public class TownManager : MonoSingletonWithCreate<TownManager>
         DestroyMap();
         DestroyNpcRoot();
         ClearAllUnit();
+        FarawayUIRoot(false);
     }
 
     public void Init()
