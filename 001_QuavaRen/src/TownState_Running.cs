@@ -11,6 +11,7 @@ public class TownState_Running : TownState_Base
     protected LoadingState Loading = null;
     protected SceneLoadState SceneLoader = null;
     private bool IsNextScene = false;
+    private Coroutine InitRoutine = null;
     protected List<DummyNpcState> Npcs = new List<DummyNpcState>();
 
     public override void SetParams(params object[] stateParams)
@@ -31,12 +32,16 @@ public class TownState_Running : TownState_Base
 
     protected void StartCoroutine()
     {
-        Owner.StartCoroutine(InitScene());
+        InitRoutine = Owner.StartCoroutine(InitScene());
     }
 
     protected void StopCoroutine()
     {
-        Owner.StopCoroutine("InitScene");
+        if (InitRoutine != null)
+        {
+            Owner.StopCoroutine(InitRoutine);
+            InitRoutine = null;
+        }
     }
 
     protected void RemoveLoading()
