@@ -86,11 +86,11 @@ public class UIDirecting : MonoBehaviour
 			}
 			else if (t < 0.5f)
 			{
-				Widget.alpha = Mathf.Lerp(StartAlpha, MiddleAlpha, t);
+				Widget.alpha = Mathf.Lerp(StartAlpha, MiddleAlpha, t * 2f);
 			}
 			else
 			{
-				Widget.alpha = Mathf.Lerp(MiddleAlpha, EndAlpha, t);
+				Widget.alpha = Mathf.Lerp(MiddleAlpha, EndAlpha, (t - 0.5f) * 2f);
 			}
 			if (Narration != null && NarrationBG != null)
 			{
