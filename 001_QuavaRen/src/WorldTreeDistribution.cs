@@ -28,7 +28,7 @@ public class WorldTreeDistribution : MonoBehaviour
 
 	public void RenewalDistribution()
 	{
-		LabelRewardCount.text = string.Format("{0}/{1}", MonoSingletonWithCreate<WorldTreeStateManager>.Instance.TotalDistributionRewardCount, 999);
+		LabelRewardCount.text = string.Format("{0}/{1}", MonoSingletonWithCreate<WorldTreeStateManager>.Instance.TotalDistributionRewardCount, MonoSingletonWithCreate<WorldTreeStateManager>.Instance.WorldTreeInfo.m_totalPrism);
 		// The dim cover stays on while nothing has been assigned, that is, while the remaining
 		// count still equals the prism total.
 		GoDistributeBtnDim.SetActive(MonoSingletonWithCreate<WorldTreeStateManager>.Instance.TotalDistributionRewardCount == MonoSingletonWithCreate<WorldTreeStateManager>.Instance.WorldTreeInfo.m_totalPrism);

@@ -1219,7 +1219,7 @@ namespace Game.Tests
             Assert.NotNull(UICamera.Find(share + "DistributeBtn/Dim"));
             Click(share + "ScrollView/WrapContent/Member/RightBtn");
             Assert.Equal("1", Text(share + "ScrollView/WrapContent/Member/LabelDistributionCount"));
-            Assert.Equal("0/999", Text(share + "LabelRewardCount"));
+            Assert.Equal("0/1", Text(share + "LabelRewardCount"));
             Click(share + "DistributeBtn");
             RunUntil(() => Text(tree + "InfoFrame/Harvest/LabelHarvestCount") == "0");
             Assert.Equal(0, OnServer(s => s.GuildTrees[ours.ID].TotalPrism));
