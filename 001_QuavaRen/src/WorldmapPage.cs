@@ -67,7 +67,7 @@ public class WorldmapPage : MonoBehaviour
             {
                 WorldmapBtns[idx].Init(episode.season_Episode_String.index, WorldmapButton.eSTATE.CLEAR);
             }
-            else if (episode.season_Episode.index > MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.OpenEpisodeidx)
+            else if (episode.season_Episode.index >= MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.OpenEpisodeidx)
             {
                 WorldmapBtns[idx].Init(episode.season_Episode_String.index, WorldmapButton.eSTATE.OPEN);
             }
