@@ -779,6 +779,10 @@ namespace Game.Tests
             Click(info + "InquiryMemberBtn/On");
             RunUntil(() => GuildRows("MemberList", "Nickname").Length == 1);
             Assert.Equal("Bert", GuildRows("MemberList", "Nickname")[0]);
+            // back from the members to the guild list, which offers the members again
+            Click(info + "InquiryGuildBtn/On");
+            RunUntil(() => GuildRows("FindGuildList", "GuildName").Length == 2);
+            Assert.NotNull(UICamera.Find(info + "InquiryMemberBtn/On"));
 
             Click(info + "ReqJoinBtn/On");
             RunUntil(() => GuildRows("WaitJoinList", "GuildName").Length == 1);
