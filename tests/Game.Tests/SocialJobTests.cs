@@ -717,6 +717,12 @@ namespace Game.Tests
             Click(Guild + "CreateWnd/DuplicateBtn");
             RunUntil(() => UICamera.Find(Guild + "CreateWnd/OkBtn/On") != null);
             Assert.Contains("(available)", Text(Guild + "CreateWnd/GuildName/Label"));
+            // an edit takes the acceptance back; the same name typed again is checked again
+            Assert.True(UICamera.Type(Guild + "CreateWnd/GuildName", "Our"));
+            Assert.Null(UICamera.Find(Guild + "CreateWnd/OkBtn/On"));
+            Assert.True(UICamera.Type(Guild + "CreateWnd/GuildName", "Ours"));
+            Click(Guild + "CreateWnd/DuplicateBtn");
+            RunUntil(() => UICamera.Find(Guild + "CreateWnd/OkBtn/On") != null);
             Click(Guild + "CreateWnd/OkBtn/On");
             RunUntil(() => UICamera.Find(Guild + "EffectCreateWnd/LabelBoard") != null);
             Assert.Equal("[FFD7A2FF][Ours] [-]was founded.", Text(Guild + "EffectCreateWnd/LabelBoard"));
