@@ -487,6 +487,30 @@ namespace Game.Tests
 			Assert.Empty(EngineLoop.Exceptions);
 		}
 
+		/// <summary>
+		/// D5's level-up over several levels: a five-run sweep that raises the hero from level 1 to 5
+		/// shows in its popup the skill points of all four levels passed, as the server gives them.
+		/// </summary>
+		[Fact]
+		public void D5_a_rise_of_several_levels_shows_the_skill_points_of_each()
+		{
+			const string Popup = "LevelUpPopup(Clone)/";
+			EnterTown(hero =>
+			{
+				hero.OpenEpisodes.Add(Episode);
+				hero.Chapters[Chapter] = 3;
+				GameServer.Server.Battle.AddItem(hero, GameServer.BattleService.ChapterClearTicket, 5);
+			});
+			OpenChapterMap();
+			OpenChapter(1);
+			Click("ChapterPanel(Clone)/Btn_BattlePass");
+			Click("BattlePassSelectPopup(Clone)/Btn_PassFive");
+			StartTests.RunUntil(() => Shown(Popup + "Btn_Confirm"));
+			Assert.Equal("5", Label(Popup + "TitleFrame/Lb_Level").text);
+			Assert.Equal("+4", Label(Popup + "RewardFrame/ScrollView/Grid/Offset_1/LevelUpSlot(Clone)/LabelValue").text);
+			Assert.Empty(EngineLoop.Exceptions);
+		}
+
 		// D6: the player stands still and the sector's monsters attack until the hero falls and the
 		// defeat popup shows
 		static void KilledByTheMonsters()
