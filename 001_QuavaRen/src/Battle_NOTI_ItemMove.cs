@@ -12,6 +12,11 @@ public class Battle_NOTI_ItemMove : InventoryPacketBase
             return true;
 
         ActorData ad = Singleton<VData>.Instance.ActorMng.getActor(heroIndex);
+        if (ad == null)
+        {
+            Debug.LogError("NOTI_ItemMove    heroIndex : " + heroIndex + "   Can't Find ActorData!!");
+            return true;
+        }
 
         // A positive templateID means an item was equipped, and its slot comes from the table's
         // equip_Slot. Otherwise index is cast to a slot and that slot is cleared.
