@@ -200,6 +200,21 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// B notes: the job panel shows the overdrive skill only in the advanced job view, its
+        /// button switching there and back.
+        /// </summary>
+        [Fact]
+        public void The_job_panel_shows_the_overdrive_skill_only_in_the_advanced_view()
+        {
+            EnterCharacterSelect();
+            Assert.False(Shown("Right/OverDriveSkill"));
+            Click("Right/JobBtn");
+            Assert.True(Shown("Right/OverDriveSkill"));
+            Click("Right/JobBtn");
+            Assert.False(Shown("Right/OverDriveSkill"));
+        }
+
+        /// <summary>
         /// B notes: a name holding a banned word is refused on the name popup with the ban alert,
         /// and the field is cleared; nothing goes to the server.
         /// </summary>
