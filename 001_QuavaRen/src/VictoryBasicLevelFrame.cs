@@ -72,7 +72,7 @@ public class VictoryBasicLevelFrame : MonoBehaviour {
                 if (tmpExp >= tmpLvUpExp) {
                     tmpLv++;
                     tmpLvCurExp = tmpLvUpExp;
-                    tmpLvUpExp = TableHelper.GetExpForLevel(PlayerData.pClass, tmpLv);
+                    tmpLvUpExp = TableHelper.GetExpForLevel(PlayerData.pClass, tmpLv + 1);
                     tmpNeedExp = tmpLvCurExp;
 
                     ProgressExpOrigin.value = 0f;
