@@ -34,172 +34,172 @@ public static class CalculationHelper
 	/// </summary>
 	private static float calculation_hp(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_hp) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_hp);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_hp_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_hp_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_hp_percent);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_hp) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_hp);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_hp_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_hp_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_hp_percent);
 		// Example: add value 200 with bonus 1500 gives 200 × 1.15 = 230. The other calculation_
 		// methods follow the same pattern for their own stat.
-		return (float)num * (num2 * 0.0001f + 1f);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_sp(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_sp) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_sp);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_sp_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_sp_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_sp_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_sp) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_sp);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_sp_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_sp_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_sp_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_attack_power(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_attack_power) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_attack_power);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_attack_power_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_attack_power_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_attack_power_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_attack_power) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_attack_power);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_attack_power_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_attack_power_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_attack_power_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_defence_power(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_defence_power) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_defence_power);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_defence_power_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_defence_power_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_defence_power_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_defence_power) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_defence_power);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_defence_power_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_defence_power_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_defence_power_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_defence_power_rate(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_defence_power_rate) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_defence_power_rate);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_defence_power_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_defence_power_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_defence_power_rate_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_defence_power_rate) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_defence_power_rate);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_defence_power_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_defence_power_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_defence_power_rate_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_hit(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_hit) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_hit);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_hit_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_hit_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_hit_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_hit) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_hit);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_hit_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_hit_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_hit_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	public static float calculation_hit_rate(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_hit_rate) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_hit_rate);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_hit_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_hit_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_hit_rate_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_hit_rate) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_hit_rate);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_hit_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_hit_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_hit_rate_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_evade(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_evade) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_evade);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_evade_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_evade_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_evade_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_evade) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_evade);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_evade_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_evade_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_evade_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_evade_rate(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_evade_rate) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_evade_rate);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_evade_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_evade_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_evade_rate_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_evade_rate) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_evade_rate);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_evade_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_evade_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_evade_rate_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_hp_regen(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_hp_regen) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_hp_regen);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_hp_regen_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_hp_regen_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_hp_regen_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_hp_regen) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_hp_regen);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_hp_regen_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_hp_regen_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_hp_regen_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_sp_regen(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_sp_regen) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_sp_regen);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_sp_regen_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_sp_regen_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_sp_regen_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_sp_regen) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_sp_regen);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_sp_regen_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_sp_regen_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_sp_regen_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_move_speed(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_move_speed) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_move_speed);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_move_speed_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_move_speed_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_move_speed_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_move_speed) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_move_speed);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_move_speed_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_move_speed_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_move_speed_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_critical_hit(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_critical_hit) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_critical_hit);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_critical_hit_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_critical_hit_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_critical_hit_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_critical_hit) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_critical_hit);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_critical_hit_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_critical_hit_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_critical_hit_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	public static float calculation_critical_hit_rate(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_critical_hit_rate) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_critical_hit_rate);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_critical_hit_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_critical_hit_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_critical_hit_rate_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_critical_hit_rate) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_critical_hit_rate);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_critical_hit_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_critical_hit_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_critical_hit_rate_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_critical_evade(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_critical_evade) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_critical_evade);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_critical_evade_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_critical_evade_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_critical_evade_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_critical_evade) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_critical_evade);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_critical_evade_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_critical_evade_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_critical_evade_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	private static float calculation_critical_evade_rate(GameUnit unit)
 	{
-		int num = unit.Ability.GetAddAbility(eOPTION_LIST.ability_critical_evade_rate) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_critical_evade_rate);
-		float num2 = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_critical_evade_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_critical_evade_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_critical_evade_rate_percent);
-		return (float)num * (num2 * 0.0001f + 1f);
+		int addedValue = unit.Ability.GetAddAbility(eOPTION_LIST.ability_critical_evade_rate) + CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.ability_critical_evade_rate);
+		float bonusPercent = unit.Ability.GetAddAbility(eOPTION_LIST.bonus_ability_critical_evade_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.bonus_ability_critical_evade_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.bonus_ability_critical_evade_rate_percent);
+		return (float)addedValue * (bonusPercent * 0.0001f + 1f);
 	}
 
 	public static float final_hp(GameUnit unit)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_hp);
-		float num = CalculationHelper.calculation_hp(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_hp_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_hp_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_hp_percent);
+		float addedValue = CalculationHelper.calculation_hp(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_hp_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_hp_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_hp_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_hp);
 		// Final stat = (base + added) × (1 + final percent / 10000) + flat passive value, and the
 		// flat passive is not scaled. Example: base 100, added 230 and final percent 1000 give 330
 		// + 33, and a passive of 10 makes it 373. The other final_ stats share this shape.
-		return CalculationHelper.DecimalPointCheck((float)value + num + ((float)value + num) * num2 * 0.0001f + value2);
+		return CalculationHelper.DecimalPointCheck((float)value + addedValue + ((float)value + addedValue) * finalPercent * 0.0001f + value2);
 	}
 
 	public static float final_sp(GameUnit unit)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_sp);
-		float num = CalculationHelper.calculation_sp(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_sp_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_sp_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_sp_percent);
+		float addedValue = CalculationHelper.calculation_sp(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_sp_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_sp_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_sp_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_sp);
-		return CalculationHelper.DecimalPointCheck((float)value + num + ((float)value + num) * num2 * 0.0001f + value2);
+		return CalculationHelper.DecimalPointCheck((float)value + addedValue + ((float)value + addedValue) * finalPercent * 0.0001f + value2);
 	}
 
 	public static float final_attPower(GameUnit unit)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_attack_power);
-		float num = CalculationHelper.calculation_attack_power(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_attack_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_attack_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_attack_percent);
+		float addedValue = CalculationHelper.calculation_attack_power(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_attack_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_attack_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_attack_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_attack_power);
-		return CalculationHelper.DecimalPointCheck((float)value + num + ((float)value + num) * num2 * 0.0001f + value2);
+		return CalculationHelper.DecimalPointCheck((float)value + addedValue + ((float)value + addedValue) * finalPercent * 0.0001f + value2);
 	}
 
 	public static float final_defPower(GameUnit unit, float decreaseDefencePercent = 0f)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_defence_power);
-		float num = CalculationHelper.calculation_defence_power(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_defence_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_defence_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_defence_percent);
+		float addedValue = CalculationHelper.calculation_defence_power(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_defence_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_defence_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_defence_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_defence_power);
-		float num3 = (float)value + num + ((float)value + num) * num2 * 0.0001f + value2;
+		float total = (float)value + addedValue + ((float)value + addedValue) * finalPercent * 0.0001f + value2;
 		// decreaseDefencePercent is scaled by 0.001, not 0.0001. So 100 removes 10% of the total,
 		// 1000 removes all of it, and larger values make it negative. In final_defPower_rate this
 		// only lowers the curve part.
-		return CalculationHelper.DecimalPointCheck(num3 - num3 * decreaseDefencePercent * 0.001f);
+		return CalculationHelper.DecimalPointCheck(total - total * decreaseDefencePercent * 0.001f);
 	}
 
 	public static float final_defPower_rate(GameUnit unit, int targetLevel, float decreaseDefencePercent = 0f)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_defence_power_rate);
-		float num = CalculationHelper.calculation_defence_power_rate(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_defence_power_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_defence_power_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_defence_power_rate_percent);
+		float addedValue = CalculationHelper.calculation_defence_power_rate(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_defence_power_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_defence_power_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_defence_power_rate_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_defence_power_rate);
 		// The curve part approaches but never reaches 10000 while the denominator is positive.
 		// Example: defence 300, dfence_Rate_Value 10, targetLevel 20, dfence_Rate_Value_2 100
 		// gives 300 / (300 + 200 + 100) × 10000 = 5000. Base, added and passive rate go on top of
 		// that.
-		float a = CalculationHelper.final_defPower(unit, decreaseDefencePercent) / (CalculationHelper.final_defPower(unit, decreaseDefencePercent) + (float)TableHelper.GetConfigData(100).dfence_Rate_Value * (float)targetLevel + (float)TableHelper.GetConfigData(100).dfence_Rate_Value_2) * 10000f + ((float)value + num) + ((float)value + num) * num2 * 0.0001f + value2;
+		float a = CalculationHelper.final_defPower(unit, decreaseDefencePercent) / (CalculationHelper.final_defPower(unit, decreaseDefencePercent) + (float)TableHelper.GetConfigData(100).dfence_Rate_Value * (float)targetLevel + (float)TableHelper.GetConfigData(100).dfence_Rate_Value_2) * 10000f + ((float)value + addedValue) + ((float)value + addedValue) * finalPercent * 0.0001f + value2;
 		// Only an upper cap applies. Negative flat rate values can push the result below 0.
 		return Mathf.Min(a, (float)TableHelper.GetConfigData(100).dfence_Rate_Maximize);
 	}
@@ -207,19 +207,19 @@ public static class CalculationHelper
 	public static float final_hit(GameUnit unit)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_hit);
-		float num = CalculationHelper.calculation_hit(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_hit_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_hit_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_hit_percent);
+		float addedValue = CalculationHelper.calculation_hit(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_hit_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_hit_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_hit_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_hit);
-		return CalculationHelper.DecimalPointCheck((float)value + num + ((float)value + num) * num2 * 0.0001f + value2);
+		return CalculationHelper.DecimalPointCheck((float)value + addedValue + ((float)value + addedValue) * finalPercent * 0.0001f + value2);
 	}
 
 	public static float final_hit_rate(GameUnit unit, int targetLevel)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_hit_rate);
-		float num = CalculationHelper.calculation_hit_rate(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_hit_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_hit_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_hit_rate_percent);
+		float addedValue = CalculationHelper.calculation_hit_rate(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_hit_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_hit_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_hit_rate_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_hit_rate);
-		float a = CalculationHelper.final_hit(unit) / (CalculationHelper.final_hit(unit) + (float)TableHelper.GetConfigData(100).hit_Rate_Value * (float)targetLevel + (float)TableHelper.GetConfigData(100).hit_Rate_Value_2) * 10000f + ((float)value + num) + ((float)value + num) * num2 * 0.0001f + value2;
+		float a = CalculationHelper.final_hit(unit) / (CalculationHelper.final_hit(unit) + (float)TableHelper.GetConfigData(100).hit_Rate_Value * (float)targetLevel + (float)TableHelper.GetConfigData(100).hit_Rate_Value_2) * 10000f + ((float)value + addedValue) + ((float)value + addedValue) * finalPercent * 0.0001f + value2;
 		// Capped only above by hit_Rate_Maximize.
 		return Mathf.Min(a, (float)TableHelper.GetConfigData(100).hit_Rate_Maximize);
 	}
@@ -241,45 +241,45 @@ public static class CalculationHelper
 	public static float final_evade(GameUnit unit)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_evade);
-		float num = CalculationHelper.calculation_evade(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_evade_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_evade_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_evade_percent);
+		float addedValue = CalculationHelper.calculation_evade(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_evade_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_evade_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_evade_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_evade);
-		return CalculationHelper.DecimalPointCheck((float)value + num + ((float)value + num) * num2 * 0.0001f + value2);
+		return CalculationHelper.DecimalPointCheck((float)value + addedValue + ((float)value + addedValue) * finalPercent * 0.0001f + value2);
 	}
 
 	public static float final_evade_rate(GameUnit unit, int targetLevel)
 	{
-		float num = 0f;
+		float lowHpEvade = 0f;
 		// passive_40 applies only at half HP or less. Its value, scaled by 0.0001, is added to
 		// evade in both the numerator and the denominator of the curve.
 		if (unit.GetPassiveAndBuffMng.ContainsKey(eOPTION_LIST.passive_40) && unit.Status.GetHpRatio() <= 0.5f)
 		{
-			num = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.passive_40) * 0.0001f;
+			lowHpEvade = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.passive_40) * 0.0001f;
 		}
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_evade_rate);
-		float num2 = CalculationHelper.calculation_evade_rate(unit);
-		float num3 = unit.Ability.GetAbility(eOPTION_LIST.final_evade_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_evade_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_evade_rate_percent);
+		float addedValue = CalculationHelper.calculation_evade_rate(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_evade_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_evade_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_evade_rate_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_evade_rate);
-		float a = (CalculationHelper.final_evade(unit) + num) / (CalculationHelper.final_evade(unit) + num + (float)TableHelper.GetConfigData(100).evade_Rate_Value * (float)targetLevel + (float)TableHelper.GetConfigData(100).evade_Rate_Value_2) * 10000f + ((float)value + num2) + ((float)value + num2) * num3 * 0.0001f + value2;
+		float a = (CalculationHelper.final_evade(unit) + lowHpEvade) / (CalculationHelper.final_evade(unit) + lowHpEvade + (float)TableHelper.GetConfigData(100).evade_Rate_Value * (float)targetLevel + (float)TableHelper.GetConfigData(100).evade_Rate_Value_2) * 10000f + ((float)value + addedValue) + ((float)value + addedValue) * finalPercent * 0.0001f + value2;
 		return Mathf.Min(a, (float)TableHelper.GetConfigData(100).evade_Rate_Maximize);
 	}
 
 	public static float final_hpRegen(GameUnit unit)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_hp_regen);
-		float num = CalculationHelper.calculation_hp_regen(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_hp_regen_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_hp_regen_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_hp_regen_percent);
+		float addedValue = CalculationHelper.calculation_hp_regen(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_hp_regen_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_hp_regen_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_hp_regen_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_hp_regen);
-		return CalculationHelper.DecimalPointCheck((float)value + num + ((float)value + num) * num2 * 0.0001f + value2);
+		return CalculationHelper.DecimalPointCheck((float)value + addedValue + ((float)value + addedValue) * finalPercent * 0.0001f + value2);
 	}
 
 	public static float final_spRegen(GameUnit unit)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_sp_regen);
-		float num = CalculationHelper.calculation_sp_regen(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_sp_regen_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_sp_regen_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_sp_regen_percent);
+		float addedValue = CalculationHelper.calculation_sp_regen(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_sp_regen_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_sp_regen_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_sp_regen_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_sp_regen);
-		return CalculationHelper.DecimalPointCheck((float)value + num + ((float)value + num) * num2 * 0.0001f + value2);
+		return CalculationHelper.DecimalPointCheck((float)value + addedValue + ((float)value + addedValue) * finalPercent * 0.0001f + value2);
 	}
 
 	public static float final_moveSpeed(GameUnit unit)
@@ -292,33 +292,33 @@ public static class CalculationHelper
 			return 0f;
 		}
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_move_speed);
-		float num = CalculationHelper.calculation_move_speed(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_move_speed_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_move_speed_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_move_speed_percent);
+		float addedValue = CalculationHelper.calculation_move_speed(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_move_speed_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_move_speed_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_move_speed_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_move_speed);
 		// Unlike the other final stats, this result skips DecimalPointCheck. A speed between 0 and
 		// 1 therefore stays fractional.
-		return (float)value + num + ((float)value + num) * num2 * 0.0001f + value2;
+		return (float)value + addedValue + ((float)value + addedValue) * finalPercent * 0.0001f + value2;
 	}
 
 	public static float final_critical_hit(GameUnit unit, float increaseCriticalHitPercent = 0f)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_critical_hit);
-		float num = CalculationHelper.calculation_critical_hit(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_critical_hit_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_critical_hit_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_critical_hit_percent);
+		float addedValue = CalculationHelper.calculation_critical_hit(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_critical_hit_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_critical_hit_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_critical_hit_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_critical_hit);
-		float num3 = (float)value + num + ((float)value + num) * num2 * 0.0001f + value2;
+		float total = (float)value + addedValue + ((float)value + addedValue) * finalPercent * 0.0001f + value2;
 		// increaseCriticalHitPercent is in ten-thousandths, so 1000 adds 10% to the total.
-		return CalculationHelper.DecimalPointCheck(num3 + num3 * increaseCriticalHitPercent * 0.0001f);
+		return CalculationHelper.DecimalPointCheck(total + total * increaseCriticalHitPercent * 0.0001f);
 	}
 
 	public static float final_critical_hit_rate(GameUnit unit, int targetLevel)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_critical_hit_rate);
-		float num = CalculationHelper.calculation_critical_hit_rate(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_critical_hit_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_critical_hit_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_critical_hit_rate_percent);
+		float addedValue = CalculationHelper.calculation_critical_hit_rate(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_critical_hit_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_critical_hit_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_critical_hit_rate_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_critical_hit_rate);
 		// Passes 0 so that no per-skill critical increase enters the rate.
-		float a = CalculationHelper.final_critical_hit(unit, 0f) / (CalculationHelper.final_critical_hit(unit, 0f) + (float)TableHelper.GetConfigData(100).critical_Hit_Rate_Value * (float)targetLevel + (float)TableHelper.GetConfigData(100).critical_Hit_Rate_Value_2) * 10000f + ((float)value + num) + ((float)value + num) * num2 * 0.0001f + value2;
+		float a = CalculationHelper.final_critical_hit(unit, 0f) / (CalculationHelper.final_critical_hit(unit, 0f) + (float)TableHelper.GetConfigData(100).critical_Hit_Rate_Value * (float)targetLevel + (float)TableHelper.GetConfigData(100).critical_Hit_Rate_Value_2) * 10000f + ((float)value + addedValue) + ((float)value + addedValue) * finalPercent * 0.0001f + value2;
 		return Mathf.Min(a, (float)TableHelper.GetConfigData(100).critical_Hit_Rate_Maximize);
 	}
 
@@ -339,19 +339,19 @@ public static class CalculationHelper
 	public static float final_critical_evade(GameUnit unit)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_critical_evade);
-		float num = CalculationHelper.calculation_critical_evade(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_critical_evade_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_critical_evade_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_critical_evade_percent);
+		float addedValue = CalculationHelper.calculation_critical_evade(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_critical_evade_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_critical_evade_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_critical_evade_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_critical_evade);
-		return CalculationHelper.DecimalPointCheck((float)value + num + ((float)value + num) * num2 * 0.0001f + value2);
+		return CalculationHelper.DecimalPointCheck((float)value + addedValue + ((float)value + addedValue) * finalPercent * 0.0001f + value2);
 	}
 
 	public static float final_critical_evade_rate(GameUnit unit, int targetLevel)
 	{
 		int value = unit.Ability.GetBaseAbility(eOPTION_LIST.ability_critical_evade_rate);
-		float num = CalculationHelper.calculation_critical_evade_rate(unit);
-		float num2 = unit.Ability.GetAbility(eOPTION_LIST.final_critical_evade_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_critical_evade_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_critical_evade_rate_percent);
+		float addedValue = CalculationHelper.calculation_critical_evade_rate(unit);
+		float finalPercent = unit.Ability.GetAbility(eOPTION_LIST.final_critical_evade_rate_percent) + unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.final_critical_evade_rate_percent) + (float)CalculationHelper.GetPremiumBuff(unit, eOPTION_LIST.final_critical_evade_rate_percent);
 		float value2 = unit.GetPassiveAndBuffMng.GetValue(eOPTION_LIST.ability_critical_evade_rate);
-		float a = CalculationHelper.final_critical_evade(unit) / (CalculationHelper.final_critical_evade(unit) + (float)TableHelper.GetConfigData(100).critical_Evade_Hit_Rate_Value * (float)targetLevel + (float)TableHelper.GetConfigData(100).critical_Evade_Hit_Rate_Value_2) * 10000f + ((float)value + num) + ((float)value + num) * num2 * 0.0001f + value2;
+		float a = CalculationHelper.final_critical_evade(unit) / (CalculationHelper.final_critical_evade(unit) + (float)TableHelper.GetConfigData(100).critical_Evade_Hit_Rate_Value * (float)targetLevel + (float)TableHelper.GetConfigData(100).critical_Evade_Hit_Rate_Value_2) * 10000f + ((float)value + addedValue) + ((float)value + addedValue) * finalPercent * 0.0001f + value2;
 		return Mathf.Min(a, (float)TableHelper.GetConfigData(100).critical_Evade_Hit_Rate_Maximize);
 	}
 
@@ -535,8 +535,8 @@ public static class CalculationHelper
 	{
 		// Equal hit and evade rates give 10000. Only the lower bound is clamped to 0, so the
 		// result exceeds 10000 when hit is above evade.
-		float num = 10000f + (finalHitRate - targetFinalEvadeRate);
-		return !(num < 0f) ? num : 0f;
+		float hitRate = 10000f + (finalHitRate - targetFinalEvadeRate);
+		return !(hitRate < 0f) ? hitRate : 0f;
 	}
 
 	public static float FomulaMinDamage(SkillHitInfo1 info, float targetFinalDefRate, float skillDamage)
@@ -548,25 +548,25 @@ public static class CalculationHelper
 
 	public static float FomulaMaxDamage(SkillHitInfo1 info, float targetFinalDefRate, float skillDamage)
 	{
-		float num = info.FinalAttPower;
+		float attPower = info.FinalAttPower;
 		// At 20% HP or less, passive_2 raises attack power by its value in ten-thousandths. For
 		// example, 3000 turns 1000 attack into 1300.
 		if (info.PassiveBuffDictionary.ContainsKey(eOPTION_LIST.passive_2) && info.CurrentHpPersent <= 0.2f)
 		{
-			float num2 = info.PassiveBuffDictionary[eOPTION_LIST.passive_2];
+			float lowHpBonus = info.PassiveBuffDictionary[eOPTION_LIST.passive_2];
 			// This log runs on every FomulaMaxDamage call, and FomulaDamage makes two such calls
 			// per hit.
-			Debug.Log("<<PassiveLog>> passive_2 value =" + num2 + " | OriginAttPower =" + num + " | Final AttPower =" + (num + num * num2 * 0.0001f), GameLogType.Passive);
-			num += num * num2 * 0.0001f;
+			Debug.Log("<<PassiveLog>> passive_2 value =" + lowHpBonus + " | OriginAttPower =" + attPower + " | Final AttPower =" + (attPower + attPower * lowHpBonus * 0.0001f), GameLogType.Passive);
+			attPower += attPower * lowHpBonus * 0.0001f;
 		}
 		// targetFinalDefRate is in ten-thousandths. 2500 cuts 25% of attack power, and 10000 or
 		// more cuts all of it; the Max stops the product from going negative.
-		float num3 = Mathf.Max(0f, (num - num * targetFinalDefRate * 0.0001f) * skillDamage);
-		if (num3 < info.FinalDefaultDamage)
+		float damage = Mathf.Max(0f, (attPower - attPower * targetFinalDefRate * 0.0001f) * skillDamage);
+		if (damage < info.FinalDefaultDamage)
 		{
-			num3 = info.FinalDefaultDamage;
+			damage = info.FinalDefaultDamage;
 		}
-		return num3;
+		return damage;
 	}
 
 	public static float FomulaDamage(SkillHitInfo1 info, float targetFinalDefRate, float skillDamage)
