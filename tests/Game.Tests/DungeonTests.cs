@@ -117,7 +117,7 @@ namespace Game.Tests
 		/// current one, the next is locked and its button opens nothing.
 		/// </summary>
 		[Fact]
-		public void D1_the_world_map_shows_the_open_episode_and_the_next_locked()
+		public void The_world_map_shows_the_open_episode_and_the_next_locked()
 		{
 			EnterTown();
 			Click("TownSubPanel(Clone)/LeftPopup/Adventure");
@@ -141,7 +141,7 @@ namespace Game.Tests
 		/// chapter cleared on three stars the full-star reward opens and its gems come in once.
 		/// </summary>
 		[Fact]
-		public void D2_the_chapter_map_shows_the_stars_and_gives_the_full_star_reward_once()
+		public void The_chapter_map_shows_the_stars_and_gives_the_full_star_reward_once()
 		{
 			EnterTown(hero =>
 			{
@@ -173,7 +173,7 @@ namespace Game.Tests
 		/// avatar.
 		/// </summary>
 		[Fact]
-		public void D3_entering_a_chapter_spends_its_action_points_and_loads_the_dungeon()
+		public void Entering_a_chapter_spends_its_action_points_and_loads_the_dungeon()
 		{
 			EnterTown();
 			int before = VData.Instance.Player.actionPoint;
@@ -203,7 +203,7 @@ namespace Game.Tests
 		/// shop (90028) and nothing is sent.
 		/// </summary>
 		[Fact]
-		public void D3_too_few_action_points_are_refused_on_the_chapter_panel()
+		public void Too_few_action_points_are_refused_on_the_chapter_panel()
 		{
 			EnterTown(hero => hero.ActionPoint = 0);
 			OpenChapterMap();
@@ -234,7 +234,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void D4_leaving_the_start_box_spawns_the_sector_and_starts_the_timer()
+		public void Leaving_the_start_box_spawns_the_sector_and_starts_the_timer()
 		{
 			EnterTown();
 			OpenChapterMap();
@@ -300,7 +300,7 @@ namespace Game.Tests
 		/// once the gauge is full, his overdrive (refused while it is short) hurt them (issue 60).
 		/// </summary>
 		[Fact]
-		public void D4_the_skill_and_the_attacks_kill_the_sector_and_its_gold_comes_in()
+		public void The_skill_and_the_attacks_kill_the_sector_and_its_gold_comes_in()
 		{
 			EnterTown();
 			OpenChapterMap();
@@ -393,7 +393,7 @@ namespace Game.Tests
 		/// level, where the completed quest's talk plays.
 		/// </summary>
 		[Fact]
-		public void D5_the_auto_battle_clears_the_chapter_and_the_result_shows_it()
+		public void The_auto_battle_clears_the_chapter_and_the_result_shows_it()
 		{
 			EnterTown();
 			long gold = VData.Instance.Player.gold;
@@ -443,7 +443,7 @@ namespace Game.Tests
 		/// more Learn with its text (MAX_LEVEL) and takes nothing.
 		/// </summary>
 		[Fact]
-		public void D5_a_clear_that_raises_the_level_opens_the_level_up_popup()
+		public void A_clear_that_raises_the_level_opens_the_level_up_popup()
 		{
 			const string Popup = "LevelUpPopup(Clone)/";
 			EnterTown(hero => hero.Skills.Find(s => s.m_skillGroupID == 10011).m_skillLevel = 2);
@@ -492,7 +492,7 @@ namespace Game.Tests
 		/// shows in its popup the skill points of all four levels passed, as the server gives them.
 		/// </summary>
 		[Fact]
-		public void D5_a_rise_of_several_levels_shows_the_skill_points_of_each()
+		public void A_rise_of_several_levels_shows_the_skill_points_of_each()
 		{
 			const string Popup = "LevelUpPopup(Clone)/";
 			EnterTown(hero =>
@@ -528,7 +528,7 @@ namespace Game.Tests
 		/// stands again with full HP and the fight goes on; fallen again, Give up goes back to town.
 		/// </summary>
 		[Fact]
-		public void D6_a_fallen_hero_revives_for_gems_and_gives_up_to_town()
+		public void A_fallen_hero_revives_for_gems_and_gives_up_to_town()
 		{
 			EnterTown();
 			long gems = VData.Instance.UserData.gem;
@@ -565,7 +565,7 @@ namespace Game.Tests
 		/// goes on; its town button asks (50462) and goes back to the town.
 		/// </summary>
 		[Fact]
-		public void D6_the_pause_menu_goes_on_and_goes_back_to_town()
+		public void The_pause_menu_goes_on_and_goes_back_to_town()
 		{
 			EnterTown();
 			OpenChapterMap();
@@ -596,7 +596,7 @@ namespace Game.Tests
 		/// comes in and it shows claimed; the other, not done, sends the player towards its chapter.
 		/// </summary>
 		[Fact]
-		public void D9_the_quest_panel_lists_the_episode_quests_and_claims_a_finished_one()
+		public void The_quest_panel_lists_the_episode_quests_and_claims_a_finished_one()
 		{
 			EnterTown(hero => hero.Chapters[Chapter] = 2);
 			long gold = VData.Instance.Player.gold;
@@ -627,7 +627,7 @@ namespace Game.Tests
 		/// next line with its speaker, and the last Next closes it and gives the HUD back.
 		/// </summary>
 		[Fact]
-		public void D10_the_quest_talk_plays_on_entering_its_chapter_and_next_goes_through_it()
+		public void The_quest_talk_plays_on_entering_its_chapter_and_next_goes_through_it()
 		{
 			EnterTown();
 			OpenChapterMap();
@@ -653,7 +653,7 @@ namespace Game.Tests
 		/// gold, which comes in with five tickets and five runs' action points spent.
 		/// </summary>
 		[Fact]
-		public void D8_the_sweep_of_a_three_star_chapter_spends_tickets_and_shows_the_result()
+		public void The_sweep_of_a_three_star_chapter_spends_tickets_and_shows_the_result()
 		{
 			EnterTown(hero =>
 			{
@@ -690,7 +690,7 @@ namespace Game.Tests
 		/// D8's refusal: without a ticket the sweep button asks to go to the shop (90028).
 		/// </summary>
 		[Fact]
-		public void D8_the_sweep_without_tickets_is_refused()
+		public void The_sweep_without_tickets_is_refused()
 		{
 			EnterTown(hero =>
 			{
@@ -713,7 +713,7 @@ namespace Game.Tests
 		/// raises the HP on the HUD and starts its cool time.
 		/// </summary>
 		[Fact]
-		public void D11_a_potion_in_the_expand_slot_is_used_in_the_dungeon()
+		public void A_potion_in_the_expand_slot_is_used_in_the_dungeon()
 		{
 			const string Popup = "ItemDescriptionPopup(Clone)/Popup/";
 			const string Bag = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/ScrollView/ListSlots/Line0/Slot0";

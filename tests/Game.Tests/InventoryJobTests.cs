@@ -58,7 +58,7 @@ namespace Game.Tests
         /// slot's popup it comes off again and the health is back.
         /// </summary>
         [Fact]
-        public void L1_an_item_is_equipped_and_unequipped_from_its_popup()
+        public void An_item_is_equipped_and_unequipped_from_its_popup()
         {
             TownRun.BuyItem(2, "9,500");
             ClickUntilShown("Menu/Bag", List + "Line0/Slot0", Helmet);
@@ -80,7 +80,7 @@ namespace Game.Tests
         /// the hero's flag here and on the server).
         /// </summary>
         [Fact]
-        public void D11_the_costume_toggle_turns_the_costume_skin_on()
+        public void The_costume_toggle_turns_the_costume_skin_on()
         {
             const int Costume = 280301;
             TownRun.ClickUntil("Menu/Shop", Shop + "ScrollViewPackage/WrapContent/Row0/Lb_Name", "Starter package");
@@ -106,7 +106,7 @@ namespace Game.Tests
         /// of the sell-all selection, so "sell" in sell mode sells the other one only.
         /// </summary>
         [Fact]
-        public void L2_items_are_sold_one_then_by_selection_and_a_locked_one_is_kept()
+        public void Items_are_sold_one_then_by_selection_and_a_locked_one_is_kept()
         {
             TownRun.BuyItem(2, "9,500");
             TownRun.BuyItem(2, "9,000");
@@ -139,7 +139,7 @@ namespace Game.Tests
         /// all" popup counts the two helmets, none with its class unticked, and sells them.
         /// </summary>
         [Fact]
-        public void L2_a_stack_is_sold_by_count_and_the_helmets_sold_all()
+        public void A_stack_is_sold_by_count_and_the_helmets_sold_all()
         {
             const string Frame = "InvenCleanupPopup(Clone)/ItemSellAll/";
             TownRun.BuyItem(0, "9,000");
@@ -167,7 +167,7 @@ namespace Game.Tests
         /// check refuses with the lack-of-gold alert.
         /// </summary>
         [Fact]
-        public void L5_the_bag_is_expanded_for_its_price_and_refused_without_the_gold()
+        public void The_bag_is_expanded_for_its_price_and_refused_without_the_gold()
         {
             const string Expand = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Btn_Extend";
             TownRun.ClickUntil("Menu/Bag", "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/Lb_Count", "(0/50)");
@@ -197,7 +197,7 @@ namespace Game.Tests
         /// off and takes no tap.
         /// </summary>
         [Fact]
-        public void M1_a_recipe_is_crafted_and_one_without_the_materials_is_off()
+        public void A_recipe_is_crafted_and_one_without_the_materials_is_off()
         {
             TownRun.BuyItem(0, "9,000");
             const string List = "ItemCraftPanel(Clone)/ListScrollView/WarpContent";
@@ -224,7 +224,7 @@ namespace Game.Tests
         /// is sold for its price (REQ_CardSell) and leaves the list.
         /// </summary>
         [Fact]
-        public void L9_a_card_is_sold_from_its_popup()
+        public void A_card_is_sold_from_its_popup()
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/";
             BuyCards(0, "Flame Blade card", 1);
@@ -243,7 +243,7 @@ namespace Game.Tests
         /// staying in the bag's first; its 5 defence shows in the stats while it is on.
         /// </summary>
         [Fact]
-        public void L8_a_card_is_put_on_the_worn_helmet_and_taken_off()
+        public void A_card_is_put_on_the_worn_helmet_and_taken_off()
         {
             const string HeadCard = "InventoryPanel(Clone)/FrameLeft/FrameCardEquip/PanelObj/Frame1/Card0";
             TownRun.BuyItem(2, "9,500");
@@ -288,7 +288,7 @@ namespace Game.Tests
         /// bag's "extract all" popup (its own class checked), and the stones stack.
         /// </summary>
         [Fact]
-        public void L3_an_item_is_extracted_into_materials()
+        public void An_item_is_extracted_into_materials()
         {
             TownRun.BuyItem(2, "9,500");
             TownRun.BuyItem(2, "9,000");
@@ -316,7 +316,7 @@ namespace Game.Tests
         /// (a tenth of its sell price: the helmet 20, the card 15).
         /// </summary>
         [Fact]
-        public void L6_an_item_goes_to_storage_and_back()
+        public void An_item_goes_to_storage_and_back()
         {
             const string Storage = "InventoryPanel(Clone)/FrameLeft/FrameItemStorage/PanelObj/ScrollView/ListSlots/";
             const string CardStorage = "InventoryPanel(Clone)/FrameLeft/FrameCardStorage/PanelObj/ScrollView/ListSlots/Line0/Card0";
@@ -356,7 +356,7 @@ namespace Game.Tests
         /// (IsDescendOrderCard): the other one flips the order of a Flame Blade and a Frost Fang.
         /// </summary>
         [Fact]
-        public void L7_the_order_and_the_filter_are_applied_and_the_order_kept()
+        public void The_order_and_the_filter_are_applied_and_the_order_kept()
         {
             const string Bag = "InventoryPanel(Clone)/FrameRight/InvenItemList/PanelObj/";
             const string CardList = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/";
@@ -402,7 +402,7 @@ namespace Game.Tests
         /// same (the answer's event list) and gives the previewed attack.
         /// </summary>
         [Fact]
-        public void L11_a_card_is_upgraded_with_another_for_gold()
+        public void A_card_is_upgraded_with_another_for_gold()
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
             BuyCards(2, "Frost Fang card", 3);
@@ -436,7 +436,7 @@ namespace Game.Tests
         /// combined card, a level up, is revealed; one Close closes the reveal.
         /// </summary>
         [Fact]
-        public void L10_two_rare_cards_are_combined_into_one()
+        public void Two_rare_cards_are_combined_into_one()
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
             BuyCards(2, "Frost Fang card", 2);
@@ -464,7 +464,7 @@ namespace Game.Tests
         /// effect, for the gold, with the bonus the popup showed.
         /// </summary>
         [Fact]
-        public void L12_a_level_6_card_is_evolved_into_the_next_card()
+        public void A_level_6_card_is_evolved_into_the_next_card()
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/";
             const string Etc = "CardDescriptionPopup(Clone)/Offset/Etc/";

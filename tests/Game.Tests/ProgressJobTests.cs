@@ -104,7 +104,7 @@ namespace Game.Tests
         /// gives the point back for its gems.
         /// </summary>
         [Fact]
-        public void N2_skill_panel_raises_refuses_and_resets_a_skill()
+        public void Skill_panel_raises_refuses_and_resets_a_skill()
         {
             const string Panel = "SkillPanel(Clone)/";
             EnterTown();
@@ -160,7 +160,7 @@ namespace Game.Tests
         /// it claimed; so does the event's.
         /// </summary>
         [Fact]
-        public void O1_missions_list_daily_and_weekly_and_a_done_one_is_claimed()
+        public void Missions_list_daily_and_weekly_and_a_done_one_is_claimed()
         {
             const string Rows = "MissionPanel(Clone)/ScrollView/WrapContent/";
             EnterTown();
@@ -198,7 +198,7 @@ namespace Game.Tests
         /// NOTI_EventMissionChanged): the list shows them done and the daily one's claim pays.
         /// </summary>
         [Fact]
-        public void O1_chapter_clears_count_toward_the_missions_and_the_done_one_is_claimed()
+        public void Chapter_clears_count_toward_the_missions_and_the_done_one_is_claimed()
         {
             const string Rows = "MissionPanel(Clone)/ScrollView/WrapContent/";
             EnterTown(true, hero =>
@@ -241,7 +241,7 @@ namespace Game.Tests
         /// day 1 taken and gives nothing more.
         /// </summary>
         [Fact]
-        public void O2_attendance_stamps_today_once_and_closing_lets_the_entry_popups_go_on()
+        public void Attendance_stamps_today_once_and_closing_lets_the_entry_popups_go_on()
         {
             const string Popup = "AttendancePopup(Clone)/";
             EnterTown();
@@ -278,7 +278,7 @@ namespace Game.Tests
         /// effect and shows the job; the same button then resets it for its price (REQ_JobReset).
         /// </summary>
         [Fact]
-        public void N1_job_change_offered_at_its_level_and_its_reset()
+        public void Job_change_offered_at_its_level_and_its_reset()
         {
             const string Job = "SkillPanel(Clone)/FrameJob/";
             // a level-5 hero that has done the skill tutorial (Table_TUTORIAL 1)
@@ -331,7 +331,7 @@ namespace Game.Tests
         /// job's second grade for its gems (REQ_JobChange at job level 2) and plays its effect.
         /// </summary>
         [Fact]
-        public void N1_advanced_job_offered_at_its_level_and_taken_in_the_skill_panel()
+        public void Advanced_job_offered_at_its_level_and_taken_in_the_skill_panel()
         {
             const string Popup = "AdvancedJobChangePopup(Clone)/";
             const string Job = "SkillPanel(Clone)/FrameJob/";
@@ -371,7 +371,7 @@ namespace Game.Tests
         /// the lack-of-gems alert and sends nothing; the job stays at its first grade.
         /// </summary>
         [Fact]
-        public void N1_advanced_job_refused_without_its_gems()
+        public void Advanced_job_refused_without_its_gems()
         {
             const string Job = "SkillPanel(Clone)/FrameJob/";
             EnterTown(true, hero => { hero.Level = 5; hero.TutorialIndex = 5; hero.Job = (int)eREQUIREMENT_JOB.KNIGHT; hero.JobLevel = 1; hero.Cash = 40; });
@@ -395,7 +395,7 @@ namespace Game.Tests
         /// whose reward goes to the mailbox, and closes.
         /// </summary>
         [Fact]
-        public void O3_the_entry_popups_stamp_the_running_event()
+        public void The_entry_popups_stamp_the_running_event()
         {
             const string Popup = "AttendanceEventPopup(Clone)/";
             lock (GameServer.Server.Sync)
@@ -425,7 +425,7 @@ namespace Game.Tests
         /// stone guard not held and its reward not open; its reward is refused.
         /// </summary>
         [Fact]
-        public void P1_card_album_shows_the_held_cards_and_a_full_set_reward_is_taken()
+        public void Card_album_shows_the_held_cards_and_a_full_set_reward_is_taken()
         {
             const string Album = "CardAlbumPanel(Clone)/";
             const string Slot = Album + "ScrollView/WrapContent/Line0/Slot0/";
@@ -477,7 +477,7 @@ namespace Game.Tests
         /// level's stat; the close button closes it over the album.
         /// </summary>
         [Fact]
-        public void P1_a_card_tapped_in_the_album_shows_its_description_and_closes()
+        public void A_card_tapped_in_the_album_shows_its_description_and_closes()
         {
             const string Popup = "CardDescriptionPopup(Clone)/Offset/";
             const string Slot = "CardAlbumPanel(Clone)/ScrollView/WrapContent/Line0/Slot0";

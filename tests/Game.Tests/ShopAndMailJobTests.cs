@@ -113,7 +113,7 @@ namespace Game.Tests
         /// costume tab's two.
         /// </summary>
         [Fact]
-        public void J1_shop_buys_a_card_pack_with_its_reveal_and_an_item()
+        public void Shop_buys_a_card_pack_with_its_reveal_and_an_item()
         {
             TownRun.ClickUntil("Menu/Shop", Row("Package", 0) + "Lb_Name", "Starter package");
             Assert.Equal("Card package", TownRun.Text(Row("Package", 1) + "Lb_Name"));
@@ -147,7 +147,7 @@ namespace Game.Tests
         /// nothing; its "yes" opens the gold tab. The HUD's gold and gem "+" open their tabs.
         /// </summary>
         [Fact]
-        public void J1_too_little_money_is_refused_and_the_plus_buttons_open_their_tabs()
+        public void Too_little_money_is_refused_and_the_plus_buttons_open_their_tabs()
         {
             TownRun.ClickUntil("TownMainPanel(Clone)/Goods/Gold/Btn_Add", Row("Gold", 0) + "Lb_Name", "1,000 gold");
             Assert.Equal("5,000 gold", TownRun.Text(Row("Gold", 1) + "Lb_Name"));
@@ -172,7 +172,7 @@ namespace Game.Tests
         /// town shows their icons and the shop's package row then tells its days left.
         /// </summary>
         [Fact]
-        public void C11_action_points_and_passes_bought_for_gems_show_at_once()
+        public void Action_points_and_passes_bought_for_gems_show_at_once()
         {
             TownRun.ClickUntil("Menu/Shop", Row("Package", 0) + "Lb_Name", "Starter package");
             Tab("ActionPoint");
@@ -203,7 +203,7 @@ namespace Game.Tests
         /// sent, and the billing stand-in still answers unpaid.
         /// </summary>
         [Fact]
-        public void J2_a_money_product_is_refused_and_stays_unpaid()
+        public void A_money_product_is_refused_and_stays_unpaid()
         {
             TownRun.ClickUntil("TownMainPanel(Clone)/Goods/Ruby/Btn_Add", Row("Cash", 0) + "Lb_Name", "100 gems");
             Assert.Equal("550 gems", TownRun.Text(Row("Cash", 1) + "Lb_Name"));
@@ -219,7 +219,7 @@ namespace Game.Tests
         /// that no protocol sends, so the screen stays.
         /// </summary>
         [Fact]
-        public void K1_the_exchange_opens_its_buy_and_history_tabs()
+        public void The_exchange_opens_its_buy_and_history_tabs()
         {
             const string Exchange = "ExchangePanel(Clone)/";
             TownRun.ClickUntil("LeftPopup/Btn_Exchange", Exchange + "BuyWnd/Combo_Main/Lb_Select", TableHelper.GetText(3006));
@@ -245,7 +245,7 @@ namespace Game.Tests
         /// mailbox clears the badge.
         /// </summary>
         [Fact]
-        public void I1_mails_got_through_play_are_taken_one_then_all()
+        public void Mails_got_through_play_are_taken_one_then_all()
         {
             lock (GameServer.Server.Sync)
             {

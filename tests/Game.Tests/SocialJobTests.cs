@@ -108,7 +108,7 @@ namespace Game.Tests
         /// to the other, and a third is refused (each friend once a day); a friend is deleted.
         /// </summary>
         [Fact]
-        public void H1_friend_list_gift_once_a_day_and_delete()
+        public void Friend_list_gift_once_a_day_and_delete()
         {
             GameServer.Hero me = EnterTown("Alice");
             GameServer.Hero anna = Other("Anna"), bert = Other("Bert");
@@ -179,7 +179,7 @@ namespace Game.Tests
         /// received one is accepted (a friend on both sides) and one denied.
         /// </summary>
         [Fact]
-        public void H2_search_suggest_request_cancel_accept_and_deny()
+        public void Search_suggest_request_cancel_accept_and_deny()
         {
             GameServer.Hero me = EnterTown("Alice");
             GameServer.Hero anna = Other("Anna"), bert = Other("Bert"), carl = Other("Carl");
@@ -305,7 +305,7 @@ namespace Game.Tests
         /// its hero; a whisper from the friend's row reaches only the named player.
         /// </summary>
         [Fact]
-        public void H5_chat_reaches_the_town_and_a_whisper_only_its_player()
+        public void Chat_reaches_the_town_and_a_whisper_only_its_player()
         {
             GameServer.Hero me = EnterTown("Alice");
             GameServer.Hero bert = Other("Bert"), carl = Other("Carl");
@@ -386,7 +386,7 @@ namespace Game.Tests
         /// next line is filtered); the block tab lists it and Unblock lets its lines in again.
         /// </summary>
         [Fact]
-        public void H3_block_from_chat_filters_its_lines_and_unblock_from_the_block_tab()
+        public void Block_from_chat_filters_its_lines_and_unblock_from_the_block_tab()
         {
             GameServer.Hero me = EnterTown("Alice");
             GameServer.Hero bert = Other("Bert");
@@ -424,7 +424,7 @@ namespace Game.Tests
         /// level, stats and equipment.
         /// </summary>
         [Fact]
-        public void H4_a_friends_info_shows_the_other_hero()
+        public void A_friends_info_shows_the_other_hero()
         {
             GameServer.Hero me = EnterTown("Alice");
             GameServer.Hero bert = Other("Bert");
@@ -462,7 +462,7 @@ namespace Game.Tests
         /// lobby, seats the player in that room.
         /// </summary>
         [Fact]
-        public void H6_a_3v3_room_invite_shows_the_toast_deny_and_accept()
+        public void A_3v3_room_invite_shows_the_toast_deny_and_accept()
         {
             GameServer.Hero me = EnterTown("Alice");
             GameServer.Hero bert = Other("Bert");
@@ -496,7 +496,7 @@ namespace Game.Tests
         /// entry and the toast says why until it is closed.
         /// </summary>
         [Fact]
-        public void H6_a_raid_invite_before_the_episode_is_cleared_shows_the_refusal()
+        public void A_raid_invite_before_the_episode_is_cleared_shows_the_refusal()
         {
             GameServer.Hero me = EnterTown("Alice");
             GameServer.Hero bert = Other("Bert");
@@ -515,7 +515,7 @@ namespace Game.Tests
         /// resend cooltime (its button off).
         /// </summary>
         [Fact]
-        public void H6_the_3v3_room_invites_an_online_friend()
+        public void The_3v3_room_invites_an_online_friend()
         {
             GameServer.Hero me = EnterTown("Alice");
             GameServer.Hero bert = Other("Bert"), carl = Other("Carl");
@@ -558,7 +558,7 @@ namespace Game.Tests
         /// friends; Invite reaches the friend in the town with the raid room's number.
         /// </summary>
         [Fact]
-        public void H6_the_raid_room_invites_an_online_friend()
+        public void The_raid_room_invites_an_online_friend()
         {
             // the first raid asks for a weapon (the starting one), episode 1's chapters cleared and raid tickets
             GameServer.Hero me = EnterTown("Alice", hero =>
@@ -679,7 +679,7 @@ namespace Game.Tests
         /// screen with Create off.
         /// </summary>
         [Fact]
-        public void F1_a_new_hero_sees_the_empty_guild_screen_with_create_off()
+        public void A_new_hero_sees_the_empty_guild_screen_with_create_off()
         {
             EnterTown("Alice");
             OpenGuild();
@@ -695,7 +695,7 @@ namespace Game.Tests
         /// the creation effect and shows the joined screen.
         /// </summary>
         [Fact]
-        public void F2_create_a_guild_refusing_an_empty_and_a_taken_name()
+        public void Create_a_guild_refusing_an_empty_and_a_taken_name()
         {
             GameServer.Hero me = EnterTown("Alice");
             ClearChaptersUntil(VData.Instance.GlobalConfig.guild_Make_Lv);
@@ -764,7 +764,7 @@ namespace Game.Tests
         /// the guild that doesn't take members at once is sent (the requested screen shows that guild) and cancelled (the empty screen again).
         /// </summary>
         [Fact]
-        public void F3_search_guilds_see_members_request_and_cancel_joining()
+        public void Search_guilds_see_members_request_and_cancel_joining()
         {
             GameServer.Hero me = EnterTown("Alice");
             GameServer.Guild alpha = GuildOf(Other("Bert"), "Alpha");
@@ -825,7 +825,7 @@ namespace Game.Tests
         /// one who left and asks again is taken in and listed once.
         /// </summary>
         [Fact]
-        public void F4_the_master_allows_and_denies_requests_sets_a_grade_and_expels()
+        public void The_master_allows_and_denies_requests_sets_a_grade_and_expels()
         {
             GameServer.Hero bert = Other("Bert"), carl = Other("Carl"), dora = Other("Dora");
             GameServer.Guild ours = null;
@@ -909,7 +909,7 @@ namespace Game.Tests
         /// alone in its guild disbands it (the same request) and the guild is gone.
         /// </summary>
         [Fact]
-        public void F4_a_member_leaves_and_a_lone_master_disbands()
+        public void A_member_leaves_and_a_lone_master_disbands()
         {
             GameServer.Guild theirs = null;
             GameServer.Hero me = EnterTown("Alice", hero =>
@@ -951,7 +951,7 @@ namespace Game.Tests
         /// its level's Table_GUILD_LV row asks (the level-up window shows the new level).
         /// </summary>
         [Fact]
-        public void F5_the_master_saves_the_notice_and_levels_the_guild_up()
+        public void The_master_saves_the_notice_and_levels_the_guild_up()
         {
             GameServer.Guild ours = null;
             EnterTown("Alice", hero =>
@@ -998,7 +998,7 @@ namespace Game.Tests
         /// (the week's count the server keeps).
         /// </summary>
         [Fact]
-        public void F6_a_donation_fills_a_stamp()
+        public void A_donation_fills_a_stamp()
         {
             GameServer.Guild ours = null;
             GameServer.Hero me = EnterTown("Alice", hero =>
@@ -1029,7 +1029,7 @@ namespace Game.Tests
         /// window and the list ranks the guild first.
         /// </summary>
         [Fact]
-        public void F7_the_emblem_auction_lists_the_bids_and_takes_one()
+        public void The_emblem_auction_lists_the_bids_and_takes_one()
         {
             int week = GameServer.BattleService.AuctionWeek(DateTime.Now);
             GameServer.Guild alpha = GuildOf(Other("Bert"), "Alpha");
@@ -1063,7 +1063,7 @@ namespace Game.Tests
         /// once (by mail), after which its button is off.
         /// </summary>
         [Fact]
-        public void F7_last_weeks_frame_takes_the_ranks_reward_once()
+        public void Last_weeks_frame_takes_the_ranks_reward_once()
         {
             int week = GameServer.BattleService.AuctionWeek(DateTime.Now) - 1;
             GameServer.Guild alpha = GuildOf(Other("Bert"), "Alpha");
@@ -1105,7 +1105,7 @@ namespace Game.Tests
         /// tag follows.
         /// </summary>
         [Fact]
-        public void F8_a_guild_members_name_tag_shows_the_guild_in_town()
+        public void A_guild_members_name_tag_shows_the_guild_in_town()
         {
             EnterTown("Alice");
             GameServer.Hero bert = Other("Bert");
@@ -1150,7 +1150,7 @@ namespace Game.Tests
         /// each member) gives it to a member by mail.
         /// </summary>
         [Fact]
-        public void G1_the_world_tree_is_bought_grows_with_love_and_grows_a_prism()
+        public void The_world_tree_is_bought_grows_with_love_and_grows_a_prism()
         {
             GameServer.Guild ours = null;
             GameServer.Hero bert = Other("Bert");
@@ -1241,7 +1241,7 @@ namespace Game.Tests
         /// refusal and sends nothing.
         /// </summary>
         [Fact]
-        public void G1_a_guild_short_of_the_trees_price_cannot_buy_it()
+        public void A_guild_short_of_the_trees_price_cannot_buy_it()
         {
             EnterTown("Alice", hero =>
             {

@@ -135,7 +135,7 @@ namespace Game.Tests
         /// their RES_ItemChange, RES_CardChange); "AddCard 0" is refused.
         /// </summary>
         [Fact]
-        public void U1_dev_console_opens_on_four_fingers_and_its_cheats_show()
+        public void Dev_console_opens_on_four_fingers_and_its_cheats_show()
         {
             ProgressJobTests.EnterTown();
             Assert.True(UICamera.Click("Menu/Bag"));
@@ -203,7 +203,7 @@ namespace Game.Tests
         /// sends REQ_TutorialCheck, and the next entry has no tutorial.
         /// </summary>
         [Fact]
-        public void R1_the_skill_tutorial_runs_from_the_town_at_level_2_to_its_end()
+        public void The_skill_tutorial_runs_from_the_town_at_level_2_to_its_end()
         {
             const string Rows = "SkillPanel(Clone)/FrameEnchant/ScrollView/WrapContent/";
             ProgressJobTests.EnterTown(true, hero => hero.Level = 2);
@@ -247,7 +247,7 @@ namespace Game.Tests
         /// level, leaves Power Slash at the hero's own level (its maximum, 3).
         /// </summary>
         [Fact]
-        public void R1_a_skill_tutorial_skipped_early_keeps_the_skill_level()
+        public void A_skill_tutorial_skipped_early_keeps_the_skill_level()
         {
             ProgressJobTests.EnterTown(true, hero => { hero.Level = 2; hero.Skills.Find(s => s.m_skillGroupID == 10011).m_skillLevel = 3; });
             ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
@@ -270,7 +270,7 @@ namespace Game.Tests
         /// REQ_TutorialCheck and moves the hero's tutorial on.
         /// </summary>
         [Fact]
-        public void R1_the_battle_tower_craft_and_scenario_tutorials_follow_on_the_next_town_entries()
+        public void The_battle_tower_craft_and_scenario_tutorials_follow_on_the_next_town_entries()
         {
             ProgressJobTests.EnterTown(true, hero => { hero.Level = 2; hero.TutorialIndex = 1; hero.ItemInventory[0] = new QuavaRen.CItemInfo { m_index = 0, m_templateID = 10010, m_count = 5 }; });
             ProgressJobTests.EntryPopupsUntil(Talk + "TextBg/LblText");
@@ -363,7 +363,7 @@ namespace Game.Tests
         /// stand-in bag; its end sends REQ_TutorialCheck.
         /// </summary>
         [Fact]
-        public void R1_the_card_tutorial_runs_from_a_level_up_to_its_end()
+        public void The_card_tutorial_runs_from_a_level_up_to_its_end()
         {
             const string Cards = "InventoryPanel(Clone)/FrameRight/FrameCardList/PanelObj/ScrollView/ListSlots/Line0/";
             ProgressJobTests.EnterTown(true, hero => { hero.TutorialIndex = 5; hero.Chapters[100101] = 3; });
@@ -479,7 +479,7 @@ namespace Game.Tests
         /// the server's hero) and shown again after a restart; the popup closes.
         /// </summary>
         [Fact]
-        public void Q1_options_are_kept_across_a_restart_and_the_popup_closes()
+        public void Options_are_kept_across_a_restart_and_the_popup_closes()
         {
             const string Frame = "GameOptionPopupPanel(Clone)/OptionFrame/";
             ProgressJobTests.EnterTown();
@@ -523,7 +523,7 @@ namespace Game.Tests
         /// themselves once past the end.
         /// </summary>
         [Fact]
-        public void S1_info_tab_shows_the_account_and_its_credits_scroll_by_and_close()
+        public void Info_tab_shows_the_account_and_its_credits_scroll_by_and_close()
         {
             const string Info = "GameOptionPopupPanel(Clone)/InfoFrame/";
             ProgressJobTests.EnterTown();
@@ -562,7 +562,7 @@ namespace Game.Tests
         /// its close ends it and the options come back.
         /// </summary>
         [Fact]
-        public void S1_intro_replays_the_opening_and_closes_back_to_the_options()
+        public void Intro_replays_the_opening_and_closes_back_to_the_options()
         {
             const string Info = "GameOptionPopupPanel(Clone)/InfoFrame/";
             ProgressJobTests.EnterTown();

@@ -55,7 +55,7 @@ namespace Game.Tests
         /// attendance check, and Btn_Notice opens the same popup again.
         /// </summary>
         [Fact]
-        public void C6_entry_notice_closes_on_to_the_attendance_check_and_Btn_Notice_opens_it_again()
+        public void Entry_notice_closes_on_to_the_attendance_check_and_Btn_Notice_opens_it_again()
         {
             EnterTown();
             // the web view's failed load removes it (WebviewManager.OnLoadComplete)
@@ -74,7 +74,7 @@ namespace Game.Tests
         /// picked plays over the hero, goes to the server and closes the frame.
         /// </summary>
         [Fact]
-        public void C4_an_emoticon_picked_from_the_frame_plays_over_the_hero_and_goes_to_the_server()
+        public void An_emoticon_picked_from_the_frame_plays_over_the_hero_and_goes_to_the_server()
         {
             EnterTown();
             Click("WebviewPopupPanel(Clone)/Btn_Close");
@@ -97,7 +97,7 @@ namespace Game.Tests
         /// tap asks for the mail list.
         /// </summary>
         [Fact]
-        public void C7_the_servers_banners_rotate_and_a_tap_goes_where_the_banner_sends_it()
+        public void The_servers_banners_rotate_and_a_tap_goes_where_the_banner_sends_it()
         {
             EnterTown();
             Click("WebviewPopupPanel(Clone)/Btn_Close");
@@ -121,7 +121,7 @@ namespace Game.Tests
         /// C7: with no banner held the frame stays hidden.
         /// </summary>
         [Fact]
-        public void C7_without_banners_the_frame_stays_hidden()
+        public void Without_banners_the_frame_stays_hidden()
         {
             lock (GameServer.Server.Sync)
                 GameServer.Server.State.Banners.Clear();
@@ -138,7 +138,7 @@ namespace Game.Tests
         /// card name).
         /// </summary>
         [Fact]
-        public void C9_the_servers_signboard_and_rolling_notices_show_on_town_entry()
+        public void The_servers_signboard_and_rolling_notices_show_on_town_entry()
         {
             EnterTown();
             StartTests.RunUntil(() => Find("SignBoard(Clone)/LabelContent") != null);
@@ -161,7 +161,7 @@ namespace Game.Tests
         /// countdown on Lb_Time until the level's maximum, then MAX and no more.
         /// </summary>
         [Fact]
-        public void C10_spent_action_points_come_back_and_the_town_shows_them()
+        public void Spent_action_points_come_back_and_the_town_shows_them()
         {
             EnterTown();
             Click("WebviewPopupPanel(Clone)/Btn_Close");
@@ -193,7 +193,7 @@ namespace Game.Tests
         /// entry's attendance each pass's day reward (daily_Reward_*) shows, mailed.
         /// </summary>
         [Fact]
-        public void C11_bought_premium_and_package_show_their_icons_and_the_premiums_buff()
+        public void Bought_premium_and_package_show_their_icons_and_the_premiums_buff()
         {
             EnterTown(hero =>
             {
@@ -226,7 +226,7 @@ namespace Game.Tests
         /// friend badge stays off without a friend request).
         /// </summary>
         [Fact]
-        public void C5_new_mail_lights_the_mail_badge()
+        public void New_mail_lights_the_mail_badge()
         {
             EnterTown(hero =>
             {
@@ -242,7 +242,7 @@ namespace Game.Tests
         /// "new" badge and tells who asked.
         /// </summary>
         [Fact]
-        public void C5_a_friend_request_in_the_town_lights_the_friend_badge()
+        public void A_friend_request_in_the_town_lights_the_friend_badge()
         {
             EnterTown();
             Click("WebviewPopupPanel(Clone)/Btn_Close");
@@ -263,7 +263,7 @@ namespace Game.Tests
         /// and the server keeps where the hero stopped.
         /// </summary>
         [Fact]
-        public void C3_a_held_key_walks_the_avatar_and_the_server_hears_of_it()
+        public void A_held_key_walks_the_avatar_and_the_server_hears_of_it()
         {
             EnterTown();
             Click("WebviewPopupPanel(Clone)/Btn_Close");
@@ -349,7 +349,7 @@ namespace Game.Tests
         /// emoticon reach the second one.
         /// </summary>
         [Fact]
-        public void C3_a_second_player_walks_in_the_town_and_sees_the_players_walk_and_emoticon()
+        public void A_second_player_walks_in_the_town_and_sees_the_players_walk_and_emoticon()
         {
             EnterTown();
             Click("WebviewPopupPanel(Clone)/Btn_Close");
