@@ -4,7 +4,7 @@ using Xunit;
 [Collection("Engine")]
 public class CombatMathTests
 {
-	// The combat maths (W3): a unit's evade is its added evade raised by the evade percent bonuses
+	// The combat maths: a unit's evade is its added evade raised by the evade percent bonuses
 	// of its abilities, passives and premium; a passive on the evade *rate* leaves evade alone.
 	[Fact]
 	public void EvadeIsRaisedByTheEvadePercentPassiveOnly()

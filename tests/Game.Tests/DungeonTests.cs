@@ -7,7 +7,7 @@ using Xunit;
 namespace Game.Tests
 {
 	/// <summary>
-	/// The scenario chapters (issue 24, D1–D11) from the program's start: the journey into the
+	/// The scenario chapters from the program's start: the journey into the
 	/// town, then the town's LeftPopup/Adventure, the world map, the chapter map, the chapter panel
 	/// and its Enter, the fight in the DungeonScene and the result, each by the player's taps and
 	/// keys against the server stand-in.
@@ -79,7 +79,7 @@ namespace Game.Tests
 			EngineLoop.RunFrames(10);
 		}
 
-		// D1, D2: Adventure opens the world map; the open episode opens its chapter map
+		// Adventure opens the world map; the open episode opens its chapter map
 		internal static void OpenChapterMap()
 		{
 			Click("TownSubPanel(Clone)/LeftPopup/Adventure");
@@ -89,14 +89,14 @@ namespace Game.Tests
 			EngineLoop.RunFrames(10);
 		}
 
-		// D3: a chapter's flag opens its panel
+		// A chapter's flag opens its panel
 		internal static void OpenChapter(int number)
 		{
 			Click("ChaptermapPanel(Clone)/ScrollView/WrapContent/Page_0/Chapter_" + number);
 			StartTests.RunUntil(() => Shown("ChapterPanel(Clone)/BtnCombat"));
 		}
 
-		// D3: Enter loads the DungeonScene, the avatar and the HUD
+		// Enter loads the DungeonScene, the avatar and the HUD
 		internal static void EnterDungeon()
 		{
 			Click("ChapterPanel(Clone)/BtnCombat");
@@ -113,7 +113,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D1: Adventure opens the world map on the scenario's page: the shipped episode is the
+		/// Adventure opens the world map on the scenario's page: the shipped episode is the
 		/// current one, the next is locked and its button opens nothing.
 		/// </summary>
 		[Fact]
@@ -137,7 +137,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D2: the episode's chapter map shows its two chapters with the stars won; with every
+		/// The episode's chapter map shows its two chapters with the stars won; with every
 		/// chapter cleared on three stars the full-star reward opens and its gems come in once.
 		/// </summary>
 		[Fact]
@@ -168,7 +168,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D3: a chapter's flag opens its panel (titles, power against the recommended, the first
+		/// A chapter's flag opens its panel (titles, power against the recommended, the first
 		/// clear's rewards, the monsters, the enter cost); Enter spends the AP on the server and in the HUD and loads the dungeon with the
 		/// avatar.
 		/// </summary>
@@ -199,7 +199,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D3's refusal: with fewer action points than the chapter costs, Enter asks to go to the
+		/// The chapter's refusal: with fewer action points than the chapter costs, Enter asks to go to the
 		/// shop (90028) and nothing is sent.
 		/// </summary>
 		[Fact]
@@ -217,10 +217,10 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D4: walking out of the sector's start box starts the sector: its spawn group brings two
+		/// Walking out of the sector's start box starts the sector: its spawn group brings two
 		/// monster kinds and the chapter's timer runs on the HUD.
 		/// </summary>
-		// D10: the chapter's quest talk, line by line with Next, until the window closes
+		// The chapter's quest talk, line by line with Next, until the window closes
 		internal static void TalkThrough()
 		{
 			StartTests.RunUntil(() => Shown("TalkWindow(Clone)/NextBtn"));
@@ -269,7 +269,7 @@ namespace Game.Tests
 			return UnityEngine.Object.FindObjectsOfType(typeof(MonsterUnit)).Cast<MonsterUnit>().ToArray();
 		}
 
-		// D4: the walk out of the start box brings the sector's three monsters; they can be hit once
+		// The walk out of the start box brings the sector's three monsters; they can be hit once
 		// their spawn is over
 		static void SpawnSector()
 		{
@@ -279,7 +279,7 @@ namespace Game.Tests
 			EngineLoop.RunFor(1.5f);
 		}
 
-		// D4: the attack button, pressed again as each combo ends, until the sector's monsters are dead
+		// The attack button, pressed again as each combo ends, until the sector's monsters are dead
 		static void AttackUntilCleared()
 		{
 			for (int i = 0; i < 200 && !GameMain.Instance.GetIschapterClear(); i++)
@@ -291,13 +291,13 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D4: in the sector, the skill key (Z) uses the weapon's skill (SP on the HUD goes down, its
+		/// In the sector, the skill key (Z) uses the weapon's skill (SP on the HUD goes down, its
 		/// button's cool time counts) and its hit takes the damage the calculation gives off the
 		/// monsters (the damage floats up);
 		/// with auto target on, the attack button kills the rest: each monster drops its gold into
 		/// the HUD's count and the cleared sector ends the chapter. A thief's skill key and swings
 		/// (his weapon's own skill rows) hurt them too; brought to level 5, his second skill and,
-		/// once the gauge is full, his overdrive (refused while it is short) hurt them (issue 60).
+		/// once the gauge is full, his overdrive (refused while it is short) hurt them.
 		/// </summary>
 		[Fact]
 		public void The_skill_and_the_attacks_kill_the_sector_and_its_gold_comes_in()
@@ -385,7 +385,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D4, D5: with the chapter panel's control on auto battle, the hero with no input walks out
+		/// With the chapter panel's control on auto battle, the hero with no input walks out
 		/// of the start box, fights the sector's monsters and clears it; the cleared chapter sends
 		/// REQ_ResultSingleChapter; the result shows the stars won, the play time, the EXP and the
 		/// gold (the chapter's reward and what was picked up), the first-clear rewards come in and
@@ -436,10 +436,10 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D5's level-up: a clear whose EXP raises the hero's level opens the level-up popup over
+		/// The level-up: a clear whose EXP raises the hero's level opens the level-up popup over
 		/// the result (the new level, the level rows' stats before and after, the action and skill
 		/// points gained); its OK closes it and the result's buttons are back. In the town the skill
-		/// panel counts the server's points (N2); Power Slash (Lv 2) raised to its maximum refuses one
+		/// panel counts the server's points; Power Slash (Lv 2) raised to its maximum refuses one
 		/// more Learn with its text (MAX_LEVEL) and takes nothing.
 		/// </summary>
 		[Fact]
@@ -488,7 +488,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D5's level-up over several levels: a five-run sweep that raises the hero from level 1 to 5
+		/// The level-up over several levels: a five-run sweep that raises the hero from level 1 to 5
 		/// shows in its popup the skill points of all four levels passed, as the server gives them.
 		/// </summary>
 		[Fact]
@@ -511,7 +511,7 @@ namespace Game.Tests
 			Assert.Empty(EngineLoop.Exceptions);
 		}
 
-		// D6: the player stands still and the sector's monsters attack until the hero falls and the
+		// The player stands still and the sector's monsters attack until the hero falls and the
 		// defeat popup shows
 		static void KilledByTheMonsters()
 		{
@@ -523,7 +523,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D6: the monsters hit the hero (the HUD's HP goes down) until it falls: the defeat popup
+		/// The monsters hit the hero (the HUD's HP goes down) until it falls: the defeat popup
 		/// offers a revive for the config's gems; Revive sends REQ_Revival, the gems go, the hero
 		/// stands again with full HP and the fight goes on; fallen again, Give up goes back to town.
 		/// </summary>
@@ -561,7 +561,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D6: the HUD's stop button opens the pause menu and stops the game's time; the back key
+		/// The HUD's stop button opens the pause menu and stops the game's time; the back key
 		/// goes on; its town button asks (50462) and goes back to the town.
 		/// </summary>
 		[Fact]
@@ -591,7 +591,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D9: Btn_Quest shows the episode's two quests and its total; the quest whose chapter is
+		/// Btn_Quest shows the episode's two quests and its total; the quest whose chapter is
 		/// cleared is claimed (REQ_RewardQuest, answered from the quests the server keeps): its gold
 		/// comes in and it shows claimed; the other, not done, sends the player towards its chapter.
 		/// </summary>
@@ -623,7 +623,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D10: entering the chapter of a quest with a talk plays it in the TalkWindow: Next shows the
+		/// Entering the chapter of a quest with a talk plays it in the TalkWindow: Next shows the
 		/// next line with its speaker, and the last Next closes it and gives the HUD back.
 		/// </summary>
 		[Fact]
@@ -648,7 +648,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D8: on a three-star chapter, the sweep popup counts the player's tickets; the five-run
+		/// On a three-star chapter, the sweep popup counts the player's tickets; the five-run
 		/// sweep sends REQ_ResultSingleChapter_atOnce and the result screen lists the five runs'
 		/// gold, which comes in with five tickets and five runs' action points spent.
 		/// </summary>
@@ -687,7 +687,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D8's refusal: without a ticket the sweep button asks to go to the shop (90028).
+		/// The sweep's refusal: without a ticket the sweep button asks to go to the shop (90028).
 		/// </summary>
 		[Fact]
 		public void The_sweep_without_tickets_is_refused()
@@ -707,7 +707,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// D11: a potion bought in the shop's items tab and put in the first expand slot from its
+		/// A potion bought in the shop's items tab and put in the first expand slot from its
 		/// description popup ("Equip 1") shows in the dungeon with its count; hit by the monsters,
 		/// the hero presses it: REQ_UsePotion's answer uses one up on the server and in the slot,
 		/// raises the HP on the HUD and starts its cool time.

@@ -4,7 +4,7 @@ using Xunit;
 
 public class HelperTests
 {
-	// The card frame (W4): each rarity picks its grade badge, its background and its name colour
+	// The card frame: each rarity picks its grade badge, its background and its name colour
 	// (CardUtil); a rarity outside the list gets none and white.
 	[Theory]
 	[InlineData(eRARITY.COMMON, "card_class_b_001", "card_back_001", 229, 229, 229)]
@@ -22,7 +22,7 @@ public class HelperTests
 		Assert.Equal(new byte[] { r, g, b, 255 }, new byte[] { colour.r, colour.g, colour.b, colour.a });
 	}
 
-	// The friend "new" badges (C5 through FriendUtil's mask): a server notice sets a list's bit only
+	// The friend "new" badges (through FriendUtil's mask): a server notice sets a list's bit only
 	// for the value 1 and clears it for any other value, whatever the bits were before.
 	[Theory]
 	[InlineData(1, 0, 0, true, false, false)]

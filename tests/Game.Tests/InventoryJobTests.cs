@@ -4,7 +4,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Item and card inventory jobs (L1–L13) from the town's equipment button, with items and
+    /// Item and card inventory jobs from the town's equipment button, with items and
     /// cards the player got through play (the shop), against the server stand-in.
     /// </summary>
     [Collection("Engine")]
@@ -53,7 +53,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// L1: a helmet bought in the shop is put on from its description popup (REQ_ItemMove):
+        /// A helmet bought in the shop is put on from its description popup (REQ_ItemMove):
         /// it leaves the bag for the head slot and its 50 health shows in the stats; from the head
         /// slot's popup it comes off again and the health is back.
         /// </summary>
@@ -75,7 +75,7 @@ namespace Game.Tests
             Assert.Equal(hp, TownRun.Text(Stat + "Lb_Hp"));
         }
         /// <summary>
-        /// D11: a costume bought in the shop's costume tab and put on; the inventory's costume
+        /// A costume bought in the shop's costume tab and put on; the inventory's costume
         /// toggle sends REQ_CostumeSkinCheck and its answer turns the skin on (the toggle's sprite,
         /// the hero's flag here and on the server).
         /// </summary>
@@ -101,7 +101,7 @@ namespace Game.Tests
             Assert.True(TownRun.OnServer(h => h.IsCostumeSkin));
         }
         /// <summary>
-        /// L2, L4: of three helmets bought, one is sold from its popup (its price confirmed on
+        /// Of three helmets bought, one is sold from its popup (its price confirmed on
         /// the alert); one is locked (REQ_ItemLock), which hides its popup's sale and keeps it out
         /// of the sell-all selection, so "sell" in sell mode sells the other one only.
         /// </summary>
@@ -134,7 +134,7 @@ namespace Game.Tests
             Assert.True(TownRun.OnServer(h => h.ItemInventory[locked.ItemInfo.m_index].m_isLock));
         }
         /// <summary>
-        /// L2, L7: of five stones bought, two are sold from the stack's popup by its count popup
+        /// Of five stones bought, two are sold from the stack's popup by its count popup
         /// (one more than the one it starts at, priced 100 before the alert); then the bag's "sell
         /// all" popup counts the two helmets, none with its class unticked, and sells them.
         /// </summary>
@@ -162,7 +162,7 @@ namespace Game.Tests
             Assert.Equal(1, TownRun.OnServer(h => h.ItemInventory.Count));
         }
         /// <summary>
-        /// L5: the bag's expand popup takes one slot for its Table_INVENTORY price in gold
+        /// The bag's expand popup takes one slot for its Table_INVENTORY price in gold
         /// (REQ_ItemInventoryExpand); ten more cost more gold than is left, and the popup's own
         /// check refuses with the lack-of-gold alert.
         /// </summary>
@@ -191,7 +191,7 @@ namespace Game.Tests
             Assert.Equal("8,000", TownRun.Gold);
         }
         /// <summary>
-        /// M1: the craft catalogue lists its two helmet recipes; with five stones bought in the
+        /// The craft catalogue lists its two helmet recipes; with five stones bought in the
         /// shop the bronze helmet (three stones, 300 gold) is made after the confirm
         /// (REQ_ItemCraft); the iron helmet's eight stones are lacking, so its craft button is
         /// off and takes no tap.
@@ -220,7 +220,7 @@ namespace Game.Tests
             Assert.Equal(1, VData.Instance.AvatarInvenMng.GetInvenItemSumCountByTemplateID(Helmet));
         }
         /// <summary>
-        /// L9: a card drawn from the shop's card pack is on the card tab's list; from its popup it
+        /// A card drawn from the shop's card pack is on the card tab's list; from its popup it
         /// is sold for its price (REQ_CardSell) and leaves the list.
         /// </summary>
         [Fact]
@@ -237,7 +237,7 @@ namespace Game.Tests
             Assert.Equal(0, TownRun.OnServer(h => h.CardInventory.Count));
         }
         /// <summary>
-        /// L8: the Stone Guard card drawn in the shop goes onto the worn helmet's card slot from
+        /// The Stone Guard card drawn in the shop goes onto the worn helmet's card slot from
         /// the card's popup (equip, then the helmet frame's slot: REQ_CardMove), and comes off
         /// again from the equipped card's popup into a free slot, the Flame Blade card drawn first
         /// staying in the bag's first; its 5 defence shows in the stats while it is on.
@@ -282,7 +282,7 @@ namespace Game.Tests
             return list == null ? null : System.Array.Find(list.GetComponentsInChildren<CardSlot>(), c => c.gameObject.activeInHierarchy && c.GetItemCard != null && c.GetItemCard.CardInfo.m_templateID == templateID);
         }
         /// <summary>
-        /// L3: of two helmets bought in the shop, one is turned into materials from its popup
+        /// Of two helmets bought in the shop, one is turned into materials from its popup
         /// (REQ_ItemExtraction): after the confirm and the extraction effect the bag holds the
         /// enhancement stone it gives instead, shown on the reward effect; the other goes by the
         /// bag's "extract all" popup (its own class checked), and the stones stack.
@@ -309,7 +309,7 @@ namespace Game.Tests
             Assert.Null(UICamera.Find("InvenCleanupPopup(Clone)"));
         }
         /// <summary>
-        /// L6: the bag's storage button opens the storage frame; a helmet bought in the shop goes
+        /// The bag's storage button opens the storage frame; a helmet bought in the shop goes
         /// from the bag into storage from its popup, and back again from the storage's popup
         /// (REQ_ItemMove between the bag and storage); the card tab then opens the card storage,
         /// where a card goes and comes back the same way (REQ_CardMove). Each goes in for its fee
@@ -350,7 +350,7 @@ namespace Game.Tests
             Assert.Equal(0, TownRun.OnServer(h => h.CardStorage.Count));
         }
         /// <summary>
-        /// L7: the bag's order button flips the order (LocalAppInfo.IsDescendOrderItem) and the
+        /// The bag's order button flips the order (LocalAppInfo.IsDescendOrderItem) and the
         /// list follows, and it is kept when the bag opens again; the sort menu's armor filter
         /// dims what isn't armor. The card list's sort menu holds the order lines
         /// (IsDescendOrderCard): the other one flips the order of a Flame Blade and a Frost Fang.
@@ -395,7 +395,7 @@ namespace Game.Tests
             Assert.Equal(!descend, ApplicationManager.Instance.LocalInfo.IsDescendOrderCard);
         }
         /// <summary>
-        /// L11: of three Frost Fang cards drawn in the shop, one is upgraded from its popup with
+        /// Of three Frost Fang cards drawn in the shop, one is upgraded from its popup with
         /// another as material (REQ_CardGrowth): the gold shown (material_Cost 100 at the card
         /// enchant event's rate 0.2) is paid and the card reaches the level the popup previewed,
         /// shown on the level-up effect; in the popup left open the second upgrade is priced the
@@ -430,7 +430,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// L10: of two rare Frost Fang cards drawn in the shop (for gems), the first's popup opens the combine
+        /// Of two rare Frost Fang cards drawn in the shop (for gems), the first's popup opens the combine
         /// popup at the Table_CARD_CHANGE price; the other, picked in the list, is the material;
         /// after the confirm (REQ_CardCombine) the gold is paid, the material is gone and the
         /// combined card, a level up, is revealed; one Close closes the reveal.
@@ -457,7 +457,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// L12: of four Frost Fang cards drawn in the shop, one is upgraded with the three others to
+        /// Of four Frost Fang cards drawn in the shop, one is upgraded with the three others to
         /// level 6 (as the popup's preview, with its bonus), where its popup offers evolution; the
         /// evolution popup shows the Table_CARD_EVOLUTION gold, and the evolve button
         /// (REQ_CardEvolution) turns it into the Glacier Fang card, revealed after the evolution

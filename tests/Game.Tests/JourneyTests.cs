@@ -6,8 +6,8 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The journey from the title into the town (start-and-jobs §1.3, steps 7–10; jobs A9, B2, B3,
-    /// C1) on the stand-ins, each test a fresh run as StartTests sets one up, driven by taps on the
+    /// The journey from the title into the town on the stand-ins,
+    /// each test a fresh run as StartTests sets one up, driven by taps on the
     /// views as the player makes them.
     /// </summary>
     [Collection("Engine")]
@@ -46,7 +46,7 @@ namespace Game.Tests
             Assert.True(UICamera.Click(path), "can't click " + path);
         }
 
-        // steps 1–9: the title, a tap to start, the lobby, and the character scene ready for input
+        // the title, a tap to start, the lobby, and the character scene ready for input
         internal static void EnterCharacterSelect()
         {
             StartTests.StartTitleScene();
@@ -63,7 +63,7 @@ namespace Game.Tests
             Click("CharacterNameInputPopup(Clone)/Btn_Create");
         }
 
-        // steps 1–10: a new player makes a swordman with this name and plays with it into the town
+        // a new player makes a swordman with this name and plays with it into the town
         internal static void EnterTown(string name)
         {
             EnterCharacterSelect();
@@ -74,7 +74,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A9: the tap sends Entry REQ_Move_Server, the client moves to the lobby, whose credential
+        /// The tap sends Entry REQ_Move_Server, the client moves to the lobby, whose credential
         /// check is followed by the hero list the server pushes; the character scene opens on it.
         /// </summary>
         [Fact]
@@ -96,7 +96,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// B2: a hero made on the name popup (Lobby REQ_HeroCreate) is owned at once and is in the
+        /// A hero made on the name popup (Lobby REQ_HeroCreate) is owned at once and is in the
         /// next hero list the lobby sends; a name another hero has is refused on the popup.
         /// </summary>
         [Fact]
@@ -124,7 +124,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// B3: "Start" on an owned hero selects it on the lobby, moves to the battle (town) server,
+        /// "Start" on an owned hero selects it on the lobby, moves to the battle (town) server,
         /// loads the hero and enters a room, then the town state follows.
         /// </summary>
         [Fact]
@@ -148,7 +148,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// B4: the town's character select button goes back to the character scene, whose states
+        /// The town's character select button goes back to the character scene, whose states
         /// start afresh; Start there enters the town again, twice in a row.
         /// </summary>
         [Fact]
@@ -167,7 +167,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C1: the town waits for the episode chain (NetworkManager.LoadEpisode = -1), then its UI
+        /// The town waits for the episode chain (NetworkManager.LoadEpisode = -1), then its UI
         /// runs, the end of loading is sent and the HUD shows the player's goods.
         /// </summary>
         [Fact]

@@ -3,7 +3,7 @@ using Xunit;
 
 public class MiscTests
 {
-	// RandomGenerator (W7), as the loading screen draws its picture 1 to 4: whole numbers include
+	// RandomGenerator, as the loading screen draws its picture 1 to 4: whole numbers include
 	// both bounds, real numbers include the lower bound only.
 	[Fact]
 	public void RandomNumbersStayWithinTheirBounds()
@@ -21,7 +21,7 @@ public class MiscTests
 		Assert.True(sawLowest && sawHighest);
 	}
 
-	// A unit's path finder (W7, PathFindManager on the A* walker): the engine's frames move it
+	// A unit's path finder (PathFindManager on the A* walker): the engine's frames move it
 	// nowhere, the unit's own UpdatePathFind steps it toward the target, and a disabled finder of
 	// a unit stays put.
 	[Fact]

@@ -5,7 +5,7 @@ using Xunit;
 namespace Game.Tests
 {
 	/// <summary>
-	/// The challenge modes (issue 25, E1–E5) from the program's start: the journey into the town as
+	/// The challenge modes from the program's start: the journey into the town as
 	/// StartTests and JourneyTests make it, then the town's challenge button and the screens' own
 	/// buttons, against the game server's stand-in.
 	/// </summary>
@@ -129,7 +129,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E1: the tower button asks the list; the level card (shipped row 1) opens its two stages
+		/// The tower button asks the list; the level card (shipped row 1) opens its two stages
 		/// with the free tries on the enter button; the reward view lists both stages' rewards; the
 		/// enter button starts stage 1 on a free try, and the stage loads with its monsters.
 		/// </summary>
@@ -167,7 +167,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E1: the started stage is fought as a chapter is (the skill key, then the attack button
+		/// The started stage is fought as a chapter is (the skill key, then the attack button
 		/// with auto target) until its monsters are dead; the clear sends REQ_ChallengeStageEnd,
 		/// the server gives the stage's reward and the victory view shows it. Its next-stage button
 		/// plays stage 2 on the same map to its clear; once both are cleared the tower is entered
@@ -235,7 +235,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E1's own refusal: without a weapon the enter button shows the alert and sends nothing.
+		/// The tower's own refusal: without a weapon the enter button shows the alert and sends nothing.
 		/// </summary>
 		[Fact]
 		public void Tower_stage_needs_a_weapon()
@@ -259,7 +259,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E3/E5: the PvP button asks the hero's ranking info; the lobby shows the record, the grade
+		/// The PvP button asks the hero's ranking info; the lobby shows the record, the grade
 		/// (Table_PVP_GRADE row 1) and its gauge, the ranked games' ticket costs; the grade info lists
 		/// both grades and the rank reward popup the weekly rewards and the season reset tiers.
 		/// </summary>
@@ -290,7 +290,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E5: this week's ranking (55 ranked heroes on the server) shows 50 a
+		/// This week's ranking (55 ranked heroes on the server) shows 50 a
 		/// page; the next page starts at 51 and has no page after it. The server's clock entered
 		/// this week after the player had its points (its last week was the one before), so it kept
 		/// last week's ranking: last week's tab shows it, and the player's 10th place in it takes its
@@ -350,12 +350,12 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E3: a friendly 1v1 match from the lobby: the server pairs the lone player with its
+		/// A friendly 1v1 match from the lobby: the server pairs the lone player with its
 		/// stand-in opponent, the client moves to the PvP server, loads the match with both heroes
 		/// on its score board; the player walks up and wins the fight, and the result offers the
 		/// rematch, which the stand-in turns down; when the opponent leaves, the result tells of it, and
-		/// a rematch asked then shows its refusal over that until its OK (issue 57.4). Back in the
-		/// lobby, a matching is cancelled from its popup (issue 61.1).
+		/// a rematch asked then shows its refusal over that until its OK. Back in the
+		/// lobby, a matching is cancelled from its popup.
 		/// </summary>
 		[Fact]
 		public void Friendly_match_loads_fights_and_offers_a_rematch()
@@ -388,7 +388,7 @@ namespace Game.Tests
 			Click("Panel_NGUI3/AlertPopupPanel(Clone)[1]/Btn_Center");
 			StartTests.RunUntil(() => UICamera.Find("PvPLobbyPanel(Clone)/InfoFrame/LabelRecode") != null && Idle());
 
-			// matching again: its popup stands with its count, and its button cancels it; no match starts past the stand-in's wait (issue 61.1)
+			// matching again: its popup stands with its count, and its button cancels it; no match starts past the stand-in's wait
 			int moves = Received(GameServer.Server.Battle, "REQ_Move_Server");
 			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnFriendlyOneToOne");
 			StartTests.RunUntil(() => UICamera.Find("Panel_NGUI3/AlertPopupPanel(Clone)/Btn_Center") != null);
@@ -403,7 +403,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E3: the friendly result's Leave, before its countdown ends, takes the player out of the
+		/// The friendly result's Leave, before its countdown ends, takes the player out of the
 		/// room to the lobby.
 		/// </summary>
 		[Fact]
@@ -425,7 +425,7 @@ namespace Game.Tests
 			OpenPvPLobby();
 
 			Click("PvPLobbyPanel(Clone)/InfoFrame/BtnFriendlyOneToOne");
-			// the loading screen's cards: the player's and the opponent's (issue 61.2)
+			// the loading screen's cards: the player's and the opponent's
 			StartTests.RunUntil(() => UICamera.Find("PvPIndivLoadingPanel(Clone)/Slots/Slot2/Stat/Lb_Hp") != null);
 			Assert.Equal("LV.1 Alice", Text("PvPIndivLoadingPanel(Clone)/Slots/Slot1/NameTag/LblPlayer"));
 			Assert.Equal("120", Text("PvPIndivLoadingPanel(Clone)/Slots/Slot2/Stat/Lb_Hp"));
@@ -434,7 +434,7 @@ namespace Game.Tests
 			Assert.Equal("Alice", Text("ScoreBoard/Frame1vs1/LblHeroNameAlly"));
 			Assert.Equal(Text("ScoreBoard/Frame1vs1/LblHeroNameEnemy"), Text("EnemyPos1/PvPEnemyInfo(Clone)/LabelName"));
 			Assert.Equal(1, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
-			// the clock stands past the start, counting down the match's 3:00 (issue 65)
+			// the clock stands past the start, counting down the match's 3:00
 			EngineLoop.RunFor(5f);
 			Assert.Matches(@"^2:5\d$", Text("ScoreBoard/LblTime"));
 
@@ -442,7 +442,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E3: a ranked 1v1 match is fought out: the sides start apart; the player walks up to the
+		/// A ranked 1v1 match is fought out: the sides start apart; the player walks up to the
 		/// stand-in opponent, and within reach each hits the other on the server's clock (the
 		/// server's hits set the HP bars); the one that walked in strikes first and, with the same
 		/// stats, wins. The result screen shows the win, its record and rank points and the retry
@@ -501,7 +501,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E3's own refusal: a ranked match without a PvP ticket is not asked for; the lobby offers
+		/// The ranked match's own refusal: a ranked match without a PvP ticket is not asked for; the lobby offers
 		/// to play for gems instead.
 		/// </summary>
 		[Fact]
@@ -564,7 +564,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E4: the lobby's 3v3 room button makes a room (title, private) and enters it; a second
+		/// The lobby's 3v3 room button makes a room (title, private) and enters it; a second
 		/// player enters it and readies, which the room shows in the second slot; the maker's ready
 		/// starts the room's matching on the server, which matches the room (with a stand-in on the
 		/// other side); both move to the PvP server (the second loading after the first, whose screen
@@ -627,7 +627,7 @@ namespace Game.Tests
 			Assert.Null(UICamera.Find("EnemyPos2/PvPEnemyInfo(Clone)"));
 			Assert.Empty(EngineLoop.Exceptions);
 			Assert.Null(UICamera.Find("ScoreBoard/Frame1vs1"));
-			// the clock stands past the start, counting down the short match (issue 65)
+			// the clock stands past the start, counting down the short match
 			EngineLoop.RunFor(4f);
 			Assert.Matches(@"^0:2[01]$", Text("ScoreBoard/LblTime"));
 			Assert.Equal(3, Received(GameServer.Server.PvP, "REQ_PvP_EnterRoom"));
@@ -644,7 +644,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E2: the raid button asks the raid groups; the list shows both shipped groups and the
+		/// The raid button asks the raid groups; the list shows both shipped groups and the
 		/// first one's boss, recommended power, entry levels, cost and its normal tab; the code's
 		/// own refusal: a hero who hasn't cleared the raid's episode is told so and no room list is
 		/// asked.
@@ -671,7 +671,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E2: a hero who cleared the raid's episode but holds no raid ticket is told so (10252),
+		/// A hero who cleared the raid's episode but holds no raid ticket is told so (10252),
 		/// once, on accepting another's raid invite (its OK leaves the raid screen) and on Select;
 		/// the shop's etc tab sells three for 500 gold, and with them Select enters the invited room.
 		/// </summary>
@@ -704,7 +704,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E2: a hero who cleared the raid's episode and holds a raid ticket selects the raid, gets
+		/// A hero who cleared the raid's episode and holds a raid ticket selects the raid, gets
 		/// its (empty) room list, makes a private room on the popup; the client moves to the Raid
 		/// server and shows the room with the hero's stats. A second player (its own client's
 		/// Battle and Raid links) is refused the private room; once the maker opens it, the second
@@ -807,7 +807,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E2: the raid started by its owner alone is fought on the Raid server: the first
+		/// The raid started by its owner alone is fought on the Raid server: the first
 		/// sector's three monsters come to the party standing at its start and fall, dropping
 		/// their gold, and the sector's door opens; the party walks on (the arrow key) into the boss's sector, the boss comes
 		/// and falls; the result shows the raid's EXP and gold (given on the server) and its
@@ -845,7 +845,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E2's failed end: the list's second tab selects the harder raid (Frozen Halls); its boss
+		/// The raid's failed end: the list's second tab selects the harder raid (Frozen Halls); its boss
 		/// comes to the new hero standing at the start and fells it; the party all down, its revive
 		/// is refused (ALL_DEAD, no gems taken) and the raid ends failed with no reward: the defeat
 		/// popup's confirm button takes the hero out of the raid and back to the town.
@@ -877,7 +877,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// E2: the room list shows an open room another player made (its number and title); its
+		/// The room list shows an open room another player made (its number and title); its
 		/// line selected, the list's enter button takes the hero into that room.
 		/// </summary>
 		[Fact]

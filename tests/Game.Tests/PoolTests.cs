@@ -6,7 +6,7 @@ using Xunit;
 
 public class PoolTests
 {
-	// A game pool (W6, GameObjectPool over its QueueSystem and GameObjectQueue): the primed copy
+	// A game pool (GameObjectPool over its QueueSystem and GameObjectQueue): the primed copy
 	// is handed out first, more are made up to the spawn limit, then none; released copies are
 	// hidden and come back, oldest released first, shown again and under the pool's object.
 	[Fact]
@@ -37,7 +37,7 @@ public class PoolTests
 		Assert.Empty(EngineLoop.Exceptions);
 	}
 
-	// The battle's hit-shape pools (W6, BattlePoolManager): on waking it asks the loader for the
+	// The battle's hit-shape pools (BattlePoolManager): on waking it asks the loader for the
 	// four collider markers (views built here) and pools each by name once loaded, none made ahead
 	// and at most 50 out at once.
 	[Fact]
@@ -70,7 +70,7 @@ public class PoolTests
 		}
 	}
 
-	// The thread-safe pool (W6, TheradSafeObjectPool, PoolingObject's store): a put item is handed out again before a
+	// The thread-safe pool (TheradSafeObjectPool, PoolingObject's store): a put item is handed out again before a
 	// new one is built, first in first out; a pool without a builder is refused.
 	[Fact]
 	public void ThreadSafePoolReusesPutItemsBeforeBuildingNewOnes()

@@ -4,8 +4,8 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Skills, job change, missions, attendance and the card album (issue 30) from the program's
-    /// start: the journey into the town (JourneyTests' steps), then the job's buttons.
+    /// Skills, job change, missions, attendance and the card album from the program's
+    /// start: the journey into the town as JourneyTests makes it, then the job's buttons.
     /// </summary>
     [Collection("Engine")]
     public class ProgressJobTests : System.IDisposable
@@ -99,7 +99,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// N2: the skill panel lists the swordman's three class skills; the first is raised with its
+        /// The skill panel lists the swordman's three class skills; the first is raised with its
         /// point and gold (REQ_SkillLevelUp), a second raise without points is refused, and a reset
         /// gives the point back for its gems.
         /// </summary>
@@ -155,7 +155,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// O1: the daily, weekly and event tabs list the shipped missions; the entered-the-game mission is
+        /// The daily, weekly and event tabs list the shipped missions; the entered-the-game mission is
         /// done, and its claim (REQ_RewardMission) gives its gold with the reward effect and marks
         /// it claimed; so does the event's.
         /// </summary>
@@ -193,7 +193,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// O1's progress: a sweep of five chapter clears counts toward the daily chapter mission (3,
+        /// The missions' progress: a sweep of five chapter clears counts toward the daily chapter mission (3,
         /// done) and the event's (5, done), pushed by the server (NOTI_UserMissionChange,
         /// NOTI_EventMissionChanged): the list shows them done and the daily one's claim pays.
         /// </summary>
@@ -235,7 +235,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// O2: the first check of the day (the entry popups' or the attendance button's) stamps day 1,
+        /// The first check of the day (the entry popups' or the attendance button's) stamps day 1,
         /// whose reward goes to the mailbox, and shows the week's stamps; closing lets the entry
         /// popups go on (the event stamp check); the button's second check the same day shows
         /// day 1 taken and gives nothing more.
@@ -273,7 +273,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// N1: at the job level (Table_PC_RACE need_Job_Upgrade_Pc_Level) the entry popups offer the
+        /// At the job level (Table_PC_RACE need_Job_Upgrade_Pc_Level) the entry popups offer the
         /// job change, whose button opens the skill panel; its change button takes the job of the tab for its gems (REQ_JobChange), plays the job-change
         /// effect and shows the job; the same button then resets it for its price (REQ_JobReset).
         /// </summary>
@@ -325,7 +325,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// N1, the advanced job: a knight (first job made) at the advanced job's level (Table_PC_RACE
+        /// The advanced job: a knight (first job made) at the advanced job's level (Table_PC_RACE
         /// job_Grade) is offered it by the entry popups, with its name, skills and the job's reward items
         /// (Table_MAP_REWARD_ITEM_ICON); its button opens the skill panel, whose advanced view takes the
         /// job's second grade for its gems (REQ_JobChange at job level 2) and plays its effect.
@@ -367,7 +367,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// N1, the advanced job's own refusal: with fewer gems than its price the change button opens
+        /// The advanced job's own refusal: with fewer gems than its price the change button opens
         /// the lack-of-gems alert and sends nothing; the job stays at its first grade.
         /// </summary>
         [Fact]
@@ -390,7 +390,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// O3: with the server running Table_EVENT_STAMP's row 1 as its stamp event, the entry
+        /// With the server running Table_EVENT_STAMP's row 1 as its stamp event, the entry
         /// popups (after the notice) check it; its popup shows the week's rewards with day 1 stamped,
         /// whose reward goes to the mailbox, and closes.
         /// </summary>
@@ -418,7 +418,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// P1: the card album (Btn_CardAlbum, REQ_CardAlbumList) shows the elements, and the fire
+        /// The card album (Btn_CardAlbum, REQ_CardAlbumList) shows the elements, and the fire
         /// B set with the flame blade the hero holds (a full set not yet seen: the button's new
         /// mark, put out once seen); its full set's reward is taken
         /// (REQ_CardAlbumReward: gold to the mailbox) and stamped; the water A set shows its
@@ -472,7 +472,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// P1: a card tapped in the album opens its description (CardDescriptionPopup, album frame) with
+        /// A card tapped in the album opens its description (CardDescriptionPopup, album frame) with
         /// its name, type, element and one star's stat; a star level picked from its list shows that
         /// level's stat; the close button closes it over the album.
         /// </summary>

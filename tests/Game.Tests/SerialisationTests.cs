@@ -7,7 +7,7 @@ using Xunit;
 
 public class SerialisationTests
 {
-	// The binary table file (W5, BinaryTablesLoader's format read by BinarySerializeHelper.Read):
+	// The binary table file (BinaryTablesLoader's format read by BinarySerializeHelper.Read):
 	// the header is a list of table entries, each behind a not-null flag, then each row is a key
 	// and the row's public fields in order, with no names or tags.
 	[Fact]
@@ -50,7 +50,7 @@ public class SerialisationTests
 		public Row next;
 	}
 
-	// Writing and reading back (W5, BinarySerializeHelper.Write and Read) keeps enums, structs,
+	// Writing and reading back (BinarySerializeHelper.Write and Read) keeps enums, structs,
 	// lists and nested rows, a missing row stays missing, and a Table_Code keeps only its index.
 	[Fact]
 	public void BinaryRowRoundTrips()
@@ -76,7 +76,7 @@ public class SerialisationTests
 		Assert.Equal(bytes.Length, bytes.Position);
 	}
 
-	// A text table (W5, JsonNetHelper as TextTablesLoader reads it): rows by key, members the row
+	// A text table (JsonNetHelper as TextTablesLoader reads it): rows by key, members the row
 	// lacks skipped; empty text and a missing file read nothing and leave the data as it was.
 	[Fact]
 	public void ReadsTextTableAndRefusesEmptyOrMissingInput()
@@ -92,7 +92,7 @@ public class SerialisationTests
 		Assert.Same(kept, rows);
 	}
 
-	// The converters (W5): KeySortDictionaryWritter writes keys in order; ArrayListConverter stores
+	// The converters: KeySortDictionaryWritter writes keys in order; ArrayListConverter stores
 	// each item as "Type:value" and reads ints, floats, strings and the EnumsConverter's enums back;
 	// EnumsConverter reads an enum name in any case.
 	[Fact]

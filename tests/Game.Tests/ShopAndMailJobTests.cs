@@ -79,7 +79,7 @@ namespace Game.Tests
     }
 
     /// <summary>
-    /// Shop, in-app billing and mail jobs (J1, J2, I1) from the town's buttons, against the server
+    /// Shop, in-app billing and mail jobs from the town's buttons, against the server
     /// stand-in and the shipped products (Table_SHOP_INFO).
     /// </summary>
     [Collection("Engine")]
@@ -107,7 +107,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// J1: the shop opens on its package tab; the card tab lists its two packs; a pack bought
+        /// The shop opens on its package tab; the card tab lists its two packs; a pack bought
         /// through the buy popup costs its gold and reveals its card, which is in the card
         /// inventory; an item bought lands in the item inventory, and so does a costume from the
         /// costume tab's two.
@@ -143,7 +143,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// J1: without the money the buy popup's own check refuses (50284, 50285) and sends
+        /// Without the money the buy popup's own check refuses (50284, 50285) and sends
         /// nothing; its "yes" opens the gold tab. The HUD's gold and gem "+" open their tabs.
         /// </summary>
         [Fact]
@@ -167,7 +167,7 @@ namespace Game.Tests
             StartTests.RunUntil(() => UICamera.Find(Shop + "ScrollViewCash").activeInHierarchy);
         }
         /// <summary>
-        /// J1, C11: 50 action points bought for gems show on the HUD at once; the package tab's
+        /// 50 action points bought for gems show on the HUD at once; the package tab's
         /// monthly premium and daily gem package bought for gems are held for their 30 days, the
         /// town shows their icons and the shop's package row then tells its days left.
         /// </summary>
@@ -198,7 +198,7 @@ namespace Game.Tests
             TownRun.ClickUntil("Menu/Shop", Row("Package", 3) + "ShopButton/Btn_Buy/Lb_Price", string.Format(TableHelper.GetText(33018), "30" + TableHelper.GetText(98401)));
         }
         /// <summary>
-        /// J2: the cash tab lists the money products the store sells (REQ_GetShopInfoByBilling on
+        /// The cash tab lists the money products the store sells (REQ_GetShopInfoByBilling on
         /// the Battle link); buying one is refused on the shop's own check (4504), nothing is
         /// sent, and the billing stand-in still answers unpaid.
         /// </summary>
@@ -214,7 +214,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// K1 (screens only, no protocol): the exchange opens on its buy tab with the category
+        /// Screens only, no protocol: the exchange opens on its buy tab with the category
         /// boxes; the history tab shows its list; the sell tab waits for a trade inventory answer
         /// that no protocol sends, so the screen stays.
         /// </summary>
@@ -238,7 +238,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// I1: the two packages bought in the shop go to the mailbox (the badge lights); with a
+        /// The two packages bought in the shop go to the mailbox (the badge lights); with a
         /// friend's gift and a reward the server holds, the goods and items tabs list two mails
         /// each, in the client's terms (ePRODUCT_TYPE); one item mail is taken into the item
         /// inventory, the card mail reveals its card, "take all" takes the goods; leaving the

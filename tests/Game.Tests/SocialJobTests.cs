@@ -6,7 +6,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Social jobs (issue 27: friends, chat; issue 26: guild) from the program's start: the title,
+    /// Social jobs (friends, chat and guild) from the program's start: the title,
     /// a new hero into the town, then the job's buttons. The other players are heroes of other
     /// accounts that the server stand-in holds.
     /// </summary>
@@ -102,7 +102,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// H1: the friend tab lists two friends, with how long ago each left by the server's clock;
+        /// The friend tab lists two friends, with how long ago each left by the server's clock;
         /// an action point gift goes to one (the giver's points on the top bar at once; its gift
         /// button then stays off); the gift to all goes
         /// to the other, and a third is refused (each friend once a day); a friend is deleted.
@@ -174,7 +174,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// H2: an empty search sends nothing; a search by name finds the hero and a request goes
+        /// An empty search sends nothing; a search by name finds the hero and a request goes
         /// to it; suggestions list the other heroes; the sent request is cancelled; of two requests
         /// received one is accepted (a friend on both sides) and one denied.
         /// </summary>
@@ -300,7 +300,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// H5: an empty line is refused; a line in the normal tab reaches the other players in the
+        /// An empty line is refused; a line in the normal tab reaches the other players in the
         /// town and shows in the panel; the other player's line shows in the panel and in a bubble over
         /// its hero; a whisper from the friend's row reaches only the named player.
         /// </summary>
@@ -382,7 +382,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// H3: a tap on the other player's chat line opens the social popup; Block blocks it (its
+        /// A tap on the other player's chat line opens the social popup; Block blocks it (its
         /// next line is filtered); the block tab lists it and Unblock lets its lines in again.
         /// </summary>
         [Fact]
@@ -420,7 +420,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// H4: a friend's Info opens the friend information panel with the other hero's name,
+        /// A friend's Info opens the friend information panel with the other hero's name,
         /// level, stats and equipment.
         /// </summary>
         [Fact]
@@ -457,7 +457,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// H6: the other player in a 3:3 waiting room invites the player: the invite toast shows
+        /// The other player in a 3:3 waiting room invites the player: the invite toast shows
         /// its name; Deny sends the refusal and closes it; a second invite, accepted in the PvP
         /// lobby, seats the player in that room.
         /// </summary>
@@ -492,7 +492,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// H6: a raid invite accepted before the raid's episode is cleared: the server refuses the
+        /// A raid invite accepted before the raid's episode is cleared: the server refuses the
         /// entry and the toast says why until it is closed.
         /// </summary>
         [Fact]
@@ -510,7 +510,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// H6, the inviter's side: the 3:3 room's invite button lists the friends online (not the
+        /// The inviter's side: the 3:3 room's invite button lists the friends online (not the
         /// one offline); Invite reaches the friend with the room's number and starts the row's
         /// resend cooltime (its button off).
         /// </summary>
@@ -554,7 +554,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// H6, the inviter's side in a raid room: its invite button asks the raid server for the
+        /// The inviter's side in a raid room: its invite button asks the raid server for the
         /// friends; Invite reaches the friend in the town with the raid room's number.
         /// </summary>
         [Fact]
@@ -675,7 +675,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// F1 and F2's level refusal: a new hero (level 1, below guild_Make_Lv) sees the empty guild
+        /// The guild screen and its level refusal: a new hero (level 1, below guild_Make_Lv) sees the empty guild
         /// screen with Create off.
         /// </summary>
         [Fact]
@@ -689,7 +689,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// F2: a new hero that reached guild_Make_Lv by clearing chapters (on auto, with retries)
+        /// A new hero that reached guild_Make_Lv by clearing chapters (on auto, with retries)
         /// opens Create's creation window: an empty name checks nothing, a taken name (another
         /// player's guild) is refused, a free one allows OK, which costs guild_Make_Cash gems, plays
         /// the creation effect and shows the joined screen.
@@ -760,7 +760,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// F3: the search tab lists the two guilds; a guild's members are shown; a join request to
+        /// The search tab lists the two guilds; a guild's members are shown; a join request to
         /// the guild that doesn't take members at once is sent (the requested screen shows that guild) and cancelled (the empty screen again).
         /// </summary>
         [Fact]
@@ -820,7 +820,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// F4: the master sees the join requests, takes one in and refuses the other (after the
+        /// The master sees the join requests, takes one in and refuses the other (after the
         /// code's question), makes a member elite (its name tag in the town follows) and expels it;
         /// one who left and asks again is taken in and listed once.
         /// </summary>
@@ -905,7 +905,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// F4: a member leaves (after the code's question) and sees the empty screen; a master
+        /// A member leaves (after the code's question) and sees the empty screen; a master
         /// alone in its guild disbands it (the same request) and the guild is gone.
         /// </summary>
         [Fact]
@@ -947,7 +947,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// F5: the master's edit window saves a new notice, and levels the guild up for the gold
+        /// The master's edit window saves a new notice, and levels the guild up for the gold
         /// its level's Table_GUILD_LV row asks (the level-up window shows the new level).
         /// </summary>
         [Fact]
@@ -994,7 +994,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// F6: a member's donation takes the hero's gold to the guild and fills the first stamp
+        /// A member's donation takes the hero's gold to the guild and fills the first stamp
         /// (the week's count the server keeps).
         /// </summary>
         [Fact]
@@ -1025,7 +1025,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// F7: the emblem tab lists this week's bids; the master bids guild gold in the bidding
+        /// The emblem tab lists this week's bids; the master bids guild gold in the bidding
         /// window and the list ranks the guild first.
         /// </summary>
         [Fact]
@@ -1059,7 +1059,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// F7: last week's frame shows the guild's past rank; the reward of its grade is taken
+        /// Last week's frame shows the guild's past rank; the reward of its grade is taken
         /// once (by mail), after which its button is off.
         /// </summary>
         [Fact]
@@ -1100,7 +1100,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// F8: another player in a guild comes into the town: its name tag shows the guild's name
+        /// Another player in a guild comes into the town: its name tag shows the guild's name
         /// over its hero's name; another, back from a fight, founds a guild while in the town and its
         /// tag follows.
         /// </summary>
@@ -1144,7 +1144,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// G1: the guild's master opens the world tree from the guild, buys it for guild gold, gives
+        /// The guild's master opens the world tree from the guild, buys it for guild gold, gives
         /// it the day's love (it levels up) and a weapon from the bag (item gift screen); the prism it
         /// grew (an hour on the server's clock) turns the harvest on, and the share screen (a row for
         /// each member) gives it to a member by mail.
@@ -1237,7 +1237,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// G1's refusal: with less guild gold than the tree's price, buying it shows the code's
+        /// The world tree's refusal: with less guild gold than the tree's price, buying it shows the code's
         /// refusal and sends nothing.
         /// </summary>
         [Fact]

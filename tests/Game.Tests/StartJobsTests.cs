@@ -5,7 +5,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The start's jobs (issue 22) from the program's first scene, the opening, as example/ starts
+    /// The start's jobs from the program's first scene, the opening, as example/ starts
     /// it: each scene's objects built when it loads, a fresh run as StartTests sets one up.
     /// </summary>
     [Collection("Engine")]
@@ -85,7 +85,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A12: the opening shows the download notice and, on a first run, the terms; both ticks
+        /// The opening shows the download notice and, on a first run, the terms; both ticks
         /// lift the dim, confirming keeps the agreement in LocalAppInfo; the clips play and Skip
         /// moves to the next; the start button goes to the title, which logs in.
         /// </summary>
@@ -127,7 +127,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A1: once the server name is shown, the title shows the "touch to start" prompt, which
+        /// Once the server name is shown, the title shows the "touch to start" prompt, which
         /// fades in.
         /// </summary>
         [Fact]
@@ -140,7 +140,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A8: the server button opens the picker with the two servers the Entry server lists;
+        /// The server button opens the picker with the two servers the Entry server lists;
         /// picking the second names it on the title, entering goes to the lobby and the choice is
         /// kept for the next run.
         /// </summary>
@@ -179,7 +179,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// B notes: each class and weapon set shows its own active skills on the character select (B1: the Thief's preview with its controller).
+        /// Each class and weapon set shows its own active skills on the character select (the Thief's preview with its controller).
         /// </summary>
         [Fact]
         public void Each_class_shows_its_own_skills_on_the_character_select()
@@ -234,7 +234,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A2: the front web server's config comes over HTTP. Closed, the opening offers only a
+        /// The front web server's config comes over HTTP. Closed, the opening offers only a
         /// restart or quit and no terms; a newer build on the market stops the title (when it runs
         /// the check itself) with the global alert, before any login.
         /// </summary>
@@ -259,7 +259,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A11: the back key on the title asks whether to quit; yes quits, and the quit logs out of
+        /// The back key on the title asks whether to quit; yes quits, and the quit logs out of
         /// the Entry link.
         /// </summary>
         [Fact]
@@ -292,7 +292,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A7: the options' info tab shows the Google and Facebook bind buttons; a bind asks first,
+        /// The options' info tab shows the Google and Facebook bind buttons; a bind asks first,
         /// then goes to the sign-in, which fails: nothing is sent to the server, the block goes and
         /// the buttons still offer the link.
         /// </summary>
@@ -325,7 +325,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A10: a second login of the same account (another device: a second client on the Entry
+        /// A second login of the same account (another device: a second client on the Entry
         /// server stand-in) gets Login_User_Kickout, and its retry gets in; the first client's links
         /// are closed by the server and its reconnect is refused (the code's unexpected-error alert).
         /// </summary>
@@ -351,7 +351,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A10: the kicked device's alert restarts the game; its OK goes through the opening back to the
+        /// The kicked device's alert restarts the game; its OK goes through the opening back to the
         /// title, whose start logs the account in again into the town.
         /// </summary>
         [Fact]
@@ -371,7 +371,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A6: a guest account the server has lost gets "The account does not exist." on the title; its OK
+        /// A guest account the server has lost gets "The account does not exist." on the title; its OK
         /// restarts the game (the title's scene load let go) through the opening back to the title, which logs in again.
         /// </summary>
         [Fact]
@@ -394,7 +394,7 @@ namespace Game.Tests
             }
         }
 
-        // A10: the account logs in on another device (a second client on the Entry server stand-in)
+        // The account logs in on another device (a second client on the Entry server stand-in)
         static Nettention.Proud.NetClient LoginOnAnotherDevice(System.Collections.Generic.List<QuavaRen.AccountAuth> answers, out ENTRY_C2S.Proxy proxy)
         {
             LocalAppInfo info = LocalAppInfo.GetCurLocalAppInfo();
@@ -459,7 +459,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A3: ResManager's patch in bundle mode against the patch server's folder: the bundles not
+        /// ResManager's patch in bundle mode against the patch server's folder: the bundles not
         /// yet here are downloaded into persistentDataPath and noted in the local versions; the next
         /// patch fetches only the bundle whose version went up; a downloaded bundle is given out.
         /// </summary>

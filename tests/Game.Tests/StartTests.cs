@@ -8,7 +8,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The start chain (start-and-jobs §1.3, steps 1–6) on the stand-ins: the title scene built from
+    /// The start chain on the stand-ins: the title scene built from
     /// its views as example/ builds it, the game server's stand-in on free ports, a fresh
     /// persistentDataPath. A second run keeps the saved LocalAppInfo and the server's accounts.
     /// </summary>
@@ -89,7 +89,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Steps 1–2: TitleManager.Awake starts TitleState_Ready and the title UI; TitleMain.Start shows
+        /// TitleManager.Awake starts TitleState_Ready and the title UI; TitleMain.Start shows
         /// the build's version.
         /// </summary>
         [Fact]
@@ -106,7 +106,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Steps 3–6 on a first run: the patch step connects Entry and loads the tables, VData starts,
+        /// On a first run: the patch step connects Entry and loads the tables, VData starts,
         /// a guest account is made and saved, the authentication answers, and the lobby list the
         /// server sent names the server on the title screen.
         /// </summary>
@@ -136,7 +136,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A5/A6: the server stand-in keeps its state between runs: a hero made on the name popup
+        /// The server stand-in keeps its state between runs: a hero made on the name popup
         /// is on the character select of the next run, after the server stopped and started again.
         /// </summary>
         [Fact]
@@ -166,7 +166,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Step 5 on a second run: the saved id and password log the same account in; no new account.
+        /// On a second run: the saved id and password log the same account in; no new account.
         /// </summary>
         [Fact]
         public void Second_run_logs_in_as_the_returning_player()

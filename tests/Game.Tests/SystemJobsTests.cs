@@ -7,7 +7,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// System jobs (start-and-jobs §4 A10, A11, S1) through the game's own code: the title started
+    /// System jobs through the game's own code: the title started
     /// as StartTests starts it, against the game server's stand-in on free ports.
     /// </summary>
     [Collection("Engine")]
@@ -20,7 +20,7 @@ namespace Game.Tests
             m_Run.Dispose();
         }
 
-        // the title scene up to the server name the lobby list gives (StartTests, steps 1–6)
+        // the title scene up to the server name the lobby list gives (as StartTests starts it)
         static void StartTitleUntilLoggedIn()
         {
             StartTests.StartTitleScene();
@@ -111,7 +111,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C12: REQ_ServerTime on the Battle link; Battle_ServerTime sets ServerTimeManager's clock
+        /// REQ_ServerTime on the Battle link; Battle_ServerTime sets ServerTimeManager's clock
         /// from the server's answer.
         /// </summary>
         [Fact]
@@ -129,7 +129,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// U1: the title scene holds DevCheatManager (kept over the scene loads); in the town a
+        /// The title scene holds DevCheatManager (kept over the scene loads); in the town a
         /// four-finger touch opens its console, "AddGold 500" shows on the HUD, "AddItem 1101"
         /// and "AddCard 281001" show in the open bag at once (REQ_ItemCreate, REQ_CardCreate and
         /// their RES_ItemChange, RES_CardChange); "AddCard 0" is refused.
@@ -197,7 +197,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// R1: a level-2 hero's town entry ends its entry popups with the skill tutorial (Table_TUTORIAL
+        /// A level-2 hero's town entry ends its entry popups with the skill tutorial (Table_TUTORIAL
         /// 1) and it runs to its end: its talk, the town's SKILL button (which opens the skill panel),
         /// the weapon tab, Learn (shown on the client only), the reset's alert and the last talk; the end
         /// sends REQ_TutorialCheck, and the next entry has no tutorial.
@@ -243,7 +243,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// R1: the skill tutorial skipped at its second talk, before its pages have saved the skill's
+        /// The skill tutorial skipped at its second talk, before its pages have saved the skill's
         /// level, leaves Power Slash at the hero's own level (its maximum, 3).
         /// </summary>
         [Fact]
@@ -262,7 +262,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// R1: after the skill tutorial (row 1, whose reward is the guide's potions), the next town
+        /// After the skill tutorial (row 1, whose reward is the guide's potions), the next town
         /// entry runs the battle tutorial (the bag, the potion into a quick slot, back), the one after
         /// it the tower's (the challenge menu, the tower's levels, a stage's enter button) and the
         /// next the craft's (extraction and a craft shown on a stand-in bag, the real one back after),
@@ -357,7 +357,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// R1: after the first five tutorials, a clear that raises the level starts the card tutorial
+        /// After the first five tutorials, a clear that raises the level starts the card tutorial
         /// (Table_TUTORIAL 6) when its level-up popup closes: the result's Town, the shop's training card,
         /// the bag's card tab, the card's popup, an upgrade and the card put on the weapon, all on a
         /// stand-in bag; its end sends REQ_TutorialCheck.
@@ -409,7 +409,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A10 on the town's link: the battle server drops it; TryReconnect("Battle") joins again
+        /// On the town's link: the battle server drops it; TryReconnect("Battle") joins again
         /// and the join sends REQ_Reconnect_User, whose answer (Battle_Reconnect_User) keeps the
         /// credential and ends the reconnect.
         /// </summary>
@@ -427,7 +427,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A11: the back key on the title with no popup open asks 99907; its confirm button runs
+        /// The back key on the title with no popup open asks 99907; its confirm button runs
         /// ApplicationManager.Quit, and on the application's quit NetworkManager closes the Entry
         /// link with REQ_Logout.
         /// </summary>
@@ -449,7 +449,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A10: the entry server drops the link; the link's leave handler calls
+        /// The entry server drops the link; the link's leave handler calls
         /// NetworkManager.TryReconnect("Entry"), which joins the same address again and, on the
         /// join, runs the login again for the same account.
         /// </summary>
@@ -474,7 +474,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Q1: the options popup shows each line with its texts; music off, raid invites off
+        /// The options popup shows each line with its texts; music off, raid invites off
         /// (REQ_OptionChange), the highest frame rate and the near camera are kept (LocalAppInfo,
         /// the server's hero) and shown again after a restart; the popup closes.
         /// </summary>
@@ -518,7 +518,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// S1: the options' info tab shows the account number, the version and its buttons; Customer
+        /// The options' info tab shows the account number, the version and its buttons; Customer
         /// center opens the web view popup (the questions page), which closes; Crew opens the credits, which scroll up and close
         /// themselves once past the end.
         /// </summary>
@@ -558,7 +558,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// S1: the info tab's Intro replays the opening (OpeningState) with the town's panels hidden;
+        /// The info tab's Intro replays the opening (OpeningState) with the town's panels hidden;
         /// its close ends it and the options come back.
         /// </summary>
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Town jobs (C3–C12) from the program's start: the journey into the town, then the town's
+    /// Town jobs from the program's start: the journey into the town, then the town's
     /// buttons, against the server stand-in.
     /// </summary>
     [Collection("Engine")]
@@ -50,7 +50,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C6/C8: the town opens its notice by itself; the web view loads nothing (its failure
+        /// The town opens its notice by itself; the web view loads nothing (its failure
         /// path drops it), the back key, as its close, goes on with the entry queue to the
         /// attendance check, and Btn_Notice opens the same popup again.
         /// </summary>
@@ -70,7 +70,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C4: Btn_Emoticon opens the frame with the hero class's emoticons (Table_EMOTICON); one
+        /// Btn_Emoticon opens the frame with the hero class's emoticons (Table_EMOTICON); one
         /// picked plays over the hero, goes to the server and closes the frame.
         /// </summary>
         [Fact]
@@ -92,7 +92,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C7: the two banners the server holds show on BannerFrame, one point each; the first
+        /// The two banners the server holds show on BannerFrame, one point each; the first
         /// tap opens the notice (its eUI_ID), after five seconds the second banner is up and its
         /// tap asks for the mail list.
         /// </summary>
@@ -118,7 +118,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C7: with no banner held the frame stays hidden.
+        /// With no banner held the frame stays hidden.
         /// </summary>
         [Fact]
         public void Without_banners_the_frame_stays_hidden()
@@ -133,7 +133,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C9: the signboard and rolling notices the server's settings hold come on town entry
+        /// The signboard and rolling notices the server's settings hold come on town entry
         /// and show on the SignBoard and RollingNotice views (a hero's card find, its rarity and
         /// card name).
         /// </summary>
@@ -156,7 +156,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C10: action points spent (on the server, as a chapter entry spends them) come back
+        /// Action points spent (on the server, as a chapter entry spends them) come back
         /// over time: the server pushes each one and the town's Lb_Count goes up, with the
         /// countdown on Lb_Time until the level's maximum, then MAX and no more.
         /// </summary>
@@ -188,7 +188,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C11: a monthly premium and a daily package the hero has bought show as two icons on
+        /// A monthly premium and a daily package the hero has bought show as two icons on
         /// PremiumFrame, the premium with its buff; a tap on it opens its stat frame. After the
         /// entry's attendance each pass's day reward (daily_Reward_*) shows, mailed.
         /// </summary>
@@ -222,7 +222,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C5: with two new mails waiting, the town's mail button shows its "new" badge (the
+        /// With two new mails waiting, the town's mail button shows its "new" badge (the
         /// friend badge stays off without a friend request).
         /// </summary>
         [Fact]
@@ -238,7 +238,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C5: a friend request a second player sends in the town lights the friend button's
+        /// A friend request a second player sends in the town lights the friend button's
         /// "new" badge and tells who asked.
         /// </summary>
         [Fact]
@@ -258,7 +258,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C3: the avatar carries its name tag; a held arrow key walks it (its control goes from
+        /// The avatar carries its name tag; a held arrow key walks it (its control goes from
         /// standing by to running), the run goes to the server (REQ_HeroMove, ending with a stop)
         /// and the server keeps where the hero stopped.
         /// </summary>
@@ -344,7 +344,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// C3/C4 with a second player in the room: its hero shows in the town with its name tag
+        /// With a second player in the room: its hero shows in the town with its name tag
         /// and runs where its moves go, and its emoticon plays over it; the player's own walk and
         /// emoticon reach the second one.
         /// </summary>

@@ -27,7 +27,7 @@ public class UIStateTests : System.IDisposable
 		EngineLoop.RunFrame();
 	}
 
-	// A11: the back key with no popup open on the title asks whether to quit (99907).
+	// The back key with no popup open on the title asks whether to quit (99907).
 	[Fact]
 	public void Back_key_on_the_title_asks_to_quit()
 	{
