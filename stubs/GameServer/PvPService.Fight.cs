@@ -141,7 +141,7 @@ namespace GameServer
 			foreach (KeyValuePair<long, PvPFighter> pair in fight.Heroes)
 			{
 				Vector3 at = HeroIn(room, pair.Key).Position;
-				if (Flat(at, pair.Value.Seen) > 0.001f)
+				if (GroundDistance(at, pair.Value.Seen) > 0.001f)
 					pair.Value.Moved = now;
 				pair.Value.Seen = at;
 			}

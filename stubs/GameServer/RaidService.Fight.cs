@@ -292,7 +292,7 @@ namespace GameServer
 				if (fighter.HitData == 0 || now < fighter.NextHit)
 					continue;
 				RaidMob target = Nearest(fight.Mobs, hero.Position);
-				if (target == null || Flat(target.Position, hero.Position) > fighter.Reach)
+				if (target == null || GroundDistance(target.Position, hero.Position) > fighter.Reach)
 					continue;
 				fighter.NextHit = now.AddSeconds(HitSeconds);
 				target.HP = Math.Max(0, target.HP - Math.Max(1, fighter.Attack - target.Defence));
@@ -307,11 +307,11 @@ namespace GameServer
 					continue;
 				Hero prey = null;
 				foreach (Hero hero in living)
-					if (fight.Heroes[hero.Index].HP > 0 && (prey == null || Flat(hero.Position, mob.Position) < Flat(prey.Position, mob.Position)))
+					if (fight.Heroes[hero.Index].HP > 0 && (prey == null || GroundDistance(hero.Position, mob.Position) < GroundDistance(prey.Position, mob.Position)))
 						prey = hero;
 				if (prey == null)
 					break;
-				float distance = Flat(prey.Position, mob.Position);
+				float distance = GroundDistance(prey.Position, mob.Position);
 				if (distance > mob.Reach)
 				{
 					if (distance <= mob.Sight && now >= mob.NextMove)
@@ -347,7 +347,7 @@ namespace GameServer
 		{
 			RaidMob nearest = null;
 			foreach (RaidMob mob in mobs)
-				if (mob.HP > 0 && (nearest == null || Flat(mob.Position, position) < Flat(nearest.Position, position)))
+				if (mob.HP > 0 && (nearest == null || GroundDistance(mob.Position, position) < GroundDistance(nearest.Position, position)))
 					nearest = mob;
 			return nearest;
 		}

@@ -57,7 +57,7 @@ namespace GameServer
 		/// <summary>
 		/// The distance of two places on the ground (height left out).
 		/// </summary>
-		protected static float Flat(Vector3 a, Vector3 b)
+		protected static float GroundDistance(Vector3 a, Vector3 b)
 		{
 			float x = a.x - b.x, z = a.z - b.z;
 			return (float)Math.Sqrt(x * x + z * z);
