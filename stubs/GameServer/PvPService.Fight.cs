@@ -155,7 +155,7 @@ namespace GameServer
 				long target = 0;
 				foreach (KeyValuePair<long, PvPFighter> other in fight.Heroes)
 					if (room.FactionOf(other.Key) != faction && other.Value.HP > 0 && InMatch(room, other.Key)
-						&& Flat(fighter.Seen, other.Value.Seen) <= Reach)
+						&& GroundDistance(fighter.Seen, other.Value.Seen) <= Reach)
 					{
 						target = other.Key;
 						break;
@@ -219,14 +219,14 @@ namespace GameServer
 		int Leader(PvPRoom room)
 		{
 			Fight fight;
-			int a = 0, b = 0;
+			int pointsA = 0, pointsB = 0;
 			if (m_fights.TryGetValue(room.ID, out fight))
 				foreach (KeyValuePair<long, PvPFighter> pair in fight.Heroes)
 					if (room.FactionOf(pair.Key) == PvPRoom.FactionA)
-						a += pair.Value.Points;
+						pointsA += pair.Value.Points;
 					else
-						b += pair.Value.Points;
-			return a > b ? PvPRoom.FactionA : b > a ? PvPRoom.FactionB : 0;
+						pointsB += pair.Value.Points;
+			return pointsA > pointsB ? PvPRoom.FactionA : pointsB > pointsA ? PvPRoom.FactionB : 0;
 		}
 	}
 }
