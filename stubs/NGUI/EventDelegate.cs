@@ -29,7 +29,7 @@ public class EventDelegate
 				if (obj == null || string.IsNullOrEmpty(field))
 					return obj;
 				UnityEngine.GameObject go = obj as UnityEngine.GameObject;
-				foreach (object source in go != null ? (object[])go.GetComponents<UnityEngine.Component>() : new object[] { obj })
+				foreach (object source in go != null ? go.GetComponents<UnityEngine.Component>() : new object[] { obj })
 				{
 					FieldInfo f = source.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 					if (f != null)
