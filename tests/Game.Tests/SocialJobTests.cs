@@ -243,13 +243,13 @@ namespace Game.Tests
 
             public OtherLink(GameServer.Hero hero)
             {
-                long account, credential;
+                long accountIndex, credential;
                 lock (GameServer.Server.Sync)
                 {
-                    GameServer.Account a = GameServer.Server.State.FindAccount(hero.AccountIndex);
-                    a.Credential = credential = GameServer.Server.State.NewCredential();
-                    a.SelectedHero = hero.Index;
-                    account = a.Index;
+                    GameServer.Account account = GameServer.Server.State.FindAccount(hero.AccountIndex);
+                    account.Credential = credential = GameServer.Server.State.NewCredential();
+                    account.SelectedHero = hero.Index;
+                    accountIndex = account.Index;
                 }
                 m_Stub.RES_CredentialCheck = (remote, ctx, result) => Proxy.REQ_QuickEnterRoom(remote, ctx);
                 // in the room, its town loaded as a client tells
@@ -258,12 +258,12 @@ namespace Game.Tests
                 m_Stub.NOTI_Wisper = (remote, ctx, info, msg) => { Heard.Add("Whisper " + info.send_heroName + ": " + msg); return true; };
                 m_Stub.NOTI_PvP3_WaitingRoomInvite = (remote, ctx, from, name, room) => { Heard.Add("PvPInvite " + name + " " + room); return true; };
                 m_Stub.NOTI_RaidInvite = (remote, ctx, from, name, raid, room, invite) => { Heard.Add("RaidInvite " + name + " " + room); return true; };
-                m_Net.JoinServerCompleteHandler = (info, reply) => Proxy.REQ_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, account, credential);
+                m_Net.JoinServerCompleteHandler = (info, reply) => Proxy.REQ_CredentialCheck(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, accountIndex, credential);
                 m_Net.AttachProxy(Proxy);
                 m_Net.AttachStub(m_Stub);
                 Nettention.Proud.NetConnectionParam param = new Nettention.Proud.NetConnectionParam();
                 param.serverIP = GameServer.Server.Address;
-                param.serverPort = (ushort)GameServer.Server.BattlePort;
+                param.serverPort = GameServer.Server.BattlePort;
                 Assert.True(m_Net.Connect(param));
             }
 
