@@ -366,7 +366,7 @@ namespace Game.Tests
         // a button of the social popup, by its text
         static void ClickExplore(string text)
         {
-            RunUntilStatic(() => UICamera.Find("FriendExplore(Clone)/Grid") != null);
+            StartTests.RunUntil(() => UICamera.Find("FriendExplore(Clone)/Grid") != null);
             foreach (VButton button in UICamera.Find("FriendExplore(Clone)/Grid").GetComponentsInChildren<VButton>(false))
                 if (button.GetComponentInChildren<UILabel>().text == text)
                 {
@@ -374,11 +374,6 @@ namespace Game.Tests
                     return;
                 }
             Assert.Fail("no button " + text);
-        }
-
-        static void RunUntilStatic(Func<bool> done)
-        {
-            StartTests.RunUntil(done);
         }
 
         /// <summary>
