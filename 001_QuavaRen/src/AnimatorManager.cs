@@ -182,16 +182,16 @@ public class AnimatorManager
 					{
 						// Table times are hundredths of a second. A value of 35 puts the window
 						// start at 0.35 s.
-						float num = (float)skillPack.skill_info.default_Attack_Input_Start_Time * 0.01f;
+						float inputStartTime = (float)skillPack.skill_info.default_Attack_Input_Start_Time * 0.01f;
 						// ATTACK4 always gets an input window, even when its table start is
 						// negative.
-						if (aniData.statecode == estateCode.ATTACK4 && num < 0f)
+						if (aniData.statecode == estateCode.ATTACK4 && inputStartTime < 0f)
 						{
-							num = 0f;
+							inputStartTime = 0f;
 						}
-						if (num >= 0f)
+						if (inputStartTime >= 0f)
 						{
-							addEvent(animationClips[i], AniClipAddEvent.addOnAniEvent(num, "evt_SqAttackStart", aniData.statecode));
+							addEvent(animationClips[i], AniClipAddEvent.addOnAniEvent(inputStartTime, "evt_SqAttackStart", aniData.statecode));
 							// The window closes 0.01 s before evt_AniEnd, which sits at the full
 							// clip length, so the combo decision comes before the end handling.
 							addEvent(animationClips[i], AniClipAddEvent.addOnAniEvent(animationClips[i].length - 0.01f, "evt_SqAttackEnd", aniData.statecode));
@@ -301,13 +301,13 @@ public class AnimatorManager
 					Table_CAMARA_SHAKE table_CAMARA_SHAKE = hb[i].hitBox.skll_Camara_Shake[j];
 					if (!(table_CAMARA_SHAKE.skll_Camara_Shake_Start_Time < 0))
 					{
-						float num = (float)table_CAMARA_SHAKE.skll_Camara_Shake_Start_Time * 0.01f;
+						float shakeStartTime = (float)table_CAMARA_SHAKE.skll_Camara_Shake_Start_Time * 0.01f;
 						// Both times are in hundredths. A shake is added only when it ends after
 						// it starts.
-						int num2 = table_CAMARA_SHAKE.skll_Camara_Shake_End_Time - table_CAMARA_SHAKE.skll_Camara_Shake_Start_Time;
-						if (num2 > 0)
+						int shakeDuration = table_CAMARA_SHAKE.skll_Camara_Shake_End_Time - table_CAMARA_SHAKE.skll_Camara_Shake_Start_Time;
+						if (shakeDuration > 0)
 						{
-							addEvent(ac, AniClipAddEvent.addOnAniEvent(num, "evt_CamaraShakeStart", stateCode, false, table_CAMARA_SHAKE.skll_Camara_Shake_Value, num2, string.Empty, null));
+							addEvent(ac, AniClipAddEvent.addOnAniEvent(shakeStartTime, "evt_CamaraShakeStart", stateCode, false, table_CAMARA_SHAKE.skll_Camara_Shake_Value, shakeDuration, string.Empty, null));
 						}
 					}
 				}
@@ -324,7 +324,7 @@ public class AnimatorManager
 			{
 				throw new ArgumentException("Fxs null");
 			}
-			List<string> list = new List<string>();
+			List<string> clearFxPaths = new List<string>();
 			for (int i = 0; i < arr_fx.Count; i++)
 			{
 				if (arr_fx[i].fx == null)
@@ -342,17 +342,17 @@ public class AnimatorManager
 				m_particleMng.addPool(table_FxInfo.path, table_FxInfo);
 				if (clear_Type)
 				{
-					list.Add(table_FxInfo.path);
+					clearFxPaths.Add(table_FxInfo.path);
 				}
 				addEvent(ac, AniClipAddEvent.addOnAniEvent(time, "evt_FxStart", stateCode, string.Empty, 0, clear_Type, 0, 0f, table_FxInfo.path, null));
 			}
-			if (list.Count > 0)
+			if (clearFxPaths.Count > 0)
 			{
 				// Only fx marked clear_Type are stored here. They are removed when another state
 				// enters.
-				clearFx[stateCode] = list.ToArray();
+				clearFx[stateCode] = clearFxPaths.ToArray();
 			}
-			list.Clear();
+			clearFxPaths.Clear();
 		}
 	}
 
@@ -360,10 +360,10 @@ public class AnimatorManager
 	{
 		if (clearFx.ContainsKey(stateCode))
 		{
-			string[] array = clearFx[stateCode];
-			for (int i = 0; i < array.Length; i++)
+			string[] fxPaths = clearFx[stateCode];
+			for (int i = 0; i < fxPaths.Length; i++)
 			{
-				m_particleMng.clearPool(array[i]);
+				m_particleMng.clearPool(fxPaths[i]);
 			}
 		}
 	}
@@ -590,9 +590,9 @@ public class AnimatorManager
 
 	public bool setAnimState(estateCode state, bool aniCutType)
 	{
-		bool flag = abstractState(state);
-		bool flag2 = currentState == state;
-		if (!flag || (!aniCutType && flag2))
+		bool isPlayable = abstractState(state);
+		bool isCurrentState = currentState == state;
+		if (!isPlayable || (!aniCutType && isCurrentState))
 		{
 			return false;
 		}
@@ -634,8 +634,8 @@ public class AnimatorManager
 			_currentAnimState = state;
 			_superArmor = true;
 		}
-		bool flag3 = groupState_social(state);
-		CharModel.getGameModel.SetInvisibleWeapon(flag3);
+		bool isSocial = groupState_social(state);
+		CharModel.getGameModel.SetInvisibleWeapon(isSocial);
 		// Entering or leaving a social state (700–706) uses a fixed-time 0.1 s crossfade. The
 		// weapon is hidden only while the target is social.
 		if (groupState_social(state) || groupState_social(_currentAnimState))
@@ -644,7 +644,7 @@ public class AnimatorManager
 		}
 		else if (state != estateCode.ATTACK)
 		{
-			PlayAni(state, aniCutType && flag2);
+			PlayAni(state, aniCutType && isCurrentState);
 		}
 		return true;
 	}
