@@ -19,8 +19,8 @@ public class AttributeDescriptionPopup : MonoBehaviour
 		{
 			// X becomes relative to the label's centre: printed width 300 with a 120-wide prefix
 			// gives -30. Y is always forced to 0.
-			float num = this.LabelDesc.printedSize.x * 0.5f;
-			attributeInfo.Position.x = attributeInfo.Position.x - num;
+			float halfPrintedWidth = this.LabelDesc.printedSize.x * 0.5f;
+			attributeInfo.Position.x = attributeInfo.Position.x - halfPrintedWidth;
 			attributeInfo.Position.y = 0f;
 			this.SpriteAttributes[index].cachedTransform.localPosition = attributeInfo.Position;
 			this.SpriteAttributes[index].spriteName = attributeInfo.SpriteName;
@@ -82,7 +82,7 @@ public class AttributeDescriptionPopup : MonoBehaviour
 	public void RenewalLabel(int index, int textIndex)
 	{
 		string text = TableHelper.GetText(textIndex);
-		List<AttributeDescriptionPopup.AttributeInfo> list = new List<AttributeDescriptionPopup.AttributeInfo>();
+		List<AttributeDescriptionPopup.AttributeInfo> attributeInfos = new List<AttributeDescriptionPopup.AttributeInfo>();
 		// At most two tokens per label are handled, so SpriteAttributes needs that many entries.
 		for (int i = 0; i < 2; i++)
 		{
@@ -91,26 +91,26 @@ public class AttributeDescriptionPopup : MonoBehaviour
 			{
 				for (int j = 0; j < this.ParseTokens.Length; j++)
 				{
-					int num = text.IndexOf(token);
-					if (num >= 0)
+					int tokenIndex = text.IndexOf(token);
+					if (tokenIndex >= 0)
 					{
 						// Replace clears every copy of the token, so a token that appears twice
 						// gets one icon.
 						text = text.Replace(token, "     ");
 						// The prefix is set only to measure its printed width; the full text is
 						// set after the loop.
-						this.LabelAttributes[index].LabelDesc.text = text.Substring(0, num);
-						list.Add(new AttributeDescriptionPopup.AttributeInfo(this.LabelAttributes[index].LabelDesc.printedSize, token));
+						this.LabelAttributes[index].LabelDesc.text = text.Substring(0, tokenIndex);
+						attributeInfos.Add(new AttributeDescriptionPopup.AttributeInfo(this.LabelAttributes[index].LabelDesc.printedSize, token));
 					}
 				}
 			}
 		}
 		this.LabelAttributes[index].LabelDesc.text = text;
-		for (int k = 0; k < list.Count; k++)
+		for (int k = 0; k < attributeInfos.Count; k++)
 		{
-			this.LabelAttributes[index].Reposition(k, list[k]);
+			this.LabelAttributes[index].Reposition(k, attributeInfos[k]);
 		}
-		list.Clear();
+		attributeInfos.Clear();
 	}
 
 	/// <summary>
@@ -119,16 +119,16 @@ public class AttributeDescriptionPopup : MonoBehaviour
 	/// </summary>
 	public string GetToken(string text)
 	{
-		int num = text.IndexOf("%#");
-		if (num < 0)
+		int tokenStart = text.IndexOf("%#");
+		if (tokenStart < 0)
 		{
 			return string.Empty;
 		}
-		int num2 = text.IndexOf("#", num + 2);
-		if (num2 < 0)
+		int tokenEnd = text.IndexOf("#", tokenStart + 2);
+		if (tokenEnd < 0)
 		{
 			return string.Empty;
 		}
-		return text.Substring(num, num2 + 1 - num);
+		return text.Substring(tokenStart, tokenEnd + 1 - tokenStart);
 	}
 }
