@@ -352,28 +352,28 @@ public class AvatarInventory : PlayerInventory
 			return;
 		}
 
-		List<ItemCard> list = null;
+		List<ItemCard> cardList = null;
 		switch (invenType)
 		{
 			case eINVENTORY.INVEN_CARD:
-				list = CardInvenList;
+				cardList = CardInvenList;
 				break;
 			case eINVENTORY.STORAGE_CARD:
-				list = CardStorageList;
+				cardList = CardStorageList;
 				break;
 		}
 
-		if (list == null)
+		if (cardList == null)
 			return;
 
 		//삭제의 경우
 		if (cardInfo.m_templateID <= 0)
 		{
-			for (int i = 0; i < list.Count; ++i)
+			for (int i = 0; i < cardList.Count; ++i)
 			{
-				if (list[i].CardInfo.m_index == cardInfo.m_index)
+				if (cardList[i].CardInfo.m_index == cardInfo.m_index)
 				{
-					list.Remove(list[i]);
+					cardList.Remove(cardList[i]);
 					return;
 				}
 			}
@@ -383,16 +383,16 @@ public class AvatarInventory : PlayerInventory
 		else
 		{
 			//이미 있으면 갱신
-			for (int i = 0; i < list.Count; ++i)
+			for (int i = 0; i < cardList.Count; ++i)
 			{
-				if (list[i].CardInfo.m_index == cardInfo.m_index)
+				if (cardList[i].CardInfo.m_index == cardInfo.m_index)
 				{
-					list[i] = new ItemCard(cardInfo);
+					cardList[i] = new ItemCard(cardInfo);
 					return;
 				}
 			}
 			//없으면 삽입
-			list.Add(new ItemCard(cardInfo));
+			cardList.Add(new ItemCard(cardInfo));
 		}
 	}
 	#endregion
@@ -510,12 +510,12 @@ public class AvatarInventory : PlayerInventory
 		}
 		else if (type == eINVENTORY.INVEN_CARD || type == eINVENTORY.STORAGE_CARD)
 		{
-			var list = (type == eINVENTORY.INVEN_CARD) ? CardInvenList : CardStorageList;
-			for (int i = 0; i < list.Count; i++)
+			var cardList = (type == eINVENTORY.INVEN_CARD) ? CardInvenList : CardStorageList;
+			for (int i = 0; i < cardList.Count; i++)
 			{
-				if (list[i].CardInfo.m_index == index)
+				if (cardList[i].CardInfo.m_index == index)
 				{
-					list.Remove(list[i]);
+					cardList.Remove(cardList[i]);
 					return;
 				}
 			}
