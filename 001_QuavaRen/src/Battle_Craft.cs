@@ -44,13 +44,13 @@ public class Battle_Craft : Battle_Base
 				// entry. A missing item table row skips the event.
 				if (itemInfo != null)
 				{
-					string text = TableHelper.GetItemText(itemInfo.name_String.index);
+					string itemName = TableHelper.GetItemText(itemInfo.name_String.index);
 					string lv = "Lv" + Singleton<VData>.Instance.Player.level;
 
 					TapjoyManager.TrackEvent(
 						"Craft",
 						"AllcraftCount",
-						text,
+						itemName,
 						lv,
 						"CreateCount",
 						rewardList.m_lstReward[0].m_reward_Count,

@@ -50,13 +50,13 @@ public class Battle_RES_ItemExtraction : InventoryPacketBase
 					Table_ITEM_INFO itemInfo = TableManager.Get<Table_ITEM_INFO>(reward.m_reward_Codename_Index);
 					if (itemInfo != null)
 					{
-						string text = TableHelper.GetItemText(itemInfo.name_String.index);
+						string itemName = TableHelper.GetItemText(itemInfo.name_String.index);
 						string lv = "Lv" + Singleton<VData>.Instance.Player.level; 
 						
 						TapjoyManager.TrackEvent(
 							"Craft",
 							"AllDismantleCount",
-							text,
+							itemName,
 							lv,
 							"GetCount",
 							reward.m_reward_Count,
