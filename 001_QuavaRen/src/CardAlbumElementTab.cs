@@ -78,10 +78,10 @@ public class CardAlbumElementTab : MonoBehaviour
 
     public void RenewalTab(int textIndex, string spriteName)
     {
-        string str = TableHelper.GetText(textIndex);
+        string tabName = TableHelper.GetText(textIndex);
         // Both labels get the same string so they stay in step.
-        LabelText.text = str;
-        LabelOutline.text = str;
+        LabelText.text = tabName;
+        LabelOutline.text = tabName;
 
         SpriteElement.spriteName = spriteName;
     }

@@ -28,7 +28,7 @@ public class CardDescriptionInfoBasicFrame : MonoBehaviour
 		this.CardInfoLabelType.SetText(TableHelper.GetText(50119), CardUtil.GetCardBattleName(tableData.card_Type));
 		this.CardInfoLabelElement.SetText(TableHelper.GetText(50120), CardUtil.GetCardElementName(tableData.element));
 		this.CardInfoStar.SetText(TableHelper.GetText(50118), itemCard.CardInfo.m_level);
-		float num = (float)itemCard.CardInfo.m_exp;
+		float cardExp = (float)itemCard.CardInfo.m_exp;
 		float cardMaxExp = TableHelper.GetCardMaxExp((int)tableData.rarity, itemCard.CardInfo.m_level);
 		// From level 6 up, the bar is full and reads MAX without using experience.
 		if (itemCard.CardInfo.m_level >= 6)
@@ -40,7 +40,7 @@ public class CardDescriptionInfoBasicFrame : MonoBehaviour
 		{
 			// Current experience over this level's maximum: 30 of 120 gives 0.25, shown as "25%".
 			// Uneven ratios print decimals, e.g. "33.33333%".
-			this.Progress.value = num / cardMaxExp;
+			this.Progress.value = cardExp / cardMaxExp;
 			this.LabelGauge.text = string.Format("{0}%", this.Progress.value * 100f);
 		}
 	}
