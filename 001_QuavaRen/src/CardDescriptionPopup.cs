@@ -396,9 +396,9 @@ public class CardDescriptionPopup : MonoBehaviour
 		Nettention.Proud.HostID remote = (Nettention.Proud.HostID)1;
 		Nettention.Proud.RmiContext rmiContext = Nettention.Proud.RmiContext.ReliableSend;
 		CardInventory cardFromInventory = cardInventory;
-		List<int> list = new List<int>();
-		list.Add(CardUt.CardInfo.m_index);
-		proxy.REQ_CardLock(remote, rmiContext, cardFromInventory, list, !CardUt.IsLock);
+		List<int> cardIndexes = new List<int>();
+		cardIndexes.Add(CardUt.CardInfo.m_index);
+		proxy.REQ_CardLock(remote, rmiContext, cardFromInventory, cardIndexes, !CardUt.IsLock);
 	}
 
 	public void OnClickEquipBtn()
@@ -490,14 +490,14 @@ public class CardDescriptionPopup : MonoBehaviour
 			SetButtonEnable(btn1: false, btn2: false, btn3: false, btn4: false);
 			return;
 		}
-		bool flag = CardUt != null && CardUt.IsLock;
+		bool isLocked = CardUt != null && CardUt.IsLock;
 		// Combine and upgrade/evolve only show in the equip tab, outside sell mode and while not
 		// waiting to equip.
-		bool flag2 = !InvenMng.IsSellMode && !IsWaitEquip && InvenMng.GetMode == InvenPanelManager.TapState.CardEquip;
+		bool actionsEnabled = !InvenMng.IsSellMode && !IsWaitEquip && InvenMng.GetMode == InvenPanelManager.TapState.CardEquip;
 		// Cards below level 6 get the upgrade button. Others get evolution, which is inactive for
 		// LEGEND.
-		bool flag3 = CardUt != null && CardUt.CardInfo != null && CardUt.CardInfo.m_level < 6;
-		bool flag4 = false;
+		bool isBelowMaxLevel = CardUt != null && CardUt.CardInfo != null && CardUt.CardInfo.m_level < 6;
+		bool canCombine = false;
 		if (CardUt != null)
 		{
 			Table_CARD_CHANGE cardChangeData = TableHelper.GetCardChangeData(CardUt.CardRarity, CardUt.CardType);
@@ -505,33 +505,33 @@ public class CardDescriptionPopup : MonoBehaviour
 			{
 				// Combine is active only when the change table shows it and the card is not on the
 				// left.
-				flag4 = cardChangeData.change_Show_Bool && !IsLeft;
+				canCombine = cardChangeData.change_Show_Bool && !IsLeft;
 			}
 		}
 		if (CardUt == null || CardUt.CardRarity == eRARITY.COMMON || CardUt.CardRarity == eRARITY.UNCOMMON)
 		{
-			SetButtonInfo1(2500, OnClickCombineBtn, isEnable: false, isInactive: !flag4);
+			SetButtonInfo1(2500, OnClickCombineBtn, isEnable: false, isInactive: !canCombine);
 		}
 		else
 		{
-			SetButtonInfo1(2500, OnClickCombineBtn, flag2, !flag4);
+			SetButtonInfo1(2500, OnClickCombineBtn, actionsEnabled, !canCombine);
 		}
-		if (flag3)
+		if (isBelowMaxLevel)
 		{
-			SetButtonInfo2(50066, OnClickEnchantBtn, flag2);
+			SetButtonInfo2(50066, OnClickEnchantBtn, actionsEnabled);
 		}
 		else
 		{
-			SetButtonInfo2(14104, OnClickCardEvolutionBtn, flag2, CardUt == null || CardUt.CardRarity == eRARITY.LEGEND);
+			SetButtonInfo2(14104, OnClickCardEvolutionBtn, actionsEnabled, CardUt == null || CardUt.CardRarity == eRARITY.LEGEND);
 		}
 		// Sell is hidden on the left or while waiting to equip, and inactive while the card is
 		// locked.
-		SetButtonInfo3(50037, OnClickSellBtn, !IsLeft && !IsWaitEquip, flag);
-		bool flag5 = InvenMng != null && InvenMng.GetMode == InvenPanelManager.TapState.CardStorage;
+		SetButtonInfo3(50037, OnClickSellBtn, !IsLeft && !IsWaitEquip, isLocked);
+		bool isStorageTab = InvenMng != null && InvenMng.GetMode == InvenPanelManager.TapState.CardStorage;
 		// Label choice: storage tab uses 50138 on the left and 50099 on the right. Other tabs use
 		// 50056 on the left, and on the right 50038 while waiting to equip, otherwise 50055.
 		// SetCardEquipMode repeats this mapping, so keep the two in step.
-		int aTextId = ((!flag5) ? ((!IsLeft) ? (IsWaitEquip ? 50038 : 50055) : 50056) : (IsLeft ? 50138 : 50099));
+		int aTextId = ((!isStorageTab) ? ((!IsLeft) ? (IsWaitEquip ? 50038 : 50055) : 50056) : (IsLeft ? 50138 : 50099));
 		// The sound index is -1 because OnClickEquipBtn plays its own sound.
 		SetButtonInfo4(aTextId, OnClickEquipBtn, isEnable: true, isInactive: false, btnSoundIdx: -1);
 		if (SprLock != null)
@@ -558,8 +558,8 @@ public class CardDescriptionPopup : MonoBehaviour
 		// Guards against a button array with fewer than four entries.
 		if (!GameUtility.OutOfRange(3, Buttons) && Buttons[3] != null)
 		{
-			bool flag = InvenMng != null && InvenMng.GetMode == InvenPanelManager.TapState.CardStorage;
-			int aTextId = ((!flag) ? ((!IsLeft) ? ((!IsWaitEquip) ? 50055 : 50038) : 50056) : ((!IsLeft) ? 50099 : 50138));
+			bool isStorageTab = InvenMng != null && InvenMng.GetMode == InvenPanelManager.TapState.CardStorage;
+			int aTextId = ((!isStorageTab) ? ((!IsLeft) ? ((!IsWaitEquip) ? 50055 : 50038) : 50056) : ((!IsLeft) ? 50099 : 50138));
 			Buttons[3].SetLabelText(aTextId);
 		}
 	}
