@@ -114,7 +114,7 @@ public class CreatePlayerManager : MonoSingletonWithCreate<CreatePlayerManager>
 
     private bool SetCache(string path)
     {
-        string str = string.Empty;
+        string category = string.Empty;
         string strname = string.Empty;
 
         // Expects "Prefix:name". The prefix picks the folder and extension, and only ss[1] is used
@@ -126,29 +126,29 @@ public class CreatePlayerManager : MonoSingletonWithCreate<CreatePlayerManager>
         // Player. For example, "Weapon:x" requests "x.prefab" from "Weapon".
         if (ss[0].Contains("AniCtrl"))
         {
-            str = "Animator";
+            category = "Animator";
             strname = ss[1] + ".controller";
             type = typeof(Object);
         }
         else if (ss[0].Contains("Weapon"))
         {
-            str = "Weapon";
+            category = "Weapon";
             strname = ss[1] + ".prefab";
         }
         else if (ss[0].Contains("Avatar"))
         {
-            str = "Avatar";
+            category = "Avatar";
             strname = ss[1] + ".prefab";
         }
         else
         {
-            str = "Player";
+            category = "Player";
             strname = ss[1] + ".prefab";
         }
 
-        if (string.IsNullOrEmpty(str) == false)
+        if (string.IsNullOrEmpty(category) == false)
         {
-            AsyncLoadManager.Instance.ReqLoadAsync(str, strname, type, this, OnCompletedLoad);
+            AsyncLoadManager.Instance.ReqLoadAsync(category, strname, type, this, OnCompletedLoad);
             return true;
         }
         return false;
@@ -216,8 +216,8 @@ public class CreatePlayerManager : MonoSingletonWithCreate<CreatePlayerManager>
     static void GetEquipItem(int index, string prefix, ref List<string> output)
     {
         Table_ITEM_INFO tinfo = TableManager.Get<Table_ITEM_INFO>(index);
-        PlayerStatus obj = new PlayerStatus();
-        string[] ss = obj.GetPathParts(tinfo);
+        PlayerStatus playerStatus = new PlayerStatus();
+        string[] ss = playerStatus.GetPathParts(tinfo);
 
         foreach (var item in ss)
         {
