@@ -153,16 +153,16 @@ public class CutsceneTutorialTalk : CutsceneState
 
 	private void SetName(Table_QUEST_STRING textString, bool left)
 	{
-		string text = "NoName";
+		string talkerName = "NoName";
 		if (textString != null && !string.IsNullOrEmpty(textString.text))
 		{
-			text = textString.text;
+			talkerName = textString.text;
 		}
-		if (string.IsNullOrEmpty(text))
+		if (string.IsNullOrEmpty(talkerName))
 		{
 			Debug.LogError($"Quest {((!left) ? "right" : "left")}-talker's name is empty. id : {TalkText.index}");
 		}
-		TalkWnd.StartCoroutine(TalkWnd.NameAppear(text, left));
+		TalkWnd.StartCoroutine(TalkWnd.NameAppear(talkerName, left));
 	}
 
 	public override void Play()
