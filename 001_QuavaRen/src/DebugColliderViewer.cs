@@ -121,12 +121,12 @@ public class DebugColliderViewer : MonoSingletonWithCreateDontDestory<DebugColli
         // still dropped from the dictionary.
         if (ColliderDic.ContainsKey(id))
         {
-            var obj = ColliderDic[id];
-            if (obj != null)
+            var colliderObject = ColliderDic[id];
+            if (colliderObject != null)
             {
-                var collider = obj.GetComponent<Collider>();
+                var collider = colliderObject.GetComponent<Collider>();
                 RemoveCollider(collider);
-                GameObject.DestroyImmediate(obj);
+                GameObject.DestroyImmediate(colliderObject);
             }
             ColliderDic.Remove(id);
         }
