@@ -108,8 +108,7 @@ public class DummyHitBoxBullet : MonoBehaviour
 			{
 				ResManager.Destroy(effect);
 			}
-			int num = i + 1;
-			i = num;
+			i++;
 		}
 		UnityEngine.Object.DestroyImmediate(base.gameObject);
 	}
@@ -138,8 +137,7 @@ public class DummyHitBoxBullet : MonoBehaviour
 				ParticleSystem paricle = particles[i];
 				if (paricle == null)
 				{
-					int num = i + 1;
-					i = num;
+					i++;
 				}
 				else
 				{
@@ -148,8 +146,7 @@ public class DummyHitBoxBullet : MonoBehaviour
 						isEffectEnd = true;
 						break;
 					}
-					int num = i + 1;
-					i = num;
+					i++;
 				}
 			}
 			if (!isEffectEnd)

@@ -148,8 +148,7 @@ public class DummyHitBoxTrap : MonoBehaviour
 			{
 				ResManager.Destroy(effect);
 			}
-			int num = i + 1;
-			i = num;
+			i++;
 		}
 		UnityEngine.Object.DestroyImmediate(base.gameObject);
 	}
@@ -178,8 +177,7 @@ public class DummyHitBoxTrap : MonoBehaviour
 				ParticleSystem paricle = particles[i];
 				if (paricle == null)
 				{
-					int num = i + 1;
-					i = num;
+					i++;
 				}
 				else
 				{
@@ -188,8 +186,7 @@ public class DummyHitBoxTrap : MonoBehaviour
 						isEffectEnd = true;
 						break;
 					}
-					int num = i + 1;
-					i = num;
+					i++;
 				}
 			}
 			if (!isEffectEnd)
