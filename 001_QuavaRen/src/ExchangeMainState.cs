@@ -24,8 +24,8 @@ public class ExchangeMainState : UISubState_Base
 
 	private void SetTitle()
 	{
-		string text = TableHelper.GetText (50021);
-		UIStateManager.SendEventMessage ("SetTownModeTitleText", text);
+		string titleText = TableHelper.GetText (50021);
+		UIStateManager.SendEventMessage ("SetTownModeTitleText", titleText);
 	}
 
 	public override void OnActive()

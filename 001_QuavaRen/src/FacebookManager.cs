@@ -69,12 +69,12 @@ public class FacebookManager : MonoSingletonWithCreateDontDestory<FacebookManage
         }
         else
         {
-            var list = new List<string>();
-            list.Add("public_profile");
-            list.Add("email");
-            list.Add("user_friends");
+            var permissions = new List<string>();
+            permissions.Add("public_profile");
+            permissions.Add("email");
+            permissions.Add("user_friends");
 
-            FB.LogInWithReadPermissions(list, OnLogin);
+            FB.LogInWithReadPermissions(permissions, OnLogin);
         }
     }
 
