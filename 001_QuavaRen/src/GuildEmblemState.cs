@@ -162,10 +162,10 @@ public class GuildEmblemState : GuildBaseState
         SetLeftFrameBtns(true, false);
         MainWnd.LeftFrames.ListFrame.SetType(GuildLeftListType.BidEmblemRewardList);
 
-        var list = new System.Collections.Generic.List<Table_GUILD_EMBLEM_RANK>();
+        var rankRewards = new System.Collections.Generic.List<Table_GUILD_EMBLEM_RANK>();
         var rankTable = TableManager.Get<Table_GUILD_EMBLEM_RANK>();
-        while (rankTable.MoveNext()) list.Add((Table_GUILD_EMBLEM_RANK)(object)rankTable.Current.Value);
-        MainWnd.LeftFrames.ListFrame.BidEmblemRewardList.SetListInfo(list);
+        while (rankTable.MoveNext()) rankRewards.Add((Table_GUILD_EMBLEM_RANK)rankTable.Current.Value);
+        MainWnd.LeftFrames.ListFrame.BidEmblemRewardList.SetListInfo(rankRewards);
 
         MainWnd.RightFrames.EmblemCurFrame.BidBtn.SetSwitch(false);
         MainWnd.RightFrames.EmblemLastFrame.BidBtn.SetSwitch(false);
