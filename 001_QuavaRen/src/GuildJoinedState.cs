@@ -145,7 +145,7 @@ public class GuildJoinedState : GuildBaseState
 	private void OnClickGuildInfo()
 	{
 		this.IsViewGuildInfo = true;
-		bool flag = MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.IsSubMaster;
+		bool canEditMembers = MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.IsSubMaster;
 		GuildLeftBtnType guildLeftBtnType = GuildLeftBtnType.WorldTree | GuildLeftBtnType.DonationBtn | GuildLeftBtnType.InfoBtn | GuildLeftBtnType.SortBox;
 		MainWnd.LeftFrames.BtnFrame.SetType(guildLeftBtnType);
 		// The current view's own button is left out of the enabled set.
@@ -154,7 +154,7 @@ public class GuildJoinedState : GuildBaseState
 		// The info view shows members read-only; the editing view passes true instead.
 		MainWnd.LeftFrames.ListFrame.MemberList.SetListInfo(MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildMembers, false, false);
 		GuildInfoType guildInfoType = GuildInfoType.EditBtn;
-		GuildInfoType guildInfoType2 = (!flag) ? GuildInfoType.BreakBtn : GuildInfoType.EditMemberBtn;
+		GuildInfoType guildInfoType2 = (!canEditMembers) ? GuildInfoType.BreakBtn : GuildInfoType.EditMemberBtn;
 		// Disband replaces Withdrawal only for a master who is the sole member. Any other member,
 		// or a master with others still in the guild, gets Withdrawal.
 		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
@@ -210,7 +210,7 @@ public class GuildJoinedState : GuildBaseState
 	private void OnClickDonation(bool reset = true)
 	{
 		this.IsViewGuildInfo = false;
-		bool flag = MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.IsSubMaster;
+		bool canEditMembers = MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.IsSubMaster;
 		GuildLeftBtnType guildLeftBtnType = GuildLeftBtnType.WorldTree | GuildLeftBtnType.DonationBtn | GuildLeftBtnType.InfoBtn | GuildLeftBtnType.SortBox;
 		MainWnd.LeftFrames.BtnFrame.SetType(guildLeftBtnType);
 		// The donation view leaves out its own button.
@@ -221,27 +221,27 @@ public class GuildJoinedState : GuildBaseState
 		int m_weekDonateCount = MonoSingletonWithCreate<GuildStateManager>.Instance.GuildDonationInfo.m_memberInfo.m_weekDonateInfo.m_weekDonateCount;
 		// Donations left before the weekly reward. For example, 12 donations give 3; at or past 15
 		// the remain text is shown as finished.
-		int num = 15 - m_weekDonateCount;
+		int weekDonationsLeft = GuildStateManager.GuildMaxDonationWeekCount - m_weekDonateCount;
 		double m_weekDonateRemainSec = MonoSingletonWithCreate<GuildStateManager>.Instance.GuildDonationInfo.m_memberInfo.m_weekDonateInfo.m_weekDonateRemainSec;
 		MainWnd.LeftFrames.ListFrame.DonationRoot.SetRewardDesc(TableHelper.GetText(1374));
-		MainWnd.LeftFrames.ListFrame.DonationRoot.SetRewardRemainDesc(num > 0, m_weekDonateRemainSec);
+		MainWnd.LeftFrames.ListFrame.DonationRoot.SetRewardRemainDesc(weekDonationsLeft > 0, m_weekDonateRemainSec);
 		// Each of the three tiers allows 2 donations per day. Remaining = 2 - donations made today
 		// for that tier, and the button is enabled only while this is above 0.
-		int num2 = 2 - MonoSingletonWithCreate<GuildStateManager>.Instance.GuildDonationInfo.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_1;
+		int dayDonationsLeft = GuildStateManager.GuildMaxDonationDayCount - MonoSingletonWithCreate<GuildStateManager>.Instance.GuildDonationInfo.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_1;
 		double m_dayDonateRemainSec_ = MonoSingletonWithCreate<GuildStateManager>.Instance.GuildDonationInfo.m_memberInfo.m_weekDonateInfo.m_dayDonateRemainSec_1;
-		this.SetDonationBtn(0, num2, m_dayDonateRemainSec_);
-		num2 = 2 - MonoSingletonWithCreate<GuildStateManager>.Instance.GuildDonationInfo.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_2;
+		this.SetDonationBtn(0, dayDonationsLeft, m_dayDonateRemainSec_);
+		dayDonationsLeft = GuildStateManager.GuildMaxDonationDayCount - MonoSingletonWithCreate<GuildStateManager>.Instance.GuildDonationInfo.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_2;
 		m_dayDonateRemainSec_ = MonoSingletonWithCreate<GuildStateManager>.Instance.GuildDonationInfo.m_memberInfo.m_weekDonateInfo.m_dayDonateRemainSec_2;
-		this.SetDonationBtn(1, num2, m_dayDonateRemainSec_);
-		num2 = 2 - MonoSingletonWithCreate<GuildStateManager>.Instance.GuildDonationInfo.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_3;
+		this.SetDonationBtn(1, dayDonationsLeft, m_dayDonateRemainSec_);
+		dayDonationsLeft = GuildStateManager.GuildMaxDonationDayCount - MonoSingletonWithCreate<GuildStateManager>.Instance.GuildDonationInfo.m_memberInfo.m_weekDonateInfo.m_dayDonateCount_3;
 		m_dayDonateRemainSec_ = MonoSingletonWithCreate<GuildStateManager>.Instance.GuildDonationInfo.m_memberInfo.m_weekDonateInfo.m_dayDonateRemainSec_3;
-		this.SetDonationBtn(2, num2, m_dayDonateRemainSec_);
+		this.SetDonationBtn(2, dayDonationsLeft, m_dayDonateRemainSec_);
 		// With reset false the stamps are drawn one short, leaving the newest for
 		// SetPlayAnimationStamp in ResDonation to animate. For example, a week count of 5 draws 4
 		// stamps and animates stamp index 4; a count of 0 still draws 0 because of the Max.
 		MainWnd.LeftFrames.ListFrame.DonationRoot.SetStamps((!reset) ? Mathf.Max(m_weekDonateCount - 1, 0) : m_weekDonateCount, reset);
 		GuildInfoType guildInfoType = GuildInfoType.EditBtn;
-		GuildInfoType guildInfoType2 = (!flag) ? GuildInfoType.BreakBtn : GuildInfoType.EditMemberBtn;
+		GuildInfoType guildInfoType2 = (!canEditMembers) ? GuildInfoType.BreakBtn : GuildInfoType.EditMemberBtn;
 		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
 		MainWnd.RightFrames.InfoFrame.SetType(guildInfoType | guildInfoType2 | guildInfoType3);
 		this.SetToggleRightBtn(guildInfoType, guildInfoType2, guildInfoType3);
@@ -265,7 +265,7 @@ public class GuildJoinedState : GuildBaseState
 		this.RbtnsR = rbtnsR;
 		bool isMaster = MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster;
 		bool isSubMaster = MonoSingletonWithCreate<GuildStateManager>.Instance.IsSubMaster;
-		bool flag = MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember <= 1L;
+		bool isSoleMember = MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember <= 1L;
 		if (isMaster)
 		{
 			MainWnd.RightFrames.InfoFrame.SetToggle(this.RbtnsC | rbtnsL | rbtnsR, true);
@@ -315,17 +315,17 @@ public class GuildJoinedState : GuildBaseState
 
 	private void ReqDonation(int idx)
 	{
-		long num = GuildStateManager.GuildDonationGold(idx);
+		long donationGold = GuildStateManager.GuildDonationGold(idx);
 		// Checked on the client so a player short of gold sees the shortage popup and no request
 		// is sent.
-		if (Singleton<VData>.Instance.UserData.gold < num)
+		if (Singleton<VData>.Instance.UserData.gold < donationGold)
 		{
 			UIManager.getinstance.OpenLackConfirmPopup(eREWARD_TYPE.GOLD);
 			return;
 		}
 		// Buttons are indexed 0..2 but the tier is sent as 1..3. The gold amount comes from the
 		// same table as the button label.
-		MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_GuildMemberDonate(HostID.HostID_Server, RmiContext.ReliableSend, Singleton<VData>.Instance.Player.accountIndex, Singleton<VData>.Instance.Player.index, num, idx + 1);
+		MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_GuildMemberDonate(HostID.HostID_Server, RmiContext.ReliableSend, Singleton<VData>.Instance.Player.accountIndex, Singleton<VData>.Instance.Player.index, donationGold, idx + 1);
 	}
 
 	private void ResDonation(EventMessageEx msgEx)
@@ -339,12 +339,12 @@ public class GuildJoinedState : GuildBaseState
 		// The count is read when the response arrives, so it already includes this donation. A
 		// result of 0 means this donation was the 15th of the week and gets the reward effect;
 		// below 0 means the reward was already reached earlier.
-		int num = 15 - m_weekDonateCount;
-		if (num > 0)
+		int weekDonationsLeft = GuildStateManager.GuildMaxDonationWeekCount - m_weekDonateCount;
+		if (weekDonationsLeft > 0)
 		{
 			MainWnd.LeftFrames.ListFrame.DonationRoot.SetBoxAnimation(true, false, null);
 		}
-		else if (num == 0)
+		else if (weekDonationsLeft == 0)
 		{
 			// SetRewardEffect is passed only on the donation that lands exactly on the 15th, so
 			// the reward effect plays once per week.
@@ -364,8 +364,8 @@ public class GuildJoinedState : GuildBaseState
 		// A fresh state request redraws all stamps at once, with no animation.
 		this.OnClickDonation(true);
 		int m_weekDonateCount = MonoSingletonWithCreate<GuildStateManager>.Instance.GuildDonationInfo.m_memberInfo.m_weekDonateInfo.m_weekDonateCount;
-		int num = 15 - m_weekDonateCount;
-		MainWnd.LeftFrames.ListFrame.DonationRoot.SetBoxAnimation(num > 0, true, null);
+		int weekDonationsLeft = GuildStateManager.GuildMaxDonationWeekCount - m_weekDonateCount;
+		MainWnd.LeftFrames.ListFrame.DonationRoot.SetBoxAnimation(weekDonationsLeft > 0, true, null);
 	}
 
 	private void SetRewardEffect()
@@ -515,12 +515,12 @@ public class GuildJoinedState : GuildBaseState
 
 	private void SendReqGuildChangeMemberGrade()
 	{
-		int num = (int)this.ReqMemberPos;
+		int newGrade = (int)this.ReqMemberPos;
 		// ReqMemberInfo may have been cleared by Init before the confirm callback runs. An
 		// unchanged grade is not sent.
-		if (this.ReqMemberInfo != null && this.ReqMemberInfo.m_guildGrade != num)
+		if (this.ReqMemberInfo != null && this.ReqMemberInfo.m_guildGrade != newGrade)
 		{
-			MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_GuildChangeMemberGrade(HostID.HostID_Server, RmiContext.ReliableSend, Singleton<VData>.Instance.Player.accountIndex, Singleton<VData>.Instance.Player.index, this.ReqMemberInfo.m_heroIndex, num);
+			MonoSingletonWithCreateDontDestory<NetworkManager>.Instance.Battle.Proxy.REQ_GuildChangeMemberGrade(HostID.HostID_Server, RmiContext.ReliableSend, Singleton<VData>.Instance.Player.accountIndex, Singleton<VData>.Instance.Player.index, this.ReqMemberInfo.m_heroIndex, newGrade);
 		}
 	}
 
