@@ -128,7 +128,7 @@ public class GuildRequestState : GuildBaseState
 
 	private List<RecvGuildSearchInfo> CreateSearchInfo()
 	{
-		var list = new List<RecvGuildSearchInfo>();
+		var searchInfos = new List<RecvGuildSearchInfo>();
 
 		var search = new CGuildSearchInfo();
 
@@ -140,9 +140,9 @@ public class GuildRequestState : GuildBaseState
 		search.m_statusRemainTime = 0.0;
 		search.m_requestTime = MonoSingletonWithCreate<GuildStateManager>.Instance.WaitJoinGuildInfo.m_requestJoinDate;
 
-		list.Add( new RecvGuildSearchInfo( search ) );
+		searchInfos.Add( new RecvGuildSearchInfo( search ) );
 
-		return list;
+		return searchInfos;
 	}
 
 	//----------------------------------------------------------------------

@@ -66,7 +66,7 @@ public class InvenCleanupSubFrame : MonoBehaviour
 	/// </summary>
 	protected List<bool> GetSelectOptionList()
 	{
-		List<bool> list = new List<bool>();
+		List<bool> selectOptions = new List<bool>();
 		for (int i = 0; i < SprCheckArr.Length; i++)
 		{
 			if (SprCheckArr[i] == null)
@@ -75,9 +75,9 @@ public class InvenCleanupSubFrame : MonoBehaviour
 				return null;
 			}
 			
-			list.Add(SprCheckArr[i].gameObject.activeSelf);
+			selectOptions.Add(SprCheckArr[i].gameObject.activeSelf);
 		}
-		return list;
+		return selectOptions;
 	}
 	
 	
@@ -91,17 +91,17 @@ public class InvenCleanupSubFrame : MonoBehaviour
 				StringBuilder desc = null;
 				for (int i = 0; i < txtIdx.Length; i++)
 				{
-					string str = TableHelper.GetText(txtIdx[i]);
-					if (! string.IsNullOrEmpty(str))
+					string descText = TableHelper.GetText(txtIdx[i]);
+					if (! string.IsNullOrEmpty(descText))
 					{
 						// A newline goes before every text after the first. Empty texts leave no
 						// blank line, so texts A, empty, C give "A\nC".
 						if (desc == null)
 							desc = new StringBuilder();
 						else
-							str = string.Format("\n{0}", str);
+							descText = string.Format("\n{0}", descText);
 						
-						desc.Append(str);
+						desc.Append(descText);
 					}
 				}
 				
