@@ -47,15 +47,15 @@ public class ItemCraftInfo : MonoBehaviour
         Color color = GameUtility.GetColor(0xf8, 0xe7, 0xcc, 0xff);
         if ((this.TableItemCraft != null) && (this.TableItemCraft.result_Item_Info_Codename != null))
         {
-            Table_ITEM_INFO obj2 = TableManager.Get<Table_ITEM_INFO>(this.TableItemCraft.result_Item_Info_Codename.index);
-            this.ItemSlot.Init(obj2, global::ItemSlot.StateMode.Idle);
-            if (obj2.name_String != null)
+            Table_ITEM_INFO resultItemInfo = TableManager.Get<Table_ITEM_INFO>(this.TableItemCraft.result_Item_Info_Codename.index);
+            this.ItemSlot.Init(resultItemInfo, global::ItemSlot.StateMode.Idle);
+            if (resultItemInfo.name_String != null)
             {
-                this.Lb_Title.text = TableHelper.GetItemText(obj2.name_String.index);
+                this.Lb_Title.text = TableHelper.GetItemText(resultItemInfo.name_String.index);
             }
-            if (obj2.description_String != null)
+            if (resultItemInfo.description_String != null)
             {
-                this.Lb_Desc.text = TableHelper.GetItemText(obj2.description_String.index);
+                this.Lb_Desc.text = TableHelper.GetItemText(resultItemInfo.description_String.index);
             }
             if (this.TableItemCraft.craft_Type == eCRAFT_TYPE.ITEM)
             {
@@ -68,7 +68,7 @@ public class ItemCraftInfo : MonoBehaviour
                 {
                     if ((this.TableItemCraft.need_Item_List[i] != null) && (this.TableItemCraft.need_Item_List[i].need_Item_Codename != null))
                     {
-                        bool flag = true;
+                        bool hasEnoughItem = true;
                         Table_NEED_ITEM needIteminfo = this.TableItemCraft.need_Item_List[i];
                         this.Tex_ItemMaterial[i].mainTexture = this.GetMaterialTextue(needIteminfo.need_Item_Codename.index);
                         // Negative counts display as 0, and the check below never treats them as
@@ -78,10 +78,10 @@ public class ItemCraftInfo : MonoBehaviour
                         // red and disables the button; need 5, have 5 keeps the normal colour.
                         if ((needIteminfo.need_Item_Count > 0) && (needIteminfo.need_Item_Count > this.GetHaveItemCount(needIteminfo.need_Item_Codename.index)))
                         {
-                            flag = false;
+                            hasEnoughItem = false;
                             this.IsCraftItem = false;
                         }
-                        this.Lb_ItemMaterial[i].color = !flag ? this.RedColor : color;
+                        this.Lb_ItemMaterial[i].color = !hasEnoughItem ? this.RedColor : color;
                     }
                     else
                     {
@@ -96,11 +96,11 @@ public class ItemCraftInfo : MonoBehaviour
                 // element material.
                 this.ItemInfoObj.SetActive(false);
                 this.ElementInfoObj.SetActive(true);
-                int num2 = this.TableItemCraft.need_Item_List[0].need_Item_Count;
-                Table_ITEM_INFO obj3 = TableManager.Get<Table_ITEM_INFO>(this.TableItemCraft.need_Item_List[0].need_Item_Codename.index);
-                this.Tex_ElementMaterial1.mainTexture = MonoSingletonWithCreate<IconTextureManager>.Instance.GetTexture(IconTexCategory.Item, obj3.icon_Name_S);
-                this.Lb_ElementMaterial.text = Mathf.Max(0, num2).ToString();
-                if ((num2 > 0) && (num2 > this.GetHaveItemCount(this.TableItemCraft.need_Item_List[0].need_Item_Codename.index)))
+                int needCount = this.TableItemCraft.need_Item_List[0].need_Item_Count;
+                Table_ITEM_INFO materialItemInfo = TableManager.Get<Table_ITEM_INFO>(this.TableItemCraft.need_Item_List[0].need_Item_Codename.index);
+                this.Tex_ElementMaterial1.mainTexture = MonoSingletonWithCreate<IconTextureManager>.Instance.GetTexture(IconTexCategory.Item, materialItemInfo.icon_Name_S);
+                this.Lb_ElementMaterial.text = Mathf.Max(0, needCount).ToString();
+                if ((needCount > 0) && (needCount > this.GetHaveItemCount(this.TableItemCraft.need_Item_List[0].need_Item_Codename.index)))
                 {
                     this.IsCraftItem = false;
                 }
@@ -109,8 +109,8 @@ public class ItemCraftInfo : MonoBehaviour
                 this.Lb_ElementMaterial.color = !this.IsCraftItem ? this.RedColor : color;
             }
             // Having exactly the price is enough: 1000 needed with 1000 owned passes.
-            bool flag2 = this.GetMyPoint(this.TableItemCraft) >= this.TableItemCraft.need_Point_Count;
-            if (!flag2)
+            bool hasEnoughPoint = this.GetMyPoint(this.TableItemCraft) >= this.TableItemCraft.need_Point_Count;
+            if (!hasEnoughPoint)
             {
                 this.IsCraftItem = false;
             }
@@ -119,7 +119,7 @@ public class ItemCraftInfo : MonoBehaviour
                 // "n0" adds group separators and no decimals, e.g. 12500 becomes "12,500" under an
                 // English culture.
                 this.Lb_Gold.text = this.TableItemCraft.need_Point_Count.ToString("n0");
-                this.Lb_Gold.color = !flag2 ? this.RedColor : color;
+                this.Lb_Gold.color = !hasEnoughPoint ? this.RedColor : color;
             }
             // Each currency has its own icon and size. Types not listed keep whatever sprite was
             // set before.
