@@ -209,7 +209,7 @@ public class LoadingUIModule : MonoBehaviour
         if (str == string.Empty || str == string.Empty)
         {
             var tip_list = TableManager.Get<Table_GAME_TIP_STRING>();
-            List<Table_GAME_TIP_STRING> list = new List<Table_GAME_TIP_STRING>();
+            List<Table_GAME_TIP_STRING> tips = new List<Table_GAME_TIP_STRING>();
 
             while (tip_list.MoveNext())
             {
@@ -219,7 +219,7 @@ public class LoadingUIModule : MonoBehaviour
                     Table_GAME_TIP_STRING data = (Table_GAME_TIP_STRING)tip_list.Current.Value;
                     if (data != null)
                     {                        
-                            list.Add(data);
+                            tips.Add(data);
                     }
                 }
                 catch (Exception)
@@ -228,11 +228,11 @@ public class LoadingUIModule : MonoBehaviour
                 }
             }
 
-            if (list.Count > 0)
+            if (tips.Count > 0)
             {
                 // The upper bound is exclusive, so the index stays inside the list.
-                int random = UnityEngine.Random.Range(0, list.Count);
-                var tableData = list[random];
+                int random = UnityEngine.Random.Range(0, tips.Count);
+                var tableData = tips[random];
                 if (tableData != null)
                 {
                     Lb_LoadingTop.text = tableData.tip_Text;
