@@ -60,8 +60,8 @@ public class MinimapManager : MonoBehaviour
 		{
 			// The avatar's yaw plus 90 is applied about Vector3.back, so a yaw of 30 sets the
 			// arrow to 120 degrees about -Z.
-			float num = avatar.transform.localRotation.eulerAngles.y + 90f;
-			this.AvatarArrow.transform.localRotation = Quaternion.Euler(Vector3.back * num);
+			float arrowAngle = avatar.transform.localRotation.eulerAngles.y + 90f;
+			this.AvatarArrow.transform.localRotation = Quaternion.Euler(Vector3.back * arrowAngle);
 		}
 	}
 
@@ -154,8 +154,8 @@ public class MinimapManager : MonoBehaviour
 		}
 		// World X maps to icon x and world Z to icon y, scaled by RatioSize; height is ignored.
 		// With a ratio of 0.5, an offset of (10, h, -4) becomes (5, -2, 0).
-		Vector3 vector = trans.position - this.MapCenter;
-		return new Vector3(vector.x * this.RatioSize.x, vector.z * this.RatioSize.y, 0f);
+		Vector3 centerOffset = trans.position - this.MapCenter;
+		return new Vector3(centerOffset.x * this.RatioSize.x, centerOffset.z * this.RatioSize.y, 0f);
 	}
 
 	private UISprite MakeIconSprite()
@@ -320,12 +320,12 @@ public class MinimapManager : MonoBehaviour
 			return;
 		}
 		// Works on a copy because RemoveElement changes the dictionary.
-		List<MinimapElement> list = this.ElemDict.Values.ToList<MinimapElement>();
-		for (int i = list.Count - 1; i >= 0; i--)
+		List<MinimapElement> elements = this.ElemDict.Values.ToList<MinimapElement>();
+		for (int i = elements.Count - 1; i >= 0; i--)
 		{
-			if (list[i] != null && list[i].ElemType.Equals(type))
+			if (elements[i] != null && elements[i].ElemType.Equals(type))
 			{
-				this.RemoveElement(list[i].Id.Replace("Unit", string.Empty).Replace("Miniral", string.Empty), type);
+				this.RemoveElement(elements[i].Id.Replace("Unit", string.Empty).Replace("Miniral", string.Empty), type);
 			}
 		}
 	}
@@ -362,26 +362,26 @@ public class MinimapManager : MonoBehaviour
 		PlayerUnit avatar = MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar;
 		if (avatar != null && avatar.transform != null)
 		{
-			Vector3 vector = avatar.transform.position - this.MapCenter;
-			vector = new Vector3(vector.x * this.RatioSize.x, 0f, vector.z * this.RatioSize.y);
+			Vector3 avatarOffset = avatar.transform.position - this.MapCenter;
+			avatarOffset = new Vector3(avatarOffset.x * this.RatioSize.x, 0f, avatarOffset.z * this.RatioSize.y);
 			// Moves the texture by the opposite of the avatar's scaled offset, which keeps the
 			// avatar at the mask centre.
-			this.TexMap.transform.localPosition = new Vector3(-vector.x, -vector.z, 0f);
+			this.TexMap.transform.localPosition = new Vector3(-avatarOffset.x, -avatarOffset.z, 0f);
 		}
 	}
 
 	private string GetDictKey(string id, MinimapElementType type)
 	{
-		string str = type.ToString();
+		string keyPrefix = type.ToString();
 		if (type == MinimapElementType.Ally || type == MinimapElementType.Enemy)
 		{
-			str = "Unit";
+			keyPrefix = "Unit";
 		}
 		else if (type == MinimapElementType.Mineral_1 || type == MinimapElementType.Mineral_2 || type == MinimapElementType.Mineral_3)
 		{
-			str = "Mineral";
+			keyPrefix = "Mineral";
 		}
-		return string.Format("{0}{1}", str, id);
+		return string.Format("{0}{1}", keyPrefix, id);
 	}
 
 	/// <summary>
