@@ -273,10 +273,10 @@ public class AnimatorManager
 			// Negative start times mean no lock window.
 			if (!(ss[i].skip_Time_Start < 0f))
 			{
-				float time = (float)ss[i].skip_Time_Start * 0.01f;
-				float time2 = (float)ss[i].skip_Time_End * 0.01f;
-				addEvent(ac, AniClipAddEvent.addOnAniEvent(time, "evt_CtrlLockStart", stateCode));
-				addEvent(ac, AniClipAddEvent.addOnAniEvent(time2, "evt_CtrlLockEnd", stateCode));
+				float lockStartTime = (float)ss[i].skip_Time_Start * 0.01f;
+				float lockEndTime = (float)ss[i].skip_Time_End * 0.01f;
+				addEvent(ac, AniClipAddEvent.addOnAniEvent(lockStartTime, "evt_CtrlLockStart", stateCode));
+				addEvent(ac, AniClipAddEvent.addOnAniEvent(lockEndTime, "evt_CtrlLockEnd", stateCode));
 			}
 		}
 	}
