@@ -186,14 +186,14 @@ public class CreatePlayerManager : MonoSingletonWithCreate<CreatePlayerManager>
         string ctrl = race.anicontroller_Name;
         // Type a is checked first. For example, controller "X" whose weapon matches only type b
         // becomes "X_Weapon_B", and a weapon matching neither gives "X_Town".
-        bool tf = (race.a_Weapon_Type == info.weapon_Type);
-        bool tf2 = (race.b_Weapon_Type == info.weapon_Type);
+        bool isWeaponA = (race.a_Weapon_Type == info.weapon_Type);
+        bool isWeaponB = (race.b_Weapon_Type == info.weapon_Type);
 
-        if (tf)
+        if (isWeaponA)
         {
             ctrl += "_Weapon_A";
         }
-        else if (tf2)
+        else if (isWeaponB)
         {
             ctrl += "_Weapon_B";
         }
