@@ -153,13 +153,13 @@ public class GuildJoinedState : GuildBaseState
 		MainWnd.LeftFrames.ListFrame.SetType(GuildLeftListType.MemberList);
 		// The info view shows members read-only; the editing view passes true instead.
 		MainWnd.LeftFrames.ListFrame.MemberList.SetListInfo(MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildMembers, false, false);
-		GuildInfoType guildInfoType = GuildInfoType.EditBtn;
-		GuildInfoType guildInfoType2 = (!canEditMembers) ? GuildInfoType.BreakBtn : GuildInfoType.EditMemberBtn;
+		GuildInfoType centerBtns = GuildInfoType.EditBtn;
+		GuildInfoType leftBtns = (!canEditMembers) ? GuildInfoType.BreakBtn : GuildInfoType.EditMemberBtn;
 		// Disband replaces Withdrawal only for a master who is the sole member. Any other member,
 		// or a master with others still in the guild, gets Withdrawal.
-		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
-		MainWnd.RightFrames.InfoFrame.SetType(guildInfoType | guildInfoType2 | guildInfoType3);
-		this.SetToggleRightBtn(guildInfoType, guildInfoType2, guildInfoType3);
+		GuildInfoType rightBtns = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
+		MainWnd.RightFrames.InfoFrame.SetType(centerBtns | leftBtns | rightBtns);
+		this.SetToggleRightBtn(centerBtns, leftBtns, rightBtns);
 		this.SetGuildInfo();
 	}
 
@@ -240,21 +240,21 @@ public class GuildJoinedState : GuildBaseState
 		// SetPlayAnimationStamp in ResDonation to animate. For example, a week count of 5 draws 4
 		// stamps and animates stamp index 4; a count of 0 still draws 0 because of the Max.
 		MainWnd.LeftFrames.ListFrame.DonationRoot.SetStamps((!reset) ? Mathf.Max(m_weekDonateCount - 1, 0) : m_weekDonateCount, reset);
-		GuildInfoType guildInfoType = GuildInfoType.EditBtn;
-		GuildInfoType guildInfoType2 = (!canEditMembers) ? GuildInfoType.BreakBtn : GuildInfoType.EditMemberBtn;
-		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
-		MainWnd.RightFrames.InfoFrame.SetType(guildInfoType | guildInfoType2 | guildInfoType3);
-		this.SetToggleRightBtn(guildInfoType, guildInfoType2, guildInfoType3);
+		GuildInfoType centerBtns = GuildInfoType.EditBtn;
+		GuildInfoType leftBtns = (!canEditMembers) ? GuildInfoType.BreakBtn : GuildInfoType.EditMemberBtn;
+		GuildInfoType rightBtns = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
+		MainWnd.RightFrames.InfoFrame.SetType(centerBtns | leftBtns | rightBtns);
+		this.SetToggleRightBtn(centerBtns, leftBtns, rightBtns);
 		this.SetGuildInfo();
 	}
 
 	private void SetDonationBtn(int idx, int remCount, double remTime)
 	{
-		string btnText = GameUtility.GetCommaThreeDigits(GuildStateManager.GuildDonationGold(idx));
-		string btnText2 = string.Format(TableHelper.GetText(1253), remCount);
+		string goldText = GameUtility.GetCommaThreeDigits(GuildStateManager.GuildDonationGold(idx));
+		string remainCountText = string.Format(TableHelper.GetText(1253), remCount);
 		MainWnd.LeftFrames.ListFrame.DonationRoot.SetDonationTime(idx, remTime);
-		MainWnd.LeftFrames.ListFrame.DonationRoot.SetDonationBtnText(idx, btnText2, true);
-		MainWnd.LeftFrames.ListFrame.DonationRoot.SetDonationBtnText(idx, btnText, false);
+		MainWnd.LeftFrames.ListFrame.DonationRoot.SetDonationBtnText(idx, remainCountText, true);
+		MainWnd.LeftFrames.ListFrame.DonationRoot.SetDonationBtnText(idx, goldText, false);
 		MainWnd.LeftFrames.ListFrame.DonationRoot.ToggleDonationBtn(idx, remCount > 0);
 	}
 
@@ -393,11 +393,11 @@ public class GuildJoinedState : GuildBaseState
 		MainWnd.LeftFrames.BtnFrame.SetToggle(guildLeftBtnType & ~GuildLeftBtnType.MemberInfoBtn, true);
 		MainWnd.LeftFrames.ListFrame.SetType(GuildLeftListType.MemberList);
 		MainWnd.LeftFrames.ListFrame.MemberList.SetListInfo(MonoSingletonWithCreate<GuildStateManager>.Instance.GuildInfo.m_guildMembers, true, false);
-		GuildInfoType guildInfoType = GuildInfoType.EditBtn;
-		GuildInfoType guildInfoType2 = GuildInfoType.InfoBtn;
-		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
-		MainWnd.RightFrames.InfoFrame.SetType(guildInfoType | guildInfoType2 | guildInfoType3);
-		this.SetToggleRightBtn(guildInfoType, guildInfoType2, guildInfoType3);
+		GuildInfoType centerBtns = GuildInfoType.EditBtn;
+		GuildInfoType leftBtns = GuildInfoType.InfoBtn;
+		GuildInfoType rightBtns = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
+		MainWnd.RightFrames.InfoFrame.SetType(centerBtns | leftBtns | rightBtns);
+		this.SetToggleRightBtn(centerBtns, leftBtns, rightBtns);
 		this.SetGuildInfo();
 	}
 
@@ -477,8 +477,8 @@ public class GuildJoinedState : GuildBaseState
 		string m_name = this.ReqMemberInfo.m_name;
 		GuildMemberPositionType positionFromSeverGrade = GuildStateManager.GetPositionFromSeverGrade(this.ReqMemberInfo.m_guildGrade);
 		GuildMemberPositionType guildMemberPositionType = this.ReqMemberPos;
-		string positionName = GuildStateManager.GetPositionName(positionFromSeverGrade);
-		string positionName2 = GuildStateManager.GetPositionName(guildMemberPositionType);
+		string currentPositionName = GuildStateManager.GetPositionName(positionFromSeverGrade);
+		string newPositionName = GuildStateManager.GetPositionName(guildMemberPositionType);
 		// Choosing the member's current position sends nothing and just shows a notice.
 		if (positionFromSeverGrade == guildMemberPositionType)
 		{
@@ -498,7 +498,7 @@ public class GuildJoinedState : GuildBaseState
 		{
 			if (positionFromSeverGrade == GuildMemberPositionType.SubMaster)
 			{
-				string msg = string.Format(TableHelper.GetText(1336), m_name, positionName, positionName2);
+				string msg = string.Format(TableHelper.GetText(1336), m_name, currentPositionName, newPositionName);
 				UIManager.getinstance.AlertPopupState(msg, AlertPopupScript.BUTTONTYPE.YESORNO, new Method.FunctionVoid(this.SendReqGuildChangeMemberGrade), string.Empty, string.Empty, string.Empty, true, null, true);
 			}
 			else
@@ -508,7 +508,7 @@ public class GuildJoinedState : GuildBaseState
 		}
 		else
 		{
-			string msg2 = string.Format(TableHelper.GetText(1296), m_name, positionName, positionName2);
+			string msg2 = string.Format(TableHelper.GetText(1296), m_name, currentPositionName, newPositionName);
 			UIManager.getinstance.AlertPopupState(msg2, AlertPopupScript.BUTTONTYPE.YESORNO, new Method.FunctionVoid(this.SendReqGuildChangeMemberGrade), string.Empty, string.Empty, string.Empty, true, null, true);
 		}
 	}
@@ -584,11 +584,11 @@ public class GuildJoinedState : GuildBaseState
 		MainWnd.LeftFrames.BtnFrame.SetToggle(guildLeftBtnType & ~GuildLeftBtnType.ReqListBtn, true);
 		MainWnd.LeftFrames.ListFrame.SetType(GuildLeftListType.ReqJoinList);
 		MainWnd.LeftFrames.ListFrame.ReqJoinList.SetListInfo(MonoSingletonWithCreate<GuildStateManager>.Instance.ReqJoinMemberList);
-		GuildInfoType guildInfoType = GuildInfoType.EditBtn;
-		GuildInfoType guildInfoType2 = GuildInfoType.InfoBtn;
-		GuildInfoType guildInfoType3 = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
-		MainWnd.RightFrames.InfoFrame.SetType(guildInfoType | guildInfoType2 | guildInfoType3);
-		this.SetToggleRightBtn(guildInfoType, guildInfoType2, guildInfoType3);
+		GuildInfoType centerBtns = GuildInfoType.EditBtn;
+		GuildInfoType leftBtns = GuildInfoType.InfoBtn;
+		GuildInfoType rightBtns = (!MonoSingletonWithCreate<GuildStateManager>.Instance.IsMaster || MonoSingletonWithCreate<GuildStateManager>.Instance.GuildMember > 1L) ? GuildInfoType.CancelBtn : GuildInfoType.DisbandBtn;
+		MainWnd.RightFrames.InfoFrame.SetType(centerBtns | leftBtns | rightBtns);
+		this.SetToggleRightBtn(centerBtns, leftBtns, rightBtns);
 		this.SetGuildInfo();
 	}
 
