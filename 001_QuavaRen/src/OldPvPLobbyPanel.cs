@@ -193,24 +193,24 @@ public class OldPvPLobbyPanel : MonoBehaviour
 	/// </summary>
 	private void CheckSubPanel()
 	{
-		var obj = (GameObject)null;
+		var frame = (GameObject)null;
 		if (TabMode == TabState.OneToOne && PnOneToOne == null)
 		{
-			obj = ResManager.LoadAndInstantiate("UI", "Town/PvP/Windows/FrameOneToOne");
-			GameUtility.SetInstancingObject(obj, GoFrameLeft.transform);
-			PnOneToOne = obj.GetComponent<PvPOneToOnePanel>();
+			frame = ResManager.LoadAndInstantiate("UI", "Town/PvP/Windows/FrameOneToOne");
+			GameUtility.SetInstancingObject(frame, GoFrameLeft.transform);
+			PnOneToOne = frame.GetComponent<PvPOneToOnePanel>();
 		}
 		else if (TabMode == TabState.ThreeToThree && PnThrToThr == null)
 		{
-			obj = ResManager.LoadAndInstantiate("UI", "Town/PvP/Windows/FrameThreeToThree");
-			GameUtility.SetInstancingObject(obj, GoFrameLeft.transform);
-			PnThrToThr = obj.GetComponent<PvPThreeToThreePanel>();
+			frame = ResManager.LoadAndInstantiate("UI", "Town/PvP/Windows/FrameThreeToThree");
+			GameUtility.SetInstancingObject(frame, GoFrameLeft.transform);
+			PnThrToThr = frame.GetComponent<PvPThreeToThreePanel>();
 		}
 		else if (TabMode == TabState.Ranking && PnRanking == null)
 		{
-			obj = ResManager.LoadAndInstantiate("UI", "Town/PvP/Windows/FrameRanking");
-			GameUtility.SetInstancingObject(obj, GoFrameLeft.transform);
-			PnRanking = obj.GetComponent<PvPRankingPanel>();
+			frame = ResManager.LoadAndInstantiate("UI", "Town/PvP/Windows/FrameRanking");
+			GameUtility.SetInstancingObject(frame, GoFrameLeft.transform);
+			PnRanking = frame.GetComponent<PvPRankingPanel>();
 		}
 	}
 
@@ -355,9 +355,9 @@ public class OldPvPLobbyPanel : MonoBehaviour
 		{
 			// A missing input field counts as empty and fails the 2 to 20 character range. For
 			// example, "ab" passes and 21 characters fail.
-			var str = (PnThrToThr.InputRoom == null) ? string.Empty : PnThrToThr.InputRoom.value;
-			int byteLen = str.ToCharArray().Length;
-			if (byteLen < 2 || byteLen > 20)
+			var searchWord = (PnThrToThr.InputRoom == null) ? string.Empty : PnThrToThr.InputRoom.value;
+			int wordLength = searchWord.ToCharArray().Length;
+			if (wordLength < 2 || wordLength > 20)
 			{
 				UIManager.getinstance.AlertPopupState(TableHelper.GetText(66123), AlertPopupScript.BUTTONTYPE.OK, null);
 				return;

@@ -34,9 +34,9 @@ public class PointPopupExpress : MonoBehaviour
 		// Reads printedSize, so the label text must be set before this runs. Example: background
 		// 600 gives a half width of 300. Description 100, point background 40 and icon 30 sum to
 		// 170. The offset is -(300-170)*0.5 = -65.
-		float num = 0f - ((int)(SpritePopupBg.width * 0.5f) - ((int)LabelPointDesc.printedSize.x + SpritePointBg.width + SpritePoint.width)) * 0.5f;
-		LabelPointDesc.cachedTransform.localPosition = new Vector3(num, LabelPointDesc.cachedTransform.localPosition.y, 0f);
-		TransPointOffset.localPosition = new Vector3(num, 0f, 0f);
+		float offsetX = 0f - ((int)(SpritePopupBg.width * 0.5f) - ((int)LabelPointDesc.printedSize.x + SpritePointBg.width + SpritePoint.width)) * 0.5f;
+		LabelPointDesc.cachedTransform.localPosition = new Vector3(offsetX, LabelPointDesc.cachedTransform.localPosition.y, 0f);
+		TransPointOffset.localPosition = new Vector3(offsetX, 0f, 0f);
 	}
 
 	/// <summary>

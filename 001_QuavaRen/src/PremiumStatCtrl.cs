@@ -154,28 +154,28 @@ public class PremiumStatCtrl : MonoBehaviour {
 	}
 
 	private string GetDailyRewardDesc(eREWARD_TYPE type, Table_Code reward, int rewardCnt) {
-		string text = string.Empty;
+		string rewardName = string.Empty;
 
 		switch (type) {
-		case eREWARD_TYPE.GOLD: text = TableHelper.GetText(20001); break;
-		case eREWARD_TYPE.CASH: text = TableHelper.GetText(20002); break;
+		case eREWARD_TYPE.GOLD: rewardName = TableHelper.GetText(20001); break;
+		case eREWARD_TYPE.CASH: rewardName = TableHelper.GetText(20002); break;
 		case eREWARD_TYPE.ACTION_POINT: 
-			text = TableHelper.GetText(20000);
+			rewardName = TableHelper.GetText(20000);
 			break;
 		case eREWARD_TYPE.RANK_POINT:
-			text = TableHelper.GetText(20003);
+			rewardName = TableHelper.GetText(20003);
 			break;
 		case eREWARD_TYPE.CARD_GACHA:
-			text = TableHelper.GetText(60023);
+			rewardName = TableHelper.GetText(60023);
 			break;
 		case eREWARD_TYPE.ITEM_GACHA:
-			text = TableHelper.GetText(60024);
+			rewardName = TableHelper.GetText(60024);
 			break;
 		case eREWARD_TYPE.ITEM:
 			if (reward != null) {
 				Table_ITEM_INFO iData = TableManager.Get<Table_ITEM_INFO>(reward.index);
 				if (iData != null && iData.name_String != null) {
-					text = TableHelper.GetItemText(iData.name_String.index);
+					rewardName = TableHelper.GetItemText(iData.name_String.index);
 				}
 			}
 			break;
@@ -183,10 +183,10 @@ public class PremiumStatCtrl : MonoBehaviour {
 
 		// Text 33003 is formatted with the count first and the name second. Reward types without a
 		// name return empty, which drops the line from the description.
-		if (!string.IsNullOrEmpty(text)) {
-			return string.Format(TableHelper.GetText(33003), rewardCnt, text);
+		if (!string.IsNullOrEmpty(rewardName)) {
+			return string.Format(TableHelper.GetText(33003), rewardCnt, rewardName);
 		}
-		return text;
+		return rewardName;
 	}
 
 	private string GetStatBuffDesc(Table_PREMIUM tData) {
