@@ -132,8 +132,8 @@ public class PvPLoadingCharItem : MonoBehaviour
 		Unit.transform.SetParent(MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.transform);
 		// The ratio is 1 when there is no resolution manager. For example, marker scale 2 with
 		// ratio 1.5 gives 3.
-		float num = (!MonoSingleton<UIResolutionMng>.IsValid()) ? 1f : MonoSingleton<UIResolutionMng>.Instance.ResolutionRatio;
-		Unit.transform.localScale = GoUnitPos.transform.localScale * num;
+		float resolutionRatio = (!MonoSingleton<UIResolutionMng>.IsValid()) ? 1f : MonoSingleton<UIResolutionMng>.Instance.ResolutionRatio;
+		Unit.transform.localScale = GoUnitPos.transform.localScale * resolutionRatio;
 		Unit.SetRotationToPos(PlayerCam.transform.position);
 		if ((bool)Stat)
 		{
@@ -155,8 +155,8 @@ public class PvPLoadingCharItem : MonoBehaviour
 		{
 			return;
 		}
-		bool flag = (!IsOpenStat) ? (SprStatBg.height == 80) : (SprStatBg.height == 276);
-		if (SprStatArrow != null && flag)
+		bool isAtTarget = (!IsOpenStat) ? (SprStatBg.height == 80) : (SprStatBg.height == 276);
+		if (SprStatArrow != null && isAtTarget)
 		{
 			if (IsOpenStat && SprStatArrow.flip != UIBasicSprite.Flip.Vertically)
 			{
@@ -167,13 +167,13 @@ public class PvPLoadingCharItem : MonoBehaviour
 				SprStatArrow.flip = UIBasicSprite.Flip.Nothing;
 			}
 		}
-		if (!flag)
+		if (!isAtTarget)
 		{
-			int num = (!IsOpenStat) ? (-10) : 10;
-			int num2 = (!IsOpenStat) ? Mathf.Max(80, SprStatBg.height + num) : Mathf.Min(276, SprStatBg.height + num);
+			int heightStep = (!IsOpenStat) ? (-10) : 10;
+			int newHeight = (!IsOpenStat) ? Mathf.Max(80, SprStatBg.height + heightStep) : Mathf.Min(276, SprStatBg.height + heightStep);
 			// Same tween as the room slot: 10 per frame between 80 and 276, with the width fixed
 			// at 360.
-			SprStatBg.SetDimensions(360, num2);
+			SprStatBg.SetDimensions(360, newHeight);
 		}
 	}
 

@@ -22,8 +22,8 @@ public class PvPLoadingPanel : MonoBehaviour
 		{
 			// The field of view is scaled by standard/current ratio. For example, 1.78 / 2.0 =
 			// 0.89, so an FOV of 30 becomes about 26.7.
-			float num = MonoSingleton<UIResolutionMng>.Instance.StandardRatio / MonoSingleton<UIResolutionMng>.Instance.CurrentRatio;
-			CamPlayer.fieldOfView *= num;
+			float fovScale = MonoSingleton<UIResolutionMng>.Instance.StandardRatio / MonoSingleton<UIResolutionMng>.Instance.CurrentRatio;
+			CamPlayer.fieldOfView *= fovScale;
 		}
 	}
 
@@ -33,8 +33,8 @@ public class PvPLoadingPanel : MonoBehaviour
 		{
 			// Only the first item's parent panel is moved to NGUI3. This covers the other items
 			// only if they share that parent.
-			UIPanel component = CharItemArr[0].transform.parent.GetComponent<UIPanel>();
-			NGUITools.SetLayer(component.gameObject, UIManager.getinstance.PanelNGUI3.layer);
+			UIPanel panel = CharItemArr[0].transform.parent.GetComponent<UIPanel>();
+			NGUITools.SetLayer(panel.gameObject, UIManager.getinstance.PanelNGUI3.layer);
 		}
 	}
 

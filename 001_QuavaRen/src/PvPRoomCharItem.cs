@@ -134,27 +134,27 @@ public class PvPRoomCharItem : MonoBehaviour
 
 	public void SetParentLayer(TargetLayer layer)
 	{
-		UIPanel component = base.transform.parent.GetComponent<UIPanel>();
-		if (component != null)
+		UIPanel panel = base.transform.parent.GetComponent<UIPanel>();
+		if (panel != null)
 		{
-			int num = -1;
+			int newLayer = -1;
 			switch (layer)
 			{
 			case TargetLayer.NGUI1:
-				num = UIManager.getinstance.PanelNGUI1.layer;
+				newLayer = UIManager.getinstance.PanelNGUI1.layer;
 				break;
 			case TargetLayer.NGUI2:
-				num = UIManager.getinstance.PanelNGUI2.layer;
+				newLayer = UIManager.getinstance.PanelNGUI2.layer;
 				break;
 			case TargetLayer.NGUI3:
-				num = UIManager.getinstance.PanelNGUI3.layer;
+				newLayer = UIManager.getinstance.PanelNGUI3.layer;
 				break;
 			}
-			// An unmatched layer leaves num at -1. Layer 0 is also skipped, because only values
+			// An unmatched layer leaves newLayer at -1. Layer 0 is also skipped, because only values
 			// above zero are applied.
-			if (num > 0 && num != component.gameObject.layer)
+			if (newLayer > 0 && newLayer != panel.gameObject.layer)
 			{
-				NGUITools.SetLayer(component.gameObject, num);
+				NGUITools.SetLayer(panel.gameObject, newLayer);
 			}
 		}
 	}
@@ -199,9 +199,9 @@ public class PvPRoomCharItem : MonoBehaviour
 		{
 			// The marker's scale is multiplied by the resolution ratio, or by 1 when there is no
 			// resolution manager. For example, scale 2 with ratio 1.5 gives 3.
-			float num = (!MonoSingleton<UIResolutionMng>.IsValid()) ? 1f : MonoSingleton<UIResolutionMng>.Instance.ResolutionRatio;
+			float resolutionRatio = (!MonoSingleton<UIResolutionMng>.IsValid()) ? 1f : MonoSingleton<UIResolutionMng>.Instance.ResolutionRatio;
 			Unit.transform.position = GoUnitPos.transform.position;
-			Unit.transform.localScale = GoUnitPos.transform.localScale * num;
+			Unit.transform.localScale = GoUnitPos.transform.localScale * resolutionRatio;
 			Unit.SetRotationToPos(PlayerCam.transform.position);
 			Unit.FixedFxScale(PlayerUnit.CardFxType.PVPRoom);
 		}
@@ -306,8 +306,8 @@ public class PvPRoomCharItem : MonoBehaviour
 		}
 		// The height targets are 80 when closed and 276 when open. The arrow flips only after the
 		// frame reaches its target.
-		bool flag = (!IsOpenStat) ? (SprStatBg.height == 80) : (SprStatBg.height == 276);
-		if (SprStatArrow != null && flag)
+		bool isAtTarget = (!IsOpenStat) ? (SprStatBg.height == 80) : (SprStatBg.height == 276);
+		if (SprStatArrow != null && isAtTarget)
 		{
 			if (IsOpenStat && SprStatArrow.flip != UIBasicSprite.Flip.Vertically)
 			{
@@ -318,13 +318,13 @@ public class PvPRoomCharItem : MonoBehaviour
 				SprStatArrow.flip = UIBasicSprite.Flip.Nothing;
 			}
 		}
-		if (!flag)
+		if (!isAtTarget)
 		{
 			// The height changes by 10 per frame and is clamped, so opening from 80 takes 20
 			// frames. The width is always 360.
-			int num = (!IsOpenStat) ? (-10) : 10;
-			int num2 = (!IsOpenStat) ? Mathf.Max(80, SprStatBg.height + num) : Mathf.Min(276, SprStatBg.height + num);
-			SprStatBg.SetDimensions(360, num2);
+			int heightStep = (!IsOpenStat) ? (-10) : 10;
+			int newHeight = (!IsOpenStat) ? Mathf.Max(80, SprStatBg.height + heightStep) : Mathf.Min(276, SprStatBg.height + heightStep);
+			SprStatBg.SetDimensions(360, newHeight);
 		}
 	}
 
