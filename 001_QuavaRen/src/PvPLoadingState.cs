@@ -21,11 +21,11 @@ public class PvPLoadingState : LoadingState
 		// current mode.
 		if (PvPLoadingObj == null)
 		{
-			bool flag = Singleton<VData>.Instance.PvP.Mode == ePVP_MODE_TYPE.TEAM_GAME;
+			bool isTeamGame = Singleton<VData>.Instance.PvP.Mode == ePVP_MODE_TYPE.TEAM_GAME;
 			// The prefab depends on the mode: team games use the team panel, and every other mode
 			// uses the individual one.
-			string str = (!flag) ? "PvPIndivLoadingPanel" : "PvPTeamLoadingPanel";
-			PvPLoadingObj = ResManager.LoadAndInstantiate("UI", "Town/PvP/Loading/" + str);
+			string panelName = (!isTeamGame) ? "PvPIndivLoadingPanel" : "PvPTeamLoadingPanel";
+			PvPLoadingObj = ResManager.LoadAndInstantiate("UI", "Town/PvP/Loading/" + panelName);
 			GameUtility.SetInstancingObject(PvPLoadingObj, UIManager.getinstance.PanelNGUI2.transform);
 			NGUITools.SetLayer(PvPLoadingObj, UIManager.getinstance.PanelNGUI2.layer);
 			PanelMng = PvPLoadingObj.GetComponent<PvPLoadingPanel>();

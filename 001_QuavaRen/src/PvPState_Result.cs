@@ -54,8 +54,8 @@ public class PvPState_Result : DungeonState_ResultBase
 	void OnGoLobby(EventMessageEx msgEx)
 	{
 		// Team games return to the room state, all others to the lobby.
-		bool flag = Singleton<VData>.Instance.PvP.Mode == ePVP_MODE_TYPE.TEAM_GAME;
-		Type type = !flag ? typeof(PvPLobbyState) : typeof(PvPRoomState);
+		bool isTeamGame = Singleton<VData>.Instance.PvP.Mode == ePVP_MODE_TYPE.TEAM_GAME;
+		Type type = !isTeamGame ? typeof(PvPLobbyState) : typeof(PvPRoomState);
 		SetNextState(typeof(TownState_Ready), type);
 	}
 }

@@ -40,11 +40,11 @@ public class PvPTeamResultMember : MonoBehaviour
 		}
 		// A guild counts only when its ID is above 0. Otherwise the position sprite is hidden and
 		// the fallback text is shown.
-		bool flag = info.m_shortGuildInfo != null && info.m_shortGuildInfo.m_guildID > 0;
+		bool hasGuild = info.m_shortGuildInfo != null && info.m_shortGuildInfo.m_guildID > 0;
 		if ((bool)SprGuild)
 		{
-			SprGuild.gameObject.SetActive(flag);
-			if (flag)
+			SprGuild.gameObject.SetActive(hasGuild);
+			if (hasGuild)
 			{
 				GuildMemberPositionType positionFromSeverGrade = GuildStateManager.GetPositionFromSeverGrade(info.m_shortGuildInfo.m_guildGrade);
 				GuildStateManager.SetPositionImg(SprGuild, positionFromSeverGrade);
@@ -52,7 +52,7 @@ public class PvPTeamResultMember : MonoBehaviour
 		}
 		if ((bool)LblGuild)
 		{
-			LblGuild.text = (flag ? info.m_shortGuildInfo.m_guildName : TableHelper.GetText(66088));
+			LblGuild.text = (hasGuild ? info.m_shortGuildInfo.m_guildName : TableHelper.GetText(66088));
 		}
 	}
 
