@@ -83,10 +83,10 @@ public class RollingNotice : MonoBehaviour
 		string itemText = TableHelper.GetItemText(itemCard.GetTableData.name_String.index);
 		string cardRarityText = CardUtil.GetCardRarityText(itemCard.CardRarity);
 		Color cardRarityColor = CardUtil.GetCardRarityColor(itemCard.CardRarity);
-		string text = NGUIText.EncodeColor(cardRarityColor);
+		string rarityColorCode = NGUIText.EncodeColor(cardRarityColor);
 		// The "hero" and "card" url tags are what OnContentLabelClick matches. The card name is
 		// colored by its rarity.
-		return string.Format("[e9b04c][url=hero]{0}[/url] [F8E7CCFF]님께서 [e9b04c]{1} [-]를 통해 [" + text + "][url=card]{2} 등급의 {3}[/url] [-]를 획득 하셨습니다.", rollingNotice.m_heroname, GetRollingFromName(rollingNotice.m_fromcode), cardRarityText, itemText);
+		return string.Format("[e9b04c][url=hero]{0}[/url] [F8E7CCFF]님께서 [e9b04c]{1} [-]를 통해 [" + rarityColorCode + "][url=card]{2} 등급의 {3}[/url] [-]를 획득 하셨습니다.", rollingNotice.m_heroname, GetRollingFromName(rollingNotice.m_fromcode), cardRarityText, itemText);
 	}
 
 	/// <summary>

@@ -182,11 +182,11 @@ public class ServerInfoManager
         if (GameUtility.IsNullOrEmpty(ServerLobbyList) == true)
             return null;
 
-        var list = new List<CLobbyInfo>();
-        list.AddRange(ServerLobbyList);
-        list.Sort(CompareLobby);
+        var sortedLobbies = new List<CLobbyInfo>();
+        sortedLobbies.AddRange(ServerLobbyList);
+        sortedLobbies.Sort(CompareLobby);
 
-        return list[0];
+        return sortedLobbies[0];
     }
 
     /// <summary>

@@ -10,17 +10,17 @@ public class ServerSelectListItemLine : MonoBehaviour
 	{
 		for (int i = 0; i < ServerSelectListItems.Length; i++)
 		{
-			int num = realIndex * ServerSelectListItems.Length + i;
-			if (!GameUtility.OutOfRange(num, lobbyInfoList))
+			int lobbyIndex = realIndex * ServerSelectListItems.Length + i;
+			if (!GameUtility.OutOfRange(lobbyIndex, lobbyInfoList))
 			{
 				// Null and out-of-range entries hide their slot, so no stale item stays visible.
-				if (lobbyInfoList[num] == null)
+				if (lobbyInfoList[lobbyIndex] == null)
 				{
 					ServerSelectListItems[i].gameObject.SetActive(value: false);
 					continue;
 				}
 				ServerSelectListItems[i].gameObject.SetActive(value: true);
-				ServerSelectListItems[i].OnEnter(lobbyInfoList[num]);
+				ServerSelectListItems[i].OnEnter(lobbyInfoList[lobbyIndex]);
 			}
 			else
 			{

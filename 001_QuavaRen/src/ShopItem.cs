@@ -154,12 +154,12 @@ public partial class ShopItem : MonoBehaviour
 		else
 		{
 			int		tokenIndex	= desc.IndexOf( sprName );
-			string	text		= desc.Substring( 0, tokenIndex );
+			string	textBeforeToken		= desc.Substring( 0, tokenIndex );
 			// The token is swapped for eleven spaces, which leaves a gap for the sprite. Only the
 			// text before the token is measured.
 			desc		= desc.Replace( sprName, "           " );
 			
-			string[]	texts		= text.Split( '\n' );
+			string[]	linesBeforeToken		= textBeforeToken.Split( '\n' );
 			string[]	descs		= desc.Split( '\n' );
 			
 			Vector2		offset		= Vector2.zero;
@@ -168,9 +168,9 @@ public partial class ShopItem : MonoBehaviour
 			// Each pass overwrites offset.x, so the last line before the token decides it: that
 			// part's width minus half the full line's width, which matches the top-centred pivot
 			// set below.
-			for( int i=0; i<texts.Length; i++ )
+			for( int i=0; i<linesBeforeToken.Length; i++ )
 			{
-				label.text	= texts[i];
+				label.text	= linesBeforeToken[i];
 				offset.x	= label.printedSize.x;
 				
 				label.text	= descs[i];
@@ -182,7 +182,7 @@ public partial class ShopItem : MonoBehaviour
 			label.pivot				= UIWidget.Pivot.Top;
 			// Each line before the token moves the sprite 30 units down. A token on the third line
 			// gives 15 - 60 = -45.
-			offset.y				= 15f - 30 * ( texts.Length - 1 );
+			offset.y				= 15f - 30 * ( linesBeforeToken.Length - 1 );
 			
 			UISprite	sprite		= label.GetComponentInChildren<UISprite>(true);
 			if( sprite )
