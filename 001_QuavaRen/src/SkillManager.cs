@@ -89,12 +89,12 @@ public class SkillManager
 
 		for (int i = 0; i < 4; ++i)
 		{
-			SkillNum num = (SkillNum)((int)SkillNum.Skill1 + i);
+			SkillNum skillSlot = (SkillNum)((int)SkillNum.Skill1 + i);
 			Table_SKILL_ACTIVE learnt = (skills != null && i < skills.Length) ? GetLearntSkill(skills[i]) : null;
 			if (learnt != null)
-				SetSkillPack(num, learnt);
+				SetSkillPack(skillSlot, learnt);
 			else if (group.skill != null && i < group.skill.Count)
-				SetSkillPack(num, GetFirstLevelSkill(group.skill[i]));
+				SetSkillPack(skillSlot, GetFirstLevelSkill(group.skill[i]));
 		}
 
 		SetSkillPack(SkillNum.Survive, group.survival_Skill);
@@ -132,9 +132,9 @@ public class SkillManager
 	/// </summary>
 	public void ChangeSkillPack(Table_SKILL_ACTIVE skillInfo)
 	{
-		SkillNum num = GetSkillNumFromTable(skillInfo);
-		if (num != SkillNum.None)
-			SetSkillPack(num, skillInfo);
+		SkillNum skillSlot = GetSkillNumFromTable(skillInfo);
+		if (skillSlot != SkillNum.None)
+			SetSkillPack(skillSlot, skillInfo);
 	}
 
 	/// <summary>
@@ -150,10 +150,10 @@ public class SkillManager
 		if (aniData == null)
 			return SkillNum.None;
 
-		int num = (int)aniData.statecode - (int)estateCode.ATTACK1;
-		if (num < (int)SkillNum.Attack1 || num >= (int)SkillNum.Quantity)
+		int slotIndex = (int)aniData.statecode - (int)estateCode.ATTACK1;
+		if (slotIndex < (int)SkillNum.Attack1 || slotIndex >= (int)SkillNum.Quantity)
 			return SkillNum.None;
-		return (SkillNum)num;
+		return (SkillNum)slotIndex;
 	}
 
 	/// <summary>

@@ -97,9 +97,9 @@ public class StageSettingDataProxy : MonoBehaviour
 		newObj.transform.rotation = Quaternion.identity;
 		newObj.transform.localScale = Vector3.one;
 
-		var obj = newObj.AddComponent<StageSettingDataProxy_Sector>();
-		obj.ReadSerialize(rayHitPoint, isGhostChapter, data);
+		var sectorProxy = newObj.AddComponent<StageSettingDataProxy_Sector>();
+		sectorProxy.ReadSerialize(rayHitPoint, isGhostChapter, data);
 
-		return obj;
+		return sectorProxy;
 	}
 }

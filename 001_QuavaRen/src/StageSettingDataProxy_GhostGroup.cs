@@ -46,9 +46,9 @@ public class StageSettingDataProxy_GhostGroup : MonoBehaviour
 		newObj.transform.rotation = Quaternion.identity;
 		newObj.transform.localScale = Vector3.one;
 
-		var obj = newObj.AddComponent<StageSettingDataProxy_SpawnGroup>();
-		obj.ReadSerialize(rayHitPoint, data);
+		var spawnGroupProxy = newObj.AddComponent<StageSettingDataProxy_SpawnGroup>();
+		spawnGroupProxy.ReadSerialize(rayHitPoint, data);
 
-		return obj;
+		return spawnGroupProxy;
 	}
 }
