@@ -454,17 +454,17 @@ public class RaidState_Running : DungeonState_Running
 	}
 	protected GameUnit GetBystander()
 	{
-		var list	= MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.GetUnitList( GameUnitType.Player );
-		list		= list.Where( p => p != null ).ToList();
-		if( list != null && list.Count > 0 )
+		var players	= MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.GetUnitList( GameUnitType.Player );
+		players		= players.Where( p => p != null ).ToList();
+		if( players != null && players.Count > 0 )
 		{
 			// The raid master sorts first, then ids ascend. Scanning from the end picks the
 			// highest id first and the master last. For example, master 5 with 2 and 9 sorts as 5,
 			// 2, 9, and 9 is watched.
-			list.Sort( new PlayerSorter() );
-			for( int i = list.Count - 1; i >= 0; --i )
+			players.Sort( new PlayerSorter() );
+			for( int i = players.Count - 1; i >= 0; --i )
 			{
-				var	unit	= list[i];
+				var	unit	= players[i];
 				if( unit.IsAvatar == false && unit.IsDied() == false )
 				{
 					return unit;

@@ -74,25 +74,25 @@ public class TimeManager : MonoSingletonWithCreateDontDestory<TimeManager>
 	/// </summary>
 	public string GetTimeName(TimeSpan timeSpan, TimeFlag timeMask )
 	{
-		string text = string.Empty;
+		string timeName = string.Empty;
 		
 		if( GameUtility.HasBit(timeMask, TimeFlag.Day) )
 		{
-			text += this.GetDayName(timeSpan, timeMask );
+			timeName += this.GetDayName(timeSpan, timeMask );
 		}
 		if( GameUtility.HasBit(timeMask, TimeFlag.Hour) )
 		{
-			text += this.GetHourName(timeSpan, timeMask );
+			timeName += this.GetHourName(timeSpan, timeMask );
 		}
 		if( GameUtility.HasBit(timeMask, TimeFlag.Minute) )
 		{
-			text += this.GetMinuteName(timeSpan, timeMask );
+			timeName += this.GetMinuteName(timeSpan, timeMask );
 		}
 		if( GameUtility.HasBit(timeMask, TimeFlag.Second) )
 		{
-			text += this.GetSecondName(timeSpan, timeMask );
+			timeName += this.GetSecondName(timeSpan, timeMask );
 		}
-		return text;
+		return timeName;
 	}
 	
 	private string GetDayName(TimeSpan timeSpan, TimeFlag timeMask )
@@ -107,24 +107,24 @@ public class TimeManager : MonoSingletonWithCreateDontDestory<TimeManager>
 	
 	private string GetMinuteName(TimeSpan timeSpan, TimeFlag timeMask )
 	{
-		string text = this.GetMinuteName(timeSpan.Minutes);
+		string minuteName = this.GetMinuteName(timeSpan.Minutes);
 		// With JustMinute and less than one minute total, the zero minute is replaced by the text
 		// 12072.
-		if( string.IsNullOrEmpty(text) && GameUtility.HasBit(timeMask, TimeFlag.JustMinute) && timeSpan.TotalMinutes < 1 )
+		if( string.IsNullOrEmpty(minuteName) && GameUtility.HasBit(timeMask, TimeFlag.JustMinute) && timeSpan.TotalMinutes < 1 )
 		{
-			text = " " + TableHelper.GetText(12072);
+			minuteName = " " + TableHelper.GetText(12072);
 		}
-		return text;
+		return minuteName;
 	}
 	
 	private string GetSecondName(TimeSpan timeSpan, TimeFlag timeMask )
 	{
-		string text = this.GetSecondName(timeSpan.Seconds);
-		if( string.IsNullOrEmpty(text) && GameUtility.HasBit(timeMask, TimeFlag.JustSecond) && timeSpan.TotalSeconds < 1 )
+		string secondName = this.GetSecondName(timeSpan.Seconds);
+		if( string.IsNullOrEmpty(secondName) && GameUtility.HasBit(timeMask, TimeFlag.JustSecond) && timeSpan.TotalSeconds < 1 )
 		{
 			return " " + TableHelper.GetText(12072);
 		}
-		return text;
+		return secondName;
 	}
 	
 	private string GetDayName(int day)

@@ -83,11 +83,11 @@ public class TownState_Ready : TownState_Base
             // reads.
             if (HasParam(0))
             {
-                var list = new List<object>();
-                list.Add(IsFromDungeon);
+                var nextParams = new List<object>();
+                nextParams.Add(IsFromDungeon);
                 for (int i = 0; i < StateParams.Length; i++)
-                    list.Add(StateParams[i]);
-                SetNextState(typeof(TownState_Running), list.ToArray());
+                    nextParams.Add(StateParams[i]);
+                SetNextState(typeof(TownState_Running), nextParams.ToArray());
             }
             else
             {
