@@ -92,13 +92,12 @@ public class TableManager : MonoSingletonWithCreateDontDestory<TableManager>
 			return;
 		}
 		Assembly assembly = base.GetType().Assembly;
-		Type typeFromHandle = typeof(TableData);
+		Type tableDataType = typeof(TableData);
 		foreach (Type type in assembly.GetExportedTypes())
 		{
-			if (!type.IsAbstract && typeFromHandle.IsAssignableFrom(type))
+			if (!type.IsAbstract && tableDataType.IsAssignableFrom(type))
 			{
-				string text = type.ToString();
-				this.TypeTables.Add(text, type);
+				this.TypeTables.Add(type.ToString(), type);
 			}
 		}
 	}
