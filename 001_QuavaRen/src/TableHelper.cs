@@ -208,8 +208,8 @@ public static class TableHelper
 				if (table_MAP_SINARIO_INFO.season_Group != null)
 				{
 					int i = 0;
-					int num = table_MAP_SINARIO_INFO.season_Group.Count;
-					while (i < num)
+					int groupCount = table_MAP_SINARIO_INFO.season_Group.Count;
+					while (i < groupCount)
 					{
 						if (table_MAP_SINARIO_INFO.season_Group[i] != null)
 						{
@@ -237,32 +237,32 @@ public static class TableHelper
 	/// </summary>
 	public static int GetLevelByExp(eREQUIREMENT_CLASS classType, long exp)
 	{
-		int num = 50;
-		int num2 = 0;
-		for (int i = 1; i <= num; i++)
+		int maxLevel = 50;
+		int needExp = 0;
+		for (int i = 1; i <= maxLevel; i++)
 		{
 			if (classType != eREQUIREMENT_CLASS.MAGICIAN)
 			{
 				if (classType != eREQUIREMENT_CLASS.THIEF)
 				{
-					num2 = TableManager.Get<Table_LV_SWORD_MAN>(i).need_Exp;
+					needExp = TableManager.Get<Table_LV_SWORD_MAN>(i).need_Exp;
 				}
 				else
 				{
-					num2 = TableManager.Get<Table_LV_THIEF>(i).need_Exp;
+					needExp = TableManager.Get<Table_LV_THIEF>(i).need_Exp;
 				}
 			}
 			else
 			{
-				num2 = TableManager.Get<Table_LV_MAGICIAN>(i).need_Exp;
+				needExp = TableManager.Get<Table_LV_MAGICIAN>(i).need_Exp;
 			}
-			if (exp < (long)num2)
+			if (exp < needExp)
 			{
 				return i;
 			}
-			exp -= (long)num2;
+			exp -= needExp;
 		}
-		return num;
+		return maxLevel;
 	}
 
 	/// <summary>
@@ -307,9 +307,9 @@ public static class TableHelper
 		{
 			return 0;
 		}
-		int num = 50;
-		int num2 = 0;
-		for (int i = 1; i <= num; i++)
+		int maxLevel = 50;
+		int totalExp = 0;
+		for (int i = 1; i <= maxLevel; i++)
 		{
 			if (i == level)
 			{
@@ -319,19 +319,19 @@ public static class TableHelper
 			{
 				if (classType != eREQUIREMENT_CLASS.THIEF)
 				{
-					num2 += TableManager.Get<Table_LV_SWORD_MAN>(i).need_Exp;
+					totalExp += TableManager.Get<Table_LV_SWORD_MAN>(i).need_Exp;
 				}
 				else
 				{
-					num2 += TableManager.Get<Table_LV_THIEF>(i).need_Exp;
+					totalExp += TableManager.Get<Table_LV_THIEF>(i).need_Exp;
 				}
 			}
 			else
 			{
-				num2 += TableManager.Get<Table_LV_MAGICIAN>(i).need_Exp;
+				totalExp += TableManager.Get<Table_LV_MAGICIAN>(i).need_Exp;
 			}
 		}
-		return num2;
+		return totalExp;
 	}
 
 	public static int GetMaxLevelByPlayerClass(eREQUIREMENT_CLASS classType)
@@ -480,7 +480,7 @@ public static class TableHelper
 
 	public static List<Table_ITEM_SET> GetSetCodes(int index)
 	{
-		List<Table_ITEM_SET> list = new List<Table_ITEM_SET>();
+		List<Table_ITEM_SET> itemSets = new List<Table_ITEM_SET>();
 		using (Dictionary<int, TableData>.Enumerator enumerator = TableManager.Get<Table_ITEM_SET>())
 		{
 			while (enumerator.MoveNext())
@@ -494,35 +494,35 @@ public static class TableHelper
 				// its slots.
 				if (table_ITEM_SET.set_Weapon_1 != null && table_ITEM_SET.set_Weapon_1.index == index)
 				{
-					list.Add(table_ITEM_SET);
+					itemSets.Add(table_ITEM_SET);
 				}
 				else if (table_ITEM_SET.set_Weapon_2 != null && table_ITEM_SET.set_Weapon_2.index == index)
 				{
-					list.Add(table_ITEM_SET);
+					itemSets.Add(table_ITEM_SET);
 				}
 				else if (table_ITEM_SET.set_Head != null && table_ITEM_SET.set_Head.index == index)
 				{
-					list.Add(table_ITEM_SET);
+					itemSets.Add(table_ITEM_SET);
 				}
 				else if (table_ITEM_SET.set_Upper != null && table_ITEM_SET.set_Upper.index == index)
 				{
-					list.Add(table_ITEM_SET);
+					itemSets.Add(table_ITEM_SET);
 				}
 				else if (table_ITEM_SET.set_Pant != null && table_ITEM_SET.set_Pant.index == index)
 				{
-					list.Add(table_ITEM_SET);
+					itemSets.Add(table_ITEM_SET);
 				}
 				else if (table_ITEM_SET.set_Glove != null && table_ITEM_SET.set_Glove.index == index)
 				{
-					list.Add(table_ITEM_SET);
+					itemSets.Add(table_ITEM_SET);
 				}
 				else if (table_ITEM_SET.set_Boots != null && table_ITEM_SET.set_Boots.index == index)
 				{
-					list.Add(table_ITEM_SET);
+					itemSets.Add(table_ITEM_SET);
 				}
 			}
 		}
-		return list;
+		return itemSets;
 	}
 
 	public static bool IsSetItem(int itemIdx)
@@ -788,7 +788,7 @@ public static class TableHelper
 	/// </summary>
 	public static List<Table_SKILL_ACTIVE> GetSkillDataList(int groupIdx)
 	{
-		List<Table_SKILL_ACTIVE> list = null;
+		List<Table_SKILL_ACTIVE> skills = null;
 		Table_SKILL_GROUP table_SKILL_GROUP = TableManager.Get<Table_SKILL_GROUP>(groupIdx);
 		if (table_SKILL_GROUP != null)
 		{
@@ -801,17 +801,17 @@ public static class TableHelper
 						Table_SKILL_ACTIVE table_SKILL_ACTIVE = TableManager.Get<Table_SKILL_ACTIVE>(table_SKILL_GROUP.skill_Group[i].index);
 						if (table_SKILL_ACTIVE != null)
 						{
-							if (list == null)
+							if (skills == null)
 							{
-								list = new List<Table_SKILL_ACTIVE>();
+								skills = new List<Table_SKILL_ACTIVE>();
 							}
-							list.Add(table_SKILL_ACTIVE);
+							skills.Add(table_SKILL_ACTIVE);
 						}
 					}
 				}
 			}
 		}
-		return list;
+		return skills;
 	}
 
 	public static Table_ANI_DATA GetAniData(string clip, string ctrlName)
@@ -832,19 +832,19 @@ public static class TableHelper
 
 	public static List<Table_ANI_DATA> GetAniDataList(string ctrlName)
 	{
-		List<Table_ANI_DATA> list = new List<Table_ANI_DATA>();
+		List<Table_ANI_DATA> aniDatas = new List<Table_ANI_DATA>();
 		using (Dictionary<int, TableData>.Enumerator enumerator = TableManager.Get<Table_ANI_DATA>())
 		{
 			while (enumerator.MoveNext())
 			{
-				Table_ANI_DATA item = (Table_ANI_DATA)enumerator.Current.Value;
-				if (item.ani_Controller_Name == ctrlName)
+				Table_ANI_DATA aniData = (Table_ANI_DATA)enumerator.Current.Value;
+				if (aniData.ani_Controller_Name == ctrlName)
 				{
-					list.Add(item);
+					aniDatas.Add(aniData);
 				}
 			}
 		}
-		return list;
+		return aniDatas;
 	}
 
 	public static Table_PVP_INFO GetPvPInfoData(ePVP_MODE_TYPE type)
