@@ -44,10 +44,7 @@ public class Battle_UsePotion : Battle_Base
             {
                 unit.AddSound(usedItem.GetTableData.use_Sound_Info.index, true);
             }
-        }
 
-        if (unit != null && usedItem != null && usedItem.GetTableData != null)
-        {
             float cool_time = usedItem.GetTableData.cool_Time;
 
             unit.PcStatus.SetCoolTime(equip_pos, cool_time);
