@@ -48,11 +48,10 @@ public class GoogleManager : MonoSingletonWithCreateDontDestory<GoogleManager>
     {
         UIManager.getinstance.SetNetworkBlock(true, "GoogleLogin");
 
-        // The callback is stored only when not yet authenticated. Otherwise OnLogin runs with
-        // whatever LogInOutEvent already holds.
+        LogInOutEvent = callback;
+
         if (Social.localUser.authenticated == false)
         {
-            LogInOutEvent = callback;
             PlayGamesPlatform.Instance.Authenticate(OnLogin, false);
         }
         else
