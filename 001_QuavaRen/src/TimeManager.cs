@@ -31,11 +31,12 @@ public class TimeManager : MonoSingletonWithCreateDontDestory<TimeManager>
 		if( string.IsNullOrEmpty( timeText ) )
 			return;
 		
-		// A string that cannot be parsed returns before the timer restarts, but TryParse has
-		// already written its default result into the field.
-		if( !DateTime.TryParse( timeText, out DateTime ) )
+		// A string that cannot be parsed leaves the clock and its timer as they were.
+		DateTime time;
+		if( !DateTime.TryParse( timeText, out time ) )
 			return;
 		
+		DateTime = time;
 		PlayTimer();
 	}
 	
