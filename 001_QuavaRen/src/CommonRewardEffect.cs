@@ -19,9 +19,9 @@ public class CommonEffectBase<T> : MonoSingleton<T>
     /// </summary>
     protected void StartAnimation(TweenAlpha ta, bool isFadeOut = true)
     {
+        TimeFromBegin = 0;
         NormalFadeCoroutine = StartCoroutine(CoAnimation(ta, isFadeOut));
         QuickFadeCoroutine = null;
-        TimeFromBegin = 0;
     }
 
     protected IEnumerator CoAnimation(TweenAlpha ta, bool isFadeOut)

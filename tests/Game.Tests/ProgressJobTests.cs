@@ -122,6 +122,7 @@ namespace Game.Tests
             Assert.Equal("Lv 2", Text(Panel + "FrameJob/FrameClass/Slot0/SkillSlot(Clone)/LevelFrame/Lb_Level"));
             Assert.Equal("Lv2 [Iron Will]", Text(Panel + "EffectPopup/Lb_Title"));
             Assert.Equal(gold - 100, VData.Instance.UserData.gold);
+            StartTests.RunUntil(() => !Shown(Panel + "EffectPopup"));
 
             Click(Panel + "FrameEnchant/ScrollView/WrapContent/Row2/Btn_Learn");
             Assert.Equal(TableHelper.GetText(98134), Text("AlertPopupPanel(Clone)/BasicPopup/Lb_Text"));
@@ -144,6 +145,10 @@ namespace Game.Tests
             Click("AlertPopupPanel(Clone)/Btn_Confirm");
             StartTests.RunUntil(() => Text(Panel + "Lb_Sp") == "0");
             Assert.Equal("Lv 2", Text(Panel + "FrameActive/FrameWeapon1/Slot0/SkillSlot(Clone)/LevelFrame/Lb_Level"));
+            // the effect shown a second time holds as long as the first
+            Assert.Equal("Lv2 [Power Slash]", Text(Panel + "EffectPopup/Lb_Title"));
+            EngineLoop.RunFor(1f);
+            Assert.True(Shown(Panel + "EffectPopup"));
             Click(Panel + "FrameActive/FrameWeapon1/Slot4/SkillSlot(Clone)/Btn_Slot");
             Assert.Equal("Lv.1 Bulwark", Text(Panel + "FrameEnchant/ScrollView/WrapContent/Row0/Lb_Name"));
             Click(Panel + "FrameActive/FrameWeapon1/Slot4/Btn_OverdriveGuide");
