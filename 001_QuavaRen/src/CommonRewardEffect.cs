@@ -181,7 +181,7 @@ public class CommonRewardEffect : MonoBehaviour
             var data = new QuavaRen.CRewardData();
             data.m_reward_Type = eREWARD_TYPE.ITEM;
             data.m_reward_Codename_Index = rewardList[i].m_templateID;
-            data.m_reward_Count = rewardList.Count;
+            data.m_reward_Count = rewardList[i].m_count;
 
             rewardData.m_lstReward.Add(data);
         }
