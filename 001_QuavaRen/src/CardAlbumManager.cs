@@ -134,11 +134,7 @@ public class CardAlbumManager : MonoBehaviour
 
     public void OnTapClick(int cardElementIndex, eRARITY rarityType)
     {
-        if (MonoSingletonWithCreate<CardAlbumStateManager>.Instance.CardElementIndex == cardElementIndex)
-        {
-            return;
-        }
-        if (MonoSingletonWithCreate<CardAlbumStateManager>.Instance.RarityType == rarityType)
+        if (MonoSingletonWithCreate<CardAlbumStateManager>.Instance.CardElementIndex == cardElementIndex && MonoSingletonWithCreate<CardAlbumStateManager>.Instance.RarityType == rarityType)
         {
             return;
         }
