@@ -62,7 +62,7 @@ public class CardLevelUpEffect : MonoBehaviour
         // 부가 옵션
         if(beforeCard.GetAbilityBonus != null)
         {
-            GoAfterBonusStat.SetActive(true);
+            GoBeforeBonusStat.SetActive(true);
             LabelBeforeBonusStat.text = string.Format("{0}+{1}",
                    beforeCard.GetAbilityBonus.OptionTitle,
                    beforeCard.GetAbilityBonus.OptionValueStr);
@@ -70,7 +70,7 @@ public class CardLevelUpEffect : MonoBehaviour
 
         if(afterCard.GetAbilityBonus != null)
         {
-            GoBeforeBonusStat.SetActive(true);
+            GoAfterBonusStat.SetActive(true);
             LabelAfterBonusStat.text = string.Format("{0}+{1}",
                    afterCard.GetAbilityBonus.OptionTitle,
                    afterCard.GetAbilityBonus.OptionValueStr);

@@ -483,6 +483,10 @@ namespace Game.Tests
             TownRun.ClickUntil("AlertPopupPanel(Clone)/Btn_Confirm", "TownMainPanel(Clone)/Goods/Gold/Lb_Count", "9,940");
             StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL") != null);
             Assert.Equal(new[] { 6, 29306 }, TownRun.OnServer(h => new[] { h.CardInventory[(int)target].m_level, h.CardInventory[(int)target].m_bonus_ability }));
+            // the bonus the level-up gave shows in the after row; the card had none before
+            AbilityValue bonus = UICamera.Find("FXUI_LevelUpCardEffect(Clone)/CardL").GetComponent<CardSlot>().GetItemCard.GetAbilityBonus;
+            Assert.Equal(bonus.OptionTitle + "+" + bonus.OptionValueStr, TownRun.Text("FXUI_LevelUpCardEffect(Clone)/GridAfter/BonusStat/Lb_Stat"));
+            Assert.Null(TownRun.Text("FXUI_LevelUpCardEffect(Clone)/GridBefore/BonusStat/Lb_Stat"));
             StartTests.RunUntil(() => UICamera.Find("FXUI_LevelUpCardEffect(Clone)") == null);
 
             TownRun.ClickUntil(Cards + "Line0/Card0", Etc + "Btn_2/Lb_Text", TableHelper.GetText(14104));
