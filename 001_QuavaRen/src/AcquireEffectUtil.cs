@@ -109,7 +109,7 @@ public class AcquireEffectUtil
         {
             if (rewardList.m_lstReward[0].m_reward_Type == eREWARD_TYPE.ITEM_GACHA)
             {
-                ShowAcquireEffect(rewardList.m_lstReward[0].m_gacha, rewardList.m_lstReward[0].m_reward_Codename_Index);
+                ShowAcquireEffect(rewardList.m_lstReward[0].m_gacha, rewardList.m_lstReward[0].m_reward_Codename_Index, func);
             }
             else if (rewardList.m_lstReward[0].m_reward_Type == eREWARD_TYPE.CARD_GACHA)
             {
@@ -129,7 +129,7 @@ public class AcquireEffectUtil
                     }
                 }
 
-                ShowAcquireEffect(cardlist);
+                ShowAcquireEffect(cardlist, func);
             }
         }
     }
@@ -189,14 +189,14 @@ public class AcquireEffectUtil
         UIStateManager.SendEventMessage("OpenRewardMailEffect", acquireInfos, func);
     }
 
-    static private void ShowAcquireEffect(List<ItemCard> cardlist)
+    static private void ShowAcquireEffect(List<ItemCard> cardlist, Method.FunctionVoid func = null)
     {
-        UIStateManager.SendEventMessage("OpenCardOpenEffect", cardlist);
+        UIStateManager.SendEventMessage("OpenCardOpenEffect", cardlist, null, func);
     }
 
-    static private void ShowAcquireEffect(List<QuavaRen.CRewardData> itemGachaList, long itemGachaID)
+    static private void ShowAcquireEffect(List<QuavaRen.CRewardData> itemGachaList, long itemGachaID, Method.FunctionVoid func = null)
     {
-        UIStateManager.SendEventMessage("OpenItemOpenEffect", itemGachaList, itemGachaID);
+        UIStateManager.SendEventMessage("OpenItemOpenEffect", itemGachaList, itemGachaID, func);
     }
 
 

@@ -17,9 +17,16 @@ public class CardOpenEffectState : UISubState_Base
 
     float RemainShopEffTime;
 
+    Method.FunctionVoid Callback;
+
     public override void SetParams(params object[] stateParams)
     {
         base.SetParams(stateParams);
+
+        if (HasParam((int)eCardOpenParam.CALLBACK))
+        {
+            Callback = GetParam<Method.FunctionVoid>((int)eCardOpenParam.CALLBACK);
+        }
 
         // Locks popup closing while the effect plays.
         UIStateManager.SendEventMessage("SetLockClosePopupSetting", true);
@@ -172,6 +179,12 @@ public class CardOpenEffectState : UISubState_Base
 
         // Sent after the reveal object is destroyed.
         UIStateManager.SendEventMessage("CardOpenEffectEnd");
+
+        if (Callback != null)
+        {
+            Callback();
+            Callback = null;
+        }
     }
 
     void DestroyShopEffect()

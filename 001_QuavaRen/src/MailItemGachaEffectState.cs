@@ -10,6 +10,7 @@ public class MailItemGachaEffectState : UISubState_Base
 	private List<QuavaRen.CRewardData> RewardList = new List<QuavaRen.CRewardData>();
 	private GameObject BuyItemResultMngObj = null;
 	private BuyItemResultManager BuyItemResultMng = null;
+	private Method.FunctionVoid Callback = null;
 
 	public override void SetParams(params object[] stateParams)
 	{
@@ -19,6 +20,10 @@ public class MailItemGachaEffectState : UISubState_Base
 		if (HasParam(0))
 		{
 			RewardList = GetParam<List<QuavaRen.CRewardData>>(0);
+		}
+		if (HasParam(2))
+		{
+			Callback = StateParams[2] as Method.FunctionVoid;
 		}
 	}
 
@@ -61,6 +66,12 @@ public class MailItemGachaEffectState : UISubState_Base
 			ResManager.Destroy(BuyItemResultMngObj);
 			BuyItemResultMngObj = null;
 			BuyItemResultMng = null;
+		}
+
+		if (Callback != null)
+		{
+			Callback();
+			Callback = null;
 		}
 	}
 
