@@ -19,9 +19,9 @@ public class CommonEffectBase<T> : MonoSingleton<T>
     /// </summary>
     protected void StartAnimation(TweenAlpha ta, bool isFadeOut = true)
     {
+        TimeFromBegin = 0;
         NormalFadeCoroutine = StartCoroutine(CoAnimation(ta, isFadeOut));
         QuickFadeCoroutine = null;
-        TimeFromBegin = 0;
     }
 
     protected IEnumerator CoAnimation(TweenAlpha ta, bool isFadeOut)
@@ -181,7 +181,7 @@ public class CommonRewardEffect : MonoBehaviour
             var data = new QuavaRen.CRewardData();
             data.m_reward_Type = eREWARD_TYPE.ITEM;
             data.m_reward_Codename_Index = rewardList[i].m_templateID;
-            data.m_reward_Count = rewardList.Count;
+            data.m_reward_Count = rewardList[i].m_count;
 
             rewardData.m_lstReward.Add(data);
         }
