@@ -205,8 +205,9 @@ public class ChallengeTowerStageListPopup : MonoBehaviour
 	/// </summary>
 	private void Update() 
 	{
-		// The highlight only moves once scrolling has stopped, so exactly one stage is lit: the
-		// new centered one on, the previous one off.
+		// The centered stage only changes once scrolling has stopped. The new centered one and
+		// the previous one keep the on sprite only when reached (their off sprite, set in Init, is
+		// hidden), so a reached stage never loses it and an unreached one never shows both.
 		if (UIScrollView.currentMomentum == Vector3.zero
 			&& CenterOnChild.centeredObject != null)
 		{
@@ -214,18 +215,18 @@ public class ChallengeTowerStageListPopup : MonoBehaviour
 
 			if (CenterStageInfo == null)
 			{
-				stageInfo.Spr_OnSprite.enabled = true;
+				stageInfo.Spr_OnSprite.enabled = !stageInfo.Spr_OffSprite.enabled;
 				CenterStageInfo = stageInfo;
 			}
 			else if (CenterStageInfo != null && stageInfo.gameObject != CenterStageInfo.gameObject)
 			{
-				stageInfo.Spr_OnSprite.enabled = true;
-				CenterStageInfo.Spr_OnSprite.enabled = false;
+				stageInfo.Spr_OnSprite.enabled = !stageInfo.Spr_OffSprite.enabled;
+				CenterStageInfo.Spr_OnSprite.enabled = !CenterStageInfo.Spr_OffSprite.enabled;
 				CenterStageInfo = stageInfo;
 			}
 			else if (CenterStageInfo != null && stageInfo.gameObject == CenterStageInfo.gameObject)
 			{
-				CenterStageInfo.Spr_OnSprite.enabled = true;
+				CenterStageInfo.Spr_OnSprite.enabled = !CenterStageInfo.Spr_OffSprite.enabled;
 			}
 		}
 	}
