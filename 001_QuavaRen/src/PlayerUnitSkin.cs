@@ -36,12 +36,12 @@ public class PlayerUnitSkin : CharUnitSkin
         // Must be set before InitPermanentParts, because LoadAndAttach chooses between sync and
         // async loading from this flag.
         IsAsync = async;
+        // -1 means no custom queue, so SetCustomRenderQueue leaves renderers alone until
+        // SetRenderQueue is called. Set before the parts below load and register their renderers.
+        CustomRenderQueue = -1;
 
         InitPermanentParts(unit);
         base.InitSkin(unit, async);
-        // -1 means no custom queue, so SetCustomRenderQueue leaves renderers alone until
-        // SetRenderQueue is called.
-        CustomRenderQueue = -1;
     }
 
     public override void DestroySkin(GameUnit unit)
