@@ -86,8 +86,9 @@ public class SkillHitInfo1 : MonoBehaviour
         if (SkillDirObj == null)
         {
             SkillDirObj = new GameObject("SkillDirObj");
-            SkillDirObj.transform.parent = gameObject.transform;
         }
+        // An earlier bullet with an angle course left it on that caster.
+        SkillDirObj.transform.parent = gameObject.transform;
 
         SkillDirObj.transform.localPosition = skillOffset;
 
