@@ -156,7 +156,7 @@ public class CharacterSelectRightPanel : MonoBehaviour
 		// Unity object truth test, so an unassigned label is skipped.
 		if(Lb_OverDriveSkillDesc)
 		{
-			var desc = SelectJobNo == 1 ? jobInfo.job1_Desc.index : jobInfo.job2_Desc.index;
+			var desc = SelectJobNo == 1 ? jobInfo.job1_Skill_Info.index : jobInfo.job2_Skill_Info.index;
 			Lb_OverDriveSkillDesc.text = TableHelper.GetText(desc);		
 		}
 

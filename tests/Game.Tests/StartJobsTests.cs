@@ -200,8 +200,8 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// B notes: the job panel shows the overdrive skill only in the advanced job view, its
-        /// button switching there and back.
+        /// B notes: the job panel shows the overdrive skill, with its own description, only in the
+        /// advanced job view, its button switching there and back.
         /// </summary>
         [Fact]
         public void The_job_panel_shows_the_overdrive_skill_only_in_the_advanced_view()
@@ -210,6 +210,7 @@ namespace Game.Tests
             Assert.False(Shown("Right/OverDriveSkill"));
             Click("Right/JobBtn");
             Assert.True(Shown("Right/OverDriveSkill"));
+            Assert.Equal("Overdrive: the shield stops every blow for a while.", Text("Right/OverDriveSkill/Lb_OverDriveSkillDesc"));
             Click("Right/JobBtn");
             Assert.False(Shown("Right/OverDriveSkill"));
         }
