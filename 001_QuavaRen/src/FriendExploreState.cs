@@ -138,7 +138,6 @@ public class FriendExploreState : UISubState_Base
         // over. Information and Whisper are always set to start with.
         FriendExploreInfo.ButtonMask = 0;
         FriendExploreInfo.ButtonMask = GameUtility.AddBit(FriendExploreInfo.ButtonMask, (int)FriendExploreButtonFlag.Information);          // 캐릭터 정보 확인
-        FriendExploreInfo.ButtonMask = GameUtility.AddBit(FriendExploreInfo.ButtonMask, (int)FriendExploreButtonFlag.FriendBlockClear);          // 차단해제
         FriendExploreInfo.ButtonMask = GameUtility.AddBit(FriendExploreInfo.ButtonMask, (int)FriendExploreButtonFlag.Whisper);             // 귓속말
 
         // A block overrides everything else. The target gets the unblock entry and loses whisper.

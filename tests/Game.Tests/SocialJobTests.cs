@@ -377,8 +377,9 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A tap on the other player's chat line opens the social popup; Block blocks it (its
-        /// next line is filtered); the block tab lists it and Unblock lets its lines in again.
+        /// A tap on the other player's chat line opens the social popup (no Unblock offered yet);
+        /// Block blocks it (its next line is filtered); the block tab lists it and Unblock lets its
+        /// lines in again.
         /// </summary>
         [Fact]
         public void Block_from_chat_filters_its_lines_and_unblock_from_the_block_tab()
@@ -392,6 +393,9 @@ namespace Game.Tests
                 Say(bertLink, "hi");
                 RunUntil(() => ChatLines().Length == 1);
                 Assert.True(UICamera.Click(Array.Find(UICamera.Find("ChatPanel(Clone)/ScrollView").GetComponentsInChildren<ChatMsg>(false), m => m.LabelHeader.text == "[Bert]").gameObject));
+                // a target not blocked is offered no unblock
+                StartTests.RunUntil(() => UICamera.Find("FriendExplore(Clone)/Grid") != null);
+                Assert.DoesNotContain(TableHelper.GetText(12031), Array.ConvertAll(UICamera.Find("FriendExplore(Clone)/Grid").GetComponentsInChildren<UILabel>(false), l => l.text));
                 ClickExplore("Block");
                 RunUntil(() => OnServer(s => me.Blocks.Contains(bert.Index)) && Received("REQ_OtherHeroBlockList") == 2);
                 Say(bertLink, "still there?");
