@@ -168,7 +168,7 @@ public class ExchangeStateManager : MonoSingletonWithCreate<ExchangeStateManager
         categoryList[0] = new BoxBasedComboBoxLabel.CopyLabelData("All", 3006);
         categoryList[1] = new BoxBasedComboBoxLabel.CopyLabelData("Sell", 2000);
         categoryList[2] = new BoxBasedComboBoxLabel.CopyLabelData("Cancel", 2000);
-        categoryList[3] = new BoxBasedComboBoxLabel.CopyLabelData("RING", 2000);
+        categoryList[3] = new BoxBasedComboBoxLabel.CopyLabelData("Buy", 2000);
         return categoryList;
     }
 }
