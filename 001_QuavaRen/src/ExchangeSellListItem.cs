@@ -20,8 +20,9 @@ public class ExchangeSellListItem : MonoBehaviour
     public UILabel    LabelRemainTime;
     public VButton    ButtonSell;
 
-    public void OnEnter()
+    public void OnEnter(ItemBase itemBase)
     {
+        ItemBase = itemBase;
         RenewalItem();
     }
 
