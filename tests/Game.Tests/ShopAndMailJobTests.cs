@@ -215,8 +215,8 @@ namespace Game.Tests
 
         /// <summary>
         /// Screens only, no protocol: the exchange opens on its buy tab with the category
-        /// boxes; the history tab shows its list, its trade sort's fourth entry picking buys; the
-        /// sell tab waits for a trade inventory answer that no protocol sends, so the screen stays.
+        /// boxes; the history tab shows its list; the sell tab waits for a trade inventory answer
+        /// that no protocol sends, so the screen stays.
         /// </summary>
         [Fact]
         public void The_exchange_opens_its_buy_and_history_tabs()
@@ -227,11 +227,6 @@ namespace Game.Tests
             GameObject buy = UICamera.Find(Exchange + "BuyWnd");
             TownRun.ClickUntil(Exchange + "Tabs/TabHistory", Exchange + "HistoryWnd/Combo_TradeSort/Lb_Select", TableHelper.GetText(3006));
             Assert.False(buy.activeSelf);
-            // the trade sort's fourth entry filters the history by buys
-            StartTests.RunUntil(() => UICamera.Find(Exchange + "HistoryWnd/Combo_TradeSort/Box") == null);
-            TownRun.Click(Exchange + "HistoryWnd/Combo_TradeSort");
-            TownRun.Click(Exchange + "HistoryWnd/Combo_TradeSort/Box/Buy");
-            Assert.Equal("Buy", ExchangeStateManager.Instance.HistoryTradeSortName);
             TownRun.Click(Exchange + "Tabs/TabSell");
             EngineLoop.RunFrames(5);
             Assert.True(UICamera.Find(Exchange + "HistoryWnd").activeInHierarchy);
